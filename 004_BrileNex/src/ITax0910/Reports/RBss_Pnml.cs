@@ -1,0 +1,2 @@
+namespace BrileNex.ITax0910.Reports {
+}

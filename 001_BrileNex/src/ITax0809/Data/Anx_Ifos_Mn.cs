@@ -7,6 +7,7 @@ using cyraVel.Library0708;
 using BrileNex.Apps0809.Data;
 using BrileNex.Apps0809.Library;
 
+using tattva2;
 using tattva2.forms;
 using tattva2.sql;
 using tattva2.csv;

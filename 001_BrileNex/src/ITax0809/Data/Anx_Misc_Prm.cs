@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using BrileNex.Apps0809.Data;
 
+using tattva2;
 using tattva2.forms;
 using tattva2.sql;
 

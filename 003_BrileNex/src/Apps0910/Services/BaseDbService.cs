@@ -182,7 +182,7 @@ namespace BrileNex.Apps0910.Services
 			return exe.RowMgr.Select<T>(GetFindByCustIdModuleSelector<T>(exe, pCustId, pModule));
 		}
 
-		protected internal Mst_Partic[] FindMstParticNotesByModule(iExecutor exe, int[] pCategs)
+		protected internal Mst_Partic[] FindMstParticNotesByModule(iExecutor exe, params int[] pCategs)
 		{
 			iTable lTable = exe.TableMgr.Table<Mst_Partic>();
 			iSelect lSelect = exe.RowMgr.Selector<Mst_Partic>();

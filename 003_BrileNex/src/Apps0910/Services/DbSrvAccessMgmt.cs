@@ -53,7 +53,7 @@ namespace BrileNex.Apps0910.Services {
 			sLogger.Debug("::Login Successful");
 
 			lock (this.mSsnMgr) {
-				if (mSsnMgr.Count <= this.mLicense.License.Keys[0].ClientCount) {
+				if (mSsnMgr.Count < this.mLicense.License.Keys[0].ClientCount) {
 					rRes.Info = mSsnMgr.NewSession(staffs[0]);
 					rRes.Info.PendingCount = this.mLicense.InvalidLicCount;
 					rRes.Info.License = this.mLicense.License;

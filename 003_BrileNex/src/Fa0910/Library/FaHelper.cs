@@ -80,6 +80,14 @@ namespace BrileNex.Fa0910.Library
             : this(pCurrentClient, pFaDataMgr, pYearCN, DateTime.MinValue, DateTime.MinValue)
         {
         }
+
+        /// <summary>
+        ///		CTOR for the current year's books (YearCN 1).
+        /// </summary>
+        public FaHelper(Mst_Cly_Off pCurrentClient, iSrvcFa pFaDataMgr)
+            : this(pCurrentClient, pFaDataMgr, 1)
+        {
+        }
         
         /// <param name="pCurrentClient">Current Client</param>
         /// <param name="pFaDataMgr">Final Accounts Data Manager</param>

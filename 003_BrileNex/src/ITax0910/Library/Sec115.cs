@@ -6,7 +6,6 @@ using BrileNex.Apps0910.Library;
 using BrileNex.Apps0910.Plugin;
 using BrileNex.Apps0910.GenericForms;
 
-using BrileNex.Tax09.Library; 
 using BrileNex.ITax0910.Data;
 
 

@@ -41,7 +41,7 @@ namespace BrileNex.ITax0910.Library
             d115WkAmt = 0;
             s115WkWrkg = "";
 
-            string sTo = mFbtRetDtls.Dt_115WK;
+            DateTime sTo = mFbtRetDtls.Dt_115WK;
 
             // Without a date in Dt_115WK the amount stays 0 and the working stays empty.
             if (UtilsDate.HasDate(sTo))

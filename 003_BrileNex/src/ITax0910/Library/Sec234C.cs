@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using BrileNex.ITax0910.Data;
 using BrileNex.Apps0910.Library;
-using BrileNex.ITax0910.Data.Security;
 
 namespace BrileNex.ITax0910.Library
 {

@@ -1168,7 +1168,7 @@ namespace BrileNex.ITax0910.Library
         /// With pNoZero, a zero value writes nothing, so any value already stored under these keys
         /// stays. The nil style writes no ".0" key.
         /// </summary>
-        public static void ParseReplDbl_2(Dictionary<string, string> dicRepl, string lKey, double pValue, bool pNoZero, bool pNilPrynt)
+        public static void ParseReplDbl_2(Dictionary<string, string> dicRepl, string lKey, double pValue, bool pNoZero = false, bool pNilPrynt = false)
         {
             if (!pNoZero || (pNoZero && pValue != 0))
             {

@@ -16,15 +16,14 @@ namespace BrileNex.ITax0910.Services
 {
     internal partial class SrvITaxDb : BaseDbService, iSrvITax
     {
-        private static ILog sLogger = log4net.LogManager.GetLogger(System.Reflection.MethodInfo.GetCurrentMethod().DeclaringType);
         #region ITax Anx Prm
         protected internal MinorInfo MinorSave(iExecutor exe, MinorInfo pInfo)
         {
             iTable tab = exe.TableMgr.Table(typeof(Anx_Misc_Prm));
             iDelete del = base.GetDeleteByCustIdDeletor<Anx_Misc_Prm>(exe, pInfo.CustId);
-            // Clears only this customer's Minors rows in Anx_Misc_Prm before inserting the current
-            // set, so rows of other modules are kept.
-            del.Where.Add(new Condition(tab.TableColumns["Module"], Compare.Equals, new Literal(eModules.Minors.ToString())));
+            // Clears only this customer's minor rows (module FYEndMinorYrAC, as MinorRetrieve reads
+            // them) in Anx_Misc_Prm before inserting the current set, so rows of other modules are kept.
+            del.Where.Add(new Condition(tab.TableColumns["Module"], Compare.Equals, new Literal(eModules.FYEndMinorYrAC.ToString())));
             exe.ExecuteNonQuery(del);
             exe.RowMgr.InsertObjects(pInfo.SaveItems());
             return pInfo;

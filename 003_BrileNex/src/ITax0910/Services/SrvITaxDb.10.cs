@@ -12,7 +12,6 @@ namespace BrileNex.ITax0910.Services
    /// </summary>
    internal partial class SrvITaxDb : BaseDbService, iSrvITax
    {
-      private static ILog sLogger;
 
       protected internal AppntmtInfo AppntmtRetrieve(iExecutor exe, AppntmtInfo pInfo)
         {

@@ -15,10 +15,8 @@ using BrileNex.Fa0910.Services;
 
 namespace BrileNex.ITax0910.Services
 {
-    internal class SrvITaxDb : BaseDbService, iSrvITax
+    internal partial class SrvITaxDb : BaseDbService, iSrvITax
     {
-        private SessionManager mSsnMgr;
-        private static ILog sLogger;
 
         /// <summary>
         /// Builds year 2 template groups and accounts from year 1 data. Nothing is saved here; the

@@ -19,7 +19,6 @@ namespace BrileNex.ITax0910.Services
 {
 	partial class SrvITaxDb : BaseDbService, iSrvITax
 	{
-		private static ILog sLogger;
 
 		#region ClyCategoryRetrieveByGroup
 

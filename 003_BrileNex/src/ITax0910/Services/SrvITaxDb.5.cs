@@ -11,7 +11,6 @@ namespace BrileNex.ITax0910.Services
 {
     internal partial class SrvITaxDb : BaseDbService, iSrvITax
     {
-        static log4net.ILog sLogger = log4net.LogManager.GetLogger( typeof( SrvITaxDb ) );
 
         #region HpOhp ---- Anx-Hp-Mn, Anx-Hp-Othr ------------------------------------ above
         protected internal HpInfo HpOhp_Retrieve( iExecutor exe, HpInfo pInfo )

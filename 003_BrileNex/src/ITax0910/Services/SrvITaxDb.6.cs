@@ -13,7 +13,6 @@ namespace BrileNex.ITax0910.Services
 {
     internal partial class SrvITaxDb: BaseDbService, iSrvITax
     {
-        private static ILog sLogger;
 
         #region Special Income in Anx A (old Evidence only)
 

@@ -13,16 +13,13 @@ using BrileNex.Apps0910.Services;
 using BrileNex.ITax0910.Data;
 using BrileNex.ITax0910.Library;
 using BrileNex.ITax0910.Services;
-using BrileNex.ITax0910.Common;
 using log4net;
 
-using BrileNex.ITax0910.Logging;
 using System.Windows.Forms;
 
 namespace BrileNex.ITax0910.Services
 {
     internal partial class SrvITaxDb : BaseDbService, iSrvITax {
-        private static ILog sLogger;
 
         #region iSrvEServe Members
         protected internal IfosInfo IfosSave(iExecutor exe, IfosInfo pInfo) {
@@ -268,7 +265,7 @@ namespace BrileNex.ITax0910.Services
                 iSelect iselfp = GetFindByCustIdSelector<Anx_Tax_Pd_Ast>(exe, pInfo.CustId);
                 // NONE means no module filter, so all of the customer's tax-paid rows are
                 // returned.
-                if (pInfo.Chlln_Module != eModules.NONE) {
+                if (pInfo.Chlln_Module != (int)eModules.NONE) {
                     iselfp.Where.Add(new Condition(itfp.TableColumns["Module"], Compare.Equal, pInfo.Chlln_Module));
                 }
             anx.TxChln = exe.RowMgr.Select<Anx_Tax_Pd_Ast>(iselfp);
@@ -286,7 +283,7 @@ namespace BrileNex.ITax0910.Services
                 iDelete idfr = GetDeleteByCustIdDeletor<Anx_Tax_Pd_Ast>(exe, pInfo.CustId);
                 // With NONE there is no module filter, so every tax-paid row of the customer is
                 // deleted. Only the rows in TxChln come back.
-                if (pInfo.Chlln_Module != eModules.NONE) {
+                if (pInfo.Chlln_Module != (int)eModules.NONE) {
                     idfr.Where.Add(new Condition(itfp.TableColumns["Module"], Compare.Equal, pInfo.Chlln_Module));
                 }
                 exe.ExecuteNonQuery(idfr);
@@ -296,7 +293,7 @@ namespace BrileNex.ITax0910.Services
 
             // An OS challan save also resets the FBT_CHLLN final value to 0. It is deleted first,
             // matching both module and key, so exactly one such row remains.
-            if (pInfo.Chlln_Module == eModules.OS) {
+            if (pInfo.Chlln_Module == (int)eModules.OS) {
                 itfp = exe.TableMgr.Table(typeof(Anx_Fnl_Vals));
                 idfr = GetDeleteByCustIdDeletor<Anx_Fnl_Vals>(exe, pInfo.CustId);
                     Conditions cnd = new Conditions(Logic.And);

@@ -368,10 +368,5 @@ namespace BrileNex.ITax0910.Services
 
         #endregion
 
-        /// <summary>
-        /// The logger is named after the iSrvITax interface type, not this class, so log
-        /// configuration must target that name.
-        /// </summary>
-        private static log4net.ILog sLogger = log4net.LogManager.GetLogger(typeof(Data.iSrvITax));
     }
 }

@@ -13,7 +13,7 @@ using tattva2.sql;
 
 namespace BrileNex.ITax0910.Services
 {
-    class SrvITaxDb : BaseDbService, iSrvITax
+    partial class SrvITaxDb : BaseDbService, iSrvITax
     {
         private static readonly ILog sLogger = LogManager.GetLogger(typeof(SrvITaxDb));
 
@@ -48,7 +48,7 @@ namespace BrileNex.ITax0910.Services
             return (lRets == null || lRets.Length == 0) ? new Anx_Notes() : lRets[0];
         }
 
-        protected internal Mst_Anx_Notes[] FindMstAnxNotesByModule(iExecutor exe, int[] pCategs)
+        protected internal Mst_Anx_Notes[] FindMstAnxNotesByModule(iExecutor exe, params int[] pCategs)
         {
             var sel = exe.RowMgr.Selector<Mst_Anx_Notes>();
             // Matches any module listed in pCategs.

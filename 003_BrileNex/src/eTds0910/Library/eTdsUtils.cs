@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using BrileNex.Apps0910.Library;
-using BrileNex.Apps0910.Data.Controls;
 using BrileNex.Apps0910;
 using BrileNex.eTds0910.Data;
 using BrileNex.Apps0910.Data;
@@ -16,6 +15,10 @@ namespace BrileNex.eTds0910.Library
 		/// </summary>
 		public const int iCode = 0;
 		public const int iText = 1;
+		/// <summary>
+		/// Matches the code of the first row, "--": no ministry chosen.
+		/// </summary>
+		public const int Blank = 0;
 		/// <summary>
 		/// Matches the code of the final "Others" row.
 		/// </summary>

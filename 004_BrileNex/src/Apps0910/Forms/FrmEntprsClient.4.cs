@@ -389,7 +389,7 @@ namespace BrileNex.Apps0910.Forms
         /// closed, the user holds the right AccsMngmt, and the modules in pModules were locked. On
         /// any false return the caller opens nothing.
         /// </summary>
-        private bool OpenForm(eAccessMngmnt AccsMngmt, bool ClrCurForm, eModules[] pModules)
+        private bool OpenForm(eAccessMngmnt AccsMngmt, bool ClrCurForm, params eModules[] pModules)
         {
             bool ParentLoad = false;
 
@@ -408,7 +408,7 @@ namespace BrileNex.Apps0910.Forms
             // with no message.
             switch (this.mServices.Permit(AccsMngmt))
             {
-                case ePermission.PERMIT_ALLOW:
+                case ePermission.Allow:
                     try
                     {
                         // A false result from LockModule gets no message here. The command just
@@ -426,7 +426,7 @@ namespace BrileNex.Apps0910.Forms
                     }//    catch..
                     break;
 
-                case ePermission.PERMIT_DENY:
+                case ePermission.NotPermitted:
                     // Only pModules[0] is named in the message. Every caller in this file passes a
                     // single module.
                     MessageBox.Show("'" + this.mServices.AccessMgmt.Info.Staff.Staff_Nm +
@@ -436,7 +436,7 @@ namespace BrileNex.Apps0910.Forms
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     break;
 
-                case ePermission.INVALID_KEY_PAIR:
+                case ePermission.NotLoggedIn:
                     // The message asks the user to log in again. No module is locked on this path.
                     MessageBox.Show("Please LOGIN  &  Come Back   . . .", " UNIDENTIFIED  USER  ! ! !",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);

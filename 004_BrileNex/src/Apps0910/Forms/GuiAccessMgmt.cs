@@ -173,7 +173,7 @@ namespace BrileNex.Apps0910.Forms
             mAccessMgmt.UnlockModules(mInfo.SessionKey);
         }
 
-        public bool LockModule(eModules[] pModules)
+        public bool LockModule(params eModules[] pModules)
         {
             // -1 is sent as the customer id when no client is selected.
             long lCustId = mServices.ITax.CurrentClient != null ? mServices.ITax.CurrentClient.Cust_Id : -1;

@@ -444,7 +444,7 @@ namespace BrileNex.Apps0910.Forms
 		{
 			if (this.OpenForm(eAccessMngmnt.ChllnCyDt, true, new eModules[] { eModules.M12MstDdctr }))
 			{
-				Form vFrm = new Tds_FrmMstDdctr(this.mServices);
+				Form vFrm = new FrmTds_MstDdctr(this.mServices);
 				this.mServices.LoadAForm(vFrm);
 			}
 		}
@@ -1146,7 +1146,7 @@ namespace BrileNex.Apps0910.Forms
 							this.mServices.DisplayException(e);
 						}
 						break;
-					case ePermission.Deny:
+					case ePermission.NotPermitted:
 						// The message names only pModules[0], so every caller must pass a
 						// non-empty array; an empty one would throw here.
 						MessageBox.Show("'" + mServices.AccessMgmt.Info.Staff.Staff_Nm + "' DOES NOT HAVE ADEQUATE RIGHTS FOR SELECTED MODULE  [" +
@@ -1154,7 +1154,7 @@ namespace BrileNex.Apps0910.Forms
 							+ "]\n\nPlease Contact your ADMINISTRATOR for Assigning the same . . .",
 						" INADEQUATE RIGHTS  ! ! !", MessageBoxButtons.OK, MessageBoxIcon.Error);
 						break;
-					case ePermission.DoLogin:
+					case ePermission.NotLoggedIn:
 						MessageBox.Show("Please LOGIN  &  Come Back   . . .", " UNIDENTIFIED  USER  ! ! !", MessageBoxButtons.OK, MessageBoxIcon.Error);
 						break;
 				}

@@ -14,6 +14,7 @@ using BrileNex.ITax0910.Forms;
 
 using BrileNex.Billg0910.Data;
 using BrileNex.Billg0910.Library;
+using BrileNex.eTds0910.Library;
 
 using tattva2.forms;
 

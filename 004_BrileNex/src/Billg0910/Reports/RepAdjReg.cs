@@ -8,11 +8,13 @@ using System.Windows.Forms;
 using BrileNex.Apps0910.Data;
 using BrileNex.Apps0910.Library;
 using BrileNex.Apps0910.Reports;
+using BrileNex.ITax0910.Reports;
 
 using BrileNex.ITax0910.Data;
 
 using BrileNex.Billg0910.Data;
 using BrileNex.Billg0910.Library;
+using BrileNex.eTds0910.Library;
 
 namespace BrileNex.Billg0910.Reports
 {

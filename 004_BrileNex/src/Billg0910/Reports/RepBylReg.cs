@@ -8,9 +8,9 @@ using BrileNex.Apps0910.Data;
 using BrileNex.Apps0910.Forms;
 using BrileNex.Apps0910.Reports;
 
-using BrileNex.Billg0910.Control;
 using BrileNex.Billg0910.Data;
 using BrileNex.Billg0910.Library;
+using BrileNex.eTds0910.Library;
 
 using BrileNex.ITax0910.Data;
 

@@ -7,6 +7,7 @@ using BrileNex.ITax0910.Data;
 using BrileNex.ITax0910.Reports;
 using BrileNex.Billg0910.Data;
 using BrileNex.Billg0910.Library;
+using BrileNex.eTds0910.Library;
 using abstraction.reporting;
 
 namespace BrileNex.Billg0910.Reports

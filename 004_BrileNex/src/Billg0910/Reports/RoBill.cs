@@ -4,7 +4,6 @@ using BrileNex.Apps0910.Data;
 using BrileNex.Apps0910.Forms;
 using BrileNex.Apps0910.Library;
 using BrileNex.Apps0910.Reports;
-using BrileNex.Apps0910.UserParams;
 using BrileNex.Billg0910.Data;
 using BrileNex.Billg0910.Forms;
 using BrileNex.ITax0910.Data;

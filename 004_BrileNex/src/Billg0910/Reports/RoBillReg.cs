@@ -8,6 +8,7 @@ using BrileNex.Billg0910.Data;
 using BrileNex.Billg0910.Forms;
 using BrileNex.ITax0910.Data;
 using BrileNex.Billg0910.Library;
+using BrileNex.eTds0910.Library;
 using System;
 using tattva2.forms;
 

@@ -7,6 +7,7 @@ using BrileNex.Apps0910.Reports;
 using BrileNex.ITax0910.Data;
 using BrileNex.Billg0910.Data;
 using BrileNex.Billg0910.Library;
+using BrileNex.eTds0910.Library;
 using System.ComponentModel;
 using tattva2.forms;
 

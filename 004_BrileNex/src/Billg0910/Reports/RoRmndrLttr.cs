@@ -9,7 +9,6 @@ using BrileNex.Apps0910.Data;
 using BrileNex.Apps0910.Library;
 using BrileNex.Apps0910.Exceptions;
 using BrileNex.ITax0910.Data;
-using BrileNex.ITax0910.Data.Mapper;
 using BrileNex.ITax0910.Reports;
 using BrileNex.Billg0910.Library;
 using tattva2.forms;

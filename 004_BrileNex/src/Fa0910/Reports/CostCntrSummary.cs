@@ -14,7 +14,6 @@ using BrileNex.ITax0910.Reports;
 
 using tattva2.forms;
 using abstraction.reporting;
-using BrileNex.ITax0910.Reports.Runtime;
 
 namespace BrileNex.Fa0910.Reports
 {

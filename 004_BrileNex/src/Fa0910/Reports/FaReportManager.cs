@@ -7,7 +7,6 @@ using System.Linq;
 using BrileNex.Fa0910.Forms;
 using BrileNex.Fa0910.Library;
 using BrileNex.Fa0910.Data;
-using BrileNex.Fa0910.Misc;
 
 using BrileNex.ITax0910.Data;
 using BrileNex.ITax0910.Forms;

@@ -10,7 +10,6 @@ using BrileNex.ITax0910.Reports;
 using BrileNex.ITax0910.Data;
 using BrileNex.ITax0910.Library;
 using BrileNex.ITax0910.Forms;
-using BrileNex.ITax0910.Processing;
 
 using BrileNex.Apps0910.Data;
 using BrileNex.Apps0910.DB;

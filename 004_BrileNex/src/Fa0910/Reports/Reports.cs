@@ -23,6 +23,8 @@ namespace BrileNex.Fa0910.Reports
 {
     #region Fa Report Options Classes
 
+    // RoTrialBal is built from Financials.cs; this repeat stays out of compilation.
+#if REPEATS_LEFT_OUT
     /// <summary>
     /// Options for the trial balance. The default period is 1 April of ConstantsYears.PYr to 31
     /// March of ConstantsYears.CYr. Choosing eYear.Next swaps in the next financial year's bounds.
@@ -136,7 +138,10 @@ namespace BrileNex.Fa0910.Reports
 
         #endregion Get Method
     }
+#endif
 
+    // RoProfitLoss is built from RoProfitLoss.cs; this repeat stays out of compilation.
+#if REPEATS_LEFT_OUT
     /// <summary>
     /// Options for profit and loss. Both years' account info arrives through the constructor. The
     /// year, T-format and date handling mirror the trial balance options.
@@ -287,6 +292,7 @@ namespace BrileNex.Fa0910.Reports
         }
         #endregion Get Method
     }
+#endif
 
     /// <summary>
     /// Options for the account summary. Both years' account info is exposed read-only.
@@ -510,6 +516,8 @@ namespace BrileNex.Fa0910.Reports
         #endregion Get Method
     }
 
+    // RoVchrReg is built from Financials.cs; this repeat stays out of compilation.
+#if REPEATS_LEFT_OUT
     /// <summary>
     /// Options for the voucher register. The voucher type, number, cheque number and search filters
     /// all start null, meaning nothing entered.
@@ -643,7 +651,10 @@ namespace BrileNex.Fa0910.Reports
 
         #endregion Get Method
     }
+#endif
 
+    // RoStFormingAcc is built from Financials.cs; this repeat stays out of compilation.
+#if REPEATS_LEFT_OUT
     /// <summary>
     /// Options for the StFrmgAcc report. SFA_IncomeZero and SFA_MultiCol are backed by the saved
     /// user params and are written back on every set.
@@ -813,7 +824,10 @@ namespace BrileNex.Fa0910.Reports
         }
         #endregion Get Method
     }
+#endif
 
+    // RoDprctnReg is built from RoDprctnReg.cs; this repeat stays out of compilation.
+#if REPEATS_LEFT_OUT
     /// <summary>
     /// Options for the depreciation report. Besides both years' account info, it holds the
     /// depreciation info the manager loads for year type 1.
@@ -942,7 +956,10 @@ namespace BrileNex.Fa0910.Reports
 
         #endregion Get Method
     }
+#endif
 
+    // RoCostCntrSmry is built from CostCntrSummary.cs; this repeat stays out of compilation.
+#if REPEATS_LEFT_OUT
     /// <summary>
     /// Options for the cost centre summary. Account numbers are shown by default, and the selection
     /// starts with one blank entry.
@@ -1071,6 +1088,7 @@ namespace BrileNex.Fa0910.Reports
 
         #endregion Get Method
     }
+#endif
 
     /// <summary>
     /// Options for the manual custom report. They are always built with DisplayReport false and

@@ -6,8 +6,6 @@ using System.ComponentModel;
 using System.Drawing;
 
 using I_App = BrileNex.Apps0910.Library.UtilsApp;
-using I_Bndr = BrileNex.Apps0910.Library.Binders;
-using I_Cnst_App = BrileNex.Apps0910.Library.ConstApp;
 using I_Cnst_Bttn = BrileNex.Apps0910.Library.ConstBttn;
 using I_Data = BrileNex.Apps0910.Data;
 using I_Err = BrileNex.Apps0910.Library.UtilsErrors;

@@ -42,7 +42,7 @@ namespace BrileNex.ITax0910.Forms {
       try {
         // Fails when the file is missing, leaving the pad empty; on Windows this name and
         // WriteFile's differ only in case, so both open the same file.
-        System.IO.FileStream lFile = new System.IO.FileStream(Library.ConstantsPath.PathAppHome + "\\SPad.Txt", System.IO.FileMode.Open);
+        System.IO.FileStream lFile = new System.IO.FileStream(Apps0910.Library.ConstantsPath.PathAppHome + "\\SPad.Txt", System.IO.FileMode.Open);
         System.IO.StreamReader lStream = new System.IO.StreamReader(lFile);
         tbSPad.Text = lStream.ReadToEnd();
         lStream.Close();
@@ -53,7 +53,7 @@ namespace BrileNex.ITax0910.Forms {
     private void WriteFile() {
       try {
         // Create replaces the whole file; write errors are dropped.
-        System.IO.FileStream lFile = new System.IO.FileStream(Library.ConstantsPath.PathAppHome + "\\spad.txt", System.IO.FileMode.Create);
+        System.IO.FileStream lFile = new System.IO.FileStream(Apps0910.Library.ConstantsPath.PathAppHome + "\\spad.txt", System.IO.FileMode.Create);
         System.IO.StreamWriter lStream = new System.IO.StreamWriter(lFile);
         lStream.Write(tbSPad.Text);
         lStream.Close();

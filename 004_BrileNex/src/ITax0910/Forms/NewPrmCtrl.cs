@@ -8,7 +8,6 @@ using BrileNex.Apps0910.Forms;
 using BrileNex.ITax0910.Data;
 using BrileNex.ITax0910.Library;
 using log4net;
-using BrileNex.ITax0910.Reporting0910;
 using BrileNex.Apps0910.Library;
 
 namespace BrileNex.ITax0910.Forms
@@ -641,7 +640,7 @@ namespace BrileNex.ITax0910.Forms
         {
             if (this.CurrentParam.ParticColumn)
             {
-                mClient.ITax.AddAutoCompleteItem(dgvData, e, mParticColumn, mParticItems, mParticConfig);
+                UtilsIT.AddAutoCompleteItem(mClient.ITax, dgvData, e, mParticColumn, mParticItems, mParticConfig);
             }
         }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using BrileNex.ITax0809.Data;
 using BrileNex.ITax0910.Data;
 
 namespace BrileNex.ITax0910.Forms
@@ -446,15 +445,15 @@ namespace BrileNex.ITax0910.Forms
 		#region M I G R A T E  F R O M  0809
 		/// <summary>gets details of last year
 		/// </summary>
-		LastYrInfo GetLastYearDetails();
+		BrileNex.ITax0809.Data.LastYrInfo GetLastYearDetails();
 
 		/// <summary>client details for the last year
 		/// </summary>
-		MigrationItCmmnInfo LastYearClients();
+		BrileNex.ITax0809.Data.MigrationItCmmnInfo LastYearClients();
 
 		/// <summary>retrieve all annexure data of the last year
 		/// </summary>
-		MigrationItInfo LastYearClientData(string pCustCd);
+		BrileNex.ITax0809.Data.MigrationItInfo LastYearClientData(string pCustCd);
 		#endregion
     }
 }

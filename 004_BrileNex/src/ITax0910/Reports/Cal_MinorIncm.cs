@@ -31,7 +31,7 @@ namespace BrileNex.ITax0910.Reports
 
         #region Constructors
 
-        public Cal_MinorIncm(MinorInfo pInfo, string[] asFixCd)
+        public Cal_MinorIncm(MinorInfo pInfo, params string[] asFixCd)
         {
             mInfo = pInfo;
             asPFixCd = asFixCd;

@@ -8,7 +8,6 @@ using System.Xml.XPath;
 using BrileNex.Apps0910.Forms;
 using BrileNex.Apps0910.Library;
 using BrileNex.EnterpriseData0910;
-using BrileNex.ITax0910.Common.Reports;
 using BrileNex.ITax0910.Data;
 using BrileNex.ITax0910.Forms;
 

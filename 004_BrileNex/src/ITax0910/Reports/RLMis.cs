@@ -11,6 +11,8 @@ using tattva2.sql;
 
 namespace BrileNex.ITax0910.Reports
 {
+	using iTable = abstraction.reporting.iTable;
+	using iColumn = tattva2.sql.iColumn;
 	//	============================ M I S   L O G I C ================================================
 	internal class RLMis : iTaxRLogic
 	{

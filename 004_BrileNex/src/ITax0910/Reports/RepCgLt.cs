@@ -6,7 +6,6 @@ using BrileNex.Apps0910.Library;
 using BrileNex.Apps0910.Reports;
 
 using BrileNex.ITax0910.Data;
-using BrileNex.ITax0910.Column;
 using BrileNex.ITax0910.Library;
 namespace BrileNex.ITax0910.Reports
 {

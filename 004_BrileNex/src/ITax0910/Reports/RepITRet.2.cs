@@ -5,8 +5,6 @@ using BrileNex.Apps0910.Data;
 using BrileNex.Apps0910.Library;
 using BrileNex.ITax0910.Library;
 using BrileNex.ITax0910.Data;
-using BrileNex.ITax0910.Handlers;
-using BrileNex.ITax0910.BusinessServ;
 using BrileNex.ITax0910.Reports;
 using BrileNex.abstraction_reporting;
 using BrileNex.rules_reporting_0607;

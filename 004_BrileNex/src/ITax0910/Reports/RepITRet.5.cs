@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using BrileNex.Data;
 using BrileNex.Apps0910.Data;
 using BrileNex.Apps0910.UI.Controls;
 using ICSharpCode.SharpZipLib.Zip;
 using TXTextControl;
 
 using BrileNex.Abstraction.Reporting;
-using Tags = BrileNex.ITax0910.Data.ITaxRptTags;
 using BrileNex.ITax0910.Data;
 using BrileNex.ITax0910.Library;
 

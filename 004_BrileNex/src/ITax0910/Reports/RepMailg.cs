@@ -5,11 +5,11 @@ using BrileNex.ITax0910.Data;
 using BrileNex.Apps0910.Library;
 using BrileNex.Apps0910.Data;
 
-using abstraction = abstraction.reporting;
 using System.IO;
 
 namespace BrileNex.ITax0910.Reports
 {
+    using abstraction = abstraction.reporting;
     class RepMailg : iTaxRLogic
     {
         private abstraction.iRow rr;

@@ -15,6 +15,9 @@ namespace BrileNex.ITax0910.Reports
 {
     internal class RepSalary : iTaxRLogic
     {
+        /// <summary>The No / Yes codes of the salary sub-parameters (iYesNo.iNoYes).</summary>
+        private enum Condition { IsNo = 1, IsYes = 2 }
+
         iRow rr;
         string[] rValues;
         RoSalary mRepOptions = null;

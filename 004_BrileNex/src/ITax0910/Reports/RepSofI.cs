@@ -128,7 +128,7 @@ namespace BrileNex.ITax0910.Reports
 				mRepOptions.ClientAllData.ClyReturn, mRepOptions.AstPdInfo.TxSec234_AB);
 			//
       this.dTotClmdUnALoss = this.mFndGti_71.htGti71["Clmd_TotPrvLoss"];
-      base.mDicCurFnlVals = this.mFndGti_71.dicGti71;
+      this.mDicCurFnlVals = this.mFndGti_71.dicGti71;
       // Keys in this list are saved with false as the third SaveAsFinalValue argument; every other
       // key from htGti71 is saved with true.
       ArrayList alFnlVals = new ArrayList();
@@ -274,7 +274,7 @@ namespace BrileNex.ITax0910.Reports
 				dCurFnl -= dOrgRlf_80G;
 				// Chap VI - A Code Ends
 				//
-				mDicCurFnlVals = base.CurrentFinalValues(null);
+				mDicCurFnlVals = base.CurrentFinalValues((Dictionary<string, Anx_Fnl_Vals>)null);
 				//
 				double dTotIncom288A = dCurFnl;
 				double dTotIncom = dCurFnl;
@@ -1864,7 +1864,7 @@ namespace BrileNex.ITax0910.Reports
 			double dAdjUl_Prev_Dpr = TaxUtils.Pick1StoredFnlValue(this.mDicCurFnlVals, "Clmd_FromLt_PrvLoss_Dpr");
 			if ((dAdjUl_Cur_Lt + dAdjUl_Prev_Tot) + dAdjUl_Cur_Tot > 0.0)
 			{
-				this.iTbl = this.ConstructDefinedTable(curPg, Report.TblDefaultWidth, this.iKSz, this.lrc);
+				this.iTbl = ConstructDefinedTable(curPg, Report.TblDefaultWidth, this.iKSz, this.lrc);
 				this.rr = this.AddRowToTable(this.iTbl, this.iKSz.Length);
 				if (dAdjUl_Cur_Hr > 0.0)
 				{
@@ -2687,7 +2687,7 @@ namespace BrileNex.ITax0910.Reports
 			if (Len > 0)
 			{
 				stPdAmt = TaxUtils.Pick1StoredFnlValue(this.mRetrievedFinalValues, "SaTax_Tot");
-				this.iTbl = this.ConstructDefinedTable(report, Report.TblDefaultWidth, this.iKSz, this.lrc);
+				this.iTbl = ConstructDefinedTable(report, Report.TblDefaultWidth, this.iKSz, this.lrc);
 				this.rValues = new string[] { "Less :- Self-Assessment Paid", "", "", "" };
 				this.rr = this.AddRowToTable(this.rValues, this.iTbl, 0, 2);
 				foreach (BrileNex.ITax0910.Data.Anx_Tax_Pd_Ast anx in dv)

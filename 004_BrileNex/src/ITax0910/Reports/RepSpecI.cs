@@ -286,9 +286,9 @@ namespace BrileNex.ITax0910.Reports
 			Double dCGn;
 			dCGn = dPC_Gnl;
 			// Common expenses are taken off later by the caller, not here.
-			double dNetCGn = dCGn - dIExp;
+			double dNetCGnAll = dCGn - dIExp;
 
-			return dNetCGn;
+			return dNetCGnAll;
 		}
 		#endregion
 	

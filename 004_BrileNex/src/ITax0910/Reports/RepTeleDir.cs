@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using abstraction.reporting;
 using BrileNex.Apps0910.Forms;
+using BrileNex.Apps0910.Reports;
 using BrileNex.Apps0910.Library;
 using BrileNex.ITax0910.Data;
 using BrileNex.Apps0910.Data;
@@ -91,7 +92,7 @@ namespace BrileNex.ITax0910.Reports {
 			}
 			rValues = new string [] { "Srl", "File #.", "Group", "Client's Name", "Office Nos.", "Residence Nos.", "Mobile & E-Mail"};
 			rr = AddRowToTable( rValues, iTbl);
-			rr.Borders = RBorders.Box + RBorders.VerticalInside;
+			rr.Borders = RBorders.Box | RBorders.VerticalInside;
 			foreach (Mst_Cly_Off lOfficData in lColl) {
 				lCustPrsnl = mRepOptions.GetClyPrsnl(lOfficData.Cust_Id);
 				// TryGetValue sets lGroup to null when Grp_Id is not in the dictionary. The group

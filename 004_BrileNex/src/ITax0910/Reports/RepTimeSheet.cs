@@ -152,7 +152,7 @@ namespace BrileNex.ITax0910.Reports {
 			rr = AddRowToTable(rValues, iTbl);
 			rr[0].Text = "No.";
 			rr[4].Text = "Devoted";
-			rr.Borders = RBorders.Box + RBorders.VerticalInside;
+			rr.Borders = RBorders.Box | RBorders.VerticalInside;
 		}
 	}//claas closed
 }//namespace closed

@@ -2,6 +2,7 @@ namespace BrileNex.ITax0910.Reports
 {
     using abstraction.reporting;
     using BrileNex.Apps0910.Library;
+    using BrileNex.Apps0910.Data;
     using BrileNex.Apps0910.Reports;
     using BrileNex.ITax0910.Data;
     using BrileNex.ITax0910.Library;

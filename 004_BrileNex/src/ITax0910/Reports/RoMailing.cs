@@ -5,6 +5,7 @@ using BrileNex.Apps0910.Forms;
 using BrileNex.Apps0910.Data;
 using System.IO;
 using BrileNex.ITax0910.Data;
+using BrileNex.Billg0910.Reports;
 
 namespace BrileNex.ITax0910.Reports
 {

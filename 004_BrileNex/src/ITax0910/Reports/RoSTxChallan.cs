@@ -1,5 +1,6 @@
 using abstraction.reporting;
 using BrileNex.Apps0910.Library;
+using BrileNex.Apps0910.Data;
 using BrileNex.ITax0910.Data;
 using BrileNex.Apps0910.Reports;
 namespace BrileNex.ITax0910.Reports {

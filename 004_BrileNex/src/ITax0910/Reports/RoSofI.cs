@@ -1,5 +1,4 @@
 using BrileNex.ITax0910.Data;
-using BrileNex.ITax0910.Main;
 using BrileNex.Apps0910.Data;
 using BrileNex.Apps0910.IOs;
 using BrileNex.Apps0910.Reports;

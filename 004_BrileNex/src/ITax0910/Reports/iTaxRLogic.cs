@@ -131,7 +131,7 @@ namespace BrileNex.ITax0910.Reports {
     /// The widths are copied, so the caller's array is never the one handed to ConstructColumns.
     /// colAligns must be at least as long as columnWidths, or the loop runs past its end.
     /// </summary>
-    protected internal static iTable ConstructDefinedTable(iPage pg, int tableWidth, int[] columnWidths, RHAlignment[] colAligns) {
+    protected internal static iTable ConstructDefinedTable(iPage pg, int tableWidth, int[] columnWidths, params RHAlignment[] colAligns) {
       int cols = columnWidths.Length;
       int[] colWidths = new int[columnWidths.Length];
       columnWidths.CopyTo(colWidths, 0);
@@ -416,7 +416,7 @@ namespace BrileNex.ITax0910.Reports {
     }
 
     // used for HEADER
-    protected void ConstructCommonHeader(string sCoNm, string[] sRepHd) {
+    protected void ConstructCommonHeader(string sCoNm, params string[] sRepHd) {
       iRow row;
       string[] cells;
       string stamp = false ? DateTime.Now.ToString("dd/MM/yyyy") : "";

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using BrileNex.Apps0910.Controls;
 using BrileNex.eTds0910.Library;
 
 namespace BrileNex.eTds0910.Forms {

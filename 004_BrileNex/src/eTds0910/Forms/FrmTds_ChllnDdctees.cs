@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
-using BrileNex.Apps0910.Controls;
 using BrileNex.Apps0910.Data;
 using BrileNex.Apps0910.Library;
 using BrileNex.eTds0910.Data;

@@ -42,7 +42,7 @@ namespace BrileNex.eTds0910.Forms
     private List<Tds_DataNtry> mWrkgNtrys = null;
     private BindingList<Tds_DataNtry> mblWrkgNtrys = null;
 
-    private int mDeMode = (int)enReqstMdus.TDS_DEntry_NotifyRejectns;
+    private int mDeMode = TdsDeMode.Raw26Q;
     private int mQrtrNo = 0;
     private int mFormNo = 0;
 
@@ -109,14 +109,14 @@ namespace BrileNex.eTds0910.Forms
       ListControlItem.AssignListToDgvcCombo(dgvcLowr_Dedn_Reason, UtilsApp.StringPairs(TdsLowrReason.sDesc, TdsLowrReason.iValue, false));
 
       // TCS mode keeps the same columns and changes only their headers.
-      if (mDeMode == (int)enReqstMdus.TCS_DEntry_NotifyRejectns)
+      if (mDeMode == TdsDeMode.Raw27EQ)
       {
         dgvcCr_Pay_Date_Str.HeaderText = "Paid/Dr. Date";
         dgvcCr_Pay_Amt.HeaderText = "Amount Paid/Dr.";
         dgvcAmt_Tds.HeaderText = "Tcs";
         dgvcTot_FnlTax_Ddctd.HeaderText = "Total\u00A0Tcs";
       }
-      else if (mDeMode == (int)enReqstMdus.TDS_DEntry_NotifyRejectns_Salary)
+      else if (mDeMode == TdsDeMode.Raw24Q)
       {
         dgvcDdee_Cd.HeaderText = "Employee Code";
         dgvcDe_Name.HeaderText = "Employee  Name";
@@ -126,7 +126,7 @@ namespace BrileNex.eTds0910.Forms
       }
 
       // hide TCS only columns of PURCHASE VALUE in TDS
-      if (mDeMode != (int)enReqstMdus.TCS_DEntry_NotifyRejectns)
+      if (mDeMode != TdsDeMode.Raw27EQ)
         dgvDdctees.Columns.Remove(dgvcTcs_TotPurchase);
       #endregion
 
@@ -800,7 +800,7 @@ namespace BrileNex.eTds0910.Forms
 
         // Form 27Q entries are exempt. For the others, a zero rate needs a lower-deduction reason.
         // This message is shown once for each offending entry.
-        if (mNtry.Ddee_Id != -1 && mFormNo != (int)enTaxForms.Frm27Q
+        if (mNtry.Ddee_Id != -1 && mFormNo != TdsFormNo.F27Q
             && mNtry.Pc_TotTds == 0.0 && mNtry.Lowr_Dedn_Reason == 0)
         {
           MessageBox.Show(
@@ -987,7 +987,7 @@ namespace BrileNex.eTds0910.Forms
           Tds_DataNtry[] mCsvDetls = null;
           // Form 27Q files use the "CSV-SRaw" layout, all other forms "CSV-Raw". HeaderRow makes
           // the first line a header.
-          if (mFormNo == (int)enTaxForms.Frm27Q)
+          if (mFormNo == TdsFormNo.F27Q)
             mCsvDetls = mCsvSr.DeSerialize(mFilStrm, "CSV-SRaw");
           else
             mCsvDetls = mCsvSr.DeSerialize(mFilStrm, "CSV-Raw");

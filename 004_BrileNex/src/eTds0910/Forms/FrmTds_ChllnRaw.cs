@@ -37,7 +37,7 @@ namespace BrileNex.eTds0910.Forms
         private int mQrtrNo = 1;
         private int mLastChllnCtr = 0;
         private int mLastDeCtr = 0;
-        private int mChllnMode = TdsConst.Mod_26Q;
+        private int mChllnMode = TdsChllnMode.Raw26Q;
         private iClientInterface mClientInterface = null;
         private iGuiITax mDataMngr = null;
         private iGuiTds mTdsDataMngr = null;
@@ -134,10 +134,10 @@ namespace BrileNex.eTds0910.Forms
             mDeMode = pDeMode;
             mFrmBankList = new FrmTds_BankList(mClientInterface);
             mTdsRepoMngr = mClientInterface.TdsRepManager;
-            mFrmFileNoList = new FrmTds_DdcteeList(pClientInterface, mFormNo == TdsFormType.Form_24Q ? TdsDdcteeOf.Mod_T_OF_Employee : TdsDdcteeOf.Mod_T_OF_DEDUCTEE, false);
+            mFrmFileNoList = new FrmTds_DdcteeList(pClientInterface, mFormNo == TdsFormNo.F24Q ? TdsDdctee_Of.Sal : TdsDdctee_Of.Tds, false);
             // Only 24Q in quarter 4 gets a salary binding list here. Otherwise dgvSal has no
             // source until BindChlln runs.
-            if (mFormNo == TdsFormType.Form_24Q && mQrtrNo == TdsQuarterType.Quarter_4)
+            if (mFormNo == TdsFormNo.F24Q && mQrtrNo == TdsQuarter.Q4)
             {
                 mblWrkgSal = new BindingList<Tds_Sal_Mn>(mLstWrkgSal);
             }
@@ -165,11 +165,11 @@ namespace BrileNex.eTds0910.Forms
             BrileNex.Apps0910.Library.Utils_Gui.SetButtonProperties(btnImportCsvALL, "Pick a File  (Excel *.csv) of DEDUCTEE Entries for ALL CHALLANS in a QUARTER  . . .", false, ConstBttn.KlrLoad, "btnLoad", Cursors.Hand);
             BrileNex.Apps0910.Library.Utils_Gui.SetButtonProperties(btnImportSD, "Pick a File  (Excel *.csv) of SALARY Details for the 4th QUARTER  . . .", false, ConstBttn.KlrLoad, "btnLoad", Cursors.Hand);
             BrileNex.Apps0910.Library.Utils_Gui.SetTabPgKlr(new TabPage[] { tpQ1, tpAllDdctee, tpSalary }, ConstantsGui.KlrScrn_DE, "");
-            if (mChllnMode == TdsConst.Mod_26Q)
+            if (mChllnMode == TdsChllnMode.Raw26Q)
             {
                 Text = "  TDS  Challan  Entries   (26Q - Raw Data)";
             }
-            else if (mChllnMode == TdsConst.Mod_24Q)
+            else if (mChllnMode == TdsChllnMode.Raw24Q)
             {
                 Text = "  TDS  Challan  Entries  for Salary (24Q - Raw Data)";
                 // 24Q challans have no section column, because their section is derived from the
@@ -180,7 +180,7 @@ namespace BrileNex.eTds0910.Forms
                 dgvcD_Cr_Pay_Amt.HeaderText = "Taxable Amount";
                 dgvDdctees.Columns.Remove(dgvcD_Pc_TotTds);
             }
-            else if (mChllnMode == TdsConst.Mod_27EQ)
+            else if (mChllnMode == TdsChllnMode.Raw27EQ)
             {
                 Text = "  TCS  Challan  Entries   (27EQ - Raw Data)";
                 dgvcTds_Sectn.HeaderText = "Tcs\u00A0Sectn";
@@ -189,22 +189,22 @@ namespace BrileNex.eTds0910.Forms
                 dgvcD_Amt_Tds.HeaderText = "Tcs";
                 dgvcD_Tot_FnlTax_Ddctd.HeaderText = "Total\u00A0Tcs";
             }
-            else if (mChllnMode == TdsConst.Mod_27Q)
+            else if (mChllnMode == TdsChllnMode.Raw27Q)
             {
                 Text = "  TDS  Challan  Entries   (27Q - Raw Data)";
             }
-            else if (mChllnMode == TdsConst.Mod_Advnc_Pymt)
+            else if (mChllnMode == TdsChllnMode.Adv27EQ)
             {
                 Text = "  TCS  Challan  Entries   (27EQ - Advance  Payment)";
                 dgvcTds_Sectn.HeaderText = "Tcs\u00A0Sectn";
             }
             // The salary tab is kept only for 24Q in quarter 4.
-            if (mFormNo != TdsFormType.Form_24Q || mQrtrNo != TdsQuarterType.Quarter_4)
+            if (mFormNo != TdsFormNo.F24Q || mQrtrNo != TdsQuarter.Q4)
             {
                 tabControl.Controls.Remove(tpSalary);
             }
             // The purchase value column is shown only in TCS deductee mode.
-            if (mDeMode != TdsDedcteeType.Mod_Tcs)
+            if (mDeMode != TdsDeMode.Raw27EQ)
             {
                 dgvDdctees.Columns.Remove(dgvcD_Tcs_TotPurchase);
             }
@@ -274,9 +274,9 @@ namespace BrileNex.eTds0910.Forms
                     argInfo.Chln_Qrtr = mQrtrNo;
                     argInfo.Chln_Module = mChllnMode;
                     argInfo.De_Module = mDeMode;
-                    if (mFormNo == TdsFormType.Form_24Q)
+                    if (mFormNo == TdsFormNo.F24Q)
                     {
-                        argInfo.Ddctee_Of = TdsDdcteeOf.Mod_T_OF_Employee;
+                        argInfo.Ddctee_Of = TdsDdctee_Of.Sal;
                     }
                     argInfo = mTdsDataMngr.TdsChllnsDeRetrieve(argInfo);
                     if (argInfo.MstDedctr != null)
@@ -340,7 +340,7 @@ namespace BrileNex.eTds0910.Forms
                 anInfo.Chln_Module = mChllnMode;
                 anInfo.QuarterNo = mQrtrNo;
                 anInfo.DE_Module = mDeMode;
-                anInfo.Ddctee_Of = mFormNo == TdsFormType.Form_24Q ? TdsDdcteeOf.Mod_T_OF_Employee : TdsDdcteeOf.Mod_T_OF_DEDUCTEE;
+                anInfo.Ddctee_Of = mFormNo == TdsFormNo.F24Q ? TdsDdctee_Of.Sal : TdsDdctee_Of.Tds;
                 Tds_AllDdcteeInfo result = mTdsDataMngr.TdsAllDataRetrieve(anInfo);
                 if (result.MstDedctr != null)
                 {
@@ -612,7 +612,7 @@ namespace BrileNex.eTds0910.Forms
             foreach (Tds_Challan oChln in pList)
             {
                 chln = oChln;
-                if (mChllnMode == TdsConst.Mod_24Q)
+                if (mChllnMode == TdsChllnMode.Raw24Q)
                 {
                     chln.Tds_SectnCd = DdctrType.GetSectn24Q(mMstDedctr.Ddctr_Type);
                 }
@@ -794,7 +794,7 @@ namespace BrileNex.eTds0910.Forms
                             datc.Amt_Int = 0;
                             datc.Amt_Penalty = 0;
                             datc.Amt_Others = 0;
-                            if (datc.Quartr == TdsQuarterType.Quarter_1)
+                            if (datc.Quartr == TdsQuarter.Q1)
                             {
                                 mblChllnItemsQ1.Add(datc);
                             }
@@ -905,7 +905,7 @@ namespace BrileNex.eTds0910.Forms
             Tds_MstBank bnkOnApp;
             foreach (Tds_Challan dato in pImportedRows)
             {
-                if (mFormNo != TdsFormType.Form_24Q)
+                if (mFormNo != TdsFormNo.F24Q)
                 {
                     if (dato.Tds_SectnCd.Equals(""))
                     {
@@ -933,7 +933,7 @@ namespace BrileNex.eTds0910.Forms
                 okData = false;
             }
             // Salary rows are checked only for 24Q in quarter 4, the only case with a salary tab.
-            if (mFormNo == TdsFormType.Form_24Q && mQrtrNo == TdsQuarterType.Quarter_4)
+            if (mFormNo == TdsFormNo.F24Q && mQrtrNo == TdsQuarter.Q4)
             {
                 foreach (Tds_Sal_Mn wrkg in mLstWrkgSal)
                 {
@@ -970,7 +970,7 @@ namespace BrileNex.eTds0910.Forms
                         Tds_Challan dato = (Tds_Challan)dgvr.DataBoundItem;
                         if (dgvc == dgvcBtnDdctees)
                         {
-                            if (mChllnMode == TdsConst.Mod_24Q)
+                            if (mChllnMode == TdsChllnMode.Raw24Q)
                             {
                                 // Deductor types 1 and 2 give "92A"; all others give "92B".
                                 dato.Tds_SectnCd = (mMstDedctr.Ddctr_Type == 1 || mMstDedctr.Ddctr_Type == 2) ? "92A" : "92B";
@@ -1145,7 +1145,7 @@ namespace BrileNex.eTds0910.Forms
         private Tds_MstDdctee NewDdctee(string pDdcteeCd)
         {
             Tds_MstDdctee ddctQuickSlctd = new Tds_MstDdctee();
-            FrmTds_MstEmplyee frmNew = new FrmTds_MstEmplyee(mClientInterface, false, pDdcteeCd, TdsDdcteeOf.Mod_T_OF_Employee);
+            FrmTds_MstEmplyee frmNew = new FrmTds_MstEmplyee(mClientInterface, false, pDdcteeCd, TdsDdctee_Of.Sal);
             frmNew.ShowDialog();
             if (frmNew.SavedAndClosed)
             {
@@ -1159,7 +1159,7 @@ namespace BrileNex.eTds0910.Forms
                     }
                 }
                 // reload form fro further
-                mFrmFileNoList = new FrmTds_DdcteeList(mClientInterface, TdsDdcteeOf.Mod_T_OF_Employee, false);
+                mFrmFileNoList = new FrmTds_DdcteeList(mClientInterface, TdsDdctee_Of.Sal, false);
             }
             return ddctQuickSlctd;
         }
@@ -1168,7 +1168,7 @@ namespace BrileNex.eTds0910.Forms
         {
             Tds_MstDdcteesInfo oinfo = new Tds_MstDdcteesInfo();
             oinfo.CustId = mClientInterface.ITax.CurrentClient.Cust_Id;
-            oinfo.Dedctee_Of = mFormNo == TdsFormType.Form_24Q ? TdsDdcteeOf.Mod_T_OF_Employee : TdsDdcteeOf.Mod_T_OF_DEDUCTEE;
+            oinfo.Dedctee_Of = mFormNo == TdsFormNo.F24Q ? TdsDdctee_Of.Sal : TdsDdctee_Of.Tds;
             Tds_MstDdctee[] ardatTryNew = mClientInterface.Tds.TdsMstDdcteesRetrieve(oinfo);
             StoreDedcteeCds(ardatTryNew);
             return ardatTryNew;
@@ -1397,7 +1397,7 @@ namespace BrileNex.eTds0910.Forms
                     strm = new FileStream(ofdCsvImport.FileName, FileMode.Open);
                     csv.CsvSerializer<Tds_DataNtry> oCsvS = new csv.CsvSerializer<Tds_DataNtry>(oConfig);
                     Tds_DataNtry[] ardatoCsv = null;
-                    if (mFormNo == TdsFormType.Form_24Q)
+                    if (mFormNo == TdsFormNo.F24Q)
                     {
                         ardatoCsv = oCsvS.DeSerialize(strm, "CSV-SRaw");
                     }
@@ -1505,7 +1505,7 @@ namespace BrileNex.eTds0910.Forms
                         }
                         // This check runs whether or not the date passed. A zero rate is accepted
                         // only when a lower-deduction reason is chosen, and 24Q rows are exempt.
-                        if (mFormNo != TdsFormType.Form_24Q && dtaNtry.Pc_TotTds == 0 && dtaNtry.Lowr_Dedn_Reason == 0)
+                        if (mFormNo != TdsFormNo.F24Q && dtaNtry.Pc_TotTds == 0 && dtaNtry.Lowr_Dedn_Reason == 0)
                         {
                             ardObjsMsg = new object[]
                                 { "Entries Found with ZERO TAX % & Reason as Blank  !! [Cr/Py Dt:", dtaNtry.Cr_Pay_Date_Str, ", Amt:", dtaNtry.Cr_Pay_Amt, "]\n" };
@@ -1656,7 +1656,7 @@ namespace BrileNex.eTds0910.Forms
                             }
                             okData = false;
                         }
-                        if (mFormNo != TdsFormType.Form_24Q && dtaNtry.Pc_TotTds == 0 && dtaNtry.Lowr_Dedn_Reason == 0)
+                        if (mFormNo != TdsFormNo.F24Q && dtaNtry.Pc_TotTds == 0 && dtaNtry.Lowr_Dedn_Reason == 0)
                         {
                             ardObjsMsg = new object[]
                                 { "Entries Found with ZERO TAX % & Reason as Blank  !! [, Cr/Py Dt:", dtaNtry.Cr_Pay_Date_Str, ", Amt:", dtaNtry.Cr_Pay_Amt, "]\n" };

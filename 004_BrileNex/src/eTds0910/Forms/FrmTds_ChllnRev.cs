@@ -288,10 +288,10 @@ namespace BrileNex.eTds0910.Forms {
             #region DataGridView Combo Data Assignment
 
             // Controls to be assigned with List Items
-            dgvcTds_Sectn.AssignListToDgvcCombo(TdsUtils.MasterSectionsCmbAssign(mFormNo));
+            ListControlItem.AssignListToDgvcCombo(dgvcTds_Sectn, TdsUtils.MasterSectionsCmbAssign(mFormNo));
 
-            dgvcBuk_Ntry.AssignListToDgvcCombo(UtilsApp.YesNoList(false));
-            dgvcCo_NonCo.AssignListToDgvcCombo(UtilsApp.StringPairs(TdsChllnType.sDesc, TdsChllnType.iValue, false));
+            ListControlItem.AssignListToDgvcCombo(dgvcBuk_Ntry, UtilsApp.YesNoList(false));
+            ListControlItem.AssignListToDgvcCombo(dgvcCo_NonCo, UtilsApp.StringPairs(TdsChllnType.sDesc, TdsChllnType.iValue, false));
             #endregion DataGridView Combo Data Assignment
 
             this.ResumeLayout(false);
@@ -1109,7 +1109,7 @@ namespace BrileNex.eTds0910.Forms {
             List<Tds_Challan> lRows = new List<Tds_Challan>();
             foreach (Tds_Challan lRmew in pImportedRows) {
                 if (lRmew.Buk_Ntry != 2) { lRmew.Buk_Ntry = 1; }
-                if (lRmew.Co_NonCo != (int)ConstChllnTypeCat.Company) { lRmew.Co_NonCo = (int)ConstChllnTypeCat.NonCompany; }
+                if (lRmew.Co_NonCo != TdsChllnType.Co) { lRmew.Co_NonCo = TdsChllnType.NonCo; }
 
                 #region Is Section Code Present
 

@@ -205,12 +205,12 @@ namespace BrileNex.eTds0910.Forms
                 Tds_DataNtry lTds = lNtry;
                 switch (lTds.RevisionState)
                 {
-                    case eTdsRevisionState.YetToRevise:
-                    case eTdsRevisionState.Addition:
+                    case TdsRevisionState.Normal:
+                    case TdsRevisionState.New:
                         break;
-                    case eTdsRevisionState.Deletion:
-                    case eTdsRevisionState.Deletion_PrevUploaded:
-                    case eTdsRevisionState.Deletion_PrevFiled:
+                    case TdsRevisionState.Deleted:
+                    case TdsRevisionState.DeletedModifyAuto:
+                    case TdsRevisionState.DeletedModifyManual:
                         {
                             // Removing a line number that is not in the list does nothing, so a
                             // deletion with no matching original only drops itself.
@@ -218,10 +218,10 @@ namespace BrileNex.eTds0910.Forms
                             lNtriesRevised.Add(lTds);
                             break;
                         }
-                    case eTdsRevisionState.Edition:
-                    case eTdsRevisionState.Edition_PrevUploaded:
-                    case eTdsRevisionState.Edition_PrevFieldIn:
-                    case eTdsRevisionState.Edition_PrevFiled:
+                    case TdsRevisionState.Modified_Auto:
+                    case TdsRevisionState.Modified_Manual:
+                    case TdsRevisionState.Modified_PAN:
+                    case TdsRevisionState.Modified_Ddctee_PanOthr:
                         {
                             // The indexer adds the edition when no original holds that line
                             // number, so an edition is never lost.

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using BrileNex.Apps0910.Data;
 using BrileNex.Apps0910.Forms;
-using BrileNex.Apps0910.General;
 using BrileNex.Apps0910.Library;
 using BrileNex.eTds0910.Data;
 using BrileNex.eTds0910.Library;
@@ -24,7 +23,7 @@ namespace BrileNex.eTds0910.Forms
         private iGuiTds mTdsDataMngr = null;
 
         private int mDgvRowCount = 0;
-        private int mMstDdeeOf = (int)eDedctee.Other;
+        private int mMstDdeeOf = TdsDdctee_Of.Tds;
         private Int64 mDdcteeId = -1;
         private List<string> mLstMstDdcteeCds = new List<string>();
 
@@ -266,7 +265,7 @@ namespace BrileNex.eTds0910.Forms
                 DateTime lMinDate = new DateTime(2009, 4, 1);
                 DateTime lMaxDate = new DateTime(ConstantsYears.EYr, 3, 31);
 
-                if ( lDataEntry.Ntry_Type == (int)eTdsView.Pymt )
+                if ( lDataEntry.Ntry_Type == TdsNtryType.Payment )
                 {
                     if ( lDataEntry.Cr_Pay_Date < lMinDate )
                     {
@@ -280,7 +279,7 @@ namespace BrileNex.eTds0910.Forms
                     lDataEntry.Cr_Pay_Amt = Math.Abs(lDataEntry.Cr_Pay_Amt);
                 }
                 
-                if ( lDataEntry.Ntry_Type == (int)eTdsView.Rcpt )
+                if ( lDataEntry.Ntry_Type == TdsNtryType.Credit )
                 {
                     if (lDataEntry.Cr_Pay_Date < lMinDate || lDataEntry.Cr_Pay_Date > lMaxDate)
                     {
@@ -499,22 +498,22 @@ namespace BrileNex.eTds0910.Forms
                     // amount is always Amt_Pay + Amt_Cr: Amt_Pay 0 with Amt_Cr 1500 gives 1500.
                     if (lInRow.PJ == "Pymt" || lInRow.PJ == "Sale")
                     {
-                        lInRow.Ntry_Type = (int)eTdsView.Pymt;
+                        lInRow.Ntry_Type = TdsNtryType.Payment;
                         lInRow.Cr_Pay_Amt = lInRow.Amt_Pay + lInRow.Amt_Cr;
                     }
                     else if (lInRow.PJ == "Rcpt" || lInRow.PJ == "Purc")
                     {
-                        lInRow.Ntry_Type = (int)eTdsView.Rcpt;
+                        lInRow.Ntry_Type = TdsNtryType.Credit;
                         lInRow.Cr_Pay_Amt = lInRow.Amt_Cr + lInRow.Amt_Pay;
                     }
                     else if (lInRow.PJ == "Jrnl")
                     {
-                        lInRow.Ntry_Type = lInRow.Amt_Cr > 0 ? (int)eTdsView.Rcpt : (int)eTdsView.Jrnl;
+                        lInRow.Ntry_Type = lInRow.Amt_Cr > 0 ? TdsNtryType.Credit : TdsNtryType.MiscDr;
                         lInRow.Cr_Pay_Amt = lInRow.Amt_Cr + lInRow.Amt_Pay;
                     }
                     else
                     {
-                        lInRow.Ntry_Type = lInRow.Amt_Pay < 0 ? (int)eTdsView.Jrnl : (int)eTdsView.Misc;
+                        lInRow.Ntry_Type = lInRow.Amt_Pay < 0 ? TdsNtryType.MiscDr : TdsNtryType.MiscCr;
                         lInRow.Cr_Pay_Amt = lInRow.Amt_Cr + lInRow.Amt_Pay;
                     }
 

@@ -39,7 +39,7 @@ namespace BrileNex.eTds0910.Forms
     private iGuiTds mTdsDataMngr = null;
     private Tds_TxtFvuInfo mTxtFvuInfo = null;
     private Tds_ChllnRevInfo mRevTxtFvuInfo = null;
-    private int mTdsFormNo = (int)eTdsForm.TDS24Q;
+    private int mTdsFormNo = TdsFormNo.F24Q;
     private int mQuarter = 1;
     private bool mIsRevised = false;
 
@@ -78,16 +78,16 @@ namespace BrileNex.eTds0910.Forms
       ToolTip tltpCancel_Rvs = new ToolTip();
       tltpCancel_Rvs.SetToolTip(cbxCancel_Rvs, "Check this field only if the EARLIER Filed Return is to be CANCELLED . . . .");
 
-      if (mTdsFormNo == (int)eTdsForm.TDS26Q) {
+      if (mTdsFormNo == TdsFormNo.F26Q) {
         Text += "    [ Form : 26Q, Qrtr : " + mQuarter + " ]";
       }
-      else if (mTdsFormNo == (int)eTdsForm.TDS27EQ) {
+      else if (mTdsFormNo == TdsFormNo.F27EQ) {
         Text += "    [ Form : 27EQ, Qrtr : " + mQuarter + " ]";
       }
-      else if (mTdsFormNo == (int)eTdsForm.TDS27Q) {
+      else if (mTdsFormNo == TdsFormNo.F27Q) {
         Text += "    [ Form : 27Q, Qrtr : " + mQuarter + " ]";
       }
-      else if (mTdsFormNo == (int)eTdsForm.TDS24Q) {
+      else if (mTdsFormNo == TdsFormNo.F24Q) {
         Text += "    [ Form : 24Q, Qrtr : " + mQuarter + " ]";
       }
       // add version info to browser lable
@@ -135,7 +135,7 @@ namespace BrileNex.eTds0910.Forms
       mRevTxtFvuInfo.RevisedReturn = mRevTxtFvuInfo.OrganiseData(false, mTdsFormNo);
       // Salary data exists only for 24Q quarter 4, the same condition ParseFvuFile uses to read
       // salary rows.
-      if (mTdsFormNo == (int)eTdsForm.TDS24Q && mQuarter == 4) {
+      if (mTdsFormNo == TdsFormNo.F24Q && mQuarter == 4) {
         mRevTxtFvuInfo.RevisedReturn_Sal = mRevTxtFvuInfo.OrganiseDataSal(false);
       }
     }
@@ -313,7 +313,7 @@ namespace BrileNex.eTds0910.Forms
 
         String lTxtFile = "";
 
-        if (mTdsFormNo == (int)eTdsForm.TDS24Q) {
+        if (mTdsFormNo == TdsFormNo.F24Q) {
           lTxtFile = mClientInterface.TdsRepManager.Tds_24QTxt(mTxtFvuInfo).TxtFile;
         }
         else {  // 26Q/27Q/27EQ
@@ -653,7 +653,7 @@ namespace BrileNex.eTds0910.Forms
           lFvu_BH_R.Fvu_CD = lFvu_CD_R.ToArray();
 
           // Salary rows follow the challans of each batch only for 24Q quarter 4.
-          if (mQuarter == 4 && mTdsFormNo == (int)eTdsForm.TDS24Q) {
+          if (mQuarter == 4 && mTdsFormNo == TdsFormNo.F24Q) {
             List<Tds_Fvu_SD> lFvu_SD_R = new List<Tds_Fvu_SD>();
             Int32 lSalryCtr = Convert.ToInt32(lFvu_BH_R.CountSalry);
 

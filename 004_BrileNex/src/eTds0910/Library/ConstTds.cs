@@ -127,8 +127,8 @@ namespace BrileNex.eTds0910.Library
     }
 
     /// <summary>
-    /// Implicit values from 0 to 6, so C9 is 5 and CNCL is 6. The name digits are not the numeric
-    /// values.
+    /// Implicit values from 0 to 7, so C9 is 5, CNCL is 6 and Empty (no mode) 7. The name digits are
+    /// not the numeric values.
     /// </summary>
     enum eTds_RvsdMode
     {
@@ -138,6 +138,7 @@ namespace BrileNex.eTds0910.Library
         C4,
         C5,
         C9,
-        CNCL
+        CNCL,
+        Empty
     }
 }

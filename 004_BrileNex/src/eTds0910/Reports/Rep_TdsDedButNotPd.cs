@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Utils = BrileNex.eTds0910.Library.Utilities;
 using BrileNex.ITax0910.Reports;
 using BrileNex.Apps0910.Forms;
 using tax = BrileNex.eTds0910.Data;

@@ -190,7 +190,7 @@ namespace BrileNex.eTds0910.Reports
             }
 
             // ----------------------- Form 24Q Only   ------------
-            if (mRepOptions.RevInfo.FormNo == EFiling.Form24Q && mRepOptions.RevInfo.Chln_Qrtr == 4)
+            if (mRepOptions.RevInfo.FormNo == TdsFormNo.F24Q && mRepOptions.RevInfo.Chln_Qrtr == 4)
             {
                 // Set Max Line No
                 foreach (Tds_Fvu_SD gFvuSD in mRepOptions.RevInfo.FvuFirstReturn.Fvu_FH[0].Fvu_BH[0].Fvu_SD)
@@ -481,7 +481,7 @@ namespace BrileNex.eTds0910.Reports
                 }
 
                 // Sal Copy in S,E Sec
-                if (mRepOptions.RevInfo.FormNo == EFiling.Form24Q && mRepOptions.RevInfo.Chln_Qrtr == 4 && ((mRvsnMode == eTds_RvsdMode.C5 && AnyC5S) || mRvsnMode == eTds_RvsdMode.C4))
+                if (mRepOptions.RevInfo.FormNo == TdsFormNo.F24Q && mRepOptions.RevInfo.Chln_Qrtr == 4 && ((mRvsnMode == eTds_RvsdMode.C5 && AnyC5S) || mRvsnMode == eTds_RvsdMode.C4))
                 {
                     List<SD_Hdr> SD_HdrColl = new List<SD_Hdr>();
                     SD_HdrColl.AddRange(Set_SD_Hdr(mRepOptions.RevInfo.RevisedReturn_Sal, 0));
@@ -566,11 +566,11 @@ namespace BrileNex.eTds0910.Reports
         private void FileHdr()
         {
             mCurr_Hdr.Line_No = mSrl++.ToString();
-            if (mRepOptions.RevInfo.FormNo == EFiling.Form27EQ)
+            if (mRepOptions.RevInfo.FormNo == TdsFormNo.F27EQ)
             {
                 mCurr_Hdr.File_Type = "TC1";
             }
-            else if (mRepOptions.RevInfo.FormNo == EFiling.Form24Q)
+            else if (mRepOptions.RevInfo.FormNo == TdsFormNo.F24Q)
             {
                 mCurr_Hdr.File_Type = "SL1";
             }
@@ -610,19 +610,19 @@ namespace BrileNex.eTds0910.Reports
             mBatchHdr.Batch_No = mBatchSrl.ToString();
             // A zero challan count is written as an empty field, as in the cancel batch.
             mBatchHdr.Chlln_Count = pChllnCount > 0 ? pChllnCount.ToString() : "";
-            if (mRepOptions.RevInfo.FormNo == EFiling.Form27EQ)
+            if (mRepOptions.RevInfo.FormNo == TdsFormNo.F27EQ)
             {
                 mBatchHdr.Form_No = "27EQ";
                 rcptOrg = new String[] { mDdctr.Q1_RcptNo27e_Org, mDdctr.Q2_RcptNo27e_Org, mDdctr.Q3_RcptNo27e_Org, mDdctr.Q4_RcptNo27e_Org };
                 rcptRvs = new String[] { mDdctr.Q1_RcptNo27e_Rvs, mDdctr.Q2_RcptNo27e_Rvs, mDdctr.Q3_RcptNo27e_Rvs, mDdctr.Q4_RcptNo27e_Rvs };
             }
-            else if (mRepOptions.RevInfo.FormNo == EFiling.Form27Q)
+            else if (mRepOptions.RevInfo.FormNo == TdsFormNo.F27Q)
             {
                 mBatchHdr.Form_No = "27Q";
                 rcptOrg = new String[] { mDdctr.Q1_RcptNo27_Org, mDdctr.Q2_RcptNo27_Org, mDdctr.Q3_RcptNo27_Org, mDdctr.Q4_RcptNo27_Org };
                 rcptRvs = new String[] { mDdctr.Q1_RcptNo27_Rvs, mDdctr.Q2_RcptNo27_Rvs, mDdctr.Q3_RcptNo27_Rvs, mDdctr.Q4_RcptNo27_Rvs };
             }
-            else if (mRepOptions.RevInfo.FormNo == EFiling.Form24Q)
+            else if (mRepOptions.RevInfo.FormNo == TdsFormNo.F24Q)
             {
                 mBatchHdr.Form_No = "24Q";
                 rcptOrg = new String[] { mDdctr.Q1_RcptNo24_Org, mDdctr.Q2_RcptNo24_Org, mDdctr.Q3_RcptNo24_Org, mDdctr.Q4_RcptNo24_Org };
@@ -695,7 +695,7 @@ namespace BrileNex.eTds0910.Reports
                     default:
                         // Types 4, 6, 7 and 8 send the ministry only when one was chosen; types 1,
                         // 3 and 5 always send it.
-                        if (mRepOptions.RevInfo.MstDedctr.Ministry_Name != (int)EfMinistName.EmptyCheck) {
+                        if (mRepOptions.RevInfo.MstDedctr.Ministry_Name != Ministry.Blank) {
                             switch (mDdctr.Ddctr_Type)
                             {
                                 case 4:
@@ -706,7 +706,7 @@ namespace BrileNex.eTds0910.Reports
                         }
                         break;
                 }
-                if (mRepOptions.RevInfo.MstDedctr.Ministry_Name == (int)EfMinistName.OTHERS)
+                if (mRepOptions.RevInfo.MstDedctr.Ministry_Name == Ministry.Other)
                 {
                     mBatchHdr.Ministry_NameOthr = mRepOptions.RevInfo.MstDedctr.Ministry_NameOthr;
                 }
@@ -845,7 +845,7 @@ namespace BrileNex.eTds0910.Reports
                     mBatchHdr.Name_Ddctr = gCk_LastName;
                     mBatchHdr.ChngdAddrs_RDdctr = "";
 
-                    if (mRepOptions.RevInfo.FormNo == EFiling.Form24Q && mRepOptions.RevInfo.Chln_Qrtr == 4)
+                    if (mRepOptions.RevInfo.FormNo == TdsFormNo.F24Q && mRepOptions.RevInfo.Chln_Qrtr == 4)
                     {
                         int mCountSalry = 0;
                         double mSumGTI = 0;
@@ -876,7 +876,7 @@ namespace BrileNex.eTds0910.Reports
                     mBatchHdr.TAN_Ddctr = "";
                     mBatchHdr.Name_Ddctr = gCk_LastName;
 
-                    if (mRepOptions.RevInfo.FormNo == EFiling.Form24Q)
+                    if (mRepOptions.RevInfo.FormNo == TdsFormNo.F24Q)
                     {
                         int mCountSalry = 0;
                         if (mRepOptions.RevInfo.Chln_Qrtr == 4)
@@ -1158,7 +1158,7 @@ namespace BrileNex.eTds0910.Reports
                 mCD_Hdr.ChllnDtl_RecoNo = pCurChlnHdr.ChllnDtl_RecoNo;
                 mCD_Hdr.Ddctee_RecoNo = gDdrctee_RecoNo;
 
-                if (mRepOptions.RevInfo.FormNo == EFiling.Form24Q)
+                if (mRepOptions.RevInfo.FormNo == TdsFormNo.F24Q)
                 {
                     mCD_Hdr.Emplyee_SrlNo = eln_Ddee.Emplyee_RefNo.ToString();
                 }
@@ -1176,12 +1176,12 @@ namespace BrileNex.eTds0910.Reports
                 mCD_Hdr.Ddctd_Date = UtilsDate.HasDate(dDdee.Ddctn_Date) ? dDdee.Ddctn_Date : dDdee.Cr_Pay_Date;
                 // If First return has Deduction date and User has changed to 'Amount Paid/Credited'
                 // -- or simply changed 'Reason' as 'Amount Paid/Credited' - in such case -- set empty now                
-                if (dDdee.Lowr_Dedn_Reason == (int)EfTdsRsn.PaymntCreditd
-                    || (dDdee.Lowr_Dedn_Reason == (int)EfTdsRsn.SectnNA && dDdee.Tot_TaxSurEcss_Ddctd == 0))
+                if (dDdee.Lowr_Dedn_Reason == TdsLowrReason.S197A
+                    || (dDdee.Lowr_Dedn_Reason == TdsLowrReason.Blank && dDdee.Tot_TaxSurEcss_Ddctd == 0))
                 {
                     mCD_Hdr.Ddctd_Date = UtilsDate.DateBad;
                 }
-                if (!(mRepOptions.RevInfo.FormNo == EFiling.Form24Q))
+                if (!(mRepOptions.RevInfo.FormNo == TdsFormNo.F24Q))
                 {
                     mCD_Hdr.Rate_Tax = FormatHelper.Num2Pic(dDdee.Pc_TotTds, 0, 4);
                     mCD_Hdr.BukNtry = iYesNo.sChar_NY[pCurrChlln.Buk_Ntry];      //  "Y" , "N"
@@ -1200,7 +1200,7 @@ namespace BrileNex.eTds0910.Reports
                 {
                     case eTds_RvsdMode.C3:
                         mCD_Hdr.Mode = gMode;
-                        if (!(mRepOptions.RevInfo.FormNo == EFiling.Form24Q))
+                        if (!(mRepOptions.RevInfo.FormNo == TdsFormNo.F24Q))
                         {
                             mCD_Hdr.Ddctee_Code = gMode == "D" ? "" : gDdcteeType;
                         }
@@ -1245,7 +1245,7 @@ namespace BrileNex.eTds0910.Reports
                         mCD_Hdr.LowrReason = (gMode == "A") ? mCD_Hdr.LowrReason : "";
                         // For 24Q the deposit date comes from the challan, and rate and book entry
                         // stay blank.
-                        if (mRepOptions.RevInfo.FormNo == EFiling.Form24Q && gMode != "D")
+                        if (mRepOptions.RevInfo.FormNo == TdsFormNo.F24Q && gMode != "D")
                         {
                             mCD_Hdr.Depsit_Date = pCurrChlln.TaxPd_toCG_Dt;
                             mCD_Hdr.Rate_Tax = "";
@@ -1274,7 +1274,7 @@ namespace BrileNex.eTds0910.Reports
                         mCD_Hdr.Mode = "O";
                         // C9 payees are numbered from 1 within each new challan.
                         mCD_Hdr.Ddctee_RecoNo = (mDdcteeRecoSrl++).ToString();
-                        if (!(mRepOptions.RevInfo.FormNo == EFiling.Form24Q))
+                        if (!(mRepOptions.RevInfo.FormNo == TdsFormNo.F24Q))
                         {
                             mCD_Hdr.Ddctee_Code = gDdcteeType;
                         }
@@ -1284,7 +1284,7 @@ namespace BrileNex.eTds0910.Reports
                         mCD_Hdr.LastTotTax_Ddctd = "";
                         mCD_Hdr.LastTotTax_Depstd = "";
 
-                        if (mRepOptions.RevInfo.FormNo == EFiling.Form24Q)
+                        if (mRepOptions.RevInfo.FormNo == TdsFormNo.F24Q)
                         {
                             mCD_Hdr.Depsit_Date = pCurrChlln.TaxPd_toCG_Dt;
                         }
@@ -1590,7 +1590,7 @@ namespace BrileNex.eTds0910.Reports
                         }
 
                         // ---------- Salary Stuffs 
-                        if (mRepOptions.RevInfo.FormNo == EFiling.Form24Q && mRepOptions.RevInfo.Chln_Qrtr == 4 && (AnyC5S || AnyC4))
+                        if (mRepOptions.RevInfo.FormNo == TdsFormNo.F24Q && mRepOptions.RevInfo.Chln_Qrtr == 4 && (AnyC5S || AnyC4))
                         {
                             foreach (SD_Hdr gSDhdr in gBHdr.SalDtl_Hdrs)
                             {

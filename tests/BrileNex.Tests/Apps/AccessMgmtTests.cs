@@ -1,0 +1,116 @@
+using System;
+using System.Data.SqlServerCe;
+using System.IO;
+using tattva2.sql;
+using Xunit;
+using BrileNex.Apps0910.Data;
+using BrileNex.Apps0910.Library;
+using BrileNex.Apps0910.Services;
+using BrileNex.License0910.Data;
+
+namespace BrileNex.Tests.Apps
+{
+	/// <summary>A new database in a temporary file, with the staff and session tables made by the schema integrity.</summary>
+	internal class AppsTestDb : SrvPersistence
+	{
+		private readonly string mFile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".sdf");
+
+		public AppsTestDb()
+		{
+			using (iExecutor exe = GetExe())
+			{
+				exe.SchemaMgr.Integrity<UserMgmt>(null);
+				exe.Commit();
+			}
+		}
+
+		public void Setup() { }
+
+		public iExecutor GetExe()
+		{
+			SqlCeConnection lConn = new SqlCeConnection("Data Source='" + mFile + "'");
+			lConn.Open();
+			return ExecutorFactory.GetExecutor(Databases.SqlServerCe, lConn);
+		}
+	}
+
+	public class AccessMgmtTests
+	{
+		private readonly AppsTestDb mDb = new AppsTestDb();
+
+		[Fact]
+		public void AdminLogsInToTheDemonstrationCopy()
+		{
+			DbSrvAccessMgmt lSrv = new DbSrvAccessMgmt(mDb, new SrvDbLicense(mDb));
+			LoginInfo lInfo = lSrv.Login(new ReqUserMgmt("ADMIN", "admin")).Info;
+
+			Assert.Equal(1L, lInfo.Staff.Staff_Id);
+			Assert.Equal(ConstantsApp.AdminAxesArea, lInfo.Staff.Axes_Area);
+			Assert.False(lInfo.License.Valid);
+			Assert.False(lInfo.License.IsModuleLicensed(LicenseModule.Module_FA));
+			Assert.Equal(ConstCs.DemoCount - 1, lInfo.PendingCount);
+			Assert.True(lSrv.IsSessionValid(lInfo.SessionKey));
+		}
+
+		[Fact]
+		public void EachStartSpendsOneDemonstrationStart()
+		{
+			Assert.Equal(ConstCs.DemoCount - 1, new SrvDbLicense(mDb).InvalidLicCount);
+			Assert.Equal(ConstCs.DemoCount - 2, new SrvDbLicense(mDb).InvalidLicCount);
+		}
+
+		[Fact]
+		public void SecondLoginPastTheClientCountIsRefused()
+		{
+			DbSrvAccessMgmt lSrv = new DbSrvAccessMgmt(mDb, new SrvDbLicense(mDb));
+			LoginInfo lFirst = lSrv.Login(new ReqUserMgmt("ADMIN", "admin")).Info;
+
+			Assert.Throws<ClientCountExceededException>(() => lSrv.Login(new ReqUserMgmt("ADMIN", "admin")));
+
+			lSrv.Logout(new ReqSsnKey(lFirst.SessionKey));
+			Assert.NotNull(lSrv.Login(new ReqUserMgmt("ADMIN", "admin")).Info);
+		}
+
+		[Fact]
+		public void WrongPasswordIsRefused()
+		{
+			DbSrvAccessMgmt lSrv = new DbSrvAccessMgmt(mDb, new SrvDbLicense(mDb));
+			Assert.Throws<AuthenticationException>(() => lSrv.Login(new ReqUserMgmt("ADMIN", "wrong")));
+		}
+
+		[Fact]
+		public void StaffSavedIsRetrievedWithoutTheAdministrator()
+		{
+			DbSrvAccessMgmt lSrv = new DbSrvAccessMgmt(mDb, new SrvDbLicense(mDb));
+			Mst_Staff lStaff = new Mst_Staff();
+			lStaff.Staff_Cd = "GK";
+			lStaff.Staff_Nm = "Gopal";
+			lStaff.Password = "gk";
+			lStaff.Axes_Area = (long)(eAccessMngmnt.Entry | eAccessMngmnt.View);
+			ReqUserMgmt lReq = new ReqUserMgmt();
+			lReq.Staffs = new Mst_Staff[] { lStaff };
+			lSrv.StaffSave(lReq);
+
+			Mst_Staff[] lStaffs = lSrv.StaffRetrieve(new ReqUserMgmt()).Staffs;
+			Assert.Single(lStaffs);
+			Assert.Equal("GK - Gopal", lStaffs[0].StaffCodeAndName);
+			Assert.Equal(lStaff.Axes_Area, lStaffs[0].Axes_Area);
+		}
+
+		[Fact]
+		public void AModuleHeldForAFileIsLockedForOtherSessions()
+		{
+			SessionManager lMgr = new SessionManager(null);
+			Mst_Staff lStaff = new Mst_Staff();
+			LoginInfo lOne = lMgr.NewSession(lStaff), lTwo = lMgr.NewSession(lStaff);
+
+			lMgr.LockModule(lOne.SessionKey, 5, new eModules[] { eModules.Salary, eModules.Company });
+
+			Assert.Throws<ModuleLockedException>(() => lMgr.LockModule(lTwo.SessionKey, 5, new eModules[] { eModules.Salary }));
+			lMgr.LockModule(lTwo.SessionKey, 5, new eModules[] { eModules.Company });	// shared module
+			lMgr.LockModule(lTwo.SessionKey, 6, new eModules[] { eModules.Salary });	// another file
+			Assert.Equal("Salary", lTwo.LockedModulesString);
+			Assert.Throws<InvalidSessionException>(() => lMgr.LockModule(-5, 7, new eModules[] { eModules.Salary }));
+		}
+	}
+}

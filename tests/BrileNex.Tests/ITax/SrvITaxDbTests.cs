@@ -142,7 +142,8 @@ namespace BrileNex.Tests.ITax
 
          Anx_Ifos_Mn lRead = Assert.Single(mITax.IfosRetrieve(Req(new IfosInfo())).IfosMn);
          Assert.Equal(8000, lRead.Os_Amt);
-         Anx_Tax_Pd_Ast lTds = Assert.Single(((Anx_Tax_Pd_Ast[])mITax.RetrieveAllData(typeof(Anx_Tax_Pd_Ast))).Where(a => a.Cust_Id == mCustId && a.P_Fix_Cd == "051BnkInt"));
+         Anx_Tax_Pd_Ast lTds = Assert.Single(mITax.AstPdRetrieve(Req(new AstPdInfo())).TxTds);
+         Assert.Equal("051BnkInt", lTds.P_Fix_Cd);
          Assert.Equal(800, lTds.Rs_Tax);
       }
 

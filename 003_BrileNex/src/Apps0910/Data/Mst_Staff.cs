@@ -20,6 +20,7 @@ namespace BrileNex.Apps0910.Data
 	/// eAccessMngmnt bits).
 	/// </summary>
 	[Serializable, Table(typeof(UserMgmt), Name = "Mst_Staff")]
+	[Migration(typeof(BrileNex.Apps0809.Data.Mst_Staff))]
 	public class Mst_Staff
 	{
 		#region Initial Data
@@ -63,6 +64,7 @@ namespace BrileNex.Apps0910.Data
 
 		#region Properties
 		[Data(20, NullValue = -1L), Column(Key = true, NotNull = true, AutoIncrement = true)]
+		[MigrationIgnore]
 		public long Staff_Id
 		{
 			get { return mStaff_Id; }

@@ -161,7 +161,8 @@ namespace BrileNex.Apps0910.Data
 	}
 
 	/// <summary>
-	/// A connection to this year's server, for the migration.
+	/// A connection to this year's server, for the migration. A server not reached leaves it
+	/// unconnected (Conn.ServerIsConnected false) rather than failing.
 	/// </summary>
 	internal class CurrYearConn
 	{
@@ -170,7 +171,14 @@ namespace BrileNex.Apps0910.Data
 		public CurrYearConn(string pIpAddress)
 		{
 			mConn.IpAddress = pIpAddress;
-			mConn.ConnectToServer();
+			try
+			{
+				mConn.ConnectToServer();
+			}
+			catch (ServerConnectionFailureException)
+			{
+				// the migration logs the state of the connection and goes on
+			}
 		}
 
 		public SrvConnectivity Conn

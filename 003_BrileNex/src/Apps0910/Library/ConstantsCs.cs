@@ -70,7 +70,7 @@ namespace BrileNex.Apps0910.Library
 	
 		#region Paths & Construction
 
-		public static readonly string PathAppHome = System.Windows.Forms.Application.StartupPath;
+		public static readonly string PathAppHome = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
 		public static readonly string PathBase = 
 			System.IO.Directory.GetParent(PathAppHome).FullName;
 		public static readonly string PathBackup = PathAppHome + Path.DirectorySeparatorChar + FolderBackup;

@@ -19,7 +19,7 @@ namespace BrileNex.ITax0910.Data
 		public const string col_PFixCd = "P_Fix_Cd";
 
 		private long mCust_Id = -1; // bigint not null
-		private int mModule = 1; // int not null, default 1
+		private int mModule = (int)eModules.AST_PRSNL; // the personal tax-paid rows (TDS added by the annexures too)
 		private string mP_Fix_Cd = ""; // varchar(20) not null
 		private int mCtr = 0; // int not null, default 0
 		private int mCo_NonCo = 2; // int not null

@@ -42,6 +42,14 @@ namespace BrileNex.Apps0910.Forms {
 			tbFileNo.Text = (mFrmFileNo.SelectedClient != null) ? mFrmFileNo.SelectedClient.Cust_Cd : string.Empty;
 		}
 
+		/// <summary>The server's backup of the client written into the file.</summary>
+		public void Backup(long pCustId, string pFileName) {
+			// The bytes are fetched before the file is opened, so a failed call leaves the file untouched.
+			byte[] lBytes = mClientInterface.Connection.RemoteObject.FileBackup(
+				mClientInterface.AccessMgmt.Info.SessionKey, pCustId);
+			File.WriteAllBytes(pFileName, lBytes);
+		}
+
 		private void ClickBtnBackup(object sender, EventArgs e) {
 			if (!UtilsString.HasContent(tbFileNo.Text) || mFrmFileNo.SelectedClient == null) {
 				MessageBox.Show("No FILE # Selected for Backup . . .", "Empty FILE #  ??",
@@ -58,10 +66,7 @@ namespace BrileNex.Apps0910.Forms {
 			}
 			try {
 				Cursor.Current = Cursors.WaitCursor;
-				// The bytes are fetched before the file is opened, so a failed call leaves the file untouched.
-				byte[] lBytes = mClientInterface.Connection.RemoteObject.FileBackup(
-					mClientInterface.AccessMgmt.Info.SessionKey, mFrmFileNo.SelectedClient.Cust_Id);
-				File.WriteAllBytes(lDialog.FileName, lBytes);
+				Backup(mFrmFileNo.SelectedClient.Cust_Id, lDialog.FileName);
 				Cursor.Current = Cursors.Default;
 				MessageBox.Show("BACKUP of FILE # " + tbFileNo.Text + " Done  &  File is copied on the specified Location  . . .\n"
 					+ lDialog.FileName, "BACKUP Successful !!", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -60,6 +60,21 @@ namespace BrileNex.Apps0910.Forms {
 			tbFileNo.Text = string.Empty;
 		}
 
+		/// <summary>
+		/// The backup file restored as the File # pCustCd: over the client pOver, or as a new
+		/// client when pOver is null.
+		/// </summary>
+		public void Restore(string pFileName, string pCustCd, Mst_Cly_Off pOver) {
+			FileRestoreOptions lOptions = new FileRestoreOptions();
+			lOptions.Data = File.ReadAllBytes(pFileName);
+			lOptions.NewCustCd = pCustCd;
+			lOptions.Overwrite = (pOver != null);
+			if (pOver != null) {
+				lOptions.CustId = pOver.Cust_Id;
+			}
+			mClientInterface.Connection.RemoteObject.FileRestore(mClientInterface.AccessMgmt.Info.SessionKey, lOptions);
+		}
+
 		private void ClickBtnRestore(object sender, EventArgs e) {
 			if (!UtilsString.HasContent(tbFileNo.Text)) {
 				MessageBox.Show("FILE # Can Not be Empty !!\n\nPlease Give the FILE # to Restore as & Continue . . .", "Empty FILE #  ??",
@@ -90,14 +105,7 @@ namespace BrileNex.Apps0910.Forms {
 			}
 			try {
 				Cursor.Current = Cursors.WaitCursor;
-				FileRestoreOptions lOptions = new FileRestoreOptions();
-				lOptions.Data = File.ReadAllBytes(lDialog.FileName);
-				lOptions.NewCustCd = tbFileNo.Text;
-				lOptions.Overwrite = cbxOverwrite.Checked;
-				if (lExisting != null) {
-					lOptions.CustId = lExisting.Cust_Id;
-				}
-				mClientInterface.Connection.RemoteObject.FileRestore(mClientInterface.AccessMgmt.Info.SessionKey, lOptions);
+				Restore(lDialog.FileName, tbFileNo.Text, cbxOverwrite.Checked ? lExisting : null);
 				Cursor.Current = Cursors.Default;
 				MessageBox.Show("FILE # " + tbFileNo.Text + " was Successfully Restored !!", "RESTORE Successful !!",
 					MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -27,6 +27,14 @@ namespace BrileNex.Apps0910.Forms {
 				false, ConstBttn.KlrSave, ConstBttn.sImgLoad, Cursors.Hand);
 		}
 
+		/// <summary>The server's data (pData) and output files (pReports) replaced from the backup file.</summary>
+		public void Restore(string pFileName, bool pData, bool pReports) {
+			RestoreOptions lOptions = new RestoreOptions();
+			lOptions.mRestoreTax = pData;
+			lOptions.mRestoreReports = pReports;
+			mClientInterface.Connection.RemoteObject.Restore(lOptions, File.ReadAllBytes(pFileName));
+		}
+
 		private void ClickBtnRestore(object sender, EventArgs e) {
 			if (!cbxData.Checked && !cbxReports.Checked) {
 				MessageBox.Show("Nothing Selected to Restore . . .", "Restore What  ??",
@@ -46,10 +54,7 @@ namespace BrileNex.Apps0910.Forms {
 			}
 			try {
 				Cursor.Current = Cursors.WaitCursor;
-				RestoreOptions lOptions = new RestoreOptions();
-				lOptions.mRestoreTax = cbxData.Checked;
-				lOptions.mRestoreReports = cbxReports.Checked;
-				mClientInterface.Connection.RemoteObject.Restore(lOptions, File.ReadAllBytes(lDialog.FileName));
+				Restore(lDialog.FileName, cbxData.Checked, cbxReports.Checked);
 				Cursor.Current = Cursors.Default;
 				MessageBox.Show("RESTORE Done from the File . . .\n" + lDialog.FileName, "RESTORE Successful !!",
 					MessageBoxButtons.OK, MessageBoxIcon.Information);

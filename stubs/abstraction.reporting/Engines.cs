@@ -184,7 +184,7 @@ namespace abstraction.reporting.engines {
             Emit(lBlock, 0);
         }
         protected override void ITextProcessor(iText it) {
-            Emit(TextLines(it, it.Width > 0 ? Math.Min(it.Width, Width) : Width), it.PageBreakUnlessMinLines);
+            Emit(TextLines(it, it.Width > 0 ? it.Width : Width), it.PageBreakUnlessMinLines);
         }
         protected override void IParaProcessor(iPara p) {
             List<List<Run>> lBlock = new List<List<Run>>();

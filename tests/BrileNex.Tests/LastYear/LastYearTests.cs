@@ -126,6 +126,13 @@ namespace BrileNex.Tests.LastYear
 		}
 
 		[Fact]
+		public void PickUpIsMadeReadyWhenNoServerAnswers()
+		{
+			// Nothing answers at 0.0.0.1: the job is made all the same, its connections unconnected.
+			Assert.NotNull(new MigrationJob("0.0.0.1", "0.0.0.1"));
+		}
+
+		[Fact]
 		public void StatementOfIncomeReadsTheClientsLastYear()
 		{
 			mITax.CurrentClient = new Mst_Cly_Off { Cust_Cd = "TST" };

@@ -146,6 +146,11 @@ namespace BrileNex.Apps0910.Library
 		/// <summary>Rounds half away from zero to pDecimals places</summary>
 		public static double Rounding(double pValue, int pDecimals)
 		{
+			if (pDecimals < 0)		// -1: to tens (sec. 288A), -2: to hundreds ...
+			{
+				double lUnit = Math.Pow(10, -pDecimals);
+				return Math.Round(pValue / lUnit, MidpointRounding.AwayFromZero) * lUnit;
+			}
 			return Math.Round(pValue, pDecimals, MidpointRounding.AwayFromZero);
 		}
 

@@ -31,13 +31,13 @@ namespace BrileNex.Apps0910.Library
 			SetFormProperties(pForm, pBackColor, null, null);
 		}
 
-		/// <summary>Tool tip, enabled state, colour, image (by name) and cursor of a button</summary>
-		public static void SetButtonProperties(Button pButton, string pToolTip, bool pEnabled, Color pBackColor,
+		/// <summary>Tool tip, look (visual style's back colour, else the colour given), image (by name) and cursor of a button</summary>
+		public static void SetButtonProperties(Button pButton, string pToolTip, bool pUseVisualStyleBackColor, Color pBackColor,
 			string pImageName, Cursor pCursor)
 		{
 			sToolTip.SetToolTip(pButton, pToolTip);
-			pButton.Enabled = pEnabled;
 			pButton.BackColor = pBackColor;
+			pButton.UseVisualStyleBackColor = pUseVisualStyleBackColor;
 			pButton.Cursor = pCursor;
 			Image lImage = UtilsApp.GetBitmap(pImageName);
 			if (lImage != null)

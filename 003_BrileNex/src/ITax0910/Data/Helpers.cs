@@ -310,12 +310,15 @@ namespace BrileNex.ITax0910.Data
             return (pSlabs != null && pSlabs.TryGetValue(pKey, out s)) ? s.DblValue : pDefault;
         }
 
-        /// <summary>The client's correspondence address (residence when chosen, else office) in lines of 25.</summary>
+        /// <summary>The client's correspondence address (residence when chosen, else office): five lines of 25,
+        /// then state, PIN, STD code and telephone.</summary>
         public static string[] SplitClyAddrss(Mst_Cly_Prsnl pPrsnl, Mst_Cly_Off pCly)
         {
             bool lRes = pPrsnl != null && pPrsnl.Corr_Addrs == 2;
-            string lAddr = lRes ? pPrsnl.Res_Addrs : pCly.Off_Addrs;
-            return SplitLines(lAddr, 25, 5);
+            string[] lLines = SplitLines(lRes ? pPrsnl.Res_Addrs : pCly.Off_Addrs, 25, 5);
+            return lRes
+                ? new string[] { lLines[0], lLines[1], lLines[2], lLines[3], lLines[4], pPrsnl.Res_State.ToString(), pPrsnl.Res_Pin, pPrsnl.Res_StdCd, pPrsnl.Res_Tel1 }
+                : new string[] { lLines[0], lLines[1], lLines[2], lLines[3], lLines[4], pCly.Off_State.ToString(), pCly.Off_Pin, pCly.Off_StdCd, pCly.Off_Tel1 };
         }
 
         /// <summary>Breaks text into pCount lines of at most pWidth characters (at spaces where possible); missing lines are empty.</summary>

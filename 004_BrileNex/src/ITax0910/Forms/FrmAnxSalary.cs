@@ -151,6 +151,8 @@ namespace BrileNex.ITax0910.Forms
             lblEmplyr.Dock = DockStyle.Top;
             tpSalOthr.Controls.Add(npcSalOthr);
             tpSalOthr.Controls.Add(lblEmplyr);
+            // Without master parameters of these items the control has no item to show.
+            if (mPrmOthr.Length == 0) tabControl.TabPages.Remove(tpSalOthr);
             tabControl.SelectedTab = tpSalMn;
         }
 

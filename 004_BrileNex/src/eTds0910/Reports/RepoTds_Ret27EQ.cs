@@ -282,7 +282,7 @@ namespace BrileNex.eTds0910.Reports
                                             , FormatHelper.Num2Pic(lData.Tcs_TotPurchase, 2)
                                             , FormatHelper.Num2Pic(lData.Cr_Pay_Amt, 2)
                                             , lData.Cr_Pay_Date_Str
-                                            , BrileNex.Apps0910.Data.iYesNo.sChar_NY[pCurrChlln.Buk_Ntry-1]};
+                                            , BrileNex.Apps0910.Data.iYesNo.sChar_NY[pCurrChlln.Buk_Ntry]};
                 rr = AddRowToTable(lsa, lTable);
             }
 

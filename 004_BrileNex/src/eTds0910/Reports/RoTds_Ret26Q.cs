@@ -355,7 +355,7 @@ internal class RepoTds_Ret26Q : iTaxRLogic {
                     lDedctee.De_Name,
                 lDataNrty.Cr_Pay_Date_Str, 
                     lDataNrty.Cr_Pay_Amt.Num2Pic(2),
-                    iYesNo.sChar_NY[pCurrChlln.Buk_Ntry-1], 
+                    iYesNo.sChar_NY[pCurrChlln.Buk_Ntry], 
                 lDataNrty.Amt_Tds.Num2Pic(2)
                 };
             rr = this.AddRowToTable(lRepl, iTbl);

@@ -1,0 +1,331 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using BrileNex.Apps0910.Library;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Windows.Forms;
+using Xunit;
+using BrileNex.Apps0910.Data;
+using BrileNex.Apps0910.EnterpriseService;
+using BrileNex.Apps0910.Forms;
+using BrileNex.ITax0910.Data;
+using BrileNex.ITax0910.Forms;
+using BrileNex.eTds0910.Data;
+using BrileNex.eTds0910.Forms;
+using BrileNex.eTds0910.Library;
+using BrileNex.eTds0910.Reports;
+
+namespace BrileNex.Tests.eTds
+{
+   internal class Fake : RealProxy
+   {
+      private readonly Func<IMethodCallMessage, object> mAnswer;
+      public Fake(Type pType, Func<IMethodCallMessage, object> pAnswer) : base(pType) { mAnswer = pAnswer; }
+      public override IMessage Invoke(IMessage pMsg)
+      {
+         IMethodCallMessage lCall = (IMethodCallMessage)pMsg;
+         try { return new ReturnMessage(mAnswer(lCall), null, 0, lCall.LogicalCallContext, lCall); }
+         catch (TargetInvocationException e) { return new ReturnMessage(e.InnerException, lCall); }
+         catch (Exception e) { return new ReturnMessage(e, lCall); }
+      }
+      public static T Of<T>(Func<IMethodCallMessage, object> pAnswer) { return (T)new Fake(typeof(T), pAnswer).GetTransparentProxy(); }
+   }
+
+   /// <summary>A client logged in with a client chosen: the eTds calls go to the server's remote object.</summary>
+   internal class TdsClient
+   {
+      public readonly long CustId = 700000 + DateTime.Now.Ticks % 90000;
+      public readonly List<string> Reports = new List<string>();
+      public readonly List<string> ServerFiles = new List<string>();
+      public readonly List<Exception> Errors = new List<Exception>();
+      public iClientInterface Services;
+
+      /// <param name="pRealReports">the eTds reports run for real, else they are only noted</param>
+      public TdsClient(bool pRealReports = false)
+      {
+         if (Server.Instance.State != ServerState.Started) Server.Instance.Start();
+         RemoteServer lSrv = new RemoteServer();
+         Mst_Cly_Off lCly = new Mst_Cly_Off { Cust_Id = CustId, Cust_Cd = "AB12", Cust_Nm = "Acme Traders", Tds_No = "ABCD12345E", Pan_No = "ABCDE9999F", Email1 = "a@b.in" };
+         iGuiITax lITax = Fake.Of<iGuiITax>(c => c.MethodName == "get_CurrentClient" || c.MethodName == "ClientRetrieve" ? lCly : null);
+         LoginInfo lLogin = new LoginInfo(new Mst_Staff());
+         iGuiAccessMgmt lAccess = Fake.Of<iGuiAccessMgmt>(c => c.MethodName == "get_Info" ? lLogin : null);
+         iGuiTds lTds = Fake.Of<iGuiTds>(c =>
+         {
+            object[] lArgs = c.Args;
+            ReqSsnKey lKey = lArgs.Length == 1 ? lArgs[0] as ReqSsnKey : null;
+            if (lKey != null && lKey.CustId <= 0) lKey.CustId = CustId;
+            if (c.MethodName == "TdsMstDdcteeSave") lArgs = new object[] { new ReqSsnObj<Tds_MstDdctee>(1, (Tds_MstDdctee)lArgs[0]) };
+            foreach (MethodInfo m in typeof(RemoteServer).GetMethods())
+               if (m.Name == c.MethodName && m.GetParameters().Length == lArgs.Length
+                   && (lArgs.Length == 0 || m.GetParameters()[0].ParameterType.IsInstanceOfType(lArgs[0])))
+                  return m.Invoke(lSrv, lArgs);
+            throw new MissingMethodException(c.MethodName);
+         });
+         iTdsReportManager lRep = Fake.Of<iTdsReportManager>(c => { Reports.Add(c.MethodName); return null; });
+         Services = Fake.Of<iClientInterface>(c =>
+         {
+            switch (c.MethodName)
+            {
+               case "get_ITax": return lITax;
+               case "get_Tds": return lTds;
+               case "get_AccessMgmt": return lAccess;
+               case "get_TdsRepManager": return lRep;
+               case "SaveTdsTxtFileWithServer": ServerFiles.Add(c.Args[1].ToString()); return null;
+               case "DisplayException": Errors.Add((Exception)c.Args[0]); return null;
+            }
+            throw new NotSupportedException(c.MethodName);
+         });
+         if (pRealReports) lRep = new TdsReportManager(Services);
+      }
+
+      /// <summary>Shows the form as the MDI window would, and lets its Shown run.</summary>
+      public static T Open<T>(T pForm) where T : Form
+      {
+         pForm.Show();
+         Application.DoEvents();
+         return pForm;
+      }
+
+      public static Control Find(Form pForm, string pName) { return pForm.Controls.Find(pName, true)[0]; }
+      public static void Set(Form pForm, string pName, string pText) { Find(pForm, pName).Text = pText; }
+      public static void Click(Form pForm, string pName) { ((Button)Find(pForm, pName)).PerformClick(); Application.DoEvents(); }
+
+      /// <summary>Runs pJob answering each message box it shows with its default button.</summary>
+      public static void AnsweringBoxes(Action pJob)
+      {
+         Timer lTimer = new Timer { Interval = 100 };
+         lTimer.Tick += delegate
+         {
+            foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
+               if (f.GetType().Name.Contains("MessageBox")) f.Close();
+         };
+         lTimer.Start();
+         try { pJob(); } finally { lTimer.Stop(); }
+      }
+   }
+
+   /// <summary>The eTds screens of issue 15, each opened as its menu opens it, on the server's database.</summary>
+   [Collection("Server")]
+   public class TdsFormsTests
+   {
+      private TdsClient c = new TdsClient();
+
+      /// <summary>A deductor, two deductees (P1, P2) and, when asked, a credit of 50000 u/s 194C to each on 10 May.</summary>
+      private Tds_MstDdctee[] Seed(bool pEntries)
+      {
+         iGuiTds lTds = c.Services.Tds;
+         lTds.TdsMstDdctrSave(new Tds_MstDdctrInfo { CustId = c.CustId, MstDedctr = new Tds_MstDdctr { RspnsblDdctr_Nm = "A Rao", RDdctr_Addrs1 = "1 Main Road", RDdctr_Email1 = "r@b.in" } });
+         Tds_MstDdctee[] lDds = new Tds_MstDdctee[2];
+         for (int i = 0; i < 2; i++)
+            lDds[i] = lTds.TdsMstDdcteeSave(new Tds_MstDdctee { Cust_Id = c.CustId, Ddee_Cd = "P" + (i + 1), De_Name = "Payee " + (i + 1), De_PAN = "ABCDE123" + i + "F" });
+         if (pEntries)
+         {
+            List<Tds_DataNtry> lNtrys = new List<Tds_DataNtry>();
+            foreach (Tds_MstDdctee d in lDds)
+               lNtrys.Add(new Tds_DataNtry { Cust_Id = c.CustId, Ctr = lNtrys.Count + 1, Ddee_Id = d.Ddee_Id, Tds_SectnCd = "194C", Cr_Pay_Date = new DateTime(2009, 5, 10), Cr_Pay_Amt = 50000 });
+            lTds.TdsDataNtrySave(new Tds_DataNtryInfo { CustId = c.CustId, DE_Module = TdsDeMode.Data26Q, TdsNtrys = lNtrys.ToArray() });
+         }
+         return lDds;
+      }
+
+      private Tds_DataNtry[] Entries()
+      {
+         return c.Services.Tds.TdsDataNtryRetrieve(new Tds_DataNtryInfo { DE_Module = TdsDeMode.Data26Q, Ddctee_Of = TdsDdctee_Of.Tds }).TdsNtrys;
+      }
+
+      private void Compute(int pMonth)
+      {
+         FrmTds_Calcu f = TdsClient.Open(new FrmTds_Calcu(c.Services, 1));
+         ((ComboBox)TdsClient.Find(f, "cmbSelctdMnth")).SelectedValue = pMonth;
+         TdsClient.Click(f, "btnCompute");
+         TdsClient.Click(f, "btnSave");
+         f.Dispose();
+      }
+
+      [Fact]
+      public void DeductorIsSaved()
+      {
+         FrmTds_MstDdctr f = TdsClient.Open(new FrmTds_MstDdctr(c.Services));
+         TdsClient.Set(f, "tbRspnsblDdctr_Nm", "A Rao");
+         TdsClient.Click(f, "btnSave");
+         Assert.Equal("A Rao", c.Services.Tds.TdsMstDdctrRetrieve(new Tds_MstDdctrInfo()).MstDedctr.RspnsblDdctr_Nm);
+         Assert.Empty(c.Errors);
+      }
+
+      [Fact]
+      public void DeducteesAreAddedAndPicked()
+      {
+         Seed(false);
+         FrmTds_MstDdctee f = TdsClient.Open(new FrmTds_MstDdctee(c.Services, true, "", TdsDdctee_Of.Tds));
+         TdsClient.Click(f, "btnNew");
+         TdsClient.Set(f, "tbDdee_Cd", "p3"); TdsClient.Set(f, "tbDe_Name", "Payee 3"); TdsClient.Set(f, "tbDe_PAN", "ABCDE1239F");
+         TdsClient.Click(f, "btnSave");
+         Assert.Equal(3, ((ListView)TdsClient.Find(f, "lvDdctees")).Items.Count);
+         FrmTds_DdcteeList lList = new FrmTds_DdcteeList(c.Services, TdsDdctee_Of.Tds, false);
+         lList.ShowDialog("P3");
+         Assert.Equal("Payee 3", lList.SelectedParty.De_Name);
+         Assert.Empty(c.Errors);
+      }
+
+      [Fact]
+      public void EmployeeIsAddedFromAnEntryScreen()
+      {
+         Seed(false);
+         FrmTds_MstEmplyee f = TdsClient.Open(new FrmTds_MstEmplyee(c.Services, false, "E1", TdsDdctee_Of.Sal));
+         TdsClient.Set(f, "tbDe_Name", "Emp One");
+         TdsClient.Click(f, "btnSave");
+         Assert.True(f.SavedAndClosed);
+         Tds_MstDdctee lEmp = Assert.Single(c.Services.Tds.TdsMstDdcteesRetrieve(new Tds_MstDdcteesInfo { CustId = c.CustId, Dedctee_Of = TdsDdctee_Of.Sal }));
+         Assert.Equal("E1", lEmp.Ddee_Cd);
+      }
+
+      [Fact]
+      public void BankAddedQuicklyIsInTheMasterAndPicked()
+      {
+         string lBsr = (c.CustId % 10000000).ToString("0000000");
+         FrmTds_MstBnkQuick f = TdsClient.Open(new FrmTds_MstBnkQuick(c.Services, lBsr));
+         TdsClient.Set(f, "tbBnk_Name", "State Bank");
+         TdsClient.Click(f, "btnSave");
+         Assert.True(f.SavedAndClosed);
+         FrmTds_MstBank fMst = TdsClient.Open(new FrmTds_MstBank(c.Services));
+         Assert.Contains(lBsr, Array.ConvertAll(c.Services.Tds.TdsMstBankRetrieve(new Tds_MstBankInfo()).MstBnk_Data, b => b.Bnk_BSR_Cd));
+         TdsClient.Click(fMst, "btnSave");
+         FrmTds_BankList lList = new FrmTds_BankList(c.Services);
+         lList.ShowDialog(lBsr);
+         Assert.Equal("State Bank", lList.SelectedBank.Bnk_Name);
+         Assert.Empty(c.Errors);
+      }
+
+      [Fact]
+      public void BillsPaymentsAreSavedForTheReturnOfTheMenu()
+      {
+         Tds_MstDdctee[] lDds = Seed(false);
+         FrmTds_BPentry f = TdsClient.Open(new FrmTds_BPentry(c.Services, (int)eTdsReport.ETCS_27EQ));
+         DataGridView g = (DataGridView)TdsClient.Find(f, "dgvNtrys");
+         g.AllowUserToAddRows = false;
+         var bl = (System.ComponentModel.BindingList<Tds_DataNtry>)g.DataSource;
+         Tds_DataNtry n = bl.AddNew(); n.Ddee_Id = lDds[0].Ddee_Id; n.Tds_SectnCd = "6CE"; n.Cr_Pay_Date = new DateTime(2009, 7, 1); n.Cr_Pay_Amt = 1000;
+         bl.EndNew(0);
+         TdsClient.Click(f, "btnSave");
+         Tds_DataNtry lSaved = Assert.Single(c.Services.Tds.TdsDataNtryRetrieve(new Tds_DataNtryInfo { DE_Module = TdsDeMode.Data27EQ, Ddctee_Of = TdsDdctee_Of.Tds }).TdsNtrys);
+         Assert.Equal(2, lSaved.Quartr);
+         Assert.Empty(c.Errors);
+      }
+
+      [Fact]
+      public void ComputationTaxesTheEntriesUptoTheMonth()
+      {
+         Seed(true);
+         Compute(4);
+         Assert.All(Entries(), e => Assert.Equal(0, e.Amt_Tds));
+         Compute(5);
+         Assert.All(Entries(), e => Assert.Equal(1000, e.Amt_Tds));
+         Assert.Empty(c.Errors);
+      }
+
+      [Fact]
+      public void ChallanGatheringTheMonthsTaxIsSavedAndPrinted()
+      {
+         Seed(true);
+         Compute(5);
+         FrmTds_ChllnWrkg f = TdsClient.Open(new FrmTds_ChllnWrkg(c.Services, 1));
+         ((ComboBox)TdsClient.Find(f, "cmbSelctdMnth")).SelectedValue = 5;
+         TdsClient.Click(f, "btnGenerate");
+         TdsClient.Click(f, "btnSave");
+         TdsClient.Click(f, "btnPrint");
+         Tds_Challan lChln = Assert.Single(c.Services.Tds.TdsDataNtryRetrieve(new Tds_DataNtryInfo { DE_Module = TdsDeMode.Data26Q, Chln_Module = TdsChllnMode.Calcu26Q }).TdsChlns);
+         Assert.Equal(2000, lChln.Amt_Tax);
+         Assert.All(Entries(), e => Assert.Equal(lChln.Ctr, e.Chlln_Link));
+         Assert.Equal(new[] { "TdsChallan" }, c.Reports.ToArray());
+      }
+
+      [Fact]
+      public void AdvanceChallanIsAdjustedAgainstAnEntry()
+      {
+         Seed(true);
+         Compute(5);
+         FrmTds_ChllnAdv f = TdsClient.Open(new FrmTds_ChllnAdv(c.Services, 1, 4));
+         DataGridView g = (DataGridView)TdsClient.Find(f, "dgvChllns");
+         g.AllowUserToAddRows = false;
+         var bl = (System.ComponentModel.BindingList<Tds_Challan>)g.DataSource;
+         Tds_Challan lAdv = bl.AddNew(); lAdv.Tds_SectnCd = "194C"; lAdv.Amt_Tax = 1000; lAdv.Bnk_BSR_Cd = "0510001"; lAdv.Chln_Dt = new DateTime(2009, 6, 7);
+         bl.EndNew(0);
+         TdsClient.Click(f, "btnSave");
+
+         FrmTds_BpChllnAdj fAdj = TdsClient.Open(new FrmTds_BpChllnAdj(c.Services, 1));
+         DataGridView gn = (DataGridView)TdsClient.Find(fAdj, "dgvNtrys");
+         Assert.Equal(2, gn.Rows.Count);
+         gn.Rows[0].Cells["dgvcToPay"].Value = true;
+         Application.DoEvents();
+         TdsClient.Click(fAdj, "btnSave");
+         Assert.Single(Entries(), e => e.Chlln_Link == lAdv.Ctr);
+         Assert.Empty(c.Errors);
+      }
+
+      [Fact]
+      public void ChallanPickedIsPutFirst()
+      {
+         var lChllns = new System.ComponentModel.BindingList<Tds_Challan>(new List<Tds_Challan> { new Tds_Challan { Ctr = 1 }, new Tds_Challan { Ctr = 2 } });
+         FrmTds_ListChlln f = TdsClient.Open(new FrmTds_ListChlln(lChllns, c.Services));
+         DataGridView g = (DataGridView)TdsClient.Find(f, "dgvChllns");
+         g.CurrentCell = g.Rows[1].Cells[0];
+         TdsClient.Click(f, "btnSelect");
+         Assert.True(f.ChallanSelectd);
+         Assert.Equal(2, lChllns[0].Ctr);
+      }
+
+      [Fact]
+      public void Form16IsMadeForTheEmployeesTicked()
+      {
+         Seed(false);
+         Tds_MstDdctee lEmp = c.Services.Tds.TdsMstDdcteeSave(new Tds_MstDdctee { Cust_Id = c.CustId, Ddee_Of = TdsDdctee_Of.Sal, Ddee_Cd = "E1", De_Name = "Emp One" });
+         Tds_Challan lChln = new Tds_Challan { Tds_SectnCd = "192", Amt_Tax = 3000, Bnk_BSR_Cd = "0510001", Chln_SrlNo = "00007", TaxPd_toCG_Dt = new DateTime(2009, 5, 7) };
+         lChln.Ddctees = new Tds_DataNtry[] { new Tds_DataNtry { Ddee_Id = lEmp.Ddee_Id, Tds_SectnCd = "192", Ntry_Type = TdsNtryType.Payment, Cr_Pay_Date = new DateTime(2009, 4, 30), Cr_Pay_Amt = 30000, Amt_Tds = 3000 } };
+         Tds_ChllnDeInfo lSave = new Tds_ChllnDeInfo { FormNo = TdsFormNo.F24Q, Chln_Qrtr = 1, Chln_Module = TdsChllnMode.Raw24Q, De_Module = TdsDeMode.Raw24Q, TdsChlns_Qrtr = new Tds_Challan[] { lChln } };
+         lSave.SetCustId_Ctr(c.CustId, TdsChllnMode.Raw24Q, 1, 1, 1, TdsDeMode.Raw24Q);
+         c.Services.Tds.TdsChllnsDeSave(lSave);
+
+         FrmTds_F16 f = TdsClient.Open(new FrmTds_F16(c.Services, 9, 12));
+         ListView lv = (ListView)TdsClient.Find(f, "lvEmplyees");
+         Assert.Equal("3000.00", Assert.Single(lv.Items.Cast<ListViewItem>()).SubItems[3].Text);
+         TdsClient.Click(f, "btnTickAll");
+         TdsClient.Click(f, "btnGenerate16");
+         Assert.Equal(new[] { "TdsF16" }, c.Reports.ToArray());
+      }
+
+      [Fact]
+      public void Return26QTextIsValidatedByTheFvuAndStored()
+      {
+         c = new TdsClient(true);
+         Tds_MstDdctee[] lDds = Seed(false);
+         Tds_Challan lChln = new Tds_Challan { Tds_SectnCd = "194C", Amt_Tax = 1000, Bnk_BSR_Cd = "0510001", Chln_SrlNo = "00042", Chln_Dt = new DateTime(2009, 5, 7), TaxPd_toCG_Dt = new DateTime(2009, 5, 7) };
+         lChln.Ddctees = new Tds_DataNtry[] { new Tds_DataNtry { Ddee_Id = lDds[0].Ddee_Id, Tds_SectnCd = "194C", Cr_Pay_Date = new DateTime(2009, 4, 20), Ddctn_Date = new DateTime(2009, 4, 20), Cr_Pay_Amt = 50000, Pc_Tds = 2, Amt_Tds = 1000 } };
+         Tds_ChllnDeInfo lSave = new Tds_ChllnDeInfo { FormNo = TdsFormNo.F26Q, Chln_Qrtr = 1, Chln_Module = TdsChllnMode.Raw26Q, De_Module = TdsDeMode.Raw26Q, TdsChlns_Qrtr = new Tds_Challan[] { lChln } };
+         lSave.SetCustId_Ctr(c.CustId, TdsChllnMode.Raw26Q, 1, 1, 1, TdsDeMode.Raw26Q);
+         c.Services.Tds.TdsChllnsDeSave(lSave);
+         // the FVU stand-in, installed where the client keeps the utility
+         string lFvu = Path.Combine(Path.GetDirectoryName(typeof(TdsFormsTests).Assembly.Location), "TdsFvu.exe");
+         Directory.CreateDirectory(ConstantsPath.PathTdsFvu);
+         File.Copy(lFvu, Path.Combine(ConstantsPath.PathTdsFvu, "TDS_FVU.bat"), true);
+         File.Copy(lFvu, ConstantsPath.PathTdsFvuBat, true);
+
+         FrmTds_TxtFvu f = TdsClient.Open(new FrmTds_TxtFvu(c.Services, TdsFormNo.F26Q, 1, false));
+         TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnGenTxtFvu"));
+         Assert.Equal(new[] { "TDS_15", "AB12.26Q.Q1.1.zip", "AB12Q1.fvu" }, c.ServerFiles.ToArray());
+         Tds_Fvu_FH lFh = Assert.Single(c.Services.Tds.Tds_FvuRetrieve(new Tds_FvuInfo { FormNo = TdsFormNo.F26Q, QuarterNo = 1 }).Fvu_FH);
+         Assert.Equal("ABCDE1230F", lFh.Fvu_BH[0].Fvu_CD[0].Fvu_DD[0].Ddctee_PAN);
+      }
+
+      [Fact]
+      public void DarkRoomShowsTheQuartersOfTheReturn()
+      {
+         FrmTds_Intlz f = TdsClient.Open(new FrmTds_Intlz(c.Services, 1));
+         Assert.Equal(TdsFormNo.F26Q, ((ComboBox)TdsClient.Find(f, "cmbFormNo")).SelectedValue);
+         Assert.Equal(4, ((ListView)TdsClient.Find(f, "lvStatus")).Items.Count);
+         Assert.Empty(c.Errors);
+      }
+   }
+}

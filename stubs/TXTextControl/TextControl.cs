@@ -19,7 +19,7 @@ namespace TXTextControl {
             PageMargins = new PageMargins();
             PageSize = new Size(827, 1169);
             mView = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false,
-                                  Dock = DockStyle.Fill, Font = new Font(FontFamily.GenericMonospace, 9f) };
+                                  Font = new Font(FontFamily.GenericMonospace, 9f) };
             Controls.Add(mView);
         }
 
@@ -83,6 +83,8 @@ namespace TXTextControl {
             string lHdr = Sections.GetItem().HeadersAndFooters.GetItem(HeaderFooterType.Header) is HeaderFooter h ? h.Text + "\r\n" : "";
             mView.Text = (lHdr + mDoc.PlainText()).Replace("\f", "\r\n\r\n");
         }
+        // the view is sized by hand: under Mono a docked multiline TextBox keeps its one-line height
+        protected override void OnResize(EventArgs e) { base.OnResize(e); mView.Bounds = ClientRectangle; }
         protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); if (Visible) RefreshView(); }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the document model of the outside library abstraction.reporting, written from the
 // callers. Widths are character columns; a column declared 0 wide shares what the fixed columns
-// and the column separators (columns + 1 characters) leave of the table width.
+// and the column separators (columns + 1 characters) leave of the table width; a lone column spans the table.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -93,6 +93,8 @@ namespace abstraction.reporting {
         public bool HasRBorders(RBorders pBorders) { return (Borders & pBorders) == pBorders; }
         public int Width {
             get {
+                // a lone column spans the table, whatever width it declares
+                if (mDeclared.Length == 1) return Math.Max(1, mTable.Width - 2);
                 int lDecl = mDeclared[mIndex];
                 if (lDecl > 0) return lDecl;
                 int lFixed = 0, lZeros = 0, lZeroIdx = 0;

@@ -22,6 +22,8 @@ namespace BrileNex.Apps0910.EnterpriseServiceMgr
          Application.CurrentCulture = System.Globalization.CultureInfo.GetCultureInfo("en-GB");
          Application.EnableVisualStyles();
          Application.SetCompatibleTextRenderingDefault(false);
+         // Mono quits on an exception a handler leaves (its UserInteractive is false); this shows the dialog .NET shows.
+         Application.ThreadException += delegate(Object s, System.Threading.ThreadExceptionEventArgs e) { new ThreadExceptionDialog(e.Exception).ShowDialog(); };
          try
          {
             // Exceptions escaping the message loop are logged as fatal, and the application then

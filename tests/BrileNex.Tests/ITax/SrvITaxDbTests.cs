@@ -103,7 +103,7 @@ namespace BrileNex.Tests.ITax
       public void LetOutHousePropertyKeepsItsInterestAndIsNotSelfOccupied()
       {
          HpInfo lInfo = Req(new HpInfo((int)eHpHead.OHP));
-         Anx_Hp_Mn lHp = new Anx_Hp_Mn { Hp_Addrs = "1, Mall Road", Annual_Val = 120000, Hp_NRV = 110000 };
+         Anx_Hp_Mn lHp = new Anx_Hp_Mn { Hp_Addrs = "1, Mall Road", Annual_Val = 110000, Hp_NRV = 120000 };
          lHp.OthersDedn = new[] { new Anx_Hp_Othr { P_Fix_Cd = "02O1_IntBC", O_Amt1 = 50000 } };
          lInfo.HpsMn = new[] { lHp };
          lInfo.SetNumbering(mCustId);

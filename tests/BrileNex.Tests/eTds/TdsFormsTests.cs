@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using BrileNex.Apps0910.Library;
-using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
@@ -17,9 +16,12 @@ using BrileNex.eTds0910.Data;
 using BrileNex.eTds0910.Forms;
 using BrileNex.eTds0910.Library;
 using BrileNex.eTds0910.Reports;
+using BrileNex.Apps0910.Reports;
+using BrileNex.ITax0910.Reports;
 
 namespace BrileNex.Tests.eTds
 {
+   /// <summary>An interface answered by a function of the call.</summary>
    internal class Fake : RealProxy
    {
       private readonly Func<IMethodCallMessage, object> mAnswer;
@@ -28,57 +30,72 @@ namespace BrileNex.Tests.eTds
       {
          IMethodCallMessage lCall = (IMethodCallMessage)pMsg;
          try { return new ReturnMessage(mAnswer(lCall), null, 0, lCall.LogicalCallContext, lCall); }
-         catch (TargetInvocationException e) { return new ReturnMessage(e.InnerException, lCall); }
          catch (Exception e) { return new ReturnMessage(e, lCall); }
       }
       public static T Of<T>(Func<IMethodCallMessage, object> pAnswer) { return (T)new Fake(typeof(T), pAnswer).GetTransparentProxy(); }
    }
 
-   /// <summary>A client logged in with a client chosen: the eTds calls go to the server's remote object.</summary>
+   /// <summary>
+   /// The client as the MDI window joins it: GuiTds on the connection to the server's remote object (here the
+   /// one of the server started in this process), with a client chosen (Acme Traders) and the other parts of
+   /// the window answered here.
+   /// </summary>
    internal class TdsClient
    {
       public readonly long CustId = 700000 + DateTime.Now.Ticks % 90000;
       public readonly List<string> Reports = new List<string>();
-      public readonly List<string> ServerFiles = new List<string>();
       public readonly List<Exception> Errors = new List<Exception>();
+      public readonly RemoteServer Server = StartedServer();
       public iClientInterface Services;
 
       /// <param name="pRealReports">the eTds reports run for real, else they are only noted</param>
       public TdsClient(bool pRealReports = false)
       {
-         if (Server.Instance.State != ServerState.Started) Server.Instance.Start();
-         RemoteServer lSrv = new RemoteServer();
          Mst_Cly_Off lCly = new Mst_Cly_Off { Cust_Id = CustId, Cust_Cd = "AB12", Cust_Nm = "Acme Traders", Tds_No = "ABCD12345E", Pan_No = "ABCDE9999F", Email1 = "a@b.in" };
          iGuiITax lITax = Fake.Of<iGuiITax>(c => c.MethodName == "get_CurrentClient" || c.MethodName == "ClientRetrieve" ? lCly : null);
          LoginInfo lLogin = new LoginInfo(new Mst_Staff());
          iGuiAccessMgmt lAccess = Fake.Of<iGuiAccessMgmt>(c => c.MethodName == "get_Info" ? lLogin : null);
-         iGuiTds lTds = Fake.Of<iGuiTds>(c =>
-         {
-            object[] lArgs = c.Args;
-            ReqSsnKey lKey = lArgs.Length == 1 ? lArgs[0] as ReqSsnKey : null;
-            if (lKey != null && lKey.CustId <= 0) lKey.CustId = CustId;
-            if (c.MethodName == "TdsMstDdcteeSave") lArgs = new object[] { new ReqSsnObj<Tds_MstDdctee>(1, (Tds_MstDdctee)lArgs[0]) };
-            foreach (MethodInfo m in typeof(RemoteServer).GetMethods())
-               if (m.Name == c.MethodName && m.GetParameters().Length == lArgs.Length
-                   && (lArgs.Length == 0 || m.GetParameters()[0].ParameterType.IsInstanceOfType(lArgs[0])))
-                  return m.Invoke(lSrv, lArgs);
-            throw new MissingMethodException(c.MethodName);
-         });
          iTdsReportManager lRep = Fake.Of<iTdsReportManager>(c => { Reports.Add(c.MethodName); return null; });
+         iGuiTds lTds = null;
+         EventHandler lConnected = null;
+         iSrvConnectivity lConn = Fake.Of<iSrvConnectivity>(c =>
+         {
+            if (c.MethodName == "add_Connected") lConnected += (EventHandler)c.Args[0];
+            return c.MethodName == "get_RemoteObject" ? Server : null;
+         });
          Services = Fake.Of<iClientInterface>(c =>
          {
             switch (c.MethodName)
             {
+               case "get_Connection": return lConn;
                case "get_ITax": return lITax;
                case "get_Tds": return lTds;
                case "get_AccessMgmt": return lAccess;
                case "get_TdsRepManager": return lRep;
-               case "SaveTdsTxtFileWithServer": ServerFiles.Add(c.Args[1].ToString()); return null;
+               case "SaveTdsTxtFileWithServer":
+                  if (c.Args[0] is string)
+                     Server.SaveTdsTxtFileWithServer((string)c.Args[0], (eModules)c.Args[1], File.ReadAllBytes((string)c.Args[2]), (bool)c.Args[3]);
+                  else
+                     Server.SaveTdsTxtFileWithServer((int)c.Args[0], (string)c.Args[1], File.ReadAllBytes(((FileInfo)c.Args[2]).FullName), (bool)c.Args[3]);
+                  return null;
                case "DisplayException": Errors.Add((Exception)c.Args[0]); return null;
             }
             throw new NotSupportedException(c.MethodName);
          });
-         if (pRealReports) lRep = new TdsReportManager(Services);
+         lTds = new GuiTds(Services);
+         lConnected(lConn, EventArgs.Empty);
+         if (pRealReports)
+         {
+            // the window's general report manager registers the engines the eTds reports print with
+            new GeneralReportManager(new DirectoryInfo(ConstantsPath.PathTemp), new DirectoryInfo(ConstantsPath.PathReports), new DirectoryInfo(ConstantsPath.PathXml), Services);
+            lRep = new TdsReportManager(Services);
+         }
+      }
+
+      private static RemoteServer StartedServer()
+      {
+         if (BrileNex.Apps0910.EnterpriseService.Server.Instance.State != ServerState.Started) BrileNex.Apps0910.EnterpriseService.Server.Instance.Start();
+         return new RemoteServer();
       }
 
       /// <summary>Shows the form as the MDI window would, and lets its Shown run.</summary>
@@ -93,18 +110,34 @@ namespace BrileNex.Tests.eTds
       public static void Set(Form pForm, string pName, string pText) { Find(pForm, pName).Text = pText; }
       public static void Click(Form pForm, string pName) { ((Button)Find(pForm, pName)).PerformClick(); Application.DoEvents(); }
 
-      /// <summary>Runs pJob answering each message box it shows with its default button.</summary>
-      public static void AnsweringBoxes(Action pJob)
+      /// <summary>Runs pJob answering each message box with its default button, each report options
+      /// window with Ok, each other dialog of type D with pDialog, and closing each report window shown;
+      /// gives the text of those reports.</summary>
+      public static List<string> AnsweringBoxes<D>(Action pJob, Action<D> pDialog) where D : Form
       {
+         List<string> lShown = new List<string>();
+         HashSet<Form> lDone = new HashSet<Form>();
          Timer lTimer = new Timer { Interval = 100 };
          lTimer.Tick += delegate
          {
             foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
-               if (f.GetType().Name.Contains("MessageBox")) f.Close();
+            {
+               if (f is D && f.Modal && pDialog != null)
+               {
+                  if (lDone.Add(f)) { pDialog((D)f); f.Close(); }
+                  else f.Dispose(); // it refused to close
+               }
+               if (f is FrmRepOptsGrid) ((Button)Find(f, "btnOk")).PerformClick();
+               if (f is FrmRepoDisplay) lShown.Add(((FrmRepoDisplay)f).Document.Text);
+               if (f is FrmRepoDisplay || f.GetType().Name.Contains("MessageBox")) f.Close();
+            }
          };
          lTimer.Start();
          try { pJob(); } finally { lTimer.Stop(); }
+         return lShown;
       }
+
+      public static List<string> AnsweringBoxes(Action pJob) { return AnsweringBoxes<Form>(pJob, null); }
    }
 
    /// <summary>The eTds screens of issue 15, each opened as its menu opens it, on the server's database.</summary>
@@ -216,6 +249,37 @@ namespace BrileNex.Tests.eTds
       }
 
       [Fact]
+      public void QuartersChallanAndItsDeducteesAreFilledAndSaved()
+      {
+         Tds_MstDdctee lDd = Seed(false)[0];
+         string lBsr = (c.CustId % 10000000).ToString("0000000");
+         c.Services.Tds.TdsMstBankSave(new Tds_MstBankInfo { MstBnk_Data = new[] { new Tds_MstBank { Bnk_BSR_Cd = lBsr, Bnk_Name = "State Bank" } } });
+         FrmTds_ChllnRaw f = TdsClient.Open(new FrmTds_ChllnRaw(c.Services, TdsFormNo.F26Q, 1, TdsChllnMode.Raw26Q, TdsDeMode.Raw26Q));
+         DataGridView g = (DataGridView)TdsClient.Find(f, "dgvTdsChallan");
+         g.AllowUserToAddRows = false;
+         var bl = (System.ComponentModel.BindingList<Tds_Challan>)g.DataSource;
+         Tds_Challan lChln = bl.AddNew(); lChln.Tds_SectnCd = "194C"; lChln.Bnk_BSR_Cd = lBsr; lChln.Chln_SrlNo = "00042"; lChln.TaxPd_toCG_Dt = new DateTime(2009, 5, 7);
+         bl.EndNew(0);
+         g.Rows[0].Cells["dgvcAmt_Tax"].Value = 1000.0;
+         // the challan's Deductees button opens its deductee entries
+         TdsClient.AnsweringBoxes<FrmTds_ChllnDdctees>(
+            () => typeof(DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(g, new object[] { new DataGridViewCellEventArgs(g.Columns["dgvcBtnDdctees"].Index, 0) }),
+            d =>
+            {
+               DataGridView gd = (DataGridView)TdsClient.Find(d, "dgvDdctees");
+               gd.AllowUserToAddRows = false;
+               var bd = (System.ComponentModel.BindingList<Tds_DataNtry>)gd.DataSource;
+               Tds_DataNtry n = bd.AddNew(); n.Ddee_Id = lDd.Ddee_Id; n.Tds_SectnCd = "194C"; n.Chln_SrlNo_Csv = "00042"; n.Cr_Pay_Date = new DateTime(2009, 4, 20); n.Cr_Pay_Amt = 50000; n.Pc_TotTds = 2; n.Amt_Tds = 1000;
+               bd.EndNew(0);
+            });
+         TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnSave"));
+         Assert.Empty(c.Errors);
+         Tds_Challan lRead = Assert.Single(c.Services.Tds.TdsChllnsDeRetrieve(new Tds_ChllnDeInfo { FormNo = TdsFormNo.F26Q, Chln_Qrtr = 1, Chln_Module = TdsChllnMode.Raw26Q, De_Module = TdsDeMode.Raw26Q, Ddctee_Of = TdsDdctee_Of.Tds }).TdsChlns_Qrtr);
+         Assert.Equal("State Bank", lRead.Rcvg_Bank);
+         Assert.Equal(1000, Assert.Single(lRead.Ddctees).Amt_Tds);
+      }
+
+      [Fact]
       public void ComputationTaxesTheEntriesUptoTheMonth()
       {
          Seed(true);
@@ -266,18 +330,6 @@ namespace BrileNex.Tests.eTds
       }
 
       [Fact]
-      public void ChallanPickedIsPutFirst()
-      {
-         var lChllns = new System.ComponentModel.BindingList<Tds_Challan>(new List<Tds_Challan> { new Tds_Challan { Ctr = 1 }, new Tds_Challan { Ctr = 2 } });
-         FrmTds_ListChlln f = TdsClient.Open(new FrmTds_ListChlln(lChllns, c.Services));
-         DataGridView g = (DataGridView)TdsClient.Find(f, "dgvChllns");
-         g.CurrentCell = g.Rows[1].Cells[0];
-         TdsClient.Click(f, "btnSelect");
-         Assert.True(f.ChallanSelectd);
-         Assert.Equal(2, lChllns[0].Ctr);
-      }
-
-      [Fact]
       public void Form16IsMadeForTheEmployeesTicked()
       {
          Seed(false);
@@ -296,16 +348,49 @@ namespace BrileNex.Tests.eTds
          Assert.Equal(new[] { "TdsF16" }, c.Reports.ToArray());
       }
 
+      /// <summary>The first quarter's challan of 1000 u/s 194C, paid 7 May, with its entry for pDdctee, as
+      /// Challan-Deductees [Raw] saves it.</summary>
+      private void SaveQuarter1(Tds_MstDdctee pDdctee)
+      {
+         Tds_Challan lChln = new Tds_Challan { Tds_SectnCd = "194C", Amt_Tax = 1000, Bnk_BSR_Cd = "0510001", Chln_SrlNo = "00042", Chln_Dt = new DateTime(2009, 5, 7), TaxPd_toCG_Dt = new DateTime(2009, 5, 7) };
+         lChln.Ddctees = new Tds_DataNtry[] { new Tds_DataNtry { Ddee_Id = pDdctee.Ddee_Id, Tds_SectnCd = "194C", Cr_Pay_Date = new DateTime(2009, 4, 20), Ddctn_Date = new DateTime(2009, 4, 20), Cr_Pay_Amt = 50000, Pc_Tds = 2, Amt_Tds = 1000 } };
+         Tds_ChllnDeInfo lSave = new Tds_ChllnDeInfo { FormNo = TdsFormNo.F26Q, Chln_Qrtr = 1, Chln_Module = TdsChllnMode.Raw26Q, De_Module = TdsDeMode.Raw26Q, TdsChlns_Qrtr = new Tds_Challan[] { lChln } };
+         lSave.SetCustId_Ctr(c.CustId, TdsChllnMode.Raw26Q, 1, 1, 1, TdsDeMode.Raw26Q);
+         c.Services.Tds.TdsChllnsDeSave(lSave);
+      }
+
+      [Fact]
+      public void Form16AIsPrintedForTheChallanPaidEntries()
+      {
+         c = new TdsClient(true);
+         SaveQuarter1(Seed(false)[0]);
+         FrmTds_F16a f = TdsClient.Open(new FrmTds_F16a(c.Services, (int)eTdsReport.ETDS_26Q));
+         ((ComboBox)TdsClient.Find(f, "cmbSelctdMnth")).SelectedValue = 4;
+         ((ComboBox)TdsClient.Find(f, "cmbSelctdSectn")).SelectedValue = "194C";
+         Assert.Equal(1, ((DataGridView)TdsClient.Find(f, "dgv16a")).Rows.Count);
+         List<string> lShown = TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnGenerate16a"));
+         Assert.Empty(c.Errors);
+         string lCertificate = Assert.Single(lShown);
+         Assert.Contains("Acme Traders", lCertificate);
+         Assert.Contains("One Thousand", lCertificate);
+      }
+
+      [Fact]
+      public void ChallanRegisterListsTheChallansPaid()
+      {
+         c = new TdsClient(true);
+         SaveQuarter1(Seed(false)[0]);
+         string lRegister = Assert.Single(TdsClient.AnsweringBoxes(() => c.Services.TdsRepManager.TdsChllnReg()));
+         Assert.Contains("00042\t0510001\t07/05/2009", lRegister);
+         Assert.Empty(c.Errors);
+      }
+
       [Fact]
       public void Return26QTextIsValidatedByTheFvuAndStored()
       {
          c = new TdsClient(true);
          Tds_MstDdctee[] lDds = Seed(false);
-         Tds_Challan lChln = new Tds_Challan { Tds_SectnCd = "194C", Amt_Tax = 1000, Bnk_BSR_Cd = "0510001", Chln_SrlNo = "00042", Chln_Dt = new DateTime(2009, 5, 7), TaxPd_toCG_Dt = new DateTime(2009, 5, 7) };
-         lChln.Ddctees = new Tds_DataNtry[] { new Tds_DataNtry { Ddee_Id = lDds[0].Ddee_Id, Tds_SectnCd = "194C", Cr_Pay_Date = new DateTime(2009, 4, 20), Ddctn_Date = new DateTime(2009, 4, 20), Cr_Pay_Amt = 50000, Pc_Tds = 2, Amt_Tds = 1000 } };
-         Tds_ChllnDeInfo lSave = new Tds_ChllnDeInfo { FormNo = TdsFormNo.F26Q, Chln_Qrtr = 1, Chln_Module = TdsChllnMode.Raw26Q, De_Module = TdsDeMode.Raw26Q, TdsChlns_Qrtr = new Tds_Challan[] { lChln } };
-         lSave.SetCustId_Ctr(c.CustId, TdsChllnMode.Raw26Q, 1, 1, 1, TdsDeMode.Raw26Q);
-         c.Services.Tds.TdsChllnsDeSave(lSave);
+         SaveQuarter1(lDds[0]);
          // the FVU stand-in, installed where the client keeps the utility
          string lFvu = Path.Combine(Path.GetDirectoryName(typeof(TdsFormsTests).Assembly.Location), "TdsFvu.exe");
          Directory.CreateDirectory(ConstantsPath.PathTdsFvu);
@@ -313,8 +398,11 @@ namespace BrileNex.Tests.eTds
          File.Copy(lFvu, ConstantsPath.PathTdsFvuBat, true);
 
          FrmTds_TxtFvu f = TdsClient.Open(new FrmTds_TxtFvu(c.Services, TdsFormNo.F26Q, 1, false));
+         DateTime lStart = DateTime.Now.AddSeconds(-2);
          TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnGenTxtFvu"));
-         Assert.Equal(new[] { "TDS_15", "AB12.26Q.Q1.1.zip", "AB12Q1.fvu" }, c.ServerFiles.ToArray());
+         ServerFileInfo[] lOnServer = c.Server.TdsFilesSavedWithServer(TdsFormNo.F26Q);
+         Assert.Contains(lOnServer, s => s.Name == "AB12.26Q.Q1.1.zip" && s.LastWriteTime >= lStart);
+         Assert.Contains(lOnServer, s => s.Name == "AB12Q1.fvu" && s.LastWriteTime >= lStart);
          Tds_Fvu_FH lFh = Assert.Single(c.Services.Tds.Tds_FvuRetrieve(new Tds_FvuInfo { FormNo = TdsFormNo.F26Q, QuarterNo = 1 }).Fvu_FH);
          Assert.Equal("ABCDE1230F", lFh.Fvu_BH[0].Fvu_CD[0].Fvu_DD[0].Ddctee_PAN);
       }

@@ -52,6 +52,9 @@ namespace BrileNex.Apps0910.Data
 		private string mStaff_Nm = "";
 		private string mPassword = "";
 		private string mRes_Addrs = "";
+		private string mRes_Tel1 = "";
+		private string mRes_Tel2 = "";
+		private string mEmail1 = "";
 		private string mQualfctn = "";
 		private DateTime mDt_Birth = UtilsDate.DateBad;
 		private DateTime mDt_Joing = UtilsDate.DateBad;
@@ -97,6 +100,27 @@ namespace BrileNex.Apps0910.Data
 		{
 			get { return mRes_Addrs; }
 			set { mRes_Addrs = value; }
+		}
+
+		[Data(15, NullValue = ""), Column(NotNull = false), TextBox(DataUpdate = DataSourceUpdateMode.Never)]
+		public string Res_Tel1
+		{
+			get { return mRes_Tel1; }
+			set { mRes_Tel1 = value; }
+		}
+
+		[Data(15, NullValue = ""), Column(NotNull = false), TextBox(DataUpdate = DataSourceUpdateMode.Never)]
+		public string Res_Tel2
+		{
+			get { return mRes_Tel2; }
+			set { mRes_Tel2 = value; }
+		}
+
+		[Data(50, NullValue = ""), Column(NotNull = false), TextBox(DataUpdate = DataSourceUpdateMode.Never)]
+		public string Email1
+		{
+			get { return mEmail1; }
+			set { mEmail1 = value; }
 		}
 
 		[Data(50, NullValue = ""), Column(NotNull = false), TextBox(DataUpdate = DataSourceUpdateMode.Never)]

@@ -38,7 +38,8 @@ namespace BrileNex.Billg0910.Data
 
 		public BillsColl FilterByCoCtr(long pCoCtr) { return new BillsColl(FindAll(b => b.Co_Ctr == pCoCtr)); }
 		public BillsColl FilterByCustId(long pCustId) { return new BillsColl(FindAll(b => b.Cust_Id == pCustId)); }
-		public BillsColl FilterBySrl(string pSrl) { return new BillsColl(FindAll(b => b.Bl_Srl == pSrl)); }
+		/// <summary>Bills of the series; an empty series (the "All" of the report options) keeps every bill</summary>
+		public BillsColl FilterBySrl(string pSrl) { return new BillsColl(FindAll(b => string.IsNullOrEmpty(pSrl) || b.Bl_Srl == pSrl)); }
 
 		/// <summary>Bills of the client in the financial year of this program (ConstantsYears.PYr)</summary>
 		public BillsColl FilterByCustIdYr(long pCustId)

@@ -126,7 +126,7 @@ namespace BrileNex.Billg0910.Data
 		public int Ctr { get { return mCtr; } set { mCtr = value; } }
 	}
 
-	/// <summary>A standard particular (line) of a bill; Bl_STx_YN 1 when service tax applies.</summary>
+	/// <summary>A standard particular (line) of a bill; Bl_STx_YN 2 (Yes) when service tax applies, else 1 (No).</summary>
 	[Serializable]
 	[Migration(typeof(BrileNex.Billg0809.Data.Mst_Byl_Partic))]
 	[Table(typeof(IT0910), Name = "Mst_Byl_Partic")]
@@ -135,7 +135,7 @@ namespace BrileNex.Billg0910.Data
 		int mCtr = 0;
 		string mBl_Desc = "";
 		string mBl_Categ = "";
-		int mBl_STx_YN = 0;
+		int mBl_STx_YN = 1; // a new row starts at "No", a value of the screen's list
 
 		public Mst_Byl_Partic() { }
 

@@ -58,7 +58,9 @@ namespace BrileNex.ITax0910.Data
         public int Sal_Ctr { get; set; }
         [Data(30), Column(Key = true)] public string P_Fix_Cd { get; set; } = "";
         [Data(4), Column(Key = true)] public int P_Ctr { get; set; }
+        [NpcCol("dt2", Header = "D e s c r i p t i o n", Width = 350, ShowParticList = true)]
         [Data(100, NullValue = ""), Column(NotNull = false)] public string O_Desc { get; set; } = "";
+        [NpcCol("dt2", Header = "A m o u n t", Width = 110, Format = "N2", Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight)]
         [Data(15, Decimals = 2, NullValue = 0.0D), Column(NotNull = false)] public double Amt1 { get; set; }
         [Data(15, Decimals = 2, NullValue = 0.0D), Column(NotNull = false)] public double Amt2 { get; set; }
         [Data(15, Decimals = 2, NullValue = 0.0D), Column(NotNull = false)] public double Amt3 { get; set; }
@@ -109,7 +111,7 @@ namespace BrileNex.ITax0910.Data
         public bool Hp_Repairs_Chk { get { return Hp_Repairs == 1; } set { Hp_Repairs = value ? 1 : 0; } }
 
         /// <summary>30 % of the net annual value.</summary>
-        public double Annual_Val_30 { get { return Hp_Repairs_Chk ? Math.Round(Hp_NRV * 0.3, 0) : 0; } }
+        public double Annual_Val_30 { get { return Hp_Repairs_Chk && Annual_Val > 0 ? Math.Round(Annual_Val * 0.3, 0) : 0; } }
 
         public Anx_Hp_Othr[] OthersDedn { get; set; } = new Anx_Hp_Othr[0];
     }

@@ -98,12 +98,12 @@ namespace BrileNex.ITax0910.Services
             // The List constructor throws ArgumentNullException if FinalValues is null, and that
             // happens after the delete has already run.
             List<Anx_Fnl_Vals> veltFV = new List<Anx_Fnl_Vals>(pInfo.FinalValues);
-            // Saving the Header module also writes an SI_LATEST row with value 0, and saving FBT
+            // Saving the statement of income (SchedI, as RoSofI saves) also writes an SI_LATEST row with value 0, and saving FBT
             // writes FBT_SI_LATEST. These markers are added after the delete, so each save leaves
             // exactly one fresh marker for the module.
-            if (pInfo.Module == eModules.Header)
+            if (pInfo.Module == eModules.SchedI)
             {
-                Anx_Fnl_Vals SI_LATEST = new Anx_Fnl_Vals(pInfo.Cust_Id, eModules.Header.ToString(), "SI_LATEST", 0);
+                Anx_Fnl_Vals SI_LATEST = new Anx_Fnl_Vals(pInfo.Cust_Id, eModules.SchedI.ToString(), "SI_LATEST", 0);
                 veltFV.Add(SI_LATEST);
             }
             else if (pInfo.Module == eModules.FBT)

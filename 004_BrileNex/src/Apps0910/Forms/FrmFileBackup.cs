@@ -38,6 +38,9 @@ namespace BrileNex.Apps0910.Forms {
 
 		/// <summary>Picks the File # from the list; nothing picked clears the box.</summary>
 		private void VldtgCustCd(object sender, CancelEventArgs e) {
+			if (mFrmFileNo == null) {
+				return;
+			}
 			mFrmFileNo.ShowDialog(tbFileNo.Text);
 			tbFileNo.Text = (mFrmFileNo.SelectedClient != null) ? mFrmFileNo.SelectedClient.Cust_Cd : string.Empty;
 		}
@@ -51,7 +54,7 @@ namespace BrileNex.Apps0910.Forms {
 		}
 
 		private void ClickBtnBackup(object sender, EventArgs e) {
-			if (!UtilsString.HasContent(tbFileNo.Text) || mFrmFileNo.SelectedClient == null) {
+			if (!UtilsString.HasContent(tbFileNo.Text) || mFrmFileNo == null || mFrmFileNo.SelectedClient == null) {
 				MessageBox.Show("No FILE # Selected for Backup . . .", "Empty FILE #  ??",
 					MessageBoxButtons.OK, MessageBoxIcon.Stop);
 				return;

@@ -46,6 +46,9 @@ namespace BrileNex.Apps0910.Forms {
 
 		/// <summary>Over an existing File #: picked from the list, nothing picked clears the box.</summary>
 		private void VldtgCustCd(object sender, CancelEventArgs e) {
+			if (mFrmFileNo == null) {
+				return;
+			}
 			if (cbxOverwrite.Checked) {
 				mFrmFileNo.ShowDialog(tbFileNo.Text);
 				tbFileNo.Text = (mFrmFileNo.SelectedClient != null) ? mFrmFileNo.SelectedClient.Cust_Cd : string.Empty;
@@ -76,7 +79,7 @@ namespace BrileNex.Apps0910.Forms {
 		}
 
 		private void ClickBtnRestore(object sender, EventArgs e) {
-			if (!UtilsString.HasContent(tbFileNo.Text)) {
+			if (!UtilsString.HasContent(tbFileNo.Text) || mFrmFileNo == null) {
 				MessageBox.Show("FILE # Can Not be Empty !!\n\nPlease Give the FILE # to Restore as & Continue . . .", "Empty FILE #  ??",
 					MessageBoxButtons.OK, MessageBoxIcon.Stop);
 				return;

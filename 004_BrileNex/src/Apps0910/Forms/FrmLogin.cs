@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace BrileNex.Apps0910.Forms {
 	/// <summary>
 	/// Asks the user code and password and logs in through the client's access management.
-	/// A failed login leaves the menus as for a user who is not logged in.
+	/// A failed login is shown and the form stays open for another try.
 	/// </summary>
 	class FrmLogin : Form {
 		private Label lblUsr;
@@ -33,7 +33,6 @@ namespace BrileNex.Apps0910.Forms {
 			} catch (Exception ex) {
 				mServices.DisplayException(ex);
 			}
-			mServices.LoginFailure();
 			tbPwd.Clear();
 			tbUsr.Focus();
 		}

@@ -161,9 +161,9 @@ namespace BrileNex.Billg0910.Forms
             Utils_Gui.SetButtonProperties(this.btnNew, Messages.Gui_ToolTip_BtnNew, false, ConstBttn.KlrClear, "btnClear", Cursors.Hand);
             Utils_Gui.SetButtonProperties(this.btnPrint, "Print all the Selected Receipts . . .", false, ConstBttn.KlrPrint, "btnPrint", Cursors.Hand);
 
-            this.cmbRFin_Yr.DataSource = mblFinYears;
             cmbRFin_Yr.DisplayMember = "YearStr";
             cmbRFin_Yr.ValueMember = "Year";
+            this.cmbRFin_Yr.DataSource = mblFinYears;
             // The bank account label and combo start hidden and are shown only when the bank
             // accounts module is licensed.
             if (mClientInterface.AccessMgmt.Info.License.IsModuleLicensed(LicenseModule.P5_Bylg_BankAcs)) 

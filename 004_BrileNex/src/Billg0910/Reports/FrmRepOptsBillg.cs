@@ -579,9 +579,8 @@ namespace BrileNex.Billg0910.Reports
                 {
                     tbSender.Text = loClyInfo.Cust_Cd;
 
-                    // This switch uses the options' own ReportModule, not mModule. Modules not
-                    // listed keep only the code text and get no ClientId.
-                    switch (mRepOptions.ReportModule)
+                    // Modules not listed keep only the code text and get no ClientId.
+                    switch (mModule)
                     {
                         case eModules.MN_BILL_REG:
                             ((RoBillReg)mRepOptions).ClientId = loClyInfo.Cust_Id;
@@ -730,7 +729,7 @@ namespace BrileNex.Billg0910.Reports
                 {
                     long lnSelectedGrp = (long)cmbLocal.SelectedValue;
 
-                    switch (mRepOptions.ReportModule)
+                    switch (mModule)
                     {
                         case eModules.MN_BILL_REG:
                             ((RoBillReg)mRepOptions).BYR_GroupId = lnSelectedGrp;
@@ -762,7 +761,7 @@ namespace BrileNex.Billg0910.Reports
                 if (cmbLocal.SelectedValue is string)
                 {
                     string lcSelectedSrl = (string)cmbLocal.SelectedValue;
-                    switch (mRepOptions.ReportModule)
+                    switch (mModule)
                     {
                         case eModules.MN_PENDING_REG:
                             ((RoPndgReg)mRepOptions).Srl_Code = lcSelectedSrl;

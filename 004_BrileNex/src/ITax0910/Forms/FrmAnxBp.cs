@@ -265,8 +265,6 @@ namespace BrileNex.ITax0910.Forms
             npcBp.ValidateData += new NewPrmCtrlEventHandler(this.npcBp_ValidateData);
             npcBp.NpcChanged += new EventHandler(BpChanged);
             tpBpOthr.Controls.Add(npcBp);
-            // Without master parameters of the computation items the control has no item to show.
-            if (mPrmBp.Length == 0) tabControl.TabPages.Remove(tpBpOthr);
 
             TabPage tpDpr = AddTabPage("Depreciation");
             dgvDpr = NewGrid(DockStyle.Fill);

@@ -30,8 +30,8 @@ namespace BrileNex.ITax0910.Forms
         public FrmAnxSalary(iClientInterface pClientInterface)
             : base(pClientInterface, "Income From Salaries")
         {
-            List<Parameter> lPrms = new List<Parameter>(MasterParams.Instance["01_Mn", 5]);
-            lPrms.AddRange(MasterParams.Instance["01Al", 5]);
+            // The allowances "01_Mn..." are found by their heading codes "01Al.." (as RepSalary reads them).
+            List<Parameter> lPrms = new List<Parameter>(MasterParams.Instance["01Al", 6]);
             lPrms.AddRange(MasterParams.Instance[Anx_Sal_Othr.PfxPerq, 5]);
             lPrms.AddRange(MasterParams.Instance[Anx_Sal_Othr.PfxDedn, 5]);
             mPrmOthr = lPrms.ToArray();
@@ -151,8 +151,6 @@ namespace BrileNex.ITax0910.Forms
             lblEmplyr.Dock = DockStyle.Top;
             tpSalOthr.Controls.Add(npcSalOthr);
             tpSalOthr.Controls.Add(lblEmplyr);
-            // Without master parameters of these items the control has no item to show.
-            if (mPrmOthr.Length == 0) tabControl.TabPages.Remove(tpSalOthr);
             tabControl.SelectedTab = tpSalMn;
         }
 

@@ -8,6 +8,7 @@ using BrileNex.Apps0910.Data;
 using BrileNex.Apps0910.Forms;
 using BrileNex.Apps0910.Library;
 using BrileNex.Apps0910.Reports;
+using BrileNex.ITax0910.Data;
 
 using tattva2.forms;
 
@@ -209,6 +210,8 @@ namespace BrileNex.ITax0910.Reports
             : base(eModules.SchedI, new RoSofI(pClientInterface.ITax.CurrentClient, true))
         {
             Text = "Statement of Income : " + pClientInterface.ITax.CurrentClient.CodeName;
+            // The statement's heading and columns follow the firm's user parameters.
+            mRepOptions.UserParams.AddRange(pClientInterface.ITax.UserParamRetrieve(new UserParamInfo()).UserPrm);
         }
 
         public RoSofI SofIOptions

@@ -70,10 +70,12 @@ namespace BrileNex.ITax0910.Reports
 				double lNav = 0;
 				if (!IsSelfOccupied)
 				{
-					AmountRow(lTbl, "Annual Value u/s.23(1)", lHp.Annual_Val);
+					// Hp_NRV is the gross annual value; Annual_Val is the net value the screen stores
+					// (gross less unrealised rent and municipal taxes), as uITR reads them.
+					AmountRow(lTbl, "Gross Annual Value u/s.23(1)", lHp.Hp_NRV);
 					AmountRow(lTbl, "Less : Unrealised Rent", lHp.Rent_UnRealised);
 					AmountRow(lTbl, "Less : Municipal Taxes paid", lHp.Hp_MuncplTax);
-					lNav = lHp.Annual_Val - lHp.Rent_UnRealised - lHp.Hp_MuncplTax;
+					lNav = lHp.Annual_Val;
 				}
 				rr = AmountRow(lTbl, IsSelfOccupied ? "Annual Value u/s.23(2) (Self Occupied)" : "Net Annual Value", lNav);
 				rr[2].TotalCell = RTotals.Total;

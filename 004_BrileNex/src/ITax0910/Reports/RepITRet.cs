@@ -121,7 +121,7 @@ namespace BrileNex.ITax0910.Reports
 
         private void constructContent()
         {
-            mFillZero = mRepOptions.UserParams.GetValueByPFixCd("0");
+            mFillZero = mRepOptions.UserParams.GetValueByPFixCd("UpFc_FillZero");
             mDicReplacements["CG_Qtr_Nve"] = mRepOptions.UserParams.GetValueByPFixCd("UpMc_Cg_Nve");
 
             SetMasterData();

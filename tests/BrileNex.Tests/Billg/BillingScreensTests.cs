@@ -1,0 +1,200 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BrileNex.Billg0910.Data;
+using BrileNex.Billg0910.Forms;
+using Xunit;
+using static BrileNex.Tests.Billg.ScreenClient;
+
+namespace BrileNex.Tests.Billg
+{
+   /// <summary>The Billing jobs on their screens, and the registers as the menus run them.</summary>
+   [Collection("Server")] // the screens tests share one thread: Mono's WinForms is not safe across threads
+   public class BillingScreensTests : IDisposable
+   {
+      private readonly ScreenClient mCl = new ScreenClient();
+
+      public void Dispose() { mCl.Dispose(); }
+
+      [Fact]
+      public void ACompanyACategoryAndAnItemAreSetUpOnTheirScreens()
+      {
+         FrmMstBylCo lCo = mCl.Open(new FrmMstBylCo(mCl.Ci));
+         Ctl<TextBox>(lCo, "tbCo_Name").Text = "My Firm";
+         Handler(lCo, "ClickBtnSave");
+         // the rows typed into the grids are in the lists the grids bind when the screens load
+         FrmMstBylCatgory lCateg = new FrmMstBylCatgory(mCl.Ci);
+         ((List<Mst_Byl_Catgory>)Field(lCateg, "mMstCItems")).Add(new Mst_Byl_Catgory { Catgory_Code = "AUD", Catgory_Desc = "Audit" });
+         mCl.Open(lCateg);
+         Handler(lCateg, "ControlsChangedHandler");
+         Handler(lCateg, "ClickBtnSave");
+         FrmMstBylPartic lPartic = new FrmMstBylPartic(mCl.Ci);
+         ((List<Mst_Byl_Partic>)Field(lPartic, "mMstPItems")).Add(new Mst_Byl_Partic { Bl_Desc = "Audit fees", Bl_Categ = "AUD" });
+         mCl.Open(lPartic);
+         Handler(lPartic, "ControlsChangedHandler");
+         Handler(lPartic, "ClickBtnSave");
+
+         Assert.Empty(mCl.Errors);
+         Assert.Equal("My Firm", Assert.Single(mCl.Bylg.MstBylCoRetrieve(new MstBylCoInfo()).MstCo).Co_Name);
+         MstBParticInfo lMst = mCl.Bylg.MstBylParticRetrieve(new MstBParticInfo());
+         Assert.Equal("Audit", Assert.Single(lMst.MstCtgMn).Catgory_Desc);
+         Mst_Byl_Partic lItem = Assert.Single(lMst.MstParticMn);
+         Assert.Equal("AUD", lItem.Bl_Categ);
+         Assert.Equal(1, lItem.Bl_STx_YN); // service tax left unchosen is "No" of the screen's list
+      }
+
+      [Fact]
+      public void TwoBillsAreRaisedInSeriesWithServiceTaxOnTheTaxedItemOnly()
+      {
+         RaiseTwoBills();
+
+         Assert.Empty(mCl.Errors);
+         Bill_Mn[] lBills = mCl.Bylg.BillRetrieve(new BillInfo()).BylMn;
+         Assert.Equal(new[] { "A-1", "A-2" }, lBills.Select(b => b.Srl_BillNo).ToArray());
+         Assert.Equal(new[] { 10500.0, 2000.0 }, lBills.Select(b => b.Tot_Bl).ToArray());
+         Assert.Equal(new[] { 10000.0, 2000.0 }, lBills.Select(b => b.Tot_STx).ToArray());
+         Assert.Equal(new[] { 11530.0, 2206.0 }, lBills.Select(b => b.Tot_Net).ToArray());
+      }
+
+      [Fact]
+      public void AReceiptIsAdjustedAgainstABillInTheBillsProportions()
+      {
+         RaiseTwoBills();
+         Receive(5000);
+         FrmBillRcptAdj lAdj = mCl.Open(new FrmBillRcptAdj(mCl.Ci));
+         Handler(lAdj, "DblClickDgvAdjs", new DataGridViewCellEventArgs(4, 0));
+         Handler(lAdj, "ClickBtnSave");
+
+         Assert.Empty(mCl.Errors);
+         BylRcpt_Adj lRead = Assert.Single(mCl.Bylg.AdjRetrieve(new AdjInfo()).AdjMn);
+         Assert.Equal("1:2009:A:1", lRead.BillMainKey);
+         // 5,000 of the bill's 11,530: service tax 1,000 and cesses 20 and 10 in that share; stored as entered
+         Assert.Equal(new[] { 4553.34, 433.65, 8.67, 4.34 }, new[] { lRead.Adjstd_Amt, lRead.S_Tx_Collctd, lRead.EduCs_Collctd, lRead.EduCsHghr_Collctd });
+      }
+
+      [Fact]
+      public void AdjustmentsBeyondTheReceiptAreRefused()
+      {
+         RaiseTwoBills();
+         Receive(5000);
+         FrmBillRcptAdj lAdj = mCl.Open(new FrmBillRcptAdj(mCl.Ci));
+         Handler(lAdj, "DblClickDgvAdjs", new DataGridViewCellEventArgs(4, 0));
+         object lSecond = ((IList)Field(lAdj, "mRows"))[1];
+         lSecond.GetType().GetProperty("Adjstd_Amt").SetValue(lSecond, 100.0);
+         Handler(lAdj, "CllVlChngdDgvAdjs", new DataGridViewCellEventArgs(4, 1));
+         Handler(lAdj, "ClickBtnSave");
+
+         Assert.Contains(mCl.Messages, m => m.StartsWith("Please Correct . . .: The Adjustments exceed the Receipt Amount by 100"));
+         Assert.Empty(mCl.Bylg.AdjRetrieve(new AdjInfo()).AdjMn);
+      }
+
+      [Fact]
+      public void TheBillRegisterShowsBothBillsAndTheReceipt()
+      {
+         RaiseTwoBills();
+         Receive(5000);
+         Adjust();
+         mCl.BylgReports.BillRegister();
+
+         string lRep = Assert.Single(mCl.Reports);
+         Assert.Contains("BILL REGISTER  : From 01/04/2009 To 31/03/2010", lRep);
+         Assert.Matches(@"1   09-10 A-1 +Client Eleven +11,530\.0 +1 01/07/2009 5,000\.00 4,553\.3", lRep);
+         Assert.Matches(@"2   09-10 A-2 +2,206\.00", lRep);
+         Assert.Contains("8,736.00 <--- Balance // Total --->", lRep);
+      }
+
+      [Fact]
+      public void TheBillRegisterOfAParticularClientListsHisBills()
+      {
+         RaiseTwoBills();
+         mCl.OnOptions = f =>
+         {
+            Ctl<RadioButton>(f, "rbBYR_ClyGrpPartic").Checked = true;
+            TextBox lCustCd = Ctl<TextBox>(f, "tbBlBR_CustCd");
+            lCustCd.Text = "C11"; // typed, then left
+            Handler(f, "VldtgCustCd", new System.ComponentModel.CancelEventArgs(), lCustCd);
+         };
+         mCl.BylgReports.BillRegister();
+
+         Assert.Empty(mCl.Errors);
+         Assert.Matches(@"2   09-10 A-2 +2,206\.00", Assert.Single(mCl.Reports));
+      }
+
+      [Fact]
+      public void ThePendingRegisterShowsWhatIsLeftOfEachBill()
+      {
+         RaiseTwoBills();
+         Receive(5000);
+         Adjust();
+         mCl.BylgReports.PndgBillReg();
+
+         string lRep = Assert.Single(mCl.Reports);
+         Assert.Matches(@"A-1 +C11-Client Eleven +11,530\.00 +5,000\.00 +6,530\.00", lRep);
+         Assert.Matches(@"A-2 +2,206\.00 +2,206\.00", lRep);
+         Assert.Matches(@"G r a n d +T o t a l +8,736\.00", lRep);
+      }
+
+      [Fact]
+      public void TheReceiptRegistersShowTheReceiptAndTheTaxItCollected()
+      {
+         RaiseTwoBills();
+         Receive(5000);
+         Adjust();
+         mCl.BylgReports.RcptRegister();
+         mCl.BylgReports.SrvcTaxCollctdReg();
+
+         Assert.Empty(mCl.Errors);
+         Assert.Equal(2, mCl.Reports.Count);
+         Assert.Matches(@"1 +1 01/07/2009 Client Eleven +Cash +5,000", mCl.Reports[0]);
+         Assert.Matches(@"T o t a l  --> +5,000\.00 +4,553\.34 +433\.65 +8\.67 +4\.34", mCl.Reports[1]);
+      }
+
+      /// <summary>
+      /// On the billing screen, for the client: bill 1 of fees 10,000 (taxed at 10% with cesses of 2%
+      /// and 1% of the tax) and a return 500 (not taxed); bill 2 of fees 2,000.
+      /// </summary>
+      private void RaiseTwoBills()
+      {
+         MstBylCoInfo lCo = new MstBylCoInfo();
+         lCo.MstCo = new[] { new Mst_Byl_Co { Co_Name = "My Firm", Cash_Merc = 1 } };
+         mCl.Bylg.MstBylCoSave(lCo);
+         MstBParticInfo lItems = new MstBParticInfo();
+         lItems.MstParticMn = new[] { new Mst_Byl_Partic { Ctr = 1, Bl_Desc = "Audit fees", Bl_Categ = "AUD", Bl_STx_YN = 2 },
+            new Mst_Byl_Partic { Ctr = 2, Bl_Desc = "Return of income", Bl_Categ = "RET", Bl_STx_YN = 1 } };
+         mCl.Bylg.MstBylParticSave(lItems);
+
+         FrmBillg lBill = mCl.Open(new FrmBillg(mCl.Ci));
+         List<Bill_Othr> lLines = (List<Bill_Othr>)Field(lBill, "mItems");
+         Ctl<TextBox>(lBill, "tbCust_Cd").Text = "C11";
+         Ctl<TextBox>(lBill, "tbBl_Dt_Str").Text = "15/05/2009";
+         Ctl<TextBox>(lBill, "tbSTx_Pc").Text = "10";
+         Ctl<TextBox>(lBill, "tbEduCs_Pc").Text = "2";
+         Ctl<TextBox>(lBill, "tbEduCs_Pc2").Text = "1";
+         lLines[0].Bl_Amt = 10000; lLines[1].Bl_Amt = 500;
+         Handler(lBill, "ClickBtnSave");
+         Ctl<TextBox>(lBill, "tbCust_Cd").Text = "C11";
+         Ctl<TextBox>(lBill, "tbBl_Dt_Str").Text = "20/06/2009";
+         lLines[0].Bl_Amt = 2000;
+         Handler(lBill, "ClickBtnSave");
+         lBill.Close();
+      }
+
+      private void Receive(double pAmount)
+      {
+         RcptInfo lRcpt = new RcptInfo();
+         lRcpt.RcptMn = new[] { new Rcpt_Mn { Co_Ctr = 1, RFin_Yr = 2009, Rcpt_No = 1, Cust_Id = 11, Rcpt_Amt = pAmount, Rcpt_Dt = new DateTime(2009, 7, 1) } };
+         mCl.Bylg.RcptSave(lRcpt);
+      }
+
+      /// <summary>The receipt set off against bill 1 as the adjustment screen splits it.</summary>
+      private void Adjust()
+      {
+         AdjInfo lAdj = new AdjInfo();
+         lAdj.AdjMn = new[] { new BylRcpt_Adj { Co_Ctr = 1, Bl_Fin_Yr = 2009, Bl_Srl = "A", Bl_No = 1, RFin_Yr = 2009, Rcpt_No = 1,
+            Adjstd_Amt = 4553.34, S_Tx_Collctd = 433.65, EduCs_Collctd = 8.67, EduCsHghr_Collctd = 4.34 } };
+         mCl.Bylg.AdjSave(lAdj);
+      }
+   }
+}

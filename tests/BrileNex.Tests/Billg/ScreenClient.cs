@@ -1,0 +1,209 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Windows.Forms;
+using BrileNex.Apps0910.Data;
+using BrileNex.Apps0910.Forms;
+using BrileNex.Apps0910.Reports;
+using BrileNex.Billg0910.Data;
+using BrileNex.Billg0910.Forms;
+using BrileNex.Billg0910.Reports;
+using BrileNex.Billg0910.Services;
+using BrileNex.Fa0910.Data;
+using BrileNex.Fa0910.Forms;
+using BrileNex.Fa0910.Reports;
+using BrileNex.Fa0910.Services;
+using BrileNex.ITax0910.Data;
+using BrileNex.ITax0910.Forms;
+using BrileNex.License0910.Data;
+using BrileNex.Tests.Fa;
+
+namespace BrileNex.Tests.Billg
+{
+   /// <summary>
+   /// The running client as the Billing and Fa screens and report managers see it: Bylg and Fa go
+   /// to the services over a new database, the real report managers run, and the current client is
+   /// one office. Modal dialogs are answered by a timer: message boxes with Yes/OK, report options
+   /// through OnOptions then Ok, and a shown report is read into Reports and closed.
+   /// </summary>
+   internal sealed class ScreenClient : IDisposable
+   {
+      private class Proxy : RealProxy
+      {
+         private readonly Func<IMethodCallMessage, object> mAnswer;
+         public Proxy(Type pType, Func<IMethodCallMessage, object> pAnswer) : base(pType) { mAnswer = pAnswer; }
+         public override IMessage Invoke(IMessage pMsg)
+         {
+            IMethodCallMessage lCall = (IMethodCallMessage)pMsg;
+            try { return new ReturnMessage(mAnswer(lCall), null, 0, lCall.LogicalCallContext, lCall); }
+            catch (TargetInvocationException e) { return new ReturnMessage(e.InnerException, lCall); }
+            catch (Exception e) { return new ReturnMessage(e, lCall); }
+         }
+      }
+
+      public readonly FaTestDb Db = new FaTestDb();
+      public readonly SrvcBylgDb Bylg;
+      public readonly SrvcFaDb Fa;
+      public readonly Mst_Cly_Off Client = new Mst_Cly_Off { Cust_Id = 11, Cust_Cd = "C11", Cust_Nm = "Client Eleven", Status = "I" };
+      public readonly iClientInterface Ci;
+      public readonly List<string> Errors = new List<string>();
+      public readonly List<string> Messages = new List<string>();
+      public readonly List<string> Reports = new List<string>();
+      /// <summary>Fills a report options dialog before its Ok is pressed.</summary>
+      public Action<Form> OnOptions;
+      private readonly HashSet<Form> mAnswered = new HashSet<Form>();
+      private readonly List<Form> mOpened = new List<Form>();
+      private readonly System.Windows.Forms.Timer mTimer = new System.Windows.Forms.Timer { Interval = 50 };
+      private readonly CultureInfo mCulture = Thread.CurrentThread.CurrentCulture;
+
+      public ScreenClient()
+      {
+         Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo("en-GB"); // as the client's Program sets it
+         Bylg = new SrvcBylgDb(Db);
+         Fa = new SrvcFaDb(Db);
+         object lBylg = New<iGuiBylg>(c => c.MethodName == "BankAccounts" ? new DataTable() : Call(Bylg, c.MethodName, c.Args));
+         object lFa = New<iGuiFa>(c =>
+         {
+            if (c.MethodName == "get_SrvFa") return Fa;
+            Type lRet = ((MethodInfo)c.MethodBase).ReturnType;
+            if (c.ArgCount == 1 && c.Args[0] is int)
+            {
+               // the year-only calls of the screens: the service takes the year's info of the current client
+               FaYearInfo lInfo = (FaYearInfo)Activator.CreateInstance(lRet, c.Args[0]);
+               lInfo.CustId = Client.Cust_Id;
+               return Call(Fa, c.MethodName, lInfo);
+            }
+            return Call(Fa, c.MethodName, c.ArgCount == 0 ? new object[] { Activator.CreateInstance(lRet) } : c.Args);
+         });
+         object lITax = New<iGuiITax>(c =>
+         {
+            switch (c.MethodName)
+            {
+               case "get_CurrentClient": return Client;
+               case "ClientsRetrieve": return new[] { Client };
+               case "GroupsRetrieve": return new ResGroup();
+               case "UserParamRetrieve": return c.Args[0];
+               case "RetrieveAllData": return Array.CreateInstance((Type)c.Args[0], 0);
+            }
+            throw new NotSupportedException(c.MethodName);
+         });
+         LoginInfo lLogin = new LoginInfo(new Mst_Staff()) { License = new LicensedClient() };
+         object lAccess = New<iGuiAccessMgmt>(c => { if (c.MethodName == "get_Info") return lLogin; throw new NotSupportedException(c.MethodName); });
+         object lBylgRep = null, lFaRep = null;
+         Ci = New<iClientInterface>(c =>
+         {
+            switch (c.MethodName)
+            {
+               case "get_Bylg": return lBylg;
+               case "get_Fa": return lFa;
+               case "get_ITax": return lITax;
+               case "get_AccessMgmt": return lAccess;
+               case "get_BylgRepManager": return lBylgRep;
+               case "get_FaRepManager": return lFaRep;
+               case "DisplayException": Errors.Add(c.Args[0].ToString()); return null;
+            }
+            throw new NotSupportedException(c.MethodName);
+         });
+         lBylgRep = new BillingReportManager(Ci);
+         lFaRep = new FaReportManager(Ci);
+         mTimer.Tick += AnswerDialogs;
+         mTimer.Start();
+      }
+
+      public void Dispose()
+      {
+         mTimer.Dispose();
+         foreach (Form f in mOpened) f.Dispose();
+         Db.Delete();
+         Thread.CurrentThread.CurrentCulture = mCulture;
+      }
+
+      public BillingReportManager BylgReports { get { return (BillingReportManager)Ci.BylgRepManager; } }
+      public FaReportManager FaReports { get { return (FaReportManager)Ci.FaRepManager; } }
+
+      private static T New<T>(Func<IMethodCallMessage, object> pAnswer)
+      {
+         return (T)new Proxy(typeof(T), pAnswer).GetTransparentProxy();
+      }
+
+      private static object Call(object pTarget, string pName, params object[] pArgs)
+      {
+         MethodInfo lMethod = pTarget.GetType().GetMethods().First(m => m.Name == pName && m.GetParameters().Length == pArgs.Length
+            && (pArgs.Length == 0 || m.GetParameters()[0].ParameterType.IsInstanceOfType(pArgs[0])));
+         return lMethod.Invoke(pTarget, pArgs);
+      }
+
+      private void AnswerDialogs(object pSender, EventArgs pArgs)
+      {
+         foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+         {
+            if (!mAnswered.Add(f))
+            {
+               // options left open after Ok (refused entries): cancelled, as a user would give up
+               if (f.GetType().Name.StartsWith("FrmRepOpts")) { Messages.Add("Options refused: " + f.Text); f.DialogResult = DialogResult.Cancel; f.Close(); }
+            }
+            else if (f is FrmRepoDisplay)
+            {
+               ReportOptionsBasic lOptions = (ReportOptionsBasic)Field(f, "mOptions");
+               Reports.Add(File.ReadAllText(lOptions.ReportFile));
+               f.Close();
+            }
+            else if (f.GetType().Name.StartsWith("FrmRepOpts"))
+            {
+               // posted, so that boxes the Ok raises are answered by later ticks
+               f.BeginInvoke((Action)delegate { if (OnOptions != null) OnOptions(f); Handler(f, "ClickBtnOk"); });
+            }
+            else
+            {
+               FieldInfo lText = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance); // Mono's message box
+               Messages.Add(f.Text + ": " + (lText != null ? lText.GetValue(f) : ""));
+               f.DialogResult = f.Controls.Cast<Control>().Any(c => c.Text.Replace("&", "") == "Yes") ? DialogResult.Yes : DialogResult.OK;
+               f.Close();
+            }
+         }
+      }
+
+      /// <summary>Shows the screen as the menu does and lets it load.</summary>
+      public T Open<T>(T pForm) where T : Form
+      {
+         mOpened.Add(pForm);
+         pForm.Show();
+         Pump();
+         return pForm;
+      }
+
+      public static void Pump()
+      {
+         for (int i = 0; i < 20; i++) Application.DoEvents();
+      }
+
+      public static object Field(object pForm, string pName)
+      {
+         for (Type t = pForm.GetType(); t != null; t = t.BaseType)
+         {
+            FieldInfo lField = t.GetField(pName, BindingFlags.NonPublic | BindingFlags.Instance);
+            if (lField != null) return lField.GetValue(pForm);
+         }
+         throw new MissingFieldException(pName);
+      }
+
+      public static T Ctl<T>(Form pForm, string pName) where T : Control
+      {
+         return (T)Field(pForm, pName);
+      }
+
+      /// <summary>Runs the form's event handler as a click would.</summary>
+      public static void Handler(Form pForm, string pName, EventArgs pArgs = null, object pSender = null)
+      {
+         pForm.GetType().GetMethod(pName, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pForm, new object[] { pSender ?? pForm, pArgs ?? EventArgs.Empty });
+         Pump();
+      }
+   }
+}

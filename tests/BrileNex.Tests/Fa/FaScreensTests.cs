@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BrileNex.Fa0910.Data;
+using BrileNex.Fa0910.Forms;
+using BrileNex.Tests.Billg;
+using Xunit;
+using static BrileNex.Tests.Billg.ScreenClient;
+
+namespace BrileNex.Tests.Fa
+{
+   /// <summary>The accounts of a client on the Fa screens, and the final accounts as the menus run them.</summary>
+   [Collection("Server")] // the screens tests share one thread: Mono's WinForms is not safe across threads
+   public class FaScreensTests : IDisposable
+   {
+      private readonly ScreenClient mCl = new ScreenClient();
+
+      public FaScreensTests()
+      {
+         mCl.OnOptions = f => ((ComboBox)f.Controls["cmbOutputFormat"]).SelectedValue = BrileNex.Apps0910.Data.eReportOutputFormat.Text;
+      }
+
+      public void Dispose() { mCl.Dispose(); }
+
+      [Fact]
+      public void TheClientsGroupsAndAccountsComeFromTheMasters()
+      {
+         FrmFaClyGrp lGrp = mCl.Open(new FrmFaClyGrp(mCl.Ci));
+         Handler(lGrp, "ClickBtnTemplate");
+         lGrp.Close();
+         FrmFaClyAcc lAcc = mCl.Open(new FrmFaClyAcc(mCl.Ci));
+         Handler(lAcc, "ClickBtnTemplate");
+         lAcc.Close();
+
+         Assert.Empty(mCl.Errors);
+         Assert.Equal(Fa_Mst_Group.InitialMstData.Length, mCl.Fa.FaClyGrpRetrieve(new FaClyGrpInfo(1) { CustId = 11 }).MstClyGrpMn.Length);
+         Fa_Cly_Acc[] lAccs = mCl.Fa.FaClyAccRetrieve(new FaClyAccInfo(1) { CustId = 11 }).MstClyAccMn;
+         Assert.Equal(Fa_Mst_Acc.InitialMstData.Select(a => a.Acc_Name), lAccs.Select(a => a.Acc_Name));
+      }
+
+      [Fact]
+      public void AVoucherIsEnteredOnTheVoucherScreen()
+      {
+         Dictionary<string, Fa_Cly_Acc> lAccs = Accounts();
+         FrmFaClyTrans lTrans = mCl.Open(new FrmFaClyTrans(mCl.Ci));
+         Ctl<TextBox>(lTrans, "tbVchr_Date_Str").Text = "10/06/2008";
+         Lines(lTrans, lAccs["Bank Account"], 30000, lAccs["Professional Fees"], 30000);
+         Handler(lTrans, "ClickBtnSave");
+
+         Assert.Empty(mCl.Errors);
+         Fa_Cly_Tran_Mn lVchr = Assert.Single(mCl.Fa.FaTranRetrieve(new TranInfo(1) { CustId = 11 }).TranMns);
+         Assert.Equal(new DateTime(2008, 6, 10), lVchr.Vchr_Date);
+         Assert.Equal(30000, lVchr.Vchr_Total);
+         Assert.Equal(new[] { lAccs["Bank Account"].Acc_Code, lAccs["Professional Fees"].Acc_Code }, lVchr.OtherItems.Select(o => o.Acc_Code));
+      }
+
+      [Fact]
+      public void AVoucherWhoseDebitsAndCreditsDifferIsRefused()
+      {
+         Dictionary<string, Fa_Cly_Acc> lAccs = Accounts();
+         FrmFaClyTrans lTrans = mCl.Open(new FrmFaClyTrans(mCl.Ci));
+         Ctl<TextBox>(lTrans, "tbVchr_Date_Str").Text = "10/06/2008";
+         Lines(lTrans, lAccs["Bank Account"], 30000, lAccs["Professional Fees"], 20000);
+         Handler(lTrans, "ClickBtnSave");
+
+         Assert.Contains(mCl.Messages, m => m.Contains("Debit & Credit Totals did not Tally"));
+         Assert.Empty(mCl.Fa.FaTranRetrieve(new TranInfo(1) { CustId = 11 }).TranMns);
+      }
+
+      [Fact]
+      public void TheTrialBalanceTallies()
+      {
+         EnterTheYearsVouchers();
+         mCl.FaReports.TrialBal();
+
+         string lRep = Assert.Single(mCl.Reports);
+         Assert.Contains("[From 01/04/2008 To 31/03/2009]", lRep);
+         Assert.Matches(@"Capital Account +- +50,000\.00", lRep);
+         Assert.Matches(@"Cash-in-Hand +38,000\.00 +-", lRep);
+         Assert.Matches(@"Professional Fees +- +30,000\.00", lRep);
+         Assert.Matches(@"T o t a l +80,000\.00 +80,000\.00", lRep);
+      }
+
+      [Fact]
+      public void TheProfitAndLossShowsTheFeesLessTheRent()
+      {
+         EnterTheYearsVouchers();
+         mCl.FaReports.ProfitLoss();
+
+         string lRep = Assert.Single(mCl.Reports);
+         Assert.Matches(@"Rent +12,000\.00 +Professional Fees +30,000\.00", lRep);
+         Assert.Matches(@"NET PROFIT TRANSFERRED +18,000\.00", lRep);
+         Assert.Matches(@"-+\s+30,000\.00 +30,000\.00", lRep);
+      }
+
+      [Fact]
+      public void TheBalanceSheetBalances()
+      {
+         EnterTheYearsVouchers();
+         mCl.FaReports.BalSheet();
+
+         string lRep = Assert.Single(mCl.Reports);
+         Assert.Contains("Balance Sheet As On 31/03/2009", lRep);
+         // the capital with the year's profit of 18,000 against the cash and the bank
+         Assert.Matches(@"Capital Account +68,000\.00 +Cash-in-Hand +38,000\.00", lRep);
+         Assert.Matches(@"Bank Account +30,000\.00", lRep);
+         Assert.Matches(@"-+\s+68,000\.00 +68,000\.00", lRep);
+      }
+
+      [Fact]
+      public void TheCostCentreSummaryGivesAFirmsPartnersTheirShareOfProfit()
+      {
+         EnterTheYearsVouchers();
+         mCl.FaReports.CostCntrSmmry();
+         mCl.Client.Status = "P"; // a firm
+         mCl.FaReports.CostCntrSmmry();
+
+         Assert.Equal(2, mCl.Reports.Count);
+         Assert.Matches(@"Capital Account +50,000\.00\s+Net Profit b/d \(P&L A/c\) +18,000\.00", mCl.Reports[0]);
+         Assert.Matches(@"Capital Account +50,000\.00\s+Share of Profit \(P&L A/c\) @ 100% +18,000\.00", mCl.Reports[1]);
+      }
+
+      /// <summary>The client's groups and accounts of the current year, from the masters; by name.</summary>
+      private Dictionary<string, Fa_Cly_Acc> Accounts()
+      {
+         FaClyAccOptions lOpts = FaClyAccOptions.OptionsForFaAccTemplate(11, "Client Eleven", eFaCyYr._C1_, false);
+         mCl.Fa.FaClyGroupTemplate(lOpts);
+         return mCl.Fa.FaClyAccTemplate(lOpts).MstClyAccMn.ToDictionary(a => a.Acc_Name);
+      }
+
+      /// <summary>The first line debits, the second credits (as a new voucher's lines stand).</summary>
+      private static void Lines(FrmFaClyTrans pForm, Fa_Cly_Acc pDr, double pDrAmt, Fa_Cly_Acc pCr, double pCrAmt)
+      {
+         List<Fa_Cly_Tran_Othr> lLines = (List<Fa_Cly_Tran_Othr>)Field(pForm, "mTransOthrColl");
+         lLines[0].Acc_Code = pDr.Acc_Code; lLines[0].Amount = pDrAmt;
+         lLines[1].Acc_Code = pCr.Acc_Code; lLines[1].Amount = pCrAmt;
+         Handler(pForm, "ControlsChangedHandler");
+      }
+
+      /// <summary>Capital 50,000 brought in cash; fees 30,000 into the bank; rent 12,000 paid in cash.</summary>
+      private void EnterTheYearsVouchers()
+      {
+         Dictionary<string, Fa_Cly_Acc> lAccs = Accounts();
+         FrmFaClyTrans lTrans = mCl.Open(new FrmFaClyTrans(mCl.Ci));
+         foreach (Tuple<string, string, string, double> v in new[] {
+            Tuple.Create("01/05/2008", "Cash-in-Hand", "Capital Account", 50000.0),
+            Tuple.Create("10/06/2008", "Bank Account", "Professional Fees", 30000.0),
+            Tuple.Create("15/07/2008", "Rent", "Cash-in-Hand", 12000.0) })
+         {
+            Ctl<TextBox>(lTrans, "tbVchr_Date_Str").Text = v.Item1;
+            Lines(lTrans, lAccs[v.Item2], v.Item4, lAccs[v.Item3], v.Item4);
+            Handler(lTrans, "ClickBtnSave");
+         }
+         lTrans.Close();
+         Assert.Equal(3, mCl.Fa.FaTranRetrieve(new TranInfo(1) { CustId = 11 }).TranMns.Length);
+      }
+   }
+}

@@ -1,0 +1,179 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Windows.Forms;
+using BrileNex.Apps0910.Data;
+using BrileNex.Apps0910.Forms;
+using BrileNex.Apps0910.Services;
+using BrileNex.ITax0910.Data;
+using BrileNex.ITax0910.Forms;
+using BrileNex.ITax0910.Reports;
+using BrileNex.ITax0910.Services;
+using BrileNex.License0910.Data;
+using BrileNex.Tests.Fa;
+using tattva2.sql;
+
+namespace BrileNex.Tests.ITax
+{
+   /// <summary>
+   /// The income-tax client as its screens and menus see it: GuiITax talks to SrvITaxDb over a new
+   /// database (ADMIN session), the GeneralReportManager runs the reports. A timer answers modal
+   /// dialogs: message boxes with Yes/OK (their text is kept), report options through OnOptions then
+   /// Ok, and a shown report is read into Reports and closed.
+   /// </summary>
+   internal sealed class ITaxClient : IDisposable
+   {
+      private class Proxy : RealProxy
+      {
+         private readonly Func<IMethodCallMessage, object> mAnswer;
+         public Proxy(Type pType, Func<IMethodCallMessage, object> pAnswer) : base(pType) { mAnswer = pAnswer; }
+         public override IMessage Invoke(IMessage pMsg)
+         {
+            IMethodCallMessage lCall = (IMethodCallMessage)pMsg;
+            try { return new ReturnMessage(mAnswer(lCall), null, 0, lCall.LogicalCallContext, lCall); }
+            catch (Exception e) { return new ReturnMessage(e, lCall); }
+         }
+      }
+
+      public readonly FaTestDb Db = new FaTestDb();
+      public readonly SrvITaxDb Srv;
+      public readonly GuiITax Gui;
+      public readonly iClientInterface Ci;
+      public readonly GeneralReportManager Rep;
+      public readonly List<string> Errors = new List<string>();
+      public readonly List<string> Messages = new List<string>();
+      public readonly List<string> Reports = new List<string>();
+      public Action<Form> OnOptions;
+      private readonly HashSet<Form> mAnswered = new HashSet<Form>();
+      private readonly Timer mTimer = new Timer { Interval = 50 };
+      private readonly DirectoryInfo mDir;
+
+      public ITaxClient()
+      {
+         using (iExecutor exe = Db.GetExe()) { exe.SchemaMgr.Integrity<UserMgmt>(null); exe.Commit(); }
+         DbSrvAccessMgmt lUsers = new DbSrvAccessMgmt(Db, new SrvDbLicense(Db));
+         LoginInfo lInfo = lUsers.Login(new ReqUserMgmt("ADMIN", "admin")).Info;
+         Srv = new SrvITaxDb(Db, lUsers.SessionManager);
+         SrvConnectivity lConn = new SrvConnectivity();
+         iGuiAccessMgmt lAccess = (iGuiAccessMgmt)new Proxy(typeof(iGuiAccessMgmt), c => c.MethodName == "get_Info" ? (object)lInfo : null).GetTransparentProxy();
+         GuiITax lGui = null;
+         GeneralReportManager lRep = null;
+         Ci = (iClientInterface)new Proxy(typeof(iClientInterface), c =>
+         {
+            switch (c.MethodName)
+            {
+               case "get_Connection": return lConn;
+               case "get_AccessMgmt": return lAccess;
+               case "get_ITax": return lGui;
+               case "get_RepManager": return lRep;
+               case "Permit": return ePermission.Allow;
+               case "DisplayException": Errors.Add(c.Args[0].ToString()); return null;
+            }
+            throw new NotSupportedException(c.MethodName);
+         }).GetTransparentProxy();
+         Gui = lGui = new GuiITax(Ci);
+         // as the connection's Connected event does with the server's object
+         typeof(GuiITax).GetField("mITax", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Gui, Srv);
+         DirectoryInfo lDir = mDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "itaxrep" + Guid.NewGuid().ToString("N")));
+         Rep = lRep = new GeneralReportManager(lDir, lDir, lDir, Ci);
+         mTimer.Tick += AnswerDialogs;
+         mTimer.Start();
+      }
+
+      public void Dispose()
+      {
+         mTimer.Dispose();
+         foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+         Db.Delete();
+         mDir.Delete(true);
+      }
+
+      /// <summary>A new client of the sample group, made current as the client list does.</summary>
+      public Mst_Cly_Off NewClient(string pCd, string pStatus)
+      {
+         Mst_Cly_Off lCly = new Mst_Cly_Off { Cust_Cd = pCd, Cust_Nm = "KUMAR " + pCd, Status = pStatus, Grp_Id = 1, Pan_No = "ABCDE1234F" };
+         lCly.ClyPersonal.Res_City = "Pune";
+         Gui.ClientSave(lCly);
+         Gui.CurrentClient = Gui.ClientRetrieve(pCd);
+         return Gui.CurrentClient;
+      }
+
+      /// <summary>The final values of the current client by key.</summary>
+      public Dictionary<string, double> FnlVals()
+      {
+         Dictionary<string, double> lVals = new Dictionary<string, double>();
+         foreach (Anx_Fnl_Vals v in Gui.FnlValsRetrieve(Gui.CurrentClient.Cust_Id)) lVals[v.Kiy] = v.Amt;
+         return lVals;
+      }
+
+      private void AnswerDialogs(object pSender, EventArgs pArgs)
+      {
+         foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal && !mAnswered.Contains(x)).ToArray())
+         {
+            mAnswered.Add(f);
+            FrmRepoDisplay lDisp = f as FrmRepoDisplay;
+            if (lDisp != null) { Reports.Add(lDisp.Document.Text); f.Close(); }
+            else if (f.GetType().Name.StartsWith("FrmRep"))
+            {
+               if (OnOptions != null) OnOptions(f);
+               Handler(f, "ClickBtnOk");
+            }
+            else
+            {
+               string lText = f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(x => x.FieldType == typeof(string))
+                  .Select(x => (string)x.GetValue(f)).FirstOrDefault(s => s != null && s != f.Text);
+               Messages.Add(f.Text + ": " + lText);
+               f.DialogResult = f.Controls.Cast<Control>().Any(c => c.Text.Replace("&", "") == "Yes") ? DialogResult.Yes : DialogResult.OK;
+               f.Close();
+            }
+         }
+      }
+
+      /// <summary>Shows the screen as the menu does and lets it load.</summary>
+      public static T Open<T>(T pForm) where T : Form
+      {
+         pForm.Show();
+         Pump();
+         return pForm;
+      }
+
+      public static void Pump()
+      {
+         for (int i = 0; i < 20; i++) Application.DoEvents();
+      }
+
+      public static object Field(object pObj, string pName)
+      {
+         for (Type t = pObj.GetType(); t != null; t = t.BaseType)
+         {
+            FieldInfo lField = t.GetField(pName, BindingFlags.NonPublic | BindingFlags.Instance);
+            if (lField != null) return lField.GetValue(pObj);
+         }
+         throw new MissingFieldException(pName);
+      }
+
+      /// <summary>Calls a non-public method of the form or its bases (a click handler, DoSave ...).</summary>
+      public static object Call(object pObj, string pName, params object[] pArgs)
+      {
+         for (Type t = pObj.GetType(); t != null; t = t.BaseType)
+         {
+            MethodInfo lMethod = t.GetMethod(pName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+            if (lMethod != null) return lMethod.Invoke(pObj, pArgs);
+         }
+         throw new MissingMethodException(pName);
+      }
+
+      public static void Handler(Form pForm, string pName) { Call(pForm, pName, pForm, EventArgs.Empty); Pump(); }
+
+      /// <summary>Marks the screen changed, as typing does, and saves it as its Save button does.</summary>
+      public static bool Save(Form pForm)
+      {
+         pForm.GetType().GetProperty("ControlsChanged", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(pForm, true, null);
+         return (bool)Call(pForm, "DoSave");
+      }
+   }
+}

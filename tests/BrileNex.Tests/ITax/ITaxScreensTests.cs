@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using BrileNex.Apps0910.Data;
+using BrileNex.ITax0910.Data;
+using BrileNex.ITax0910.Forms;
+using tattva2.forms;
+using Xunit;
+
+namespace BrileNex.Tests.ITax
+{
+   /// <summary>
+   /// The income-tax jobs as a user runs them from the client's menus: masters, the annexure
+   /// screens, the Statement of Income and a return form through the report manager, and FBT.
+   /// </summary>
+   public class ITaxScreensTests : IDisposable
+   {
+      private readonly ITaxClient mCl = new ITaxClient();
+
+      public void Dispose() { mCl.Dispose(); }
+
+      [Fact]
+      public void AGroupAndAClientAreCreatedOnTheMasterScreens()
+      {
+         FrmMstGroup lGrp = ITaxClient.Open(new FrmMstGroup(mCl.Ci));
+         ((BindingList<Mst_Cly_Group>)ITaxClient.Field(lGrp, "mblGroups")).Add(new Mst_Cly_Group { Grp_Code = "grp2", Grp_Name = "SECOND" });
+         Assert.True(ITaxClient.Save(lGrp));
+         long lGrpId = mCl.Gui.GroupsRetrieve().Groups.Single(g => g.Grp_Code == "GRP2").Grp_Id;
+         lGrp.Close();
+
+         FrmMstCly lCly = ITaxClient.Open(new FrmMstCly(mCl.Ci));
+         ITaxClient.Handler(lCly, "ClickBtnNew");
+         ((TextBox)FormsUtils.FindControl("tbCust_Cd", lCly)).Text = "c9";
+         ((TextBox)FormsUtils.FindControl("tbCust_Nm", lCly)).Text = "KUMAR";
+         ((TextBox)FormsUtils.FindControl("tbPan_No", lCly)).Text = "abcde1234f";
+         ((ComboBox)FormsUtils.FindControl("cmbStatus", lCly)).SelectedIndex = 0;
+         Assert.True((bool)ITaxClient.Call(lCly, "DoSave"));
+
+         Mst_Cly_Off lRead = mCl.Gui.ClientRetrieve("C9");
+         Assert.Equal("KUMAR", lRead.Cust_Nm);
+         Assert.Equal("ABCDE1234F", lRead.Pan_No);
+         Assert.Equal(lGrpId, lRead.Grp_Id);
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
+      public void SalaryWithHraIsSavedAndItsStatementTakesTheExemptPartOff()
+      {
+         mCl.NewClient("S1", "I");
+         FrmAnxSalary lFrm = ITaxClient.Open(new FrmAnxSalary(mCl.Ci));
+         Assert.Contains(((TabControl)ITaxClient.Field(lFrm, "tabControl")).TabPages.Cast<TabPage>(), p => p.Text.StartsWith("Allowances"));
+         // HRA 60,000 in a metro city, salary 3,00,000, rent 72,000: exempt is the least of 60,000,
+         // 50 % of salary and rent less 10 % of salary (42,000).
+         Anx_Sal_Othr lHra = new Anx_Sal_Othr { P_Fix_Cd = "01_Mn_HRA", P_Ctr = 1, Amt1 = 60000, Amt2 = 300000, Amt3 = 72000, Int_1 = 1, Int_2 = 1 };
+         ((List<Anx_Sal_Mn>)ITaxClient.Field(lFrm, "mlSalMn")).Add(new Anx_Sal_Mn { Co_Name = "ACME", Sal_Amt = 300000, Prof_Tax = 2500, OthersAllc = new[] { lHra } });
+         Assert.True(ITaxClient.Save(lFrm));
+         lFrm.Close();
+
+         Anx_Sal_Mn lRead = mCl.Gui.SalaryRetrieve(new SalaryInfo()).SalariesMn.Single();
+         Assert.Equal(60000, lRead.OthersAllc.Single(o => o.P_Fix_Cd == "01_Mn_HRA").Amt1);
+         mCl.Rep.Salary(true);
+         string lText = mCl.Reports.Single();
+         Assert.Contains("HRA (Metro City)", lText);
+         Assert.Contains("42,000", lText);
+         // 3,00,000 + 18,000 taxable HRA - 2,500 profession tax
+         Assert.Contains("3,15,500", lText);
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
+      public void LetOutHouseIsTakenAtItsNetValueLessRepairsAndInterest()
+      {
+         mCl.NewClient("H1", "I");
+         FrmAnxHp lFrm = ITaxClient.Open(new FrmAnxHp(mCl.Ci, eModules.OHP));
+         // gross 1,20,000 less municipal taxes 10,000: the screen stores 1,10,000
+         ((List<Anx_Hp_Mn>)ITaxClient.Field(lFrm, "mlHpMn")).Add(new Anx_Hp_Mn { Hp_Addrs = "1 Road", Hp_NRV = 120000, Hp_MuncplTax = 10000, Annual_Val = 110000,
+            OthersDedn = new[] { new Anx_Hp_Othr { O_Amt1 = 50000 } } });
+         Assert.True(ITaxClient.Save(lFrm));
+         lFrm.Close();
+
+         mCl.Rep.Hp(true, eModules.OHP);
+         string lText = mCl.Reports.Single();
+         Assert.Contains("1,20,000", lText);
+         Assert.Contains("33,000", lText);
+         // 1,10,000 - 33,000 - 50,000
+         Assert.Contains("27,000", lText);
+         Assert.Empty(mCl.Errors);
+      }
+   
+
+      [Fact]
+      public void BusinessWithItsNetProfitLineIsSavedAndItsStatementShowsIt()
+      {
+         mCl.NewClient("B1", "I");
+         FrmAnxBp lFrm = ITaxClient.Open(new FrmAnxBp(mCl.Ci));
+         Assert.Contains(((NewPrmCtrl)ITaxClient.Field(lFrm, "npcBp")).Parent.Text, new[] { "Computation" });
+         ITaxClient.Handler(lFrm, "ClickBtnNewBp");
+         ((TextBox)FormsUtils.FindControl("tbCo_Name", lFrm)).Text = "SHOP";
+         ((TextBox)FormsUtils.FindControl("tbBuk_Profit", lFrm)).Text = "250000";
+         Assert.True(ITaxClient.Save(lFrm));
+         lFrm.Close();
+
+         BpInfo lRead = mCl.Gui.BpRetrieve(new BpInfo());
+         Assert.Equal(250000, lRead.BpsMn.Single().Buk_Profit);
+         // the net profit line of the computation page (a master item), as its grid saves it
+         lRead.AddBpOthers(new[] { new Anx_BP_Othr { Co_Ctr = 1, P_Fix_Cd = "0301_NetCnsldtd", P_Ctr = 1, O_Amt1 = 250000 } });
+         lRead.SetNumbering(mCl.Gui.CurrentClient.Cust_Id);
+         mCl.Gui.BpSave(lRead);
+         mCl.Rep.Bp(true);
+         Assert.Contains("2,50,000", mCl.Reports.Single());
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
+      public void PresumptiveIncomeAndDistributedProfitsAreSavedOnTheirScreens()
+      {
+         mCl.NewClient("P1", "I");
+         FrmAnxBpPi lPi = ITaxClient.Open(new FrmAnxBpPi(mCl.Ci));
+         ((List<Anx_Bp_Pi_Mn>)ITaxClient.Field(lPi, "mlPiMn")).Add(new Anx_Bp_Pi_Mn { PI_Modu = 1, Co_Name = "BUILD", Gross_Amt = 1000000, Deemd_Incm = 80000,
+            IndividualDedns = new[] { new Anx_Bp_Pi_Othr { O_Name = "x", O_Amt = 5000 } } });
+         Assert.True(ITaxClient.Save(lPi));
+         lPi.Close();
+         Assert.Equal(75000, mCl.Gui.PiRetrieve(new PiInfo()).PiMn.Single().NetValue);
+         mCl.Rep.BpPi(true);
+         Assert.Contains("75,000", mCl.Reports.Single());
+
+         FrmAnxCoDstrbtdProfit lDp = ITaxClient.Open(new FrmAnxCoDstrbtdProfit(mCl.Ci));
+         ((List<Anx_Tax_Pd_Ast>)ITaxClient.Field(lDp, "mlDp")).Add(new Anx_Tax_Pd_Ast { Rs_Tax = 100000, Rs_Pnlty = 15, Amt_Allwd_Cr = 15000, Dedctr_State = 2 });
+         Assert.True(ITaxClient.Save(lDp));
+         lDp.Close();
+         Assert.Equal(100000, mCl.Gui.CoDstrbtdProfRetrieve(new DstrbtProfInfo()).TxDP.Single().Rs_Tax);
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
+      public void AReturnFormIsRefusedUntilTheStatementOfIncomeHasRunAndThenFollowsTheEntries()
+      {
+         Mst_Cly_Off lCly = mCl.NewClient("R1", "I");
+         SalaryInfo lSal = new SalaryInfo { SalariesMn = new[] { new Anx_Sal_Mn { Co_Name = "ACME", Sal_Amt = 400000, Prof_Tax = 2500 } } };
+         lSal.SetNumbering(lCly.Cust_Id, 1);
+         mCl.Gui.SalarySave(lSal);
+         mCl.Rep.Salary(false);
+
+         mCl.Rep.RetForms(eModules.IT_RetForm_1);
+         Assert.Contains(mCl.Messages, m => m.Contains("Process the Statement of Income"));
+         Assert.Empty(mCl.Reports);
+
+         mCl.Rep.StmntOfIncome();
+         Dictionary<string, double> lVals = mCl.FnlVals();
+         Assert.True(lVals.ContainsKey("SI_LATEST"));
+         Assert.Contains("3,97,500", mCl.Reports.Single());
+         // 10 % of 1,50,000 + 20 % of 97,500 = 34,500, 3 % cess 1,035, rounded to tens
+         Assert.Equal(35540, lVals["SI_FnlTaxPybl"]);
+
+         mCl.OnOptions = f => { foreach (CheckBox c in All(f).OfType<CheckBox>()) c.Checked = true; };
+         mCl.Rep.RetForms(eModules.IT_RetForm_1);
+         // the form's checks run on this client's masters, and the form is shown after OK
+         Assert.Contains(mCl.Messages, m => m.Contains("[R1 - KUMAR R1]") && m.Contains("Blank FATHER NAME"));
+         Assert.Equal(2, mCl.Reports.Count);
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
+      public void AFinalisedReturnBlocksSavingAnAnnexure()
+      {
+         Mst_Cly_Off lCly = mCl.NewClient("F1", "I");
+         lCly.Ret_Fynlsd_YN = 2;
+         FrmAnxSalary lFrm = ITaxClient.Open(new FrmAnxSalary(mCl.Ci));
+         ((List<Anx_Sal_Mn>)ITaxClient.Field(lFrm, "mlSalMn")).Add(new Anx_Sal_Mn { Co_Name = "ACME", Sal_Amt = 300000 });
+         Assert.False(ITaxClient.Save(lFrm));
+         Assert.Contains(mCl.Errors.Concat(mCl.Messages), m => m.Contains("Return is Finalised"));
+         Assert.Empty(mCl.Gui.SalaryRetrieve(new SalaryInfo()).SalariesMn);
+         lFrm.Close();
+      }
+
+      [Fact]
+      public void TheFbtReturnFiledRegisterRunsFromItsMenuInTheDemonstrationCopy()
+      {
+         mCl.NewClient("T1", "F");
+         mCl.Rep.FBT_RetFylgReg(1);
+         Assert.Contains("FBT-RETURN FILING REGISTER", mCl.Reports.Single());
+         Assert.Contains("DEMONSTRATION COPY", mCl.Reports.Single());
+         Assert.Empty(mCl.Errors);
+      }
+
+      private static IEnumerable<Control> All(Control pCtl)
+      {
+         foreach (Control c in pCtl.Controls) { yield return c; foreach (Control x in All(c)) yield return x; }
+      }
+   }
+}

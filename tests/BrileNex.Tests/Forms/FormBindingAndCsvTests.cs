@@ -112,9 +112,6 @@ namespace BrileNex.Tests.Forms
 				+ "Infosys shares, S ,150000,15/06/2008,90000,01/05/2007,,100\r\n"
 				+ "\"Flat, Pune\",P,2500000,10/01/2009,1200000,01/01/2004,,1\r\n"
 				+ "Tata shares,S,abc,15/06/2008,1000,01/01/2008,,5\r\n");
-			// The screen's deemed-gain grids name items 04STDg_/04LTDg_ that the master parameters do not hold yet.
-			foreach (string c in new[] { "50B", "54", "54B", "54D", "54EC", "54ED", "54F", "54G", "54GA" }.SelectMany(x => new[] { "04STDg_" + x, "04LTDg_" + x }))
-				if (MasterParams.Instance.GetByPFixCd(c) == null) MasterParams.Instance.Add(new Parameter(c, "Deemed gain u/s " + c.Substring(7), c.Substring(7), null, null, null, null, null, null, null));
 			Mst_Cly_Off lCly = new Mst_Cly_Off { Cust_Id = 5, Cust_Cd = "K5", Cust_Nm = "KUMAR" };
 			// a sheet that has an entry: on an empty one Mono's DataGridView throws when the import resets its list
 			CgInfo lLoaded = new CgInfo(1) { MainItems = new[] { new Anx_Cg_Mn { Cg_Ctr = 1, Cg_Name = "Gold", Cost_Year = 1990 } } };

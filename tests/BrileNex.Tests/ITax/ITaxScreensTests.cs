@@ -159,6 +159,9 @@ namespace BrileNex.Tests.ITax
          // the form's checks run on this client's masters, and the form is shown after OK
          Assert.Contains(mCl.Messages, m => m.Contains("[R1 - KUMAR R1]") && m.Contains("Blank FATHER NAME"));
          Assert.Equal(2, mCl.Reports.Count);
+         // the form's template pages are filled with the figures of the statement of income
+         Assert.Contains("Print_GTincome: 3,97,500", mCl.Reports[1]);
+         Assert.DoesNotContain("<<", mCl.Reports[1]);
          Assert.Empty(mCl.Errors);
       }
 
@@ -173,6 +176,39 @@ namespace BrileNex.Tests.ITax
          Assert.Contains(mCl.Errors.Concat(mCl.Messages), m => m.Contains("Return is Finalised"));
          Assert.Empty(mCl.Gui.SalaryRetrieve(new SalaryInfo()).SalariesMn);
          lFrm.Close();
+      }
+
+      [Fact]
+      public void FbtEntriesGiveTheFbtStatementAndTheFbtReturn()
+      {
+         mCl.NewClient("FB", "C");
+         FrmAnxFringeBTax lFrm = ITaxClient.Open(new FrmAnxFringeBTax(mCl.Ci, 1));
+         DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvFbt");
+         int lRow = ((List<Fbt_Anex>)ITaxClient.Field(lFrm, "mFbtData")).FindIndex(r => r.P_Fix_Cd == "FbtEntrtnmt");
+         Fbt_Anex lEnt = (Fbt_Anex)lDgv.Rows[lRow].DataBoundItem;
+         Assert.Equal(20, lEnt.F_PerCent);
+         // entertainment of 1,00,000 and 50,000 in two quarters: its value is 20 % of 1,50,000
+         lEnt.F_GrossQ1 = 100000; lEnt.F_GrossQ3 = 50000;
+         ITaxClient.Call(lFrm, "CllVldtdDgvFbt", lDgv, new DataGridViewCellEventArgs(lDgv.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "F_GrossQ3").Index, lRow));
+         foreach (Fbt_Anex m in (List<Fbt_Anex>)ITaxClient.Field(lFrm, "mFbtMisc"))
+            if (m.P_Fix_Cd.StartsWith("FbtM_Emplyee")) m.F_TaxblAmt = m.P_Fix_Cd == "FbtM_Emplyee" ? 2 : 12;
+         Assert.True(ITaxClient.Save(lFrm));
+         lFrm.Close();
+
+         Assert.Equal(30000, mCl.Gui.FbtRetrieve(1).FbtMn.Single().F_TaxblAmt);
+         Dictionary<string, double> lVals = mCl.FnlVals();
+         Assert.Equal(30000, lVals["FBT_ValTot"]);
+         Assert.Equal(9000, lVals["FBT_OrgTaxPybl"]);	// 30 %
+         mCl.Rep.FBTax(true, 1);
+         Assert.Contains("Entertainment", mCl.Reports.Single());
+         Assert.Contains("10,197", mCl.Reports.Single());	// 9,000 + 10 % surcharge + 3 % cess
+
+         mCl.OnOptions = f => { foreach (CheckBox c in All(f).OfType<CheckBox>()) c.Checked = true; };
+         mCl.Rep.RetForms(eModules.IT_RetForm_8);
+         Assert.Equal(2, mCl.Reports.Count);
+         Assert.Contains("FBT_SlctdFbVal: 30,000", mCl.Reports[1]);
+         Assert.Contains("FbtM_EmplyeeTot: 12", mCl.Reports[1]);
+         Assert.Empty(mCl.Errors);
       }
 
       [Fact]

@@ -367,16 +367,16 @@ namespace BrileNex.ITax0910.Data
         public double F_TotGross { get { return F_TotQ1Gross + F_TotQ2Gross + F_TotQ3Gross + F_TotQ4Gross; } }
         public bool RowHasValue { get { return F_Tot_PL != 0 || F_Tot_Add != 0 || F_Tot_Ded != 0 || F_TaxblAmt != 0; } }
 
-        /// <summary>The fringe-benefit grid: one row per "Fbt_" item parameter, stored rows kept.</summary>
+        /// <summary>The fringe-benefit grid: one row per fringe benefit (a "Fbt" parameter carrying its per cent), stored rows kept.</summary>
         public static Fbt_Anex[] ConstructGridDisplayData(Fbt_Anex[] pItems)
         {
-            return Construct(pItems, MasterParams.Instance["FbtAnx_"]);
+            return Construct(pItems, Array.FindAll(MasterParams.Instance["Fbt"], p => p.P_Code.Length > 0));
         }
 
-        /// <summary>The grid of the other FBT particulars ("FbtMsc_" parameters).</summary>
+        /// <summary>The grid of the other FBT particulars (FbtInfo.PfxMisc parameters).</summary>
         public static Fbt_Anex[] ConstructGridDisplayMisc(Fbt_Anex[] pItems)
         {
-            return Construct(pItems, MasterParams.Instance["FbtMsc_"]);
+            return Construct(pItems, MasterParams.Instance[FbtInfo.PfxMisc]);
         }
 
         static Fbt_Anex[] Construct(Fbt_Anex[] pItems, Parameter[] pParams)

@@ -13,7 +13,8 @@ namespace BrileNex.ITax0910.Data
     {
         public static Anx_Cg_Othr[] IndivDdns( Anx_Cg_Othr[] pDataItems, string pFxCd )
         {
-            Parameter[] lParams = MasterParams.Instance[pFxCd, pFxCd.Length + 2];
+            // the rows under the heading code (the prefix also finds deemed gains by their own codes)
+            Parameter[] lParams = Array.FindAll(MasterParams.Instance[pFxCd, pFxCd.Length + 2], p => p.P_Code.StartsWith(pFxCd, StringComparison.Ordinal));
             Anx_Cg_Othr[] lItems = new Anx_Cg_Othr[ lParams.Length ];
 
             for( int i = 0; i < lParams.Length; i++ )

@@ -433,9 +433,9 @@ namespace BrileNex.ITax0910.Data
             foreach (Anx_Cg_Mn m in MainItems)
             {
                 Anx_Cg_Othr[] lMine = InfoUtils.Where(lRest, o => o.Cg_Module == m.Cg_Module && o.Cg_Ctr == m.Cg_Ctr);
-                m.Deduction_ST = Anx_Cg_Othr.IndivDdns(lMine, "04STDd");
-                m.Deduction_LT = Anx_Cg_Othr.IndivDdns(lMine, "04LTDd");
-                m.IndividualExpenses = InfoUtils.Where(lMine, o => !InfoUtils.Starts(o.P_Fix_Cd, "04STDd") && !InfoUtils.Starts(o.P_Fix_Cd, "04LTDd"));
+                m.Deduction_ST = Anx_Cg_Othr.IndivDdns(lMine, "04StD");
+                m.Deduction_LT = Anx_Cg_Othr.IndivDdns(lMine, "04LtD");
+                m.IndividualExpenses = InfoUtils.Where(lMine, o => !InfoUtils.Starts(o.P_Fix_Cd, "ST_") && !InfoUtils.Starts(o.P_Fix_Cd, "LT_"));
             }
             CommonExp = InfoUtils.Where(lRest, o => o.Cg_Ctr == 0);
         }
@@ -951,7 +951,7 @@ namespace BrileNex.ITax0910.Data
     [Serializable]
     public class FbtInfo : ReqSsnKey
     {
-        public const string PfxMisc = "FbtMsc_", CdChlnAdvCur = "FbtChln_FbtCur", CdChlnAdvNxt = "FbtChln_FbtNxt", CdChlnSa = "FbtChln_FbtSa";
+        public const string PfxMisc = "FbtM", CdChlnAdvCur = "FbtChln_FbtCur", CdChlnAdvNxt = "FbtChln_FbtNxt", CdChlnSa = "FbtChln_FbtSa";
 
         public FbtInfo() { }
         public FbtInfo(int pYearCN) { Year_CN = pYearCN; }
@@ -961,7 +961,8 @@ namespace BrileNex.ITax0910.Data
         public Fbt_Anex[] FbtMisc { get; set; } = new Fbt_Anex[0];
         public Anx_Tax_Pd_Ast[] FbtChln_AdvCur { get; set; } = new Anx_Tax_Pd_Ast[0];
         public Anx_Tax_Pd_Ast[] FbtChln_Sa { get; set; } = new Anx_Tax_Pd_Ast[0];
-        public Fbt_Return_Filed FbtReturnDtls { get; set; }
+        /// <summary>The filed-return details; a blank one until some are stored (the screen binds it).</summary>
+        public Fbt_Return_Filed FbtReturnDtls { get; set; } = new Fbt_Return_Filed();
         public bool HasData { get { return Array.Exists(FbtMn, x => x.RowHasValue) || Array.Exists(FbtMisc, x => x.RowHasValue); } }
 
         public void SplitFbtModules(Fbt_Anex[] pItems)

@@ -1143,9 +1143,9 @@ namespace BrileNex.ITax0910.Forms {
 			UtilsDate.ValidatingDate( sender, e );
 			if ( !e.Cancel ) {
 				String xNewTxtBxFbtTxt = ( ( TextBox ) sender ).Text;
-				// The placeholder text counts as no date and is not parsed.
-				if ( !xNewTxtBxFbtTxt.Equals( "dd/mm/yyyy" ) ) {
-					DateTime xParsedTxtBxFbtDate = System.DateTime.Parse( xNewTxtBxFbtTxt );
+				// The placeholder text (or none) counts as no date and is not parsed.
+				if ( !xNewTxtBxFbtTxt.Equals( "dd/mm/yyyy" ) && UtilsString.HasContent( xNewTxtBxFbtTxt ) ) {
+					DateTime xParsedTxtBxFbtDate = UtilsDate.StringToDate( xNewTxtBxFbtTxt );
 					// This parse runs only after UtilsDate.ValidatingDate has left e.Cancel false.
 					// Dates before the cutoff set above are rejected.
 					if ( xParsedTxtBxFbtDate < xNewFbtDateEnd ) {

@@ -25,7 +25,7 @@ namespace BrileNex.ITax0910.Reports
 
             //At initial stage-create entire Replacement Place Holders in Collection
             uITR.CreateReplForItAdvSa(mDicReplacements, mRepOptions.AstPdInfo, mDicErrMssg, mRepOptions.ReportModule);
-            if (mRepOptions.ReportModule == eModules.BsPlOi && mRepOptions.OutputFormat == eReportOutputFormat.Xml)
+            if (mRepOptions.ReportModule == eModules.IT_RetForm_6 && mRepOptions.OutputFormat == eReportOutputFormat.Xml)
             {
                 AnyDeprctn();
             }
@@ -38,25 +38,25 @@ namespace BrileNex.ITax0910.Reports
             if (mRepOptions.OutputFormat == eReportOutputFormat.Xml)
             {
                 uITR.CreateReplForTds_Xml(mDicReplacements, mRepOptions.AstPdInfo, mRepOptions.Ifos_Info, mRepOptions.ReportModule, mDicErrMssg);
-                // Salary TDS XML details are skipped for Firm, BsPlOi and Company_TCS returns.
-                if (mRepOptions.ReportModule != eModules.Firm
-                    && mRepOptions.ReportModule != eModules.BsPlOi
-                    && mRepOptions.ReportModule != eModules.Company_TCS)
+                // Salary TDS XML details are skipped for returns 5, 6 and 8.
+                if (mRepOptions.ReportModule != eModules.IT_RetForm_5
+                    && mRepOptions.ReportModule != eModules.IT_RetForm_6
+                    && mRepOptions.ReportModule != eModules.IT_RetForm_8)
                 {
                     uITR.CreateReplForTdsSalary_Xml(mDicReplacements, mRepOptions.AstPdInfo, mDicErrMssg);
                 }
-                // TCS XML details are written only for Salary, Firm and BsPlOi returns.
-                if (mRepOptions.ReportModule == eModules.Salary || mRepOptions.ReportModule == eModules.Firm || mRepOptions.ReportModule == eModules.BsPlOi)
+                // TCS XML details are written only for returns 4, 5 and 6.
+                if (mRepOptions.ReportModule == eModules.IT_RetForm_4 || mRepOptions.ReportModule == eModules.IT_RetForm_5 || mRepOptions.ReportModule == eModules.IT_RetForm_6)
                 {
                     uITR.CreateReplForTcs_Xml(mDicReplacements, mRepOptions.AstPdInfo, mRepOptions.ReportModule, mDicErrMssg);
                 }
             }
-            // HouseProperty and Company_TCS returns carry no special-rate tax schedule.
-            if (mRepOptions.ReportModule != eModules.HouseProperty && mRepOptions.ReportModule != eModules.Company_TCS)
+            // Returns 1 and 8 carry no special-rate tax schedule.
+            if (mRepOptions.ReportModule != eModules.IT_RetForm_1 && mRepOptions.ReportModule != eModules.IT_RetForm_8)
             {
                 Sch_SpclTax();
             }
-            if (mRepOptions.ReportModule == eModules.HouseProperty)
+            if (mRepOptions.ReportModule == eModules.IT_RetForm_1)
             {
                 Sch_Salary();
                 Sch_TdsSalary();
@@ -65,7 +65,7 @@ namespace BrileNex.ITax0910.Reports
                 // Other-sources income less family pension, e.g. 50000 - 12000 = 38000.
                 uITR.ParseReplValueByType(mDicReplacements, "OsWoFlyPnsn", (OS - FP));
             }
-            if (mRepOptions.ReportModule == eModules.CapitalGains)
+            if (mRepOptions.ReportModule == eModules.IT_RetForm_2)
             {
                 Sch_Salary();
                 Sch_Hp();
@@ -77,7 +77,7 @@ namespace BrileNex.ITax0910.Reports
                 Sch_MnrSpouse();
                 ProcessFnlValsMisc();
             }
-            if (mRepOptions.ReportModule == eModules.OtherSources)
+            if (mRepOptions.ReportModule == eModules.IT_RetForm_3)
             {
                 Sch_Salary();
                 Sch_Hp();
@@ -90,7 +90,7 @@ namespace BrileNex.ITax0910.Reports
                 Sch_MnrSpouse();
                 ProcessFnlValsMisc();
             }
-            if (mRepOptions.ReportModule == eModules.Salary)
+            if (mRepOptions.ReportModule == eModules.IT_RetForm_4)
             {
                 Sch_BsPlOi(eModules.Salary);
                 Sch_Salary();
@@ -106,7 +106,7 @@ namespace BrileNex.ITax0910.Reports
                 Sch_MnrSpouse();
                 ProcessFnlValsMisc();
             }
-            if (mRepOptions.ReportModule == eModules.Firm)
+            if (mRepOptions.ReportModule == eModules.IT_RetForm_5)
             {
                 Sch_BsPlOi(eModules.Firm);
                 Sch_Hp();
@@ -122,7 +122,7 @@ namespace BrileNex.ITax0910.Reports
                 FbtModule();
                 ProcessFnlValsMisc();
             }
-            if (mRepOptions.ReportModule == eModules.BsPlOi)
+            if (mRepOptions.ReportModule == eModules.IT_RetForm_6)
             {
                 Sch_BsPlOi(eModules.BsPlOi);
                 Sch_Hp();
@@ -146,7 +146,7 @@ namespace BrileNex.ITax0910.Reports
                 // paid than is payable.
                 uITR.ParseReplDbl_2(mDicReplacements, "Tot_CoDpTaxPyblRfnd", DdtPayable - DdtPaid, false, false);
             }
-            if (mRepOptions.ReportModule == eModules.Company_TDS)
+            if (mRepOptions.ReportModule == eModules.IT_RetForm_7)
             {
                 Sch_Bp();
                 Sch_Ifos();
@@ -154,7 +154,7 @@ namespace BrileNex.ITax0910.Reports
                 FbtModule();
                 ProcessFnlValsMisc();
             }
-            if (mRepOptions.ReportModule == eModules.Company_TCS)
+            if (mRepOptions.ReportModule == eModules.IT_RetForm_8)
             {
                 FbtModule();
             }

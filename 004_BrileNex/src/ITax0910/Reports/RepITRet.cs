@@ -128,7 +128,7 @@ namespace BrileNex.ITax0910.Reports
 
             // Only this form needs the extra company master data, and it must be set before
             // SetData.
-            if (mRepOptions.ReportModule == eModules.Ret_ITR_6)
+            if (mRepOptions.ReportModule == eModules.IT_RetForm_6)
                 SetMasterDataCo();
 
             SetData();                               // Data Manipulation / Tax Calculations
@@ -161,7 +161,7 @@ namespace BrileNex.ITax0910.Reports
 
             switch (mRepOptions.ReportModule)
             {
-                case eModules.uITRACT:
+                case eModules.IT_RetForm_1:
 
                     ImportFile(mRepOptions.Re1_PgNoAck, "ITRe_Ack");
                     ImportFile(mRepOptions.Re1_PgNo1, "ITRe1_1");
@@ -170,7 +170,7 @@ namespace BrileNex.ITax0910.Reports
                     sITR_No = "1";
                     break;
 
-                case eModules.uITRBCT:
+                case eModules.IT_RetForm_2:
 
                     ImportFile(mRepOptions.Re2_PgNoAck, "ITRe_Ack");
                     ImportFile(mRepOptions.Re2_PgNo1, "ITRe2_1");
@@ -183,7 +183,7 @@ namespace BrileNex.ITax0910.Reports
                     sITR_No = "2";
                     break;
 
-                case eModules.uITRCCT:
+                case eModules.IT_RetForm_3:
 
                     ImportFile(mRepOptions.Re3_PgNoAck, "ITRe_Ack");
                     ImportFile(mRepOptions.Re3_PgNo1, "ITRe3_1");
@@ -197,7 +197,7 @@ namespace BrileNex.ITax0910.Reports
                     sITR_No = "3";
                     break;
 
-                case eModules.uITRCTR:
+                case eModules.IT_RetForm_4:
 
                     ImportFile(mRepOptions.Re4_PgNoAck, "ITRe_Ack");
                     ImportFile(mRepOptions.Re4_PgNo1, "ITRe4_1");
@@ -223,7 +223,7 @@ namespace BrileNex.ITax0910.Reports
                     sITR_No = "4";
                     break;
 
-                case eModules.Ret_ITR_RD:
+                case eModules.IT_RetForm_5:
 
                     ImportFile(mRepOptions.Re5_PgNoAck, "ITRe_Ack");
                     ImportFile(mRepOptions.Re5_PgNo1, "ITRe5_1");
@@ -251,7 +251,7 @@ namespace BrileNex.ITax0910.Reports
                     break;
 
                 // This form has no acknowledgement page, so its first imported page is page 1.
-                case eModules.Ret_ITR_6:
+                case eModules.IT_RetForm_6:
 
                     ImportFile(mRepOptions.Re6_PgNo1, "ITRe6_1");
                     ImportFile(mRepOptions.Re6_PgNo2, "ITRe6_2");
@@ -280,7 +280,7 @@ namespace BrileNex.ITax0910.Reports
                     sITR_No = "6";
                     break;
 
-                case eModules.Ret_ITR_7:
+                case eModules.IT_RetForm_7:
 
                     ImportFile(mRepOptions.Re7_PgNoAck, "ITRe_Ack");
                     ImportFile(mRepOptions.Re7_PgNo1, "ITRe7_1");
@@ -299,7 +299,7 @@ namespace BrileNex.ITax0910.Reports
                     sITR_No = "7";
                     break;
 
-                case eModules.Ret_ITR_8:
+                case eModules.IT_RetForm_8:
 
                     ImportFile(mRepOptions.Re8_PgNoAck, "ITRe_Ack");
                     ImportFile(mRepOptions.Re8_PgNo1, "ITRe8_1");

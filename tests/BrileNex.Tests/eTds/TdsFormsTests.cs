@@ -408,7 +408,7 @@ namespace BrileNex.Tests.eTds
       }
 
       [Fact]
-      public void DarkRoomShowsTheQuartersOfTheReturn()
+      public void AdminEtdsShowsTheQuartersOfTheReturn()
       {
          FrmTds_Intlz f = TdsClient.Open(new FrmTds_Intlz(c.Services, 1));
          Assert.Equal(TdsFormNo.F26Q, ((ComboBox)TdsClient.Find(f, "cmbFormNo")).SelectedValue);

@@ -139,7 +139,7 @@ namespace BrileNex.Apps0910.Library
 		public static void ValidatingDate(object sender, CancelEventArgs e)
 		{
 			Control lCtl = sender as Control;
-			if (lCtl == null || lCtl.Text.Trim().Length == 0)
+			if (lCtl == null || lCtl.Text.Trim().Length == 0 || lCtl.Text.Trim().ToLower() == "dd/mm/yyyy")
 				return;
 			if (!HasDate(StringToDate(lCtl.Text)))
 			{

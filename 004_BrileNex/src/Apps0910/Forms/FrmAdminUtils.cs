@@ -32,6 +32,7 @@ namespace BrileNex.Apps0910.Forms {
 
 		private ITax0910.Data.ClientGroupHelper mClyGrpHelper = null;
 		private ITax0910.Forms.FrmFileNoList mFrmFileNo = null;
+		private bool mClosing = false;
 
 		private System.ComponentModel.IContainer components = null;
 
@@ -74,6 +75,7 @@ namespace BrileNex.Apps0910.Forms {
         /// list seeded with the typed text, and it never sets e.Cancel, so focus always moves on.
         /// </summary>
         private void VldtgCustCd(object sender, CancelEventArgs e) {
+            if (mClosing || mFrmFileNo == null) return;
             TextBox tbxSender = (TextBox)sender;
 
 			mFrmFileNo.ShowDialog(tbxSender.Text);
@@ -93,6 +95,14 @@ namespace BrileNex.Apps0910.Forms {
                 }
             }
 		}
+        /// <summary>
+        /// Mono validates the boxes when a screen closes (and again once it is closed): the File # boxes
+        /// are not checked from then on, so closing neither opens the File # list nor is refused.
+        /// </summary>
+        private void FrmClosing(object sender, FormClosingEventArgs e) {
+            mClosing = true;
+            e.Cancel = false;
+        }
         private void ClickBtnChangeFileNo(object sender, EventArgs e) {
             if (Library.UtilsString.HasContent(tbChangeFileNoOld.Text)) {
                 if (Library.UtilsString.HasContent(tbChangeFileNoNew.Text)) {
@@ -116,6 +126,7 @@ namespace BrileNex.Apps0910.Forms {
             }
         }
         private void VlgTbChangeFileNoNew(object sender, CancelEventArgs e) {
+            if (mClosing || mFrmFileNo == null) return;
             if (!Library.FormatHelper.rgxCustCd.IsMatch(tbChangeFileNoNew.Text)) {
                 // Cancelling keeps focus in the box until the New File # matches the allowed
                 // pattern and is not already used.
@@ -373,6 +384,7 @@ namespace BrileNex.Apps0910.Forms {
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = " Administrator Utilities";
             this.Shown += new System.EventHandler(this.ShownFrmAdminUtils);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmClosing);
             this.tabControl.ResumeLayout(false);
             this.tpChangeFileNo.ResumeLayout(false);
             this.tpChangeFileNo.PerformLayout();

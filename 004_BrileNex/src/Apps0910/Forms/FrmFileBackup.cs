@@ -15,6 +15,7 @@ namespace BrileNex.Apps0910.Forms {
 	internal class FrmFileBackup : Form {
 		private iClientInterface mClientInterface = null;
 		private FrmFileNoList mFrmFileNo = null;
+		private bool mClosing = false;
 
 		private Label lblFileNo;
 		private TextBox tbFileNo;
@@ -38,11 +39,19 @@ namespace BrileNex.Apps0910.Forms {
 
 		/// <summary>Picks the File # from the list; nothing picked clears the box.</summary>
 		private void VldtgCustCd(object sender, CancelEventArgs e) {
-			if (mFrmFileNo == null) {
+			if (mFrmFileNo == null || mClosing) {
 				return;
 			}
 			mFrmFileNo.ShowDialog(tbFileNo.Text);
 			tbFileNo.Text = (mFrmFileNo.SelectedClient != null) ? mFrmFileNo.SelectedClient.Cust_Cd : string.Empty;
+		}
+
+		/// <summary>
+		/// Mono validates the boxes when a screen closes (and again once it is closed): the File # boxes
+		/// are not checked from then on, so closing neither opens the File # list nor is refused.
+		/// </summary>
+		private void FrmClosing(object sender, FormClosingEventArgs e) {
+			mClosing = true;
 		}
 
 		/// <summary>The server's backup of the client written into the file.</summary>
@@ -108,6 +117,7 @@ namespace BrileNex.Apps0910.Forms {
 			StartPosition = FormStartPosition.CenterScreen;
 			Text = " Backup Single FILE #";
 			Shown += new EventHandler(ShownFrm);
+			FormClosing += new FormClosingEventHandler(FrmClosing);
 			ResumeLayout(false);
 		}
 		#endregion

@@ -17,6 +17,7 @@ namespace BrileNex.Apps0910.Forms {
 	internal class FrmFileRestore : Form {
 		private iClientInterface mClientInterface = null;
 		private FrmFileNoList mFrmFileNo = null;
+		private bool mClosing = false;
 
 		private Label lblFileNo;
 		private TextBox tbFileNo;
@@ -46,7 +47,7 @@ namespace BrileNex.Apps0910.Forms {
 
 		/// <summary>Over an existing File #: picked from the list, nothing picked clears the box.</summary>
 		private void VldtgCustCd(object sender, CancelEventArgs e) {
-			if (mFrmFileNo == null) {
+			if (mFrmFileNo == null || mClosing) {
 				return;
 			}
 			if (cbxOverwrite.Checked) {
@@ -57,6 +58,15 @@ namespace BrileNex.Apps0910.Forms {
 				MessageBox.Show("Invalid Characters in FILE #  !!\n\n[ Allowed only A-Z & 0-9 ],   Please Correct & Proceed  . . .",
 					"Invalid File # !!", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 			}
+		}
+
+		/// <summary>
+		/// Mono validates the boxes when a screen closes (and again once it is closed): the File # boxes
+		/// are not checked from then on, so closing neither opens the File # list nor is refused.
+		/// </summary>
+		private void FrmClosing(object sender, FormClosingEventArgs e) {
+			mClosing = true;
+			e.Cancel = false;
 		}
 
 		private void CheckedChangedOverwrite(object sender, EventArgs e) {
@@ -154,6 +164,7 @@ namespace BrileNex.Apps0910.Forms {
 			StartPosition = FormStartPosition.CenterScreen;
 			Text = " Restore Single FILE #";
 			Shown += new EventHandler(ShownFrm);
+			FormClosing += new FormClosingEventHandler(FrmClosing);
 			ResumeLayout(false);
 		}
 		#endregion

@@ -20,6 +20,7 @@ namespace BrileNex.ITax0910.Forms
         ClientGroupHelper mClyGrpHelper = null;
 
         FrmFileNoList mFrmFileNo = null;
+        bool mClosing = false;
 
         private Label lblFileNoNew;
         private Label lblCopyFileNoOld;
@@ -70,6 +71,7 @@ namespace BrileNex.ITax0910.Forms
         }
         private void VldtgCustCd(object sender, CancelEventArgs e)
         {
+            if (this.mClosing || this.mFrmFileNo == null) return;
             TextBox lTextBox = (TextBox)sender;
             // Opens the file list filtered by the typed text; whatever is picked replaces the
             // text, and cancelling clears it.
@@ -132,8 +134,18 @@ namespace BrileNex.ITax0910.Forms
                 this.mClientInterface.DisplayException(pExc);
             }
         }
+        /// <summary>
+        /// Mono validates the boxes when a screen closes (and again once it is closed): the File # boxes
+        /// are not checked from then on, so closing neither opens the File # list nor is refused.
+        /// </summary>
+        private void FrmClosing(object sender, FormClosingEventArgs e)
+        {
+            this.mClosing = true;
+            e.Cancel = false;
+        }
         private void VldtgTbCopyFileNoNew(object sender, CancelEventArgs e)
         {
+            if (this.mClosing || this.mFrmFileNo == null) return;
             if (!FormatHelper.rgxCustCd.IsMatch(this.tbFileNoNew.Text))
             {
                 // Cancelling keeps focus in the box until the number is corrected.
@@ -269,6 +281,7 @@ namespace BrileNex.ITax0910.Forms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = " Copy FILE #   DATA  to New FILE #";
             this.Shown += new System.EventHandler(this.ShownFrmCopy);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -1,0 +1,226 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using BrileNex.Apps0910.Data;
+using BrileNex.Apps0910.EnterpriseService;
+using BrileNex.Apps0910.Forms;
+using BrileNex.Apps0910.Library;
+using BrileNex.ITax0910.Data;
+using BrileNex.ITax0910.Forms;
+using static BrileNex.Tests.ITax.ITaxClient;
+
+namespace BrileNex.Tests.Utilities
+{
+   /// <summary>
+   /// The client window as Program.Main opens it, logged in as ADMIN through its Login menu and
+   /// FrmLogin to the server started in this process. A timer answers modal dialogs: message boxes
+   /// with Yes/OK (kept in Messages), report options with Ok, a shown report is read into Reports.
+   /// </summary>
+   internal sealed class MdiClient : IDisposable
+   {
+      public readonly FrmEntprsClient Window;
+      public readonly MdiManager Mgr;
+      public readonly List<string> Messages = new List<string>();
+      public readonly List<string> Reports = new List<string>();
+      private readonly Timer mTimer = new Timer { Interval = 50 };
+      private readonly HashSet<Form> mAnswered = new HashSet<Form>();
+
+      public MdiClient(string pUser = "ADMIN", string pPwd = "admin")
+      {
+         if (Server.Instance.State != ServerState.Started)
+         {
+            if (Directory.Exists(ConstantsPath.PathDb)) Directory.Delete(ConstantsPath.PathDb, true);
+            Server.Instance.Start();
+         }
+         mTimer.Tick += AnswerDialogs;
+         mTimer.Start();
+         Window = new FrmEntprsClient();
+         Window.Show();
+         Mgr = (MdiManager)Field(Window, "mServices");
+         Login(pUser, pPwd);
+      }
+
+      public void Login(string pUser, string pPwd)
+      {
+         Handler(Window, "ClickMniLogin");
+         FrmLogin lLogin = Child<FrmLogin>();
+         ((TextBox)Field(lLogin, "tbUsr")).Text = pUser;
+         ((TextBox)Field(lLogin, "tbPwd")).Text = pPwd;
+         Handler(lLogin, "ClickLogin");
+      }
+
+      /// <summary>Logs out through the Login menu, which closes the open screen first.</summary>
+      public void Logout()
+      {
+         Handler(Window, "ClickMniLogin");
+         Assert.False(Mgr.AccessMgmt.IsLoggedIn, "a screen refused to close: " + string.Join(" | ", Messages));
+      }
+
+      public void Dispose()
+      {
+         if (Mgr.AccessMgmt.IsLoggedIn) Mgr.AccessMgmt.Logout();
+         Window.Dispose();
+         mTimer.Dispose();
+      }
+
+      /// <summary>Runs the window's menu handler and gives the screen it loaded.</summary>
+      public T Menu<T>(string pHandler) where T : Form
+      {
+         Handler(Window, pHandler);
+         return Child<T>();
+      }
+
+      public T Child<T>() where T : Form { Pump(); return Window.MdiChildren.OfType<T>().Single(); }
+
+      /// <summary>A new client saved through the Gui (pCd made unique), not made current.</summary>
+      public Mst_Cly_Off NewClient(string pCd, string pName, string pEmail = "")
+      {
+         Mst_Cly_Off lCly = new Mst_Cly_Off { Cust_Cd = pCd + DateTime.Now.Ticks % 10000, Cust_Nm = pName, Status = "I", Grp_Id = 1, Pan_No = "ABCDE1234F", Email1 = pEmail };
+         lCly.ClyPersonal.Res_City = "Pune";
+         return Mgr.ITax.ClientRetrieve(Mgr.ITax.ClientSave(lCly));
+      }
+
+      /// <summary>Gives pBox the text and leaves it, as the user does (its Validating runs).</summary>
+      public static void Type(Form pForm, string pBox, string pText, string pValidating)
+      {
+         TextBox lBox = (TextBox)Field(pForm, pBox);
+         lBox.Text = pText;
+         Call(pForm, pValidating, lBox, new System.ComponentModel.CancelEventArgs());
+         Pump();
+      }
+
+      /// <summary>The texts of a dialog's boxes and labels (the program's own MessageForm).</summary>
+      private static IEnumerable<string> Texts(Control pCtl)
+      {
+         return pCtl.Controls.Cast<Control>().SelectMany(c => (c is TextBoxBase || c is Label ? new[] { c.Text } : new string[0]).Concat(Texts(c)));
+      }
+
+      private void AnswerDialogs(object pSender, EventArgs pArgs)
+      {
+         foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal && mAnswered.Add(x)).ToArray())
+         {
+            if (f is FrmRepoDisplay) { Reports.Add(((FrmRepoDisplay)f).Document.Text); f.Close(); }
+            else if (f.GetType().Name.StartsWith("FrmRep")) f.BeginInvoke((Action)delegate { Handler(f, "ClickBtnOk"); });
+            else
+            {
+               FieldInfo lText = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+               Messages.Add(f.Text + ": " + (lText != null ? lText.GetValue(f) : string.Join(" ", Texts(f))));
+               f.DialogResult = f.Controls.Cast<Control>().Any(c => c.Text.Replace("&", "") == "Yes") ? DialogResult.Yes : DialogResult.OK;
+               f.Close();
+            }
+         }
+      }
+   }
+
+   /// <summary>Issue 12: login, File #, menus by licence, and the admin jobs, through the client window.</summary>
+   [Collection("Server")]
+   public class ClientAdminTests
+   {
+      private static void Pick(MdiClient pClient, Mst_Cly_Off pCly)
+      {
+         FrmFileNoList lList = pClient.Menu<FrmFileNoList>("ClickMniFileNo");
+         ListView lView = (ListView)Field(lList, "listView");
+         lView.Items.Cast<ListViewItem>().Single(i => ((Mst_Cly_Off)i.Tag).Cust_Cd == pCly.Cust_Cd).Selected = true;
+         Call(lList, "DblClickListView", lView, EventArgs.Empty);
+         Pump();
+      }
+
+      [Fact]
+      public void LoginAndFileNumberEnableTheMenusOfTheDemonstrationLicence()
+      {
+         using (MdiClient lClient = new MdiClient())
+         {
+            Assert.True(lClient.Mgr.AccessMgmt.IsLoggedIn);
+            Assert.Contains(lClient.Messages, m => m.StartsWith("Demonstration Copy"));
+            Assert.Equal("&Logout", ((ToolStripMenuItem)Field(lClient.Window, "mniLogin")).Text);
+            Mst_Cly_Off lCly = lClient.NewClient("M", "MEHTA");
+
+            Pick(lClient, lCly);
+
+            Assert.Equal(lCly.Cust_Id, lClient.Mgr.ITax.CurrentClient.Cust_Id);
+            Assert.StartsWith("File: " + lCly.Cust_Cd, lClient.Mgr.MgrData.FileStatus.Text);
+            Func<string, bool> lOn = n => ((ToolStripMenuItem)Field(lClient.Window, n)).Enabled;
+            Assert.True(lOn("mniAnnexures") && lOn("mniReports") && lOn("mniAdmin"));
+            Assert.False(lOn("mni_Billing") || lOn("mni_Fa") || lOn("mni_eTds") || lOn("mni_ServiceTax"));
+            lClient.Logout();
+         }
+      }
+
+      [Fact]
+      public void AdminAddsAUserWithRightsWhoLogsInWithThem()
+      {
+         string lCd = "U" + DateTime.Now.Ticks % 10000;
+         using (MdiClient lClient = new MdiClient())
+         {
+            FrmMstStaff lFrm = lClient.Menu<FrmMstStaff>("ClickMniAdmMstStaff");
+            Handler(lFrm, "ClickBtnNew");
+            ((TextBox)Field(lFrm, "tbStaff_Cd")).Text = lCd;
+            ((TextBox)Field(lFrm, "tbStaff_Nm")).Text = "RAVI";
+            ((TextBox)Field(lFrm, "tbPassword")).Text = "pw";
+            ((CheckBox)Field(lFrm, "cbxClient")).Checked = true;
+            ((CheckBox)Field(lFrm, "cbxBasicAnx")).Checked = true;
+            Assert.True((bool)Call(lFrm, "DoSave"), string.Join(" | ", lClient.Messages));
+
+            Mst_Staff lSaved = lClient.Mgr.AccessMgmt.StaffRetrieve().Staffs.Single(s => s.Staff_Cd == lCd);
+            Assert.Equal((long)(eAccessMngmnt.List | eAccessMngmnt.Client | eAccessMngmnt.BasicAnx), lSaved.Axes_Area);
+            lClient.Logout();
+            lClient.Login(lCd, "pw");
+            Assert.Equal("User: RAVI", lClient.Mgr.MgrData.UserStatus.Text);
+            Assert.Equal(ePermission.Allow, lClient.Mgr.Permit(eAccessMngmnt.BasicAnx));
+            Assert.Equal(ePermission.NotPermitted, lClient.Mgr.Permit(eAccessMngmnt.Billing));
+            Assert.False(((ToolStripMenuItem)Field(lClient.Window, "mniAdmin")).Enabled);
+            lClient.Logout();
+         }
+      }
+
+      [Fact]
+      public void AdminUtilitiesChangeLockAndDeleteFileNumbers()
+      {
+         using (MdiClient lClient = new MdiClient())
+         {
+            Mst_Cly_Off lA = lClient.NewClient("A", "ARORA"), lB = lClient.NewClient("B", "BOSE");
+            FrmAdminUtils lFrm = lClient.Menu<FrmAdminUtils>("ClickMniAdmUtils");
+            string lNew = "N" + DateTime.Now.Ticks % 100000;
+
+            MdiClient.Type(lFrm, "tbChangeFileNoOld", lA.Cust_Cd, "VldtgCustCd");
+            MdiClient.Type(lFrm, "tbChangeFileNoNew", lNew, "VlgTbChangeFileNoNew");
+            Handler(lFrm, "ClickBtnChangeFileNo");
+            Assert.Equal("ARORA", lClient.Mgr.ITax.ClientRetrieve(lNew).Cust_Nm);
+
+            MdiClient.Type(lFrm, "tbLockFileNo", lNew, "VldtgCustCd");
+            ((TextBox)Field(lFrm, "tbLockFileNoPwd")).Text = "SECRET";
+            ((CheckBox)Field(lFrm, "cbxLockFileNoRetFnl")).Checked = true;
+            Handler(lFrm, "ClickBtnLockFileNo");
+            Mst_Cly_Off lLocked = lClient.Mgr.ITax.ClientRetrieve(lA.Cust_Id);
+            Assert.Equal("SECRET", lLocked.RVak);
+            Assert.Equal(2, lLocked.Ret_Fynlsd_YN);
+
+            MdiClient.Type(lFrm, "tbChangeFileNoOld", lB.Cust_Cd, "VldtgCustCd");
+            Handler(lFrm, "btnClientDelete_Click");
+            Assert.DoesNotContain(lClient.Mgr.ITax.ClientsRetrieve(), c => c.Cust_Id == lB.Cust_Id);
+            Assert.Contains(lClient.Messages, m => m.Contains("Delete selected File # '" + lB.Cust_Cd));
+            lClient.Logout();
+         }
+      }
+
+      [Fact]
+      public void SessionMonitoringShowsTheSessionsAndTheirTimeSheet()
+      {
+         using (MdiClient lClient = new MdiClient())
+         {
+            FrmAdminMonitor lFrm = lClient.Menu<FrmAdminMonitor>("ClickMniAdmMonitor");
+            DataGridView lActive = (DataGridView)Field(lFrm, "dgvActiveSessions");
+            Assert.Contains(lActive.DataSource as IEnumerable<LoginInfo>, l => l.Staff.Staff_Cd == "ADMIN");
+
+            Handler(lFrm, "ClickBtnSsnReport");
+
+            Assert.Contains("TIME SHEET REGISTER", Assert.Single(lClient.Reports));
+            lClient.Logout();
+         }
+      }
+   }
+}

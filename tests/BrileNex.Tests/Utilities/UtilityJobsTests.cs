@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+using BrileNex.Apps0910.Data;
+using BrileNex.Apps0910.Forms;
+using BrileNex.ITax0910.Data;
+using BrileNex.ITax0910.Forms;
+using static BrileNex.Tests.ITax.ITaxClient;
+
+namespace BrileNex.Tests.Utilities
+{
+   /// <summary>Issue 16: backups, restores, copying a File #, mailing and the office registers, from the client window.</summary>
+   [Collection("Server")]
+   public class UtilityJobsTests
+   {
+      private static string TempFile() { return Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".bk"); }
+
+      private static Mst_Cly_Off Current(MdiClient pClient, string pCd)
+      {
+         Mst_Cly_Off lCly = pClient.NewClient(pCd, "JOSHI");
+         pClient.Mgr.ITax.CurrentClient = lCly;
+         return lCly;
+      }
+
+      [Fact]
+      public void BackupAllThenRestoreBringsBackTheEarlierData()
+      {
+         using (MdiClient lClient = new MdiClient())
+         {
+            Mst_Cly_Off lCly = lClient.NewClient("K", "KAPOOR");
+            string lFile = TempFile();
+            // as Utilities > Backup All writes the server's backup into the chosen file
+            File.WriteAllBytes(lFile, lClient.Mgr.Connection.RemoteObject.Backup(new BackupOptions()));
+            lCly.Cust_Nm = "KHANNA";
+            lClient.Mgr.ITax.ClientUpdate(lCly);
+
+            lClient.Menu<FrmRestore>("ClickMniAdmnRestore").Restore(lFile, true, false);
+
+            Assert.Equal("KAPOOR", lClient.Mgr.ITax.ClientRetrieve(lCly.Cust_Id).Cust_Nm);
+            File.Delete(lFile);
+            lClient.Logout();
+         }
+      }
+
+      [Fact]
+      public void OneFileNumberBackedUpIsRestoredAsANewFileNumber()
+      {
+         using (MdiClient lClient = new MdiClient())
+         {
+            Mst_Cly_Off lCly = lClient.NewClient("S", "SINGH");
+            string lFile = TempFile(), lNew = "R" + DateTime.Now.Ticks % 100000;
+            lClient.Menu<FrmFileBackup>("Click_MniSingleFileBackup").Backup(lCly.Cust_Id, lFile);
+
+            lClient.Menu<FrmFileRestore>("Click_MniSingleFileRestore").Restore(lFile, lNew, null);
+
+            Mst_Cly_Off lRestored = lClient.Mgr.ITax.ClientRetrieve(lNew);
+            Assert.Equal("SINGH", lRestored.Cust_Nm);
+            Assert.NotEqual(lCly.Cust_Id, lRestored.Cust_Id);
+            Assert.Equal("SINGH", lClient.Mgr.ITax.ClientRetrieve(lCly.Cust_Id).Cust_Nm);
+            File.Delete(lFile);
+            lClient.Logout();
+         }
+      }
+
+      [Fact]
+      public void CopyFileNumberMakesTheSuggestedNewFileNumber()
+      {
+         using (MdiClient lClient = new MdiClient())
+         {
+            Mst_Cly_Off lCly = lClient.NewClient("C", "CHOPRA");
+            FrmUtlCopyFileNo lFrm = lClient.Menu<FrmUtlCopyFileNo>("ClickMniUtlFileRevise");
+            MdiClient.Type(lFrm, "tbCopyFileNoOld", lCly.Cust_Cd, "VldtgCustCd");
+            Assert.Equal(lCly.Cust_Cd + "R", ((TextBox)Field(lFrm, "tbFileNoNew")).Text);
+
+            Handler(lFrm, "ClickBtnCopyFileNo");
+
+            Assert.Contains(lClient.Messages, m => m.Contains("FILE # was Successfully Copied"));
+            Assert.Equal("CHOPRA", lClient.Mgr.ITax.ClientRetrieve(lCly.Cust_Cd + "R").Cust_Nm);
+            lClient.Logout();
+         }
+      }
+
+      [Fact]
+      public void TwoClientsAreMailedWithAnAttachmentLetteredAndLabelled()
+      {
+         using (MdiClient lClient = new MdiClient())
+         {
+            Mst_Cly_Off lA = lClient.NewClient("E", "DESAI", "desai@example.in"), lB = lClient.NewClient("F", "GUPTA", "gupta@example.in");
+            string lLocal = Path.Combine(Path.GetTempPath(), "note" + DateTime.Now.Ticks + ".txt");
+            File.WriteAllText(lLocal, "computation enclosed");
+            lClient.Mgr.SaveFileWithServer(Path.GetFileName(lLocal), lLocal, true);
+            FrmMlLblEml lFrm = lClient.Menu<FrmMlLblEml>("ClickMniUtlMailLbl");
+            foreach (ListViewItem i in ((ListView)Field(lFrm, "lvClients")).Items)
+               i.Checked = ((Mst_Cly_Off)i.Tag).Cust_Id == lA.Cust_Id || ((Mst_Cly_Off)i.Tag).Cust_Id == lB.Cust_Id;
+            ((ListView)Field(lFrm, "lvFiles")).Items.Cast<ListViewItem>().Single(i => i.Text == Path.GetFileName(lLocal)).Selected = true;
+            ((TextBox)Field(lFrm, "tbSubj")).Text = "Return filed";
+            DateTime lBefore = DateTime.Now.AddSeconds(-1);
+
+            Handler(lFrm, "btnEmail_Click");
+            Handler(lFrm, "btnMail_Click");
+            Handler(lFrm, "btnLabel_Click");
+
+            string lMail = File.ReadAllText(new DirectoryInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Outbox")).GetFiles("*.eml")
+               .Where(f => f.LastWriteTime >= lBefore).OrderBy(f => f.LastWriteTime).Last().FullName);
+            Assert.Contains("desai@example.in", lMail);
+            Assert.Contains("gupta@example.in", lMail);
+            Assert.Contains("filename=\"" + Path.GetFileName(lLocal) + "\"", lMail);
+            Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("computation enclosed")), lMail);
+            Assert.Equal(2, lClient.Reports.Count);
+            Assert.All(lClient.Reports, r => Assert.True(r.Contains("DESAI") && r.Contains("GUPTA")));
+            File.Delete(lLocal);
+            lClient.Logout();
+         }
+      }
+
+      [Fact]
+      public void InwardEntryIsKept()
+      {
+         using (MdiClient lClient = new MdiClient())
+         {
+            Mst_Cly_Off lCly = Current(lClient, "I");
+            FrmUtlInOut lFrm = lClient.Menu<FrmUtlInOut>("ClickMniUtlInOut");
+            // Mono's grid fails on a reset list that gained a row while it shows the new-row line
+            ((DataGridView)Field(lFrm, "dgvInw")).AllowUserToAddRows = false;
+            ((List<Anx_InOut>)Field(lFrm, "mInData")).Add(new Anx_InOut { Ref_No = "ITO/42", Doc_Type = "Notice", Doc_Dt = new DateTime(2009, 6, 1), Doc_Source = "ITO Ward 3" });
+
+            Assert.True(Save(lFrm), string.Join(" | ", lClient.Messages));
+
+            Anx_InOut lIn = Assert.Single(lClient.Mgr.ITax.InOutRetrieve(new InOutInfo()).InMn.Where(i => i.Cust_Id == lCly.Cust_Id));
+            Assert.Equal("ITO/42", lIn.Ref_No);
+            lClient.Logout();
+         }
+      }
+
+      [Fact]
+      public void AppointmentIsKept()
+      {
+         using (MdiClient lClient = new MdiClient())
+         {
+            Mst_Cly_Off lCly = Current(lClient, "P");
+            FrmUtlAppntmt lFrm = lClient.Menu<FrmUtlAppntmt>("ClickMniUtlAppntmt");
+            ((DataGridView)Field(lFrm, "dgvAppntmnt")).AllowUserToAddRows = false;
+            ((List<Misc_Appntmnt>)Field(lFrm, "mAppData")).Add(new Misc_Appntmnt { Cust_Id = lCly.Cust_Id, Staff_Id = 1, A_Date = new DateTime(2009, 7, 20), A_With = "JOSHI", A_Purpose = "Sign return" });
+
+            Assert.True(Save(lFrm), string.Join(" | ", lClient.Messages));
+
+            Assert.Contains(lClient.Mgr.ITax.AppntmtRetrieve(1).AppMn, a => a.Cust_Id == lCly.Cust_Id && a.A_Purpose == "Sign return");
+            lClient.Logout();
+         }
+      }
+
+      [Fact]
+      public void LibraryEntryIsKept()
+      {
+         using (MdiClient lClient = new MdiClient())
+         {
+            string lCd = "B" + DateTime.Now.Ticks % 100000;
+            FrmUtlLibrary lFrm = lClient.Menu<FrmUtlLibrary>("ClickMniUtlLibrry");
+            ((List<Misc_Library>)Field(lFrm, "mlLibrry")).Add(new Misc_Library { Book_Cd = lCd, Published_Yr = 2009, Book_Title = "Income Tax Act" });
+
+            Assert.True(Save(lFrm), string.Join(" | ", lClient.Messages));
+
+            Assert.Contains(lClient.Mgr.ITax.LibrryRetrieve().Librry, b => b.Book_Cd == lCd && b.Book_Title == "Income Tax Act");
+            lClient.Logout();
+         }
+      }
+   }
+}

@@ -8,6 +8,7 @@ using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
 using BrileNex.Apps0910.Data;
 using BrileNex.Apps0910.Forms;
+using BrileNex.Apps0910.Library;
 using BrileNex.Apps0910.Services;
 using BrileNex.ITax0910.Data;
 using BrileNex.ITax0910.Forms;
@@ -54,6 +55,9 @@ namespace BrileNex.Tests.ITax
 
       public ITaxClient()
       {
+         // the program's folders, as the server makes them at its start (the return forms write
+         // their check list to Xml\XmlError.txt): no test may count on the server having run first
+         UtilsApp.CreatePathsServer();
          using (iExecutor exe = Db.GetExe()) { exe.SchemaMgr.Integrity<UserMgmt>(null); exe.Commit(); }
          DbSrvAccessMgmt lUsers = new DbSrvAccessMgmt(Db, new SrvDbLicense(Db));
          LoginInfo lInfo = lUsers.Login(new ReqUserMgmt("ADMIN", "admin")).Info;

@@ -4,7 +4,7 @@ using System;
 
 namespace tattva2.sql
 {
-	/// <summary>Hands out executors (a fresh connection with an open transaction).</summary>
+	/// <summary>Hands out executors (a fresh connection; its first write begins a transaction).</summary>
 	public interface iGetExe
 	{
 		iExecutor GetExe();

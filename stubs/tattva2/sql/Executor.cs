@@ -106,8 +106,6 @@ namespace tattva2.sql
 		{
 			mConn = pConn;
 			mRows = new RowManager(this);
-			Run("BEGIN");
-			mInTx = true;
 		}
 
 		public iTupleManager RowMgr { get { return mRows; } }
@@ -130,21 +128,17 @@ namespace tattva2.sql
 			return NonQuery(lSql);
 		}
 
-		/// <summary>Commits and starts the next transaction (Commit may come more than once).</summary>
+		/// <summary>Commits what was written; the next write starts the next transaction (Commit may come more than once).</summary>
 		public void Commit()
 		{
 			if (mConn == null) throw new InvalidOperationException("Executor is disposed");
 			if (mInTx) { mInTx = false; Run("COMMIT"); }
-			Run("BEGIN");
-			mInTx = true;
 		}
 
 		public void Rollback()
 		{
 			if (mConn == null) throw new InvalidOperationException("Executor is disposed");
 			if (mInTx) { mInTx = false; Run("ROLLBACK"); }
-			Run("BEGIN");
-			mInTx = true;
 		}
 
 		/// <summary>Drops what was not committed and closes the connection.</summary>
@@ -161,6 +155,9 @@ namespace tattva2.sql
 		private DbCommand Command(string pSql, IEnumerable<KeyValuePair<string, object>> pParams)
 		{
 			if (mConn == null) throw new InvalidOperationException("Executor is disposed");
+			// Reads run outside a transaction (read committed, as SQL CE reads): a read holds no lock that would keep
+			// another connection, such as the session log's, from committing. The first write begins the transaction.
+			if (!mInTx && !Regex.IsMatch(pSql, @"^\s*(SELECT|BEGIN|COMMIT|ROLLBACK)\b", RegexOptions.IgnoreCase)) { mInTx = true; Run("BEGIN"); }
 			DbCommand lCmd = mConn.CreateCommand();
 			lCmd.CommandText = pSql;
 			if (pParams != null) {

@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlServerCe;
 using System.IO;
+using System.Linq;
 using tattva2.sql;
 using Xunit;
 using BrileNex.Apps0910.Data;
@@ -100,7 +101,7 @@ namespace BrileNex.Tests.Apps
 		[Fact]
 		public void AModuleHeldForAFileIsLockedForOtherSessions()
 		{
-			SessionManager lMgr = new SessionManager(null);
+			SessionManager lMgr = new DbSrvAccessMgmt(mDb, new SrvDbLicense(mDb)).SessionManager;
 			Mst_Staff lStaff = new Mst_Staff();
 			LoginInfo lOne = lMgr.NewSession(lStaff), lTwo = lMgr.NewSession(lStaff);
 
@@ -111,6 +112,8 @@ namespace BrileNex.Tests.Apps
 			lMgr.LockModule(lTwo.SessionKey, 6, new eModules[] { eModules.Salary });	// another file
 			Assert.Equal("Salary", lTwo.LockedModulesString);
 			Assert.Throws<InvalidSessionException>(() => lMgr.LockModule(-5, 7, new eModules[] { eModules.Salary }));
+			using (iExecutor exe = mDb.GetExe())
+				Assert.Equal(3, exe.RowMgr.Select<Session>().Count(s => s.Action == "0 Module Locked"));
 		}
 	}
 }

@@ -151,6 +151,23 @@ namespace BrileNex.Tests.Utilities
       }
 
       [Fact]
+      public void AnnexureScreensWithParameterGridsOrChallanDatesOpenAndCloseFromTheMenu()
+      {
+         using (MdiClient lClient = new MdiClient())
+         {
+            Pick(lClient, lClient.NewClient("S", "SHAH"));
+            foreach (string lMenu in new[] { "ClickMniAnxIfos", "ClickMniAnxDuc6A", "ClickMniAnxTaxPd_AST" })
+            {
+               Form lFrm = lClient.Menu<Form>(lMenu);
+               lFrm.Close();
+               Pump();
+               Assert.True(lFrm.IsDisposed, lMenu + ": " + string.Join(" | ", lClient.Messages));
+            }
+            lClient.Logout();
+         }
+      }
+
+      [Fact]
       public void AdminAddsAUserWithRightsWhoLogsInWithThem()
       {
          string lCd = "U" + DateTime.Now.Ticks % 10000;
@@ -215,6 +232,10 @@ namespace BrileNex.Tests.Utilities
             FrmAdminMonitor lFrm = lClient.Menu<FrmAdminMonitor>("ClickMniAdmMonitor");
             DataGridView lActive = (DataGridView)Field(lFrm, "dgvActiveSessions");
             Assert.Contains(lActive.DataSource as IEnumerable<LoginInfo>, l => l.Staff.Staff_Cd == "ADMIN");
+            LoginInfo lMe = lClient.Mgr.AccessMgmt.Info;
+            DataGridView lHistory = (DataGridView)Field(lFrm, "dgvSessionHistory");
+            Assert.Contains(lHistory.DataSource as IEnumerable<Session>, s => s.Ssn_Key == lMe.SessionKey && s.Action == "0 Login" && s.Tyme == lMe.SessionKey);
+            Assert.Contains(lActive.Rows.Cast<DataGridViewRow>(), r => "Administrator".Equals(r.Cells["dgvcStaff_Nm"].Value) && "-".Equals(r.Cells["dgvcModuleStr"].Value));
 
             Handler(lFrm, "ClickBtnSsnReport");
 

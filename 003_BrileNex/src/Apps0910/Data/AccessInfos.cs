@@ -33,6 +33,7 @@ namespace BrileNex.Apps0910.Data
 				sLastKey = Math.Max(DateTime.Now.Ticks, sLastKey + 1);
 				mSessionKey = sLastKey;
 			}
+			mLastCommand = mSessionKey;
 		}
 
 		public long SessionKey
@@ -81,6 +82,22 @@ namespace BrileNex.Apps0910.Data
 		public string LockedModulesString
 		{
 			get { return String.Join(",", Array.ConvertAll<eModules, string>(mLockedModules, delegate(eModules m) { return m.ToString(); })); }
+		}
+
+		/// <summary>The name, login time and modules as the session monitor shows them</summary>
+		public string Staff_Name
+		{
+			get { return mStaff.Staff_Nm; }
+		}
+
+		public string TymeStr
+		{
+			get { return new DateTime(mSessionKey).ToString("dd/MM/yyyy HH:mm"); }
+		}
+
+		public string ModuleStr
+		{
+			get { return mLockedModules.Length > 0 ? LockedModulesString.Replace(",", ", ") : "-"; }
 		}
 
 		/// <summary>Time (ticks) of the last recorded action</summary>

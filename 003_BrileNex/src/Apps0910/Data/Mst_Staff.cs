@@ -241,6 +241,12 @@ namespace BrileNex.Apps0910.Data
 			get { return mStaff_Nm; }
 		}
 
+		/// <summary>The time of the action, as the session monitor shows it</summary>
+		public string TymeStr
+		{
+			get { return new DateTime(mTyme).ToString("dd/MM/yyyy HH:mm"); }
+		}
+
 		/// <summary>The modules held, as shown in the reports</summary>
 		public string ModuleStr
 		{

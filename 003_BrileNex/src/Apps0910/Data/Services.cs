@@ -56,6 +56,7 @@ namespace BrileNex.Apps0910.Data
 		void StaffDelete(ReqUserMgmt pReq);
 		SessionInfo SessionRetrieve(SessionInfo pInfo);
 		SessionInfo SessionDelete(SsnDelOptions pOptions);
+		void SessionSave(Session pSession);
 	}
 
 	/// <summary>

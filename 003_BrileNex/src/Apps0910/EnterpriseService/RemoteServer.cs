@@ -1316,6 +1316,11 @@ namespace BrileNex.Apps0910.EnterpriseService
 			return mUserMgmtService.SessionDelete (pOptions);
 		}
 
+		public void SessionSave (Session pSession)
+		{
+			mUserMgmtService.SessionSave (pSession);
+		}
+
 
 		public bool IsSessionValid (long pSsnKey)
 		{

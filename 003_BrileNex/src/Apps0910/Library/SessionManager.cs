@@ -320,6 +320,7 @@ namespace BrileNex.Apps0910.Library
 
 				Session ss = new Session();
 				LoadSession(us, ss, action);
+				mSsnService.SessionSave(ss);
 			}
 		}
 

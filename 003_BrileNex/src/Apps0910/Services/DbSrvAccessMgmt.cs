@@ -194,6 +194,14 @@ namespace BrileNex.Apps0910.Services {
 			return rRes;
 		}
 
+		public void SessionSave(Session pSession) {
+			base.CallPrm<Session>(pSession, SessionSave);
+		}
+
+		protected void SessionSave(iExecutor exe, Session pSession) {
+			exe.RowMgr.Insert(new Session[] { pSession });
+		}
+
 		#endregion
 
 		#region Users Management

@@ -351,9 +351,9 @@ namespace BrileNex.ITax0910.Forms
             {
                 TextBox tb = (TextBox)sender;
                 string txt = tb.Text;
-                // The placeholder text skips the range check, so the box may be left without a
-                // date.
-                if (!txt.Equals("dd/mm/yyyy"))
+                // The placeholder text (or an empty box) skips the range check, so the box may be
+                // left without a date.
+                if (!txt.Equals("dd/mm/yyyy") && txt.Length > 0)
                 {
                     DateTime dt = DateTime.Parse(txt);
                     if (dt < dtLimit)

@@ -495,6 +495,8 @@ namespace BrileNex.ITax0910.Forms
         /// </summary>
         private void dgvData_Vlg(object sender, CancelEventArgs e)
         {
+            // Mono validates the grid when the screen is first shown, before any data is bound.
+            if (mblLstCurrData == null) return;
             sLogger.Debug("dgv data vlg: " + this.mblLstCurrData.Count);
             if (mValidateDataHandler != null)
             {

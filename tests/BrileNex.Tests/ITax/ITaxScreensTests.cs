@@ -114,6 +114,24 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
+      public void AccountsInItFormatListTheScheduleItemsAndComeBackUnderTheirSchedule()
+      {
+         mCl.NewClient("F1", "I");
+         FrmAnxItFa lFrm = ITaxClient.Open(new FrmAnxItFa(mCl.Ci, 1));
+         NewPrmCtrl lBs = (NewPrmCtrl)ITaxClient.Field(lFrm, "npcBs");
+         Assert.Contains(((DataGridView)ITaxClient.Field(lBs, "dgvParam")).Rows.Cast<DataGridViewRow>(), r => r.Cells[1].Value as string == "Share Capital: Paid up (Proprietor's / Partners' Capital)");
+         ((List<iParameterObject>)ITaxClient.Field(lBs, "lstData")).Add(new Anx_ItFa { P_Fix_Cd = "ItBsCptl", Fa_Amt = 100000 });
+         ((List<Anx_ItFa>)ITaxClient.Field(lFrm, "mFaOi")).First().Fa_Amt = 1;
+         Assert.True(ITaxClient.Save(lFrm));
+         lFrm.Close();
+
+         ItFaInfo lRead = mCl.Gui.ItFaRetrieve(1);
+         Assert.Equal(100000, lRead.FaBs.Single().Fa_Amt);
+         Assert.Equal("ItOi", lRead.FaOi.Single().P_Fix_Cd.Substring(0, 4));
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
       public void PresumptiveIncomeAndDistributedProfitsAreSavedOnTheirScreens()
       {
          mCl.NewClient("P1", "I");

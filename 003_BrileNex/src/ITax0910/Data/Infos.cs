@@ -801,7 +801,7 @@ namespace BrileNex.ITax0910.Data
     [Serializable]
     public class ItFaInfo : ReqSsnKey
     {
-        public const string PfxBs = "09Bs", PfxPl = "09Pl", PfxOi = "09Oi", PfxRm = "09QdRm", PfxFg = "09QdFg", PfxTrdg = "09QdTr";
+        public const string PfxBs = "ItBs", PfxPl = "ItPl", PfxOi = "ItOi", PfxRm = "09QdRm", PfxFg = "09QdFg", PfxTrdg = "09QdTr";
 
         public ItFaInfo() { }
         public ItFaInfo(int pYearCN) { Year_CN = pYearCN; }

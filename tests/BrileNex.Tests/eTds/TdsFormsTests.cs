@@ -391,12 +391,7 @@ namespace BrileNex.Tests.eTds
          c = new TdsClient(true);
          Tds_MstDdctee[] lDds = Seed(false);
          SaveQuarter1(lDds[0]);
-         // the FVU stand-in, installed where the client keeps the utility
-         string lFvu = Path.Combine(Path.GetDirectoryName(typeof(TdsFormsTests).Assembly.Location), "TdsFvu.exe");
-         Directory.CreateDirectory(ConstantsPath.PathTdsFvu);
-         File.Copy(lFvu, Path.Combine(ConstantsPath.PathTdsFvu, "TDS_FVU.bat"), true);
-         File.Copy(lFvu, ConstantsPath.PathTdsFvuBat, true);
-
+         InstallFvu();
          FrmTds_TxtFvu f = TdsClient.Open(new FrmTds_TxtFvu(c.Services, TdsFormNo.F26Q, 1, false));
          DateTime lStart = DateTime.Now.AddSeconds(-2);
          TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnGenTxtFvu"));
@@ -405,6 +400,47 @@ namespace BrileNex.Tests.eTds
          Assert.Contains(lOnServer, s => s.Name == "AB12Q1.fvu" && s.LastWriteTime >= lStart);
          Tds_Fvu_FH lFh = Assert.Single(c.Services.Tds.Tds_FvuRetrieve(new Tds_FvuInfo { FormNo = TdsFormNo.F26Q, QuarterNo = 1 }).Fvu_FH);
          Assert.Equal("ABCDE1230F", lFh.Fvu_BH[0].Fvu_CD[0].Fvu_DD[0].Ddctee_PAN);
+      }
+
+      /// <summary>The FVU stand-in, installed where the client keeps the utility.</summary>
+      private static void InstallFvu()
+      {
+         string lFvu = Path.Combine(Path.GetDirectoryName(typeof(TdsFormsTests).Assembly.Location), "TdsFvu.exe");
+         Directory.CreateDirectory(ConstantsPath.PathTdsFvu);
+         File.Copy(lFvu, Path.Combine(ConstantsPath.PathTdsFvu, "TDS_FVU.bat"), true);
+         File.Copy(lFvu, ConstantsPath.PathTdsFvuBat, true);
+      }
+
+      [Fact]
+      public void Return24QOfTheLastQuarterCarriesTheEmployeesChapterVIADeductions()
+      {
+         c = new TdsClient(true);
+         Seed(false);
+         Tds_MstDdctee lEmp = c.Services.Tds.TdsMstDdcteeSave(new Tds_MstDdctee { Cust_Id = c.CustId, Ddee_Of = TdsDdctee_Of.Sal, Ddee_Cd = "E1", De_Name = "Emp One", De_PAN = "ABCDE1111F" });
+         Tds_Sal_Mn lSal = new Tds_Sal_Mn { Ddee_Id = lEmp.Ddee_Id, Sal_Amt = 400000, Amt_TaxOnTI = 20000, Amt_TxPdEmplyr = 20000 };
+         // the salary row's Chapter VI-A button: its section list, and a PPF deposit picked from it
+         var lOthrs = new System.ComponentModel.BindingList<Tds_Sal_Othr>();
+         FrmTds_Sal_6A f6 = TdsClient.Open(new FrmTds_Sal_6A(lSal, lOthrs, delegate { }));
+         DataGridView g = (DataGridView)TdsClient.Find(f6, "dgvSalOthrs");
+         g.AllowUserToAddRows = false;
+         DataGridViewComboBoxColumn lSectns = (DataGridViewComboBoxColumn)g.Columns["dgvcSO_Ded_Sectn"];
+         Assert.Contains(((System.Collections.IList)lSectns.DataSource).Cast<ListControlItem>(), i => i.ListValue as string == "e:061_80cPPF");
+         lOthrs.Add(new Tds_Sal_Othr { P_Fix_Cd = "e:061_80cPPF", O_Amt = 50000 });
+         f6.Close();
+         lSal.Individual_6A = lOthrs.ToArray();
+         Tds_Challan lChln = new Tds_Challan { Tds_SectnCd = "192", Amt_Tax = 20000, Bnk_BSR_Cd = "0510001", Chln_SrlNo = "00009", Chln_Dt = new DateTime(2010, 1, 7), TaxPd_toCG_Dt = new DateTime(2010, 1, 7) };
+         lChln.Ddctees = new Tds_DataNtry[] { new Tds_DataNtry { Ddee_Id = lEmp.Ddee_Id, Tds_SectnCd = "192", Ntry_Type = TdsNtryType.Payment, Cr_Pay_Date = new DateTime(2009, 12, 31), Ddctn_Date = new DateTime(2009, 12, 31), Cr_Pay_Amt = 400000, Amt_Tds = 20000 } };
+         Tds_ChllnDeInfo lSave = new Tds_ChllnDeInfo { FormNo = TdsFormNo.F24Q, Chln_Qrtr = 4, Chln_Module = TdsChllnMode.Raw24Q, De_Module = TdsDeMode.Raw24Q, TdsChlns_Qrtr = new[] { lChln }, TdsSalNtrys = new[] { lSal } };
+         lSave.SetCustId_Ctr(c.CustId, TdsChllnMode.Raw24Q, 4, 1, 1, TdsDeMode.Raw24Q);
+         c.Services.Tds.TdsChllnsDeSave(lSave);
+         InstallFvu();
+
+         FrmTds_TxtFvu f = TdsClient.Open(new FrmTds_TxtFvu(c.Services, TdsFormNo.F24Q, 4, false));
+         TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnGenTxtFvu"));
+         Assert.Empty(c.Errors);
+         Tds_Fvu_SD lSd = Assert.Single(Assert.Single(c.Services.Tds.Tds_FvuRetrieve(new Tds_FvuInfo { FormNo = TdsFormNo.F24Q, QuarterNo = 4 }).Fvu_FH).Fvu_BH[0].Fvu_SD);
+         Assert.Equal("ABCDE1111F", lSd.Emplyee_PAN);
+         Assert.Contains(lSd.Fvu_D6A, d => d.D6ASec_Id == "80CCE" && double.Parse(d.DednD6A_Amt) == 50000);
       }
 
       [Fact]

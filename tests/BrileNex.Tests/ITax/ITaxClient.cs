@@ -52,6 +52,8 @@ namespace BrileNex.Tests.ITax
       private readonly HashSet<Form> mAnswered = new HashSet<Form>();
       private readonly Timer mTimer = new Timer { Interval = 50 };
       private readonly DirectoryInfo mDir;
+      /// <summary>The folder of the report files, where the server's XML files land too.</summary>
+      public string ReportDir { get { return mDir.FullName; } }
 
       public ITaxClient()
       {
@@ -76,6 +78,7 @@ namespace BrileNex.Tests.ITax
                case "get_RepManager": return lRep;
                case "Permit": return ePermission.Allow;
                case "DisplayException": Errors.Add(c.Args[0].ToString()); return null;
+               case "SaveXmlFileWithServer": File.Copy((string)c.Args[1], Path.Combine(mDir.FullName, "Xml_" + c.Args[0])); return null;
             }
             throw new NotSupportedException(c.MethodName);
          }).GetTransparentProxy();

@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BrileNex.Apps0910.Data;
 using BrileNex.ITax0910.Data;
 using BrileNex.ITax0910.Forms;
+using BrileNex.ITax0910.Reports;
 using tattva2.forms;
 using Xunit;
 
@@ -132,6 +134,18 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
+      public void AnOtherFormPickedFromTheListIsPrintedFilledForTheClient()
+      {
+         mCl.NewClient("O1", "I");
+         FrmRepOtherForm lFrm = ITaxClient.Open(new FrmRepOtherForm(mCl.Ci));
+         ListView lForms = (ListView)FormsUtils.FindControl("lvOForms", lFrm);
+         lForms.Items.Cast<ListViewItem>().Single(i => i.SubItems[2].Text == "I13").Selected = true;
+         ITaxClient.Handler(lFrm, "ClickBtnReport");
+         Assert.Contains("DEFOLT_ASS_YR: 2009-10", mCl.Reports.Single());
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
       public void PresumptiveIncomeAndDistributedProfitsAreSavedOnTheirScreens()
       {
          mCl.NewClient("P1", "I");
@@ -180,6 +194,12 @@ namespace BrileNex.Tests.ITax
          // the form's template pages are filled with the figures of the statement of income
          Assert.Contains("Print_GTincome: 3,97,500", mCl.Reports[1]);
          Assert.DoesNotContain("<<", mCl.Reports[1]);
+
+         // the same form as the XML return, stored on the server as <File #>-Form1.xml
+         mCl.OnOptions = f => ((RadioButton)FormsUtils.FindControl("rbOutputFormatXML", f)).Checked = true;
+         mCl.Rep.RetForms(eModules.IT_RetForm_1);
+         string lXml = File.ReadAllText(Directory.GetFiles(mCl.ReportDir, "Xml_R1-Form1.xml").Single());
+         Assert.Contains("<ITRForm:GrossTotIncome>397500</ITRForm:GrossTotIncome>", lXml);
          Assert.Empty(mCl.Errors);
       }
 

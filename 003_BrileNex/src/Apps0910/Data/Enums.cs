@@ -3,18 +3,21 @@ using System.Collections;
 
 namespace BrileNex.Apps0910.Data
 {
-	/// <summary>Where a report goes</summary>
+	/// <summary>
+	/// Where a report goes. The document (the options' "TX" choice, printed from its window) goes
+	/// by three names, and the XML return by two.
+	/// </summary>
 	[Serializable]
 	public enum eReportOutputFormat
 	{
 		TXTextControl = 0,
+		Print = TXTextControl,
+		Printer = TXTextControl,
 		RTF,
 		PDF,
 		PdfWithHeader,
-		Print,
-		Printer,
 		XML,
-		Xml,
+		Xml = XML,
 		Text,
 		Excel_Csv,
 		CanvasPro,

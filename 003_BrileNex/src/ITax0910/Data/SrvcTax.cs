@@ -23,9 +23,24 @@ namespace BrileNex.ITax0910.Data
         [Reference(typeof(Mst_Cly_Off), Update = RefUpdate.Never, Delete = RefDelete.Cascade)]
         public long Cust_Id { get; set; } = -1;
         [Data(3), Column(Key = true)] public int Premise_Ctr { get; set; }
-        [Data(75, NullValue = ""), Column(NotNull = false)] public string Assee_Name { get; set; } = "";
-        [Data(30, NullValue = ""), Column(NotNull = false)] public string RegNo_Premise { get; set; } = "";
-        [Data(200, NullValue = ""), Column(NotNull = false)] public string Premise_Addrs { get; set; } = "";
+        [Data(75, NullValue = ""), Column(NotNull = false), TextBox(DataUpdate = DataSourceUpdateMode.Never)] public string Assee_Name { get; set; } = "";
+        [Data(30, NullValue = ""), Column(NotNull = false), TextBox(DataUpdate = DataSourceUpdateMode.Never)] public string RegNo_Premise { get; set; } = "";
+        [Data(200, NullValue = ""), Column(NotNull = false), TextBox(DataUpdate = DataSourceUpdateMode.Never)] public string Assee_Addrs { get; set; } = "";
+        [Data(10, NullValue = ""), Column(NotNull = false), TextBox(DataUpdate = DataSourceUpdateMode.Never)] public string Assee_Pin { get; set; } = "";
+        [Data(30, NullValue = ""), Column(NotNull = false), TextBox(DataUpdate = DataSourceUpdateMode.Never)] public string Assee_Tel1 { get; set; } = "";
+        [Data(30, NullValue = ""), Column(NotNull = false), TextBox(DataUpdate = DataSourceUpdateMode.Never)] public string Assee_CodeNo { get; set; } = "";
+        [Data(30, NullValue = ""), Column(NotNull = false), TextBox(DataUpdate = DataSourceUpdateMode.Never)] public string STC_No { get; set; } = "";
+        [Data(75, NullValue = ""), Column(NotNull = false), TextBox(DataUpdate = DataSourceUpdateMode.Never)] public string Cmmssnerate { get; set; } = "";
+        [Data(20, NullValue = ""), Column(NotNull = false), TextBox(DataUpdate = DataSourceUpdateMode.Never)] public string Cmmssnerate_Cd { get; set; } = "";
+        [Data(75, NullValue = ""), Column(NotNull = false), TextBox(DataUpdate = DataSourceUpdateMode.Never)] public string Division { get; set; } = "";
+        [Data(20, NullValue = ""), Column(NotNull = false), TextBox(DataUpdate = DataSourceUpdateMode.Never)] public string Dvsn_CodeNo { get; set; } = "";
+        [Data(75, NullValue = ""), Column(NotNull = false), TextBox(DataUpdate = DataSourceUpdateMode.Never)] public string Range { get; set; } = "";
+        [Data(20, NullValue = ""), Column(NotNull = false), TextBox(DataUpdate = DataSourceUpdateMode.Never)] public string Range_CodeNo { get; set; } = "";
+        [Data(75, NullValue = ""), Column(NotNull = false), TextBox(DataUpdate = DataSourceUpdateMode.Never)] public string Accg_Collctrte { get; set; } = "";
+        [Data(20, NullValue = ""), Column(NotNull = false), TextBox(DataUpdate = DataSourceUpdateMode.Never)] public string Accg_CodeNo { get; set; } = "";
+        [Data(75, NullValue = ""), Column(NotNull = false), TextBox(DataUpdate = DataSourceUpdateMode.Never)] public string Bank_Name { get; set; } = "";
+        [Data(75, NullValue = ""), Column(NotNull = false), TextBox(DataUpdate = DataSourceUpdateMode.Never)] public string Bank_Branch { get; set; } = "";
+        [Data(20, NullValue = ""), Column(NotNull = false), TextBox(DataUpdate = DataSourceUpdateMode.Never)] public string Bank_CodeNo { get; set; } = "";
 
         public SrvcTax_Ret_Mn BlankCategory { get; set; }
         public SrvcTax_Ret_Mn[] STxRetMn { get; set; } = new SrvcTax_Ret_Mn[0];

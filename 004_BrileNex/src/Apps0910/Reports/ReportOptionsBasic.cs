@@ -128,8 +128,7 @@ namespace BrileNex.Apps0910.Reports {
 
         private static string FileExtension(eReportOutputFormat pFormat) {
             switch (pFormat) {
-                case eReportOutputFormat.XML:
-                case eReportOutputFormat.Xml: return "xml";
+                case eReportOutputFormat.XML: return "xml";
                 case eReportOutputFormat.Text: return "txt";
                 case eReportOutputFormat.Excel_Csv: return "csv";
                 default: return "rtf";

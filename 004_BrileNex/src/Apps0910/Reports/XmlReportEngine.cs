@@ -65,8 +65,8 @@ namespace BrileNex.Apps0910.Reports {
             iTaxRLogic lLogic = (iTaxRLogic) mValues[ReportOptionsBasic.RLOGIC];
             if (lOptions == null) throw new NotSupportedException("XML output is made for returns only.");
 
-            XmlWriterSettings lSet = new XmlWriterSettings { Indent = true, Encoding = new UTF8Encoding(false) };
-            using (XmlWriter lWriter = XmlWriter.Create(OutputFile("xml"), lSet)) {
+            // The layouts write prefixed names ("ITRETURN:ITR") as they stand, which XmlTextWriter allows.
+            using (XmlWriter lWriter = new XmlTextWriter(OutputFile("xml"), new UTF8Encoding(false)) { Formatting = Formatting.Indented }) {
                 aXmlReport lXml;
                 switch (lOptions.ReportModule) {
                     case eModules.IT_RetForm_1: lXml = new XmlRet1(lOptions, lWriter, lLogic); break;

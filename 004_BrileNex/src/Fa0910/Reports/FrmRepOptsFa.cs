@@ -239,7 +239,7 @@ namespace BrileNex.Fa0910.Reports
             List<eReportOutputFormat> lFormats = new List<eReportOutputFormat>();
             foreach (eReportOutputFormat lFmt in Enum.GetValues(typeof(eReportOutputFormat)))
             {
-                if (lFmt != eReportOutputFormat.XML && lFmt != eReportOutputFormat.Xml) lFormats.Add(lFmt);
+                if (lFmt != eReportOutputFormat.XML && !lFormats.Contains(lFmt)) lFormats.Add(lFmt);
             }
             Label lFmtLabel = new Label();
             lFmtLabel.Location = new Point(12, lY + 3);

@@ -34,8 +34,10 @@ namespace BrileNex.Tests.ITax
          ComboBox lCategory = (ComboBox)FormsUtils.FindControl("cmbCategory", lRet);
          Assert.Equal(106, lCategory.Items.Count);
          lCategory.SelectedValue = "160";
-         // the first month's taxable value of the category (clause 3F)
-         ((BindingList<SrvcTax_Ret_Othr>)((DataGridView)FormsUtils.FindControl("dgv_3F1", lRet)).DataSource)[0].R_Amt1 = 50000;
+         // April's taxable value of the category (clause 3F)
+         DataGridView l3F1 = (DataGridView)FormsUtils.FindControl("dgv_3F1", lRet);
+         Assert.Equal("April", l3F1.Rows[0].Cells["dgvc3F1_Month"].Value);
+         ((BindingList<SrvcTax_Ret_Othr>)l3F1.DataSource)[0].R_Amt1 = 50000;
          Assert.True(ITaxClient.Save(lRet));
          lRet.Close();
          SrvcTax_Ret_Mn lRead = mCl.Gui.STaxRetRetrieve(new SrvcTaxRetInfo()).Premises.Single().STxRetMn.Single();

@@ -4,13 +4,14 @@ using System.Collections;
 namespace BrileNex.Apps0910.Data
 {
 	/// <summary>
-	/// Where a report goes. The document (the options' "TX" choice, printed from its window) goes
-	/// by three names, and the XML return by two.
+	/// Where a report goes. The document (printed from its window) goes by the names of the options'
+	/// "TX" choice and of the code, and the XML return by two.
 	/// </summary>
 	[Serializable]
 	public enum eReportOutputFormat
 	{
 		TXTextControl = 0,
+		TX = TXTextControl,
 		Print = TXTextControl,
 		Printer = TXTextControl,
 		RTF,

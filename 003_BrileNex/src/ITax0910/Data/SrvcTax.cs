@@ -142,6 +142,31 @@ namespace BrileNex.ITax0910.Data
         [Data(15, Decimals = 2, NullValue = 0.0D), Column(NotNull = false)] public double R_Amt16 { get; set; }
         [Data(15, Decimals = 2, NullValue = 0.0D), Column(NotNull = false)] public double R_Amt17 { get; set; }
         [Data(15, Decimals = 2, NullValue = 0.0D), Column(NotNull = false)] public double R_Amt18 { get; set; }
+        [Data(15, Decimals = 2, NullValue = 0.0D), Column(NotNull = false)] public double R_Amt19 { get; set; }
+        [Data(15, Decimals = 2, NullValue = 0.0D), Column(NotNull = false)] public double R_Amt20 { get; set; }
+        [Data(15, Decimals = 2, NullValue = 0.0D), Column(NotNull = false)] public double R_Amt21 { get; set; }
+        [Data(15, Decimals = 2, NullValue = 0.0D), Column(NotNull = false)] public double R_Amt22 { get; set; }
+        [Data(15, Decimals = 2, NullValue = 0.0D), Column(NotNull = false)] public double R_Amt23 { get; set; }
+        [Data(15, Decimals = 2, NullValue = 0.0D), Column(NotNull = false)] public double R_Amt24 { get; set; }
+        [Data(15, Decimals = 2, NullValue = 0.0D), Column(NotNull = false)] public double R_Amt25 { get; set; }
+        [Data(100, NullValue = ""), Column(NotNull = false)] public string R_Str2 { get; set; } = "";
+        [Data(100, NullValue = ""), Column(NotNull = false)] public string R_Str3 { get; set; } = "";
+        [Data(100, NullValue = ""), Column(NotNull = false)] public string R_Str4 { get; set; } = "";
+        [Data(100, NullValue = ""), Column(NotNull = false)] public string R_Str5 { get; set; } = "";
+        [Data(100, NullValue = ""), Column(NotNull = false)] public string R_Str6 { get; set; } = "";
+        [Data, Column(NotNull = false)] public DateTime R_Date1 { get; set; } = UtilsDate.DateBad;
+        [Data, Column(NotNull = false)] public DateTime R_Date2 { get; set; } = UtilsDate.DateBad;
+        [Data, Column(NotNull = false)] public DateTime R_Date3 { get; set; } = UtilsDate.DateBad;
+        [Data, Column(NotNull = false)] public DateTime R_Date4 { get; set; } = UtilsDate.DateBad;
+        [Data, Column(NotNull = false)] public DateTime R_Date5 { get; set; } = UtilsDate.DateBad;
+        public string R_Date1_Str { get { return UtilsDate.DateToString(R_Date1); } set { R_Date1 = UtilsDate.StringToDate(value); } }
+        public string R_Date2_Str { get { return UtilsDate.DateToString(R_Date2); } set { R_Date2 = UtilsDate.StringToDate(value); } }
+        public string R_Date3_Str { get { return UtilsDate.DateToString(R_Date3); } set { R_Date3 = UtilsDate.StringToDate(value); } }
+        public string R_Date4_Str { get { return UtilsDate.DateToString(R_Date4); } set { R_Date4 = UtilsDate.StringToDate(value); } }
+        public string R_Date5_Str { get { return UtilsDate.DateToString(R_Date5); } set { R_Date5 = UtilsDate.StringToDate(value); } }
+
+        /// <summary>The month of a monthly row (Ctr 1 = April ... 12 = March).</summary>
+        public string MonthStr { get { return Ctr < 1 || Ctr > 12 ? "" : CultureInfo.InvariantCulture.DateTimeFormat.GetMonthName((Ctr + 2) % 12 + 1); } }
 
         /// <summary>Sum of all amounts of the row (zero: the row is empty).</summary>
         public double Tot_Amt
@@ -149,7 +174,8 @@ namespace BrileNex.ITax0910.Data
             get
             {
                 return R_Amt1 + R_Amt2 + R_Amt3 + R_Amt4 + R_Amt5 + R_Amt6 + R_Amt7 + R_Amt8 + R_Amt9 + R_Amt10
-                    + R_Amt11 + R_Amt12 + R_Amt13 + R_Amt14 + R_Amt15 + R_Amt16 + R_Amt17 + R_Amt18;
+                    + R_Amt11 + R_Amt12 + R_Amt13 + R_Amt14 + R_Amt15 + R_Amt16 + R_Amt17 + R_Amt18
+                    + R_Amt19 + R_Amt20 + R_Amt21 + R_Amt22 + R_Amt23 + R_Amt24 + R_Amt25;
             }
         }
 
@@ -183,11 +209,15 @@ namespace BrileNex.ITax0910.Data
         [Data(15, Decimals = 2, NullValue = 0.0D), Column(NotNull = false)] public double Rs_EduCss2 { get; set; }
         [Data(15, Decimals = 2, NullValue = 0.0D), Column(NotNull = false)] public double Rs_Int { get; set; }
         [Data(15, Decimals = 2, NullValue = 0.0D), Column(NotNull = false)] public double Rs_Pnlty { get; set; }
+        /// <summary>Serial no. and date of the challan as paid at the bank.</summary>
+        [Data(20, NullValue = ""), Column(NotNull = false)] public string Chln_PdSrlNo { get; set; } = "";
+        [Data, Column(NotNull = false)] public DateTime Chln_PdSrlDt { get; set; } = UtilsDate.DateBad;
 
         public string From_Dt_Str { get { return UtilsDate.DateToString(From_Dt); } set { From_Dt = UtilsDate.StringToDate(value); } }
         public string To_Dt_Str { get { return UtilsDate.DateToString(To_Dt); } set { To_Dt = UtilsDate.StringToDate(value); } }
         public string Chln_Dt_Str { get { return UtilsDate.DateToString(Chln_Dt); } set { Chln_Dt = UtilsDate.StringToDate(value); } }
         public string Chq_Dt_Str { get { return UtilsDate.DateToString(Chq_Dt); } set { Chq_Dt = UtilsDate.StringToDate(value); } }
+        public string Chln_PdSrlDt_Str { get { return UtilsDate.DateToString(Chln_PdSrlDt); } set { Chln_PdSrlDt = UtilsDate.StringToDate(value); } }
 
         /// <summary>Challan total in whole rupees.</summary>
         public int Tot_Amt { get { return (int)Math.Round(Rs_Tax + Rs_EduCss + Rs_EduCss2 + Rs_Int + Rs_Pnlty, 0); } }

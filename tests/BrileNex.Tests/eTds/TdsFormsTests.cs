@@ -332,20 +332,24 @@ namespace BrileNex.Tests.eTds
       [Fact]
       public void Form16IsMadeForTheEmployeesTicked()
       {
+         c = new TdsClient(true);
          Seed(false);
          Tds_MstDdctee lEmp = c.Services.Tds.TdsMstDdcteeSave(new Tds_MstDdctee { Cust_Id = c.CustId, Ddee_Of = TdsDdctee_Of.Sal, Ddee_Cd = "E1", De_Name = "Emp One" });
-         Tds_Challan lChln = new Tds_Challan { Tds_SectnCd = "192", Amt_Tax = 3000, Bnk_BSR_Cd = "0510001", Chln_SrlNo = "00007", TaxPd_toCG_Dt = new DateTime(2009, 5, 7) };
-         lChln.Ddctees = new Tds_DataNtry[] { new Tds_DataNtry { Ddee_Id = lEmp.Ddee_Id, Tds_SectnCd = "192", Ntry_Type = TdsNtryType.Payment, Cr_Pay_Date = new DateTime(2009, 4, 30), Cr_Pay_Amt = 30000, Amt_Tds = 3000 } };
-         Tds_ChllnDeInfo lSave = new Tds_ChllnDeInfo { FormNo = TdsFormNo.F24Q, Chln_Qrtr = 1, Chln_Module = TdsChllnMode.Raw24Q, De_Module = TdsDeMode.Raw24Q, TdsChlns_Qrtr = new Tds_Challan[] { lChln } };
-         lSave.SetCustId_Ctr(c.CustId, TdsChllnMode.Raw24Q, 1, 1, 1, TdsDeMode.Raw24Q);
+         Tds_Challan lChln = new Tds_Challan { Tds_SectnCd = "192", Amt_Tax = 3000, Bnk_BSR_Cd = "0510001", Chln_SrlNo = "00007", TaxPd_toCG_Dt = new DateTime(2010, 1, 7) };
+         lChln.Ddctees = new Tds_DataNtry[] { new Tds_DataNtry { Ddee_Id = lEmp.Ddee_Id, Tds_SectnCd = "192", Ntry_Type = TdsNtryType.Payment, Cr_Pay_Date = new DateTime(2009, 12, 31), Cr_Pay_Amt = 30000, Amt_Tds = 3000 } };
+         Tds_ChllnDeInfo lSave = new Tds_ChllnDeInfo { FormNo = TdsFormNo.F24Q, Chln_Qrtr = 4, Chln_Module = TdsChllnMode.Raw24Q, De_Module = TdsDeMode.Raw24Q, TdsChlns_Qrtr = new Tds_Challan[] { lChln } };
+         lSave.TdsSalNtrys = new[] { new Tds_Sal_Mn { Ddee_Id = lEmp.Ddee_Id, Sal_Amt = 360000, Individual_6A = new[] { new Tds_Sal_Othr { P_Fix_Cd = "e:061_80cPPF", O_Desc = "PPF", O_Amt = 50000 } } } };
+         lSave.SetCustId_Ctr(c.CustId, TdsChllnMode.Raw24Q, 4, 1, 1, TdsDeMode.Raw24Q);
          c.Services.Tds.TdsChllnsDeSave(lSave);
 
          FrmTds_F16 f = TdsClient.Open(new FrmTds_F16(c.Services, 9, 12));
          ListView lv = (ListView)TdsClient.Find(f, "lvEmplyees");
          Assert.Equal("3000.00", Assert.Single(lv.Items.Cast<ListViewItem>()).SubItems[3].Text);
          TdsClient.Click(f, "btnTickAll");
-         TdsClient.Click(f, "btnGenerate16");
-         Assert.Equal(new[] { "TdsF16" }, c.Reports.ToArray());
+         string lForm16 = Assert.Single(TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnGenerate16")));
+         Assert.Contains("Tot_80C: 50,000", lForm16);
+         Assert.Contains("TdsAmtWords: Three Thousand", lForm16);
+         Assert.Empty(c.Errors);
       }
 
       /// <summary>The first quarter's challan of 1000 u/s 194C, paid 7 May, with its entry for pDdctee, as

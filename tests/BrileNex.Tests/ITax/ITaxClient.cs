@@ -49,6 +49,8 @@ namespace BrileNex.Tests.ITax
       public readonly List<string> Messages = new List<string>();
       public readonly List<string> Reports = new List<string>();
       public Action<Form> OnOptions;
+      /// <summary>The client's settings (ClientProps.xml), as the window keeps them.</summary>
+      public ClientProps Props = new ClientProps();
       private readonly HashSet<Form> mAnswered = new HashSet<Form>();
       private readonly Timer mTimer = new Timer { Interval = 50 };
       private readonly DirectoryInfo mDir;
@@ -78,6 +80,9 @@ namespace BrileNex.Tests.ITax
                case "get_RepManager": return lRep;
                case "Permit": return ePermission.Allow;
                case "DisplayException": Errors.Add(c.Args[0].ToString()); return null;
+               case "get_Fa": return null;	// FA is not licensed in the demonstration copy
+               case "get_Props": return Props;
+               case "set_Props": Props = (ClientProps)c.Args[0]; return null;
                case "SaveXmlFileWithServer": File.Copy((string)c.Args[1], Path.Combine(mDir.FullName, "Xml_" + c.Args[0])); return null;
             }
             throw new NotSupportedException(c.MethodName);

@@ -19,7 +19,7 @@ namespace BrileNex.ITax0910.Data
         public static Anx_UAL_Mn[] ConstructGridDisplayData(Anx_UAL_Mn[] pItems, int pModu)
         {
             List<Anx_UAL_Mn> loRows = new List<Anx_UAL_Mn>();
-            for (int li = 2000; li < 2000 + Anx_UAL_Mn.sLossYearsCount; li++)
+            for (int li = 2001; li < 2001 + Anx_UAL_Mn.sLossYearsCount; li++)
             {
                 Anx_UAL_Mn loRow = null;
                 foreach (Anx_UAL_Mn loItem in pItems)

@@ -98,9 +98,17 @@ namespace BrileNex.ITax0910.Data
         {
             switch (pModule)
             {
-                case eModules.Capitallstcg: return LongTerm;
-                case eModules.CapitalXfrUs115ac: return Others;
-                case eModules.SpecInco: return Speculation;
+                case eModules.Capitallstcg:
+                case eModules.IT_RetCgLT:
+                case eModules.IT_RetCgLT_Py:
+                case eModules.CgLzdLt: return LongTerm;
+                case eModules.CapitalXfrUs115ac:
+                case eModules.IT_RetCgXi:
+                case eModules.IT_RetCgXi_Py:
+                case eModules.CgLzdLt_Xi: return Others;
+                case eModules.SpecInco:
+                case eModules.SpecI:
+                case eModules.IT_RetSpecI: return Speculation;
                 default: return ShortTerm;
             }
         }

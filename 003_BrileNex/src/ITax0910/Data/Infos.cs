@@ -624,6 +624,12 @@ namespace BrileNex.ITax0910.Data
             CustId = pCustId;
             if (TxSec234_AB != null) TxSec234_AB.P_Fix_Cd = CdSec234;
             if (PreprdBy != null) PreprdBy.P_Fix_Cd = CdPreprdBy;
+            // Rows typed on the advance-tax, self-assessment, TCS and salary-TDS tabs come without a
+            // code: each takes its tab's, so SplitAstModules returns it under the same tab.
+            foreach (Anx_Tax_Pd_Ast a in TxAdv) if (!InfoUtils.Starts(a.P_Fix_Cd, PfxAdv)) a.P_Fix_Cd = "082_AdvTax";
+            foreach (Anx_Tax_Pd_Ast a in TxSa) if (!InfoUtils.Starts(a.P_Fix_Cd, PfxSa)) a.P_Fix_Cd = "083_SaTax";
+            foreach (Anx_Tax_Pd_Ast a in TxTcs) if (!InfoUtils.Starts(a.P_Fix_Cd, PfxTcs)) a.P_Fix_Cd = "086_Tcs";
+            foreach (Anx_Tax_Pd_Ast a in TxTdsS) a.P_Fix_Cd = CdTdsSal;
             int lCtr = 0;
             foreach (Anx_Tax_Pd_Ast[] lst in new Anx_Tax_Pd_Ast[][] { TxTds, TxTdsS, TxAdv, TxSa, TxTcs, new Anx_Tax_Pd_Ast[] { TxSec234_AB, PreprdBy } })
                 foreach (Anx_Tax_Pd_Ast a in lst) if (a != null) { a.Cust_Id = pCustId; a.Module = (int)eModules.AST_PRSNL; a.Ctr = ++lCtr; }
@@ -921,7 +927,12 @@ namespace BrileNex.ITax0910.Data
     {
         public const string CdName = "Mnr_Name";
 
-        public MinorChild() { NameItem = new Anx_Misc_Prm { P_Fix_Cd = CdName, Module = eModules.FYEndMinorYrAC.ToString() }; }
+        /// <summary>A new minor has a blank income row for each clubbed-income item ("071_..."), the rows its screen's grid edits.</summary>
+        public MinorChild()
+        {
+            NameItem = new Anx_Misc_Prm { P_Fix_Cd = CdName, Module = eModules.FYEndMinorYrAC.ToString() };
+            Incomes = Array.ConvertAll(MasterParams.Instance["071", 5], Anx_Misc_Prm.CreateBlankItem);
+        }
 
         /// <summary>The name row, edited by the screen (M_Desc name, P_Sections relation, P_Items PAN, MCust_Id file).</summary>
         public Anx_Misc_Prm NameItem { get; set; }
@@ -936,9 +947,13 @@ namespace BrileNex.ITax0910.Data
             get { yield return NameItem; foreach (Anx_Misc_Prm m in Incomes) yield return m; }
         }
 
+        /// <summary>A stored income row takes the place of the blank row of its item.</summary>
         internal void AddIncome(Anx_Misc_Prm m)
         {
-            List<Anx_Misc_Prm> lst = new List<Anx_Misc_Prm>(Incomes); lst.Add(m); Incomes = lst.ToArray();
+            List<Anx_Misc_Prm> lst = new List<Anx_Misc_Prm>(Incomes);
+            int i = lst.FindIndex(x => x.P_Fix_Cd == m.P_Fix_Cd && x.Cust_Id == -1);
+            if (i >= 0) lst[i] = m; else lst.Add(m);
+            Incomes = lst.ToArray();
         }
 
         public override string ToString() { return Name; }

@@ -1,0 +1,114 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using BrileNex.ITax0910.Data;
+using BrileNex.ITax0910.Forms;
+using Xunit;
+
+namespace BrileNex.Tests.ITax
+{
+   /// <summary>
+   /// The business annexures as a user runs them from Annexures ▸ Business/Profession and
+   /// Annexures ▸ Unabsorbed Losses: speculation income, partners of a firm, share of profit of
+   /// firms (with its "Load Data" from the firm's own file) and brought-forward losses.
+   /// </summary>
+   public class AnnexureBusinessTests : IDisposable
+   {
+      private readonly ITaxClient mCl = new ITaxClient();
+
+      public void Dispose() { mCl.Dispose(); }
+
+      [Fact]
+      public void SpeculationIncomeIsSavedAndItsAnnexureShowsTheGain()
+      {
+         mCl.NewClient("S1", "I");
+         FrmAnxBpSpecI lFrm = ITaxClient.Open(new FrmAnxBpSpecI(mCl.Ci, 1));
+         ((DataGridView)ITaxClient.Field(lFrm, "dgvCgMain")).AllowUserToAddRows = false;
+         ((BindingList<Anx_Cg_Mn>)ITaxClient.Field(lFrm, "mblSiMain")).Add(new Anx_Cg_Mn { Cg_Name = "INTRADAY SHARES", Qty = 100,
+            Sale_Value = 175000, Cost_Value = 130000, Cg_Net = 45000, Sale_Date = new DateTime(2008, 9, 1), Cost_Date = new DateTime(2008, 9, 1) });
+         Assert.True(ITaxClient.Save(lFrm));
+         lFrm.Close();
+
+         Anx_Cg_Mn lRead = mCl.Gui.SpecIncmRetrieve(1).MainItems.Single();
+         Assert.Equal("INTRADAY SHARES", lRead.Cg_Name);
+         Assert.Equal(175000, lRead.Sale_Value);
+         mCl.Rep.SpecIncm(true, 1);
+         Assert.Contains("INTRADAY SHARES", mCl.Reports.Single());
+         Assert.Contains("45,000", mCl.Reports.Single());
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
+      public void APartnerWithHisShareIsSavedAndReadBackWithHisFileNumber()
+      {
+         mCl.NewClient("P1", "I");
+         mCl.NewClient("F1", "F");
+         FrmAnxBpPtnrBenf lFrm = ITaxClient.Open(new FrmAnxBpPtnrBenf(mCl.Ci));
+         ((DataGridView)ITaxClient.Field(lFrm, "dgvPDetails")).AllowUserToAddRows = false;
+         ((BindingList<Anx_Ptnr_Benf_Mn>)ITaxClient.Field(lFrm, "mblPbdData")).Add(new Anx_Ptnr_Benf_Mn { PCust_Cd = "P1", PName = "KUMAR P1",
+            Prof_Pc = 100, Prof_Amt = 80000, Int_Amt = 12000, Sal_Rem_Amt = 60000, Ptnr_Pan = "ABCDE1234F" });
+         Assert.True(ITaxClient.Save(lFrm));
+         lFrm.Close();
+
+         Anx_Ptnr_Benf_Mn lRead = mCl.Gui.PtnrBRetrieve(new PtnrBInfo()).PbdMn.Single();
+         Assert.Equal(mCl.Gui.ClientRetrieve("P1").Cust_Id, lRead.PCust_Id);
+         Assert.Equal(100, lRead.Prof_Pc);
+         Assert.Equal(80000, lRead.Prof_Amt);
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
+      public void ShareOfProfitIsLoadedFromTheFirmsFileSavedAndShownLessItsExemption()
+      {
+         mCl.NewClient("P1", "I");
+         mCl.NewClient("F1", "F");
+         PtnrBInfo lPtnrs = new PtnrBInfo { PbdMn = new[] { new Anx_Ptnr_Benf_Mn { PCust_Id = mCl.Gui.ClientRetrieve("P1").Cust_Id, PCust_Cd = "P1",
+            PName = "KUMAR P1", Prof_Pc = 100, Prof_Amt = 80000, Int_Amt = 12000, Sal_Rem_Amt = 60000 } } };
+         lPtnrs.SetCustId_Ctr(mCl.Gui.CurrentClient.Cust_Id);
+         mCl.Gui.PtnrBSave(lPtnrs);
+
+         mCl.Gui.CurrentClient = mCl.Gui.ClientRetrieve("P1");
+         FrmAnxBpSpf lFrm = ITaxClient.Open(new FrmAnxBpSpf(mCl.Ci));
+         ((DataGridView)ITaxClient.Field(lFrm, "dgvSpf")).AllowUserToAddRows = false;
+         ((DataGridView)ITaxClient.Field(lFrm, "dgvSpfDed")).AllowUserToAddRows = false;
+         ITaxClient.Handler(lFrm, "ClickBtnLoad");
+         Assert.True(ITaxClient.Save(lFrm));
+         lFrm.Close();
+
+         SpfInfo lRead = mCl.Gui.SpfRetrieve(new SpfInfo());
+         Assert.Equal("KUMAR F1", lRead.SpfMn.Single().Descrptn);
+         Assert.Equal(12000, lRead.SpfMn.Single().Int_Amt);
+         // the profit share is exempt u/s 10(2A); interest and remuneration stay taxable
+         Assert.Equal(80000, lRead.SpfDedn.Single(d => d.P_Fix_Cd == "03Spf_10_2A").O_Amt);
+         mCl.Rep.BpSpf(true);
+         Assert.Contains("KUMAR F1", mCl.Reports.Single());
+         Assert.Contains("72,000", mCl.Reports.Single());
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
+      public void ABroughtForwardLossOfAnEarlierYearIsSavedAndListedInItsAnnexure()
+      {
+         mCl.NewClient("U1", "I");
+         FrmAnxUnAbsLoss lFrm = ITaxClient.Open(new FrmAnxUnAbsLoss(mCl.Ci));
+         BindingList<Anx_UAL_Mn> lYears = (BindingList<Anx_UAL_Mn>)ITaxClient.Field(lFrm, "mblUnaLoss");
+         // the grid offers the eight earlier assessment years, 2001-02 to last year's 2008-09
+         Assert.Equal(new[] { 2001, 2008 }, new[] { lYears.First().Ass_Yr, lYears.Last().Ass_Yr });
+         Anx_UAL_Mn lYear = lYears.Single(y => y.Ass_Yr == 2008);
+         lYear.Busns_L = 95000;
+         lYear.Rtrn_Due_Dt_Str = "30/09/2008";
+         lYear.Rtrn_Filed_Dt_Str = "29/09/2008";
+         Assert.True(ITaxClient.Save(lFrm));
+         lFrm.Close();
+
+         Anx_UAL_Mn lRead = mCl.Gui.UnaLossRetrieve(new UalInfo()).UalMn.Single();
+         Assert.Equal(2008, lRead.Ass_Yr);
+         Assert.Equal(95000, lRead.Busns_L);
+         mCl.Rep.UaLoss(true);
+         Assert.Contains("2008-2009", mCl.Reports.Single());
+         Assert.Contains("95,000", mCl.Reports.Single());
+         Assert.Empty(mCl.Errors);
+      }
+   }
+}

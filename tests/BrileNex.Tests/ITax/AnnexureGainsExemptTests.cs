@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using BrileNex.ITax0910.Data;
+using BrileNex.ITax0910.Forms;
+using tattva2.forms;
+using Xunit;
+
+namespace BrileNex.Tests.ITax
+{
+   /// <summary>
+   /// The annexures of deemed and next-year capital gains and of exempt, trust and agricultural
+   /// income, entered on their screens as the Annexures menu opens them.
+   /// </summary>
+   public class AnnexureGainsExemptTests : IDisposable
+   {
+      private readonly ITaxClient mCl = new ITaxClient();
+
+      public void Dispose() { mCl.Dispose(); }
+
+      [Fact]
+      public void DeemedGainOnABlockSoldIsSavedAndItsAnnexureShowsTheGain()
+      {
+         mCl.NewClient("D1", "I");
+         FrmAnxCgDeemdI lFrm = ITaxClient.Open(new FrmAnxCgDeemdI(mCl.Ci));
+         ((DataGridView)ITaxClient.Field(lFrm, "dgvDeemdIncm")).AllowUserToAddRows = false;
+         ((BindingList<Anx_CG_Deem>)ITaxClient.Field(lFrm, "mblDiData")).Add(new Anx_CG_Deem { Di_Desc = "PLANT BLOCK", Di_SV_Amt = 500000, Di_WDV_Amt = 320000, Di_Purchase = 40000, Di_Expense = 5000 });
+         Assert.True(ITaxClient.Save(lFrm));
+         lFrm.Close();
+
+         Assert.Equal(320000, mCl.Gui.CgDiRetrieve().DiMn.Single().Di_WDV_Amt);
+         // 5,00,000 - 3,20,000 - (40,000 + 5,000): the gain deemed short term u/s 50
+         Assert.Equal(135000, mCl.FnlVals()["FnlOrg_STDeemI"]);
+         ITaxClient.Handler(ITaxClient.Open(new FrmAnxCgDeemdI(mCl.Ci)), "ClickBtnReport");
+         Assert.Contains("DEEMED INCOME u/s 50", mCl.Reports.Single());
+         Assert.Contains("1,35,000", mCl.Reports.Single());
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
+      public void AGainOfTheNextAssessmentYearIsKeptApartFromThisYear()
+      {
+         mCl.NewClient("N1", "I");
+         FrmAnxCg lFrm = ITaxClient.Open(new FrmAnxCg(mCl.Ci, 2));
+         ((DataGridView)ITaxClient.Field(lFrm, "dgvCgMain")).AllowUserToAddRows = false;
+         ((BindingList<Anx_Cg_Mn>)ITaxClient.Field(lFrm, "mblCgMain")).Add(new Anx_Cg_Mn { Cg_Module = iCGMode.ShortTerm, Cg_Name = "SHARES OF X",
+            Sale_Value = 90000, Sale_Date = new DateTime(2009, 6, 15), Cost_Value = 60000, Cost_Date = new DateTime(2009, 1, 10), Qty = 100 });
+         Assert.True(ITaxClient.Save(lFrm));
+         lFrm.Close();
+
+         Assert.Equal(90000, mCl.Gui.CgRetrieve(2).MainItems.Single().Sale_Value);
+         Assert.Empty(mCl.Gui.CgRetrieve(1).MainItems);
+         // a short-term sale: only the short-term sheet of that year lists it
+         mCl.Rep.Cg(true, 2);
+         Assert.Contains("SHORT TERM CAPITAL GAINS(ASS-YEAR 2010-2011)", mCl.Reports.Single());
+         Assert.Contains("30,000", mCl.Reports.Single());
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
+      public void DividendClaimedExemptIsSavedAndItsAnnexureTotalsIt()
+      {
+         mCl.NewClient("X1", "I");
+         FrmAnxXmptIncm lFrm = ITaxClient.Open(new FrmAnxXmptIncm(mCl.Ci));
+         NewPrmCtrl lNpc = (NewPrmCtrl)ITaxClient.Field(lFrm, "npcXmptIncm");
+         ((List<iParameterObject>)ITaxClient.Field(lNpc, "lstData")).Add(new Anx_Misc_Prm { P_Fix_Cd = "Xi02DivIncm", M_Desc = "ACME LTD", M_Amt1 = 25000 });
+         Assert.True(ITaxClient.Save(lFrm));
+         lFrm.Close();
+
+         Anx_Misc_Prm lRead = mCl.Gui.XmptIncmRetrieve(new XmptIncmInfo()).XmptIMn.Single();
+         Assert.Equal(new object[] { "Xi02DivIncm", 25000d }, new object[] { lRead.P_Fix_Cd, lRead.M_Amt1 });
+         mCl.Rep.XmptIncm(true);
+         Assert.Contains("INCOME CLAIMED EXEMPT", mCl.Reports.Single());
+         Assert.Contains("25,000", mCl.Reports.Single());
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
+      public void TrustIncomeAppliedAndDeemedUs11IsSavedAndItsAnnexureShowsBoth()
+      {
+         mCl.NewClient("T1", "T");
+         FrmAnxXmpt_11 lFrm = ITaxClient.Open(new FrmAnxXmpt_11(mCl.Ci));
+         ((List<iParameterObject>)ITaxClient.Field(ITaxClient.Field(lFrm, "npcXI_11"), "lstData")).Add(new Anx_Misc_Prm { P_Fix_Cd = "073_AS_CT", M_Desc = "SCHOOL", M_Amt1 = 400000 });
+         ((List<iParameterObject>)ITaxClient.Field(ITaxClient.Field(lFrm, "npcXI_DmdI"), "lstData")).Add(new Anx_Misc_Prm { P_Fix_Cd = "074_Others", M_Desc = "UNSPENT", M_Amt1 = 60000 });
+         Assert.True(ITaxClient.Save(lFrm));
+         lFrm.Close();
+
+         Xmpt11Info lRead = mCl.Gui.Xmpt11Retrieve(new Xmpt11Info());
+         Assert.Equal(400000, lRead.XmptMn.Single().M_Amt1);
+         Assert.Equal(60000, lRead.DmdIncm.Single().M_Amt1);
+         mCl.Rep.Xmpt_11(true);
+         Assert.Contains("EXEMPT u/s 11 (CHARITABLE TRUST)", mCl.Reports.Single());
+         Assert.Contains("4,00,000", mCl.Reports.Single());
+         Assert.Contains("60,000", mCl.Reports.Single());
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
+      public void AgriculturalIncomeTypedOnItsScreenIsSavedAndBecomesAFinalValue()
+      {
+         mCl.NewClient("A1", "I");
+         FrmAnxAopAgri lFrm = ITaxClient.Open(new FrmAnxAopAgri(mCl.Ci));
+         ((TextBox)FormsUtils.FindControl("tbAgrIncm", lFrm)).Text = "120000";
+         Assert.True(ITaxClient.Save(lFrm));
+
+         AgrAopInfo lRead = mCl.Gui.AgrAopRetrieve(new AgrAopInfo());
+         Assert.Equal(120000, lRead.AgrIncm.M_Amt1);
+         Assert.Equal(0, lRead.AopIncm.M_Amt1);
+         // the save runs its report silently, which keeps the amount for the statement of income
+         Assert.Equal(120000, mCl.FnlVals()["FnlOrg_AgrI"]);
+         Assert.Empty(mCl.Errors);
+      }
+   }
+}

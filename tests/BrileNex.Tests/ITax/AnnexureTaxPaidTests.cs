@@ -1,0 +1,122 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using BrileNex.ITax0910.Data;
+using BrileNex.ITax0910.Forms;
+using Xunit;
+
+namespace BrileNex.Tests.ITax
+{
+   /// <summary>
+   /// The annexures of other-sources income, Chapter VI-A deductions and tax paid, and the challan
+   /// entry screen, as a user runs them from the Annexures menu: entered, saved, read back, printed.
+   /// </summary>
+   public class AnnexureTaxPaidTests : IDisposable
+   {
+      private readonly ITaxClient mCl = new ITaxClient();
+
+      public void Dispose() { mCl.Dispose(); }
+
+      [Fact]
+      public void BankInterestEnteredUnderItsItemIsSavedAndItsAnnexureShowsIt()
+      {
+         mCl.NewClient("I1", "I");
+         FrmAnxIfos lFrm = ITaxClient.Open(new FrmAnxIfos(mCl.Ci));
+         EnterDetail((NewPrmCtrl)ITaxClient.Field(lFrm, "npcIfos"), "051BnkInt", new Anx_Ifos_Mn { Os_Desc = "SBI SAVINGS", Os_Amt = 12345 });
+         Assert.True(ITaxClient.Save(lFrm));
+         lFrm.Close();
+
+         Anx_Ifos_Mn lRead = mCl.Gui.IfosRetrieve().IfosMn.Single();
+         Assert.Equal("051BnkInt", lRead.P_Fix_Cd);
+         Assert.Equal(12345, lRead.Os_Amt);
+         mCl.Rep.Ifos(true);
+         Assert.Contains("SBI SAVINGS", mCl.Reports.Single());
+         Assert.Contains("12,345", mCl.Reports.Single());
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
+      public void ProvidentFundUnder80CIsSavedAndTheDeductionsAnnexureShowsIt()
+      {
+         mCl.NewClient("D1", "I");
+         FrmAnxDuc6A lFrm = ITaxClient.Open(new FrmAnxDuc6A(mCl.Ci));
+         EnterDetail((NewPrmCtrl)ITaxClient.Field(lFrm, "npc80C"), "061_80cPPF", new Anx_D6a_Mn { D_Desc1 = "PPF SBI", D_Amt1 = 45000 });
+         Assert.True(ITaxClient.Save(lFrm));
+         lFrm.Close();
+
+         Anx_D6a_Mn lRead = mCl.Gui.D6aRetrieve(new D6aInfo()).D80cMn.Single();
+         Assert.Equal("061_80cPPF", lRead.P_Fix_Cd);
+         Assert.Equal(45000, lRead.D_Amt1);
+         mCl.Rep.Duc6a(true);
+         Assert.Contains("45,000", mCl.Reports.Single());
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
+      public void SelfAssessmentTaxIsSavedUnderItsTabAndItsChallanPrints()
+      {
+         mCl.NewClient("T1", "I");
+         FrmAnxTaxPd_AST lFrm = ITaxClient.Open(new FrmAnxTaxPd_AST(mCl.Ci));
+         AddRow(lFrm, "dgvSaTax", new Anx_Tax_Pd_Ast { Rs_Tax = 25000, Rs_EduCss = 750, Drawn_On = "SBI PUNE", Chq_No = "123456" });
+         Assert.True(ITaxClient.Save(lFrm));
+
+         Anx_Tax_Pd_Ast lRead = mCl.Gui.AstPdRetrieve().TxSa.Single();
+         Assert.Equal(25750, lRead.Tot_Amt);
+         lFrm = ITaxClient.Open(new FrmAnxTaxPd_AST(mCl.Ci));
+         PickRow(lFrm, "dgvSaTax");
+         ITaxClient.Handler(lFrm, "ClickBtnPrint");
+         Assert.Contains("25,750", mCl.Reports.Single());
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
+      public void AnAdvanceTaxChallanIsEnteredSavedAndPrinted()
+      {
+         mCl.NewClient("C1", "I");
+         FrmAnxChllnNtry lFrm = ITaxClient.Open(new FrmAnxChllnNtry(mCl.Ci, 2));
+         AddRow(lFrm, "dgvChallan", new Anx_Tax_Pd_Ast { P_Fix_Cd = "009Chln_AdvNxt", Rs_Tax = 40000, Drawn_On = "SBI PUNE" });
+         Assert.True(ITaxClient.Save(lFrm));
+
+         Anx_Tax_Pd_Ast lRead = mCl.Gui.ChllnRetrieve(new ChllnInfo(2)).TxChln.Single();
+         Assert.Equal("009Chln_AdvNxt", lRead.P_Fix_Cd);
+         Assert.Equal(40000, lRead.Rs_Tax);
+         PickRow(lFrm, "dgvChallan");
+         ITaxClient.Handler(lFrm, "ClickBtnPrint");
+         Assert.Contains("40,000", mCl.Reports.Single());
+         Assert.Empty(mCl.Errors);
+      }
+
+      /// <summary>Picks the item in the upper grid, types one row into its detail grid and leaves it.</summary>
+      private static void EnterDetail(NewPrmCtrl pNpc, string pFixCd, iParameterObject pRow)
+      {
+         DataGridView lPrm = pNpc.DgvParam;
+         int lCol = pNpc.ParamDescCol.Index;
+         int lIdx = lPrm.Rows.Cast<DataGridViewRow>().First(r => ((Parameter)r.DataBoundItem).P_Fix_Cd == pFixCd).Index;
+         lPrm.CurrentCell = lPrm[lCol, lIdx];
+         ITaxClient.Pump();
+         pNpc.DgvData.AllowUserToAddRows = false;
+         ((IBindingList)ITaxClient.Field(pNpc, "mblLstCurrData")).Add(pRow);
+         // the user clicks Save: the detail grid and then the item control lose the focus
+         ITaxClient.Call(pNpc, "dgvData_Vlg", pNpc.DgvData, new CancelEventArgs());
+         ITaxClient.Call(pNpc, "NewPrmCtrl_Vlg", pNpc, new CancelEventArgs());
+      }
+
+      private static void AddRow(Form pFrm, string pGrid, Anx_Tax_Pd_Ast pRow)
+      {
+         DataGridView lDgv = (DataGridView)ITaxClient.Field(pFrm, pGrid);
+         lDgv.AllowUserToAddRows = false;
+         ((IBindingList)lDgv.DataSource).Add(pRow);
+      }
+
+      private static void PickRow(Form pFrm, string pGrid)
+      {
+         DataGridView lDgv = (DataGridView)ITaxClient.Field(pFrm, pGrid);
+         Control lPage = lDgv.Parent;
+         while (!(lPage is TabPage)) lPage = lPage.Parent;
+         ((TabControl)lPage.Parent).SelectedTab = (TabPage)lPage;
+         ITaxClient.Pump();
+         lDgv.CurrentCell = lDgv.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+      }
+   }
+}

@@ -245,7 +245,12 @@ namespace abstraction.reporting.engines {
                 // cells grouped by merging: a merged cell takes in the next one
                 List<iCell> lCells = new List<iCell>(); List<int> lWidths = new List<int>();
                 for (int c = 0; c < lRow.Cells.Count; c++) {
-                    if (c > 0 && lRow.Cells[c - 1].Merged) { lWidths[lWidths.Count - 1] += lRow.Cells[c].Width + 1; continue; }
+                    if (c > 0 && lRow.Cells[c - 1].Merged) {
+                        lWidths[lWidths.Count - 1] += lRow.Cells[c].Width + 1;
+                        // the group shows the text of its first cell that has one (callers put it in any of them)
+                        if (lCells[lCells.Count - 1].Text.Trim().Length == 0 && lRow.Cells[c].Text.Trim().Length > 0) lCells[lCells.Count - 1] = lRow.Cells[c];
+                        continue;
+                    }
                     lCells.Add(lRow.Cells[c]); lWidths.Add(lRow.Cells[c].Width);
                 }
                 List<List<string>> lContent = new List<List<string>>();

@@ -41,10 +41,10 @@ namespace BrileNex.Billg0910.Data
 		/// <summary>Bills of the series; an empty series (the "All" of the report options) keeps every bill</summary>
 		public BillsColl FilterBySrl(string pSrl) { return new BillsColl(FindAll(b => string.IsNullOrEmpty(pSrl) || b.Bl_Srl == pSrl)); }
 
-		/// <summary>Bills of the client in the financial year of this program (ConstantsYears.PYr)</summary>
+		/// <summary>Bills of the client in the financial year of this program (ConstantsYears.SYr, as the billing screen numbers them)</summary>
 		public BillsColl FilterByCustIdYr(long pCustId)
 		{
-			return new BillsColl(FindAll(b => b.Cust_Id == pCustId && b.Bl_Fin_Yr == ConstantsYears.PYr));
+			return new BillsColl(FindAll(b => b.Cust_Id == pCustId && b.Bl_Fin_Yr == ConstantsYears.SYr));
 		}
 		/// <summary>Bills dated within the two dates (both included)</summary>
 		public BillsColl FilterByFromToDate(DateTime pFrom, DateTime pTo)

@@ -88,7 +88,7 @@ namespace BrileNex.eTds0910.Data
         private int mChln_Module = 0;
         private int mQuarterNo = 0;
         private int mFormNo = 0;
-        private int mDdctee_Of = 0;
+        private int mDdctee_Of = TdsDdctee_Of.Tds;
         private int mLastDe_Ctr = 0;
         private int mLastChln_Ctr = 0;
 
@@ -321,7 +321,7 @@ namespace BrileNex.eTds0910.Data
         private int mChln_Module = 0;
         private int mDe_Module = 0;
         private int mFormNo = 0;
-        private int mDdctee_Of = 0;
+        private int mDdctee_Of = TdsDdctee_Of.Tds;
         private int mLastDeCtr = 0;
         private int mLastChllnCtr = 0;
         private bool mDeleteRvsdEntry = false;

@@ -141,10 +141,11 @@ namespace BrileNex.Fa0910.Reports
 
                 foreach (Summary summ in summaries)
                 {
-                    // One net figure per summary. Credit 300 and debit 100 give 200, which is
-                    // written to iTblDr and added to the credit total. A net of exactly zero
-                    // writes no row.
-                    double entriesBalance = summ.Credit - summ.Debit;
+                    // One net figure per summary, on the side that adds to the account (credits
+                    // for categories 1, 4, 6 and 8, debits for the others): 300 less 100 gives 200,
+                    // which is written to iTblDr (Add) and added to the total opposite the
+                    // brought-forward. A net of exactly zero writes no row.
+                    double entriesBalance = (Cat == 1 || Cat == 4 || Cat == 6 || Cat == 8) ? summ.Credit - summ.Debit : summ.Debit - summ.Credit;
                     if (entriesBalance > 0 && UtilsDouble.CheckExactValue(entriesBalance) == false)
                     {
                         rValues = new string[4] { "", summ.AccNames(mRepOptions.FaHelper.DicAccounts), BrileNex.Apps0910.Library.FormatHelper.Num2Pic(entriesBalance, 2, 2), "" };

@@ -1,0 +1,199 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using BrileNex.Fa0910.Data;
+using BrileNex.Fa0910.Forms;
+using BrileNex.Tests.Billg;
+using Xunit;
+using static BrileNex.Tests.Billg.ScreenClient;
+
+namespace BrileNex.Tests.Fa
+{
+   /// <summary>The Fa jobs as the menus run them: the books' balances, the ledger reports and the masters.</summary>
+   [Collection("Server")] // the screens tests share one thread: Mono's WinForms is not safe across threads
+   public class FaJobsTests : IDisposable
+   {
+      private readonly ScreenClient mCl = new ScreenClient();
+
+      public FaJobsTests()
+      {
+         mCl.OnOptions = f => ((ComboBox)f.Controls["cmbOutputFormat"]).SelectedValue = BrileNex.Apps0910.Data.eReportOutputFormat.Text;
+      }
+
+      public void Dispose() { mCl.Dispose(); }
+
+      [Fact]
+      public void OpeningBalancesAreSavedOnTheBooksScreenAndTheTrialBalanceShowsThem()
+      {
+         Accounts();
+         FrmFaClyMisc lMisc = mCl.Open(new FrmFaClyMisc(mCl.Ci));
+         Ctl<TextBox>(lMisc, "tbCA_Name").Text = "Rao & Co.";
+         DataGridView lGrid = Ctl<DataGridView>(lMisc, "dgvOpngBal");
+         foreach (DataGridViewRow r in lGrid.Rows)
+         {
+            string lName = (string)r.Cells["dgvcAcc_Name"].Value;
+            if (lName == "Capital Account") r.Cells["dgvcOpng_Bal"].Value = -50000.0;
+            if (lName == "Cash-in-Hand") r.Cells["dgvcOpng_Bal"].Value = 50000.0;
+         }
+         Handler(lMisc, "ClickBtnSave");
+         lMisc.Close();
+         mCl.FaReports.TrialBal();
+
+         Assert.Empty(mCl.Errors);
+         Assert.Equal("Rao & Co.", Assert.Single(mCl.Fa.FaMiscRetrieve(new FaMiscInfo(1) { CustId = 11 }).FaClyMisc).CA_Name);
+         Dictionary<string, Fa_Cly_Acc> lAccs = mCl.Fa.FaClyAccRetrieve(new FaClyAccInfo(1) { CustId = 11 }).MstClyAccMn.ToDictionary(a => a.Acc_Name);
+         Assert.Equal(-50000, lAccs["Capital Account"].Opng_Bal);
+         Assert.Equal(50000, lAccs["Cash-in-Hand"].Opng_Bal);
+         string lRep = Assert.Single(mCl.Reports);
+         Assert.Matches(@"Capital Account +- +50,000\.00", lRep);
+         Assert.Matches(@"Cash-in-Hand +50,000\.00 +-", lRep);
+      }
+
+      [Fact]
+      public void TheGeneralLedgerListsAnAccountsVouchersWithItsRunningBalance()
+      {
+         EnterTheYearsVouchers();
+         mCl.OnOptions += f => { ((CheckBox)f.Controls["cbxGL_MnthlyTot"]).Checked = true; Only(f, "Cash-in-Hand"); };
+         mCl.FaReports.GenLedger();
+
+         Assert.Empty(mCl.Errors);
+         string lRep = Assert.Single(mCl.Reports);
+         Assert.Contains("ACCOUNT : Cash-in-Hand", lRep);
+         Assert.DoesNotContain("Bank Account", lRep);
+         Assert.Matches(@"1 +01/05/2008 Capital Account +50,000\.00", lRep);
+         Assert.Matches(@"By Balance c/d +50,000\.00", lRep); // carried into July
+         Assert.Matches(@"To Balance b/d +50,000\.00", lRep);
+         Assert.Matches(@"3 +15/07/2008 Rent +12,000\.00", lRep);
+         Assert.Matches(@"31/03/2009 By Closing Balance +- +38,000\.00", lRep);
+      }
+
+      [Fact]
+      public void TheAccountSummaryAddsAndDeductsTheYearsEntriesToTheClosingBalance()
+      {
+         EnterTheYearsVouchers();
+         mCl.OnOptions += f => Only(f, "Cash-in-Hand");
+         mCl.FaReports.AccSummry();
+
+         Assert.Empty(mCl.Errors);
+         string lRep = Assert.Single(mCl.Reports);
+         Assert.Matches(@"Add :- Additions \(Debits\) during the Period\s+Capital Account +50,000\.00", lRep);
+         Assert.Matches(@"Less :- Deductions \(Credits\) during the Period\s+Rent +12,000\.00", lRep);
+         Assert.Matches(@"Closing Balance As On 31/03/2009 +Dr +38,000\.00", lRep);
+      }
+
+      [Fact]
+      public void TheStatementFormingPartOfAccountsListsAnAccountsEntriesByCostCentre()
+      {
+         Dictionary<string, Fa_Cly_Acc> lAccs = Accounts();
+         FrmFaClyTrans lTrans = mCl.Open(new FrmFaClyTrans(mCl.Ci));
+         Voucher(lTrans, "10/06/2008", lAccs["Bank Account"], lAccs["Professional Fees"], 30000, lAccs["Sundry Debtors"], "Audit fees");
+         Voucher(lTrans, "10/09/2008", lAccs["Bank Account"], lAccs["Professional Fees"], 20000, lAccs["Sundry Debtors"], "Tax return fees");
+         lTrans.Close();
+         mCl.FaReports.StFrmgAcc();
+
+         Assert.Empty(mCl.Errors);
+         string lRep = Assert.Single(mCl.Reports);
+         Assert.Contains("ACCOUNT : Professional Fees", lRep);
+         Assert.Matches(@"SUNDRY DEBTORS\s+Audit fees +Cr +30,000\.00\s+Tax return fees +Cr +20,000\.00", lRep);
+         Assert.Matches(@"Cr +50,000\.00", lRep);
+      }
+
+      [Fact]
+      public void AMasterGroupAddedOnItsScreenIsGivenToANewClient()
+      {
+         FrmFaMstGrp lMst = mCl.Open(new FrmFaMstGrp(mCl.Ci));
+         Ctl<DataGridView>(lMst, "dgvMstGrp").AllowUserToAddRows = false;
+         ((BindingList<Fa_Mst_Group>)Field(lMst, "mblGroups")).Add(new Fa_Mst_Group(-1, "Provisions", 1));
+         Handler(lMst, "ControlsChangedHandler");
+         Handler(lMst, "ClickBtnSave");
+         lMst.Close();
+         FrmFaClyGrp lGrp = mCl.Open(new FrmFaClyGrp(mCl.Ci));
+         Handler(lGrp, "ClickBtnTemplate");
+         lGrp.Close();
+
+         Assert.Empty(mCl.Errors);
+         Assert.Contains(mCl.Fa.FaMstGrpRetrieve(new FaMstGrpInfo()).MstGrpMn, g => g.Grp_Name == "Provisions");
+         Fa_Cly_Group lOwn = Assert.Single(mCl.Fa.FaClyGrpRetrieve(new FaClyGrpInfo(1) { CustId = 11 }).MstClyGrpMn, g => g.Grp_Name == "Provisions");
+         Assert.Equal(1, lOwn.Grp_Catgory);
+      }
+
+      [Fact]
+      public void AMasterAccountAddedOnItsScreenIsGivenToANewClient()
+      {
+         FrmFaMstAccs lMst = mCl.Open(new FrmFaMstAccs(mCl.Ci));
+         Ctl<DataGridView>(lMst, "dgvMstAcc").AllowUserToAddRows = false;
+         long lIndirect = mCl.Fa.FaMstGrpRetrieve(new FaMstGrpInfo()).MstGrpMn.Single(g => g.Grp_Name == "Indirect Expenses").Fa_Grp_Id;
+         ((BindingList<Fa_Mst_Acc>)Field(lMst, "mblAccs")).Add(new Fa_Mst_Acc { Acc_Name = "Audit Fees", Fa_Grp_Id = lIndirect });
+         Handler(lMst, "ControlsChangedHandler");
+         Handler(lMst, "ClickBtnSave");
+         lMst.Close();
+         FrmFaClyAcc lAcc = mCl.Open(new FrmFaClyAcc(mCl.Ci));
+         Handler(lAcc, "ClickBtnTemplate");
+         lAcc.Close();
+
+         Assert.Empty(mCl.Errors);
+         Fa_Cly_Acc lOwn = Assert.Single(mCl.Fa.FaClyAccRetrieve(new FaClyAccInfo(1) { CustId = 11 }).MstClyAccMn, a => a.Acc_Name == "Audit Fees");
+         Fa_Cly_Group lGrp = mCl.Fa.FaClyGrpRetrieve(new FaClyGrpInfo(1) { CustId = 11 }).MstClyGrpMn.Single(g => g.Fa_Grp_Id == lOwn.Fa_Grp_Id);
+         Assert.Equal("Indirect Expenses", lGrp.Grp_Name);
+      }
+
+      [Fact]
+      public void AStandardNarrationIsSavedAndOfferedToTheVouchers()
+      {
+         FrmFaMstNrrtn lMst = mCl.Open(new FrmFaMstNrrtn(mCl.Ci));
+         Ctl<DataGridView>(lMst, "dgvMstNrrtn").AllowUserToAddRows = false;
+         ((BindingList<Fa_Mst_Nrrtn>)Field(lMst, "mblMstNItems")).Add(new Fa_Mst_Nrrtn(0, "Audit fees paid by cheque"));
+         Handler(lMst, "ControlsChangedHandler");
+         Handler(lMst, "ClickBtnSave");
+
+         Assert.Empty(mCl.Errors);
+         Fa_Mst_Nrrtn[] lSaved = mCl.Fa.FaMstNrrtnRetrieve(new FaMstNrrtnInfo()).MstNrrtnMn;
+         Assert.Equal(Fa_Mst_Nrrtn.InitialMstData.Length + 1, lSaved.Length);
+         Assert.Equal("Audit fees paid by cheque", lSaved.Last().Narration);
+         // offered to the voucher screen's narration box
+         Assert.Contains("Audit fees paid by cheque", Fa_Mst_Nrrtn.GetStringArray(mCl.Fa.FaTranRetrieve(new TranInfo(1) { CustId = 11 }).MstNrrtn));
+      }
+
+      /// <summary>The client's groups and accounts of the current year, from the masters; by name.</summary>
+      private Dictionary<string, Fa_Cly_Acc> Accounts()
+      {
+         FaClyAccOptions lOpts = FaClyAccOptions.OptionsForFaAccTemplate(11, "Client Eleven", eFaCyYr._C1_, false);
+         mCl.Fa.FaClyGroupTemplate(lOpts);
+         return mCl.Fa.FaClyAccTemplate(lOpts).MstClyAccMn.ToDictionary(a => a.Acc_Name);
+      }
+
+      /// <summary>Leaves only the named account ticked among the report's accounts.</summary>
+      private static void Only(Form pOptions, string pAccName)
+      {
+         CheckedListBox lAccs = (CheckedListBox)pOptions.Controls["clbSelFaClyAccs"];
+         for (int i = 0; i < lAccs.Items.Count; i++) lAccs.SetItemChecked(i, lAccs.Items[i].ToString() == pAccName);
+      }
+
+      /// <summary>One voucher on the voucher screen: the first line debits, the second credits (with its cost centre and notes).</summary>
+      private static void Voucher(FrmFaClyTrans pForm, string pDate, Fa_Cly_Acc pDr, Fa_Cly_Acc pCr, double pAmt, Fa_Cly_Acc pCrCentre = null, string pCrNotes = null)
+      {
+         Ctl<TextBox>(pForm, "tbVchr_Date_Str").Text = pDate;
+         List<Fa_Cly_Tran_Othr> lLines = (List<Fa_Cly_Tran_Othr>)Field(pForm, "mTransOthrColl");
+         lLines[0].Acc_Code = pDr.Acc_Code; lLines[0].Amount = pAmt;
+         lLines[1].Acc_Code = pCr.Acc_Code; lLines[1].Amount = pAmt;
+         if (pCrCentre != null) lLines[1].Smry_Code = pCrCentre.Acc_Code;
+         if (pCrNotes != null) lLines[1].It_Notes = pCrNotes;
+         Handler(pForm, "ControlsChangedHandler");
+         Handler(pForm, "ClickBtnSave");
+      }
+
+      /// <summary>Capital 50,000 brought in cash; fees 30,000 into the bank; rent 12,000 paid in cash.</summary>
+      private void EnterTheYearsVouchers()
+      {
+         Dictionary<string, Fa_Cly_Acc> lAccs = Accounts();
+         FrmFaClyTrans lTrans = mCl.Open(new FrmFaClyTrans(mCl.Ci));
+         Voucher(lTrans, "01/05/2008", lAccs["Cash-in-Hand"], lAccs["Capital Account"], 50000);
+         Voucher(lTrans, "10/06/2008", lAccs["Bank Account"], lAccs["Professional Fees"], 30000);
+         Voucher(lTrans, "15/07/2008", lAccs["Rent"], lAccs["Cash-in-Hand"], 12000);
+         lTrans.Close();
+         Assert.Equal(3, mCl.Fa.FaTranRetrieve(new TranInfo(1) { CustId = 11 }).TranMns.Length);
+      }
+   }
+}

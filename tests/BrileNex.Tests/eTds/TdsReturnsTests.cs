@@ -1,0 +1,215 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using BrileNex.Apps0910.Data;
+using BrileNex.Apps0910.Library;
+using BrileNex.Apps0910.Reports;
+using BrileNex.eTds0910.Data;
+using BrileNex.eTds0910.Forms;
+using BrileNex.eTds0910.Library;
+using BrileNex.eTds0910.Reports;
+
+namespace BrileNex.Tests.eTds
+{
+   /// <summary>The eTds return forms, filings and registers, each run as its menu runs it, on the server's database.</summary>
+   [Collection("Server")]
+   public class TdsReturnsTests
+   {
+      private readonly TdsClient c = new TdsClient(true);
+
+      /// <summary>The deductor and a deductee P1, with the bank 0510001 in the master.</summary>
+      private Tds_MstDdctee Seed()
+      {
+         c.Services.Tds.TdsMstDdctrSave(new Tds_MstDdctrInfo { CustId = c.CustId, MstDedctr = new Tds_MstDdctr { RspnsblDdctr_Nm = "A Rao", RDdctr_Addrs1 = "1 Main Road", RDdctr_Email1 = "r@b.in" } });
+         if (!c.Services.Tds.TdsMstBankRetrieve(new Tds_MstBankInfo()).MstBnk_Data.Any(b => b.Bnk_BSR_Cd == "0510001"))
+            c.Services.Tds.TdsMstBankSave(new Tds_MstBankInfo { MstBnk_Data = new[] { new Tds_MstBank { Bnk_BSR_Cd = "0510001", Bnk_Name = "State Bank" } } });
+         return c.Services.Tds.TdsMstDdcteeSave(new Tds_MstDdctee { Cust_Id = c.CustId, Ddee_Cd = "P1", De_Name = "Payee One", De_PAN = "ABCDE1230F" });
+      }
+
+      /// <summary>The first quarter's challan of 1000 paid 7 May u/s pSectn, with its entry of 50000 for pDdctee (and its
+      /// certificate number), as Challan-Deductees [Raw] saves it.</summary>
+      private void SaveQuarter1(int pFormNo, string pSectn, Tds_MstDdctee pDdctee, long pCrtfctNo = 0)
+      {
+         int lChlnMode = TdsUtils.GetRawChllnModeByFormNo(pFormNo), lDeMode = TdsUtils.GetDeModeByFormNo(pFormNo);
+         Tds_Challan lChln = new Tds_Challan { Tds_SectnCd = pSectn, Amt_Tax = 1000, Bnk_BSR_Cd = "0510001", Chln_SrlNo = "00042", Chln_Dt = new DateTime(2009, 5, 7), TaxPd_toCG_Dt = new DateTime(2009, 5, 7) };
+         lChln.Ddctees = new Tds_DataNtry[] { new Tds_DataNtry { Ddee_Id = pDdctee.Ddee_Id, Tds_SectnCd = pSectn, Cr_Pay_Date = new DateTime(2009, 4, 20), Ddctn_Date = new DateTime(2009, 4, 20), Cr_Pay_Amt = 50000, Pc_Tds = 2, Amt_Tds = 1000, Crtfct_No = pCrtfctNo, Crtfct_FrnshgDt = new DateTime(2009, 7, 15) } };
+         Tds_ChllnDeInfo lSave = new Tds_ChllnDeInfo { FormNo = pFormNo, Chln_Qrtr = 1, Chln_Module = lChlnMode, De_Module = lDeMode, TdsChlns_Qrtr = new[] { lChln } };
+         lSave.SetCustId_Ctr(c.CustId, lChlnMode, 1, 1, 1, lDeMode);
+         c.Services.Tds.TdsChllnsDeSave(lSave);
+      }
+
+      /// <summary>Generate Txt &amp; FVU of the first quarter of the form, with the FVU stand-in installed where the client keeps the utility.</summary>
+      private void FileQuarter1(int pFormNo)
+      {
+         string lFvu = Path.Combine(Path.GetDirectoryName(typeof(TdsReturnsTests).Assembly.Location), "TdsFvu.exe");
+         Directory.CreateDirectory(ConstantsPath.PathTdsFvu);
+         File.Copy(lFvu, Path.Combine(ConstantsPath.PathTdsFvu, "TDS_FVU.bat"), true);
+         File.Copy(lFvu, ConstantsPath.PathTdsFvuBat, true);
+         FrmTds_TxtFvu f = TdsClient.Open(new FrmTds_TxtFvu(c.Services, pFormNo, 1, false));
+         TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnGenTxtFvu"));
+         f.Dispose();
+      }
+
+      /// <summary>A payment of 50000 u/s 194C on 10 May with its tax of 1000 computed and, when pPaidOn is
+      /// given, its challan paid on that day (challan generation), as the bills / payments screens save them.</summary>
+      private void SaveComputedPayment(Tds_MstDdctee pDdctee, int pChlnCtr, DateTime pPaidOn = default(DateTime))
+      {
+         Tds_DataNtry lNtry = new Tds_DataNtry { Cust_Id = c.CustId, Ctr = 1, DE_Module = TdsDeMode.Data26Q, Ddee_Id = pDdctee.Ddee_Id, Tds_SectnCd = "194C", Cr_Pay_Date = new DateTime(2009, 5, 10), Cr_Pay_Amt = 50000, Pc_Tds = 2, Amt_Tds = 1000, Chlln_Link = pChlnCtr };
+         c.Services.Tds.TdsDataNtrySave(new Tds_DataNtryInfo { CustId = c.CustId, DE_Module = TdsDeMode.Data26Q, TdsNtrys = new[] { lNtry } });
+         if (pChlnCtr > 0)
+         {
+            Tds_Challan lChln = new Tds_Challan { Cust_Id = c.CustId, Ctr = pChlnCtr, Chln_Module = TdsChllnMode.Calcu26Q, DE_Module = TdsDeMode.Data26Q, Quartr = 1, Tds_SectnCd = "194C", Amt_Tax = 1000, Bnk_BSR_Cd = "0510001", Chln_SrlNo = "00043", Chln_Dt = pPaidOn, TaxPd_toCG_Dt = pPaidOn };
+            c.Services.Tds.TdsNtryChllnUpdate(new Tds_DataNtryInfo { CustId = c.CustId, Chln_Module = TdsChllnMode.Calcu26Q, TdsChlns = new[] { lChln }, TdsNtrys = new[] { lNtry } });
+         }
+      }
+
+      private Tds_Fvu_FH Filed(int pFormNo)
+      {
+         return Assert.Single(c.Services.Tds.Tds_FvuRetrieve(new Tds_FvuInfo { FormNo = pFormNo, QuarterNo = 1 }).Fvu_FH);
+      }
+
+      [Fact]
+      public void Form26QOfAFiledQuarterIsPrinted()
+      {
+         SaveQuarter1(TdsFormNo.F26Q, "194C", Seed());
+         FileQuarter1(TdsFormNo.F26Q);
+         List<string> lShown = TdsClient.AnsweringBoxes(() => c.Services.TdsRepManager.Tds_Ret26Q((int)eTdsReport.ETDS_26Q, 1));
+         Assert.Empty(c.Errors);
+         string lForm = Assert.Single(lShown);
+         Assert.Contains("94C\t1,000\t0\t0\t0\t0", lForm);
+         Assert.Contains("ABCDE1230F\tPayee One\t20/04/2009\t50,000\tN\t1,000", lForm);
+      }
+
+      [Fact]
+      public void Form27AOfAFiledQuarterIsPrinted()
+      {
+         SaveQuarter1(TdsFormNo.F26Q, "194C", Seed());
+         FileQuarter1(TdsFormNo.F26Q);
+         List<string> lShown = TdsClient.AnsweringBoxes(() => c.Services.TdsRepManager.Tds_F27A((int)eTdsReport.ETDS_26Q, 1));
+         Assert.Empty(c.Errors);
+         string lForm = Assert.Single(lShown);
+         Assert.Contains("Form_No: 26Q", lForm);
+         Assert.Contains("Tot_AmtPd: 50,000", lForm);
+         Assert.Contains("Tot_Deposited: 1,000", lForm);
+      }
+
+      [Fact]
+      public void Return27EQTextIsValidatedByTheFvuAndStored()
+      {
+         SaveQuarter1(TdsFormNo.F27EQ, "6CE", Seed());
+         FileQuarter1(TdsFormNo.F27EQ);
+         Assert.Empty(c.Errors);
+         Assert.Contains(c.Server.TdsFilesSavedWithServer(TdsFormNo.F27EQ), s => s.Name == "AB12.27EQ.Q1.1.zip");
+         Assert.Equal("ABCDE1230F", Filed(TdsFormNo.F27EQ).Fvu_BH[0].Fvu_CD[0].Fvu_DD[0].Ddctee_PAN);
+      }
+
+      [Fact]
+      public void Return27QTextIsValidatedByTheFvuAndStored()
+      {
+         SaveQuarter1(TdsFormNo.F27Q, "195", Seed());
+         FileQuarter1(TdsFormNo.F27Q);
+         Assert.Empty(c.Errors);
+         Assert.Contains(c.Server.TdsFilesSavedWithServer(TdsFormNo.F27Q), s => s.Name == "AB12.27Q.Q1.1.zip");
+         Assert.Equal("ABCDE1230F", Filed(TdsFormNo.F27Q).Fvu_BH[0].Fvu_CD[0].Fvu_DD[0].Ddctee_PAN);
+      }
+
+      [Fact]
+      public void InterestEntryIsSavedAndItsInterestReported()
+      {
+         Tds_MstDdctee lDd = Seed();
+         FrmTds_IntCalcu f = TdsClient.Open(new FrmTds_IntCalcu(c.Services));
+         DataGridView g = (DataGridView)TdsClient.Find(f, "dgvIntNtry");
+         g.AllowUserToAddRows = false;
+         var bl = (System.ComponentModel.BindingList<Tds_Data_Int>)g.DataSource;
+         Tds_Data_Int n = bl.AddNew(); n.Ddee_Id = lDd.Ddee_Id; n.Ddee_Cd = "P1"; n.De_Name = "Payee One"; n.Tds_SectnCd = "194C"; n.Ntry_Type = TdsNtryType.Credit; n.Cr_Pay_Date = new DateTime(2009, 5, 1);
+         bl.EndNew(0);
+         g.Rows[0].Cells["dgvcCr_Pay_Amt"].Value = 10000.0;
+         TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnSave"));
+         Assert.Equal(10000, Assert.Single(c.Services.Tds.TdsIntNtryRetrieve(new Tds_DataIntInfo { CustId = c.CustId }).Tds_IntNtrys).Cr_Pay_Amt);
+         List<string> lShown = TdsClient.AnsweringBoxes<FrmRepOptsGrid>(() => TdsClient.Click(f, "btnReport"), d =>
+         {
+            RoTdsIntCalRep lOpts = (RoTdsIntCalRep)((PropertyGrid)d.Controls.OfType<PropertyGrid>().First()).SelectedObject;
+            lOpts.Int_Rate = 12; lOpts.DateTo = new DateTime(2009, 5, 31);
+            d.Proceed();
+         });
+         Assert.Empty(c.Errors);
+         // 12% a year on 10000 for the 31 days of May, rounded up to the rupee
+         Assert.Contains("31\t102.00", Assert.Single(lShown));
+      }
+
+      [Fact]
+      public void RevisedChallanOfAFiledQuarterIsSaved()
+      {
+         SaveQuarter1(TdsFormNo.F26Q, "194C", Seed());
+         FileQuarter1(TdsFormNo.F26Q);
+         FrmTds_ChllnRev f = TdsClient.Open(new FrmTds_ChllnRev(c.Services, TdsFormNo.F26Q, 1));
+         DataGridView g = (DataGridView)TdsClient.Find(f, "dgvTdsChallan");
+         g.AllowUserToAddRows = false;
+         Assert.Equal(1, g.Rows.Count);
+         g.Rows[0].Cells["dgvcAmt_Tax"].Value = 1200.0;
+         TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnSave"));
+         Assert.Empty(c.Errors);
+         Tds_ChllnRevInfo lRev = c.Services.Tds.TdsRevChllnRetrieve(new Tds_ChllnRevInfo { FormNo = TdsFormNo.F26Q, Chln_Qrtr = 1 });
+         Assert.Equal(1200, Assert.Single(lRev.RevisedReturn).Amt_Tax);
+      }
+
+      [Fact]
+      public void Form27DIsPrintedForTheCollectionsPaid()
+      {
+         SaveQuarter1(TdsFormNo.F27EQ, "6CE", Seed());
+         FrmTds_F16a f = TdsClient.Open(new FrmTds_F16a(c.Services, (int)eTdsReport.ETDS_27EQ));
+         ((ComboBox)TdsClient.Find(f, "cmbSelctdMnth")).SelectedValue = 4;
+         ((ComboBox)TdsClient.Find(f, "cmbSelctdSectn")).SelectedValue = "6CE";
+         Assert.Equal(1, ((DataGridView)TdsClient.Find(f, "dgv16a")).Rows.Count);
+         List<string> lShown = TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnGenerate16a"));
+         Assert.Empty(c.Errors);
+         string lCertificate = Assert.Single(lShown);
+         Assert.Contains("FORM 27D", lCertificate);
+         Assert.Contains("Pay_Nature1: Scrap", lCertificate);
+         Assert.Contains("TdsAmtWords: One Thousand", lCertificate);
+      }
+
+      [Fact]
+      public void ChallanDeducteeRegisterListsTheDeducteesOfEachChallan()
+      {
+         SaveQuarter1(TdsFormNo.F26Q, "194C", Seed());
+         List<string> lShown = TdsClient.AnsweringBoxes(() => c.Services.TdsRepManager.TdsChllnDdcteeReg());
+         Assert.Empty(c.Errors);
+         Assert.Contains("1\t00042\t0510001\t1,000\t\t07/05/2009", Assert.Single(lShown));
+         Assert.Contains("20/04/2009\tPayee One\t50,000\t1,000", lShown[0]);
+      }
+
+      [Fact]
+      public void TdsSummaryTotalsTheTaxComputedOnEachDeductee()
+      {
+         SaveComputedPayment(Seed(), 0);
+         List<string> lShown = TdsClient.AnsweringBoxes(() => c.Services.TdsRepManager.TdsSummryReg());
+         Assert.Empty(c.Errors);
+         Assert.Contains("Payee One", Assert.Single(lShown));
+         Assert.Contains("194C - Payments to contractors and sub-contractors\t50,000\t1,000\t1,000", lShown[0]);
+      }
+
+      [Fact]
+      public void Register16AListsTheCertificatesIssued()
+      {
+         SaveQuarter1(TdsFormNo.F26Q, "194C", Seed(), 7);
+         List<string> lShown = TdsClient.AnsweringBoxes(() => c.Services.TdsRepManager.Tds_16aReg());
+         Assert.Empty(c.Errors);
+         Assert.Contains("Payee One", Assert.Single(lShown));
+         Assert.Contains("7\t15/07/2009\t20/04/2009\t50,000", lShown[0]);
+      }
+
+      [Fact]
+      public void Disallowance40aListsTheExpensesWhoseTaxWasPaidAfterTheYear()
+      {
+         SaveComputedPayment(Seed(), 1, new DateTime(2010, 6, 7));
+         List<string> lShown = TdsClient.AnsweringBoxes(() => c.Services.TdsRepManager.Tds_40aReg());
+         Assert.Empty(c.Errors);
+         Assert.Contains("Payee One", Assert.Single(lShown));
+         Assert.Contains("10/05/2009\t\tCr\t50,000\t1,000\t07/06/2009\t07/06/2010", lShown[0]);
+      }
+   }
+}

@@ -67,7 +67,7 @@ namespace BrileNex.Tests.ITax
          LoginInfo lInfo = lUsers.Login(new ReqUserMgmt("ADMIN", "admin")).Info;
          Srv = new SrvITaxDb(Db, lUsers.SessionManager);
          SrvConnectivity lConn = new SrvConnectivity();
-         iGuiAccessMgmt lAccess = (iGuiAccessMgmt)new Proxy(typeof(iGuiAccessMgmt), c => c.MethodName == "get_Info" ? (object)lInfo : null).GetTransparentProxy();
+         iGuiAccessMgmt lAccess = (iGuiAccessMgmt)new Proxy(typeof(iGuiAccessMgmt), c => c.MethodName == "get_Info" ? (object)lInfo : c.MethodName == "LockModule" ? (object)true : null).GetTransparentProxy();
          GuiITax lGui = null;
          GeneralReportManager lRep = null;
          Ci = (iClientInterface)new Proxy(typeof(iClientInterface), c =>

@@ -134,7 +134,7 @@ namespace BrileNex.ITax0910.Data
     [Serializable]
     public class MisRepInfo : ReqSsnKey
     {
-        public MisRepInfo(tattva2.sql.iColumn[] pOrders, tattva2.sql.iCondition[] pConditions, tattva2.sql.iColumn[] pColumns, tattva2.sql.Logic pAndOr)
+        public MisRepInfo(tattva2.sql.iColumn[] pColumns, tattva2.sql.iCondition[] pConditions, tattva2.sql.iColumn[] pOrders, tattva2.sql.Logic pAndOr)
         {
             Orders = pOrders; Conditions = pConditions; Columns = pColumns; AndOr = pAndOr;
         }

@@ -168,6 +168,26 @@ namespace BrileNex.Tests.Utilities
       }
 
       [Fact]
+      public void AReturnFormFromTheReportsMenuIsFilledForThePickedClient()
+      {
+         using (MdiClient lClient = new MdiClient())
+         {
+            Mst_Cly_Off lCly = lClient.NewClient("R", "RAO");
+            SalaryInfo lSal = new SalaryInfo { SalariesMn = new[] { new Anx_Sal_Mn { Co_Name = "ACME", Sal_Amt = 400000 } } };
+            lSal.SetNumbering(lCly.Cust_Id, 1);
+            lClient.Mgr.ITax.SalarySave(lSal);
+            Pick(lClient, lCly);
+            Handler(lClient.Window, "ClickMniRepSofI");
+            Pump();
+            Handler(lClient.Window, "ClickMniRepRetFe1");
+            Pump();
+            Assert.Contains("Mst_Cly_Off.Cust_Nm: RAO", lClient.Reports.Last());
+            Assert.Contains(lClient.Messages, m => m.Contains("Validation Failure(s) : [" + lCly.Cust_Cd));
+            lClient.Logout();
+         }
+      }
+
+      [Fact]
       public void AdminAddsAUserWithRightsWhoLogsInWithThem()
       {
          string lCd = "U" + DateTime.Now.Ticks % 10000;

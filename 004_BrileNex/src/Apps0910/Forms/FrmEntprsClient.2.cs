@@ -330,7 +330,7 @@ namespace BrileNex.Apps0910.Forms
 			{
 				if (this.OpenForm(eAccessMngmnt.PrintHandOver,true,eModules.FBT))
 				{
-					mServices.RepManager.RetForms(eModules.FBT);
+					mServices.RepManager.RetForms(eModules.IT_RetForm_8);
 				}		
 			}
 		}
@@ -401,7 +401,7 @@ namespace BrileNex.Apps0910.Forms
 			{
 				if (this.OpenForm(eAccessMngmnt.PrintHandOver,true,eModules.FIELD))
 				{
-					mServices.RepManager.RetForms(eModules.FIELD);
+					mServices.RepManager.RetForms(eModules.IT_RetForm_1);
 				}		
 			}
 		}
@@ -412,7 +412,7 @@ namespace BrileNex.Apps0910.Forms
 			{
 				if (this.OpenForm(eAccessMngmnt.PrintHandOver,true,eModules.FIEDL_2))
 				{
-					mServices.RepManager.RetForms(eModules.FIEDL_2);
+					mServices.RepManager.RetForms(eModules.IT_RetForm_2);
 				}		
 			}
 		}
@@ -423,7 +423,7 @@ namespace BrileNex.Apps0910.Forms
 			{
 				if (this.OpenForm(eAccessMngmnt.PrintHandOver,true,eModules.FIELD_3))
 				{
-					mServices.RepManager.RetForms(eModules.FIELD_3);
+					mServices.RepManager.RetForms(eModules.IT_RetForm_3);
 				}		
 			}
 		}
@@ -434,7 +434,7 @@ namespace BrileNex.Apps0910.Forms
 			{
 				if (this.OpenForm(eAccessMngmnt.PrintHandOver,true,eModules.FIELD_4))
 				{
-					mServices.RepManager.RetForms(eModules.FIELD_4);
+					mServices.RepManager.RetForms(eModules.IT_RetForm_4);
 				}		
 			}
 		}
@@ -445,7 +445,7 @@ namespace BrileNex.Apps0910.Forms
 			{
 				if (this.OpenForm(eAccessMngmnt.PrintHandOver,true,eModules.FIELD_5))
 				{
-					mServices.RepManager.RetForms(eModules.FIELD_5);
+					mServices.RepManager.RetForms(eModules.IT_RetForm_5);
 				}		
 			}
 		}
@@ -456,7 +456,7 @@ namespace BrileNex.Apps0910.Forms
 			{
 				if (this.OpenForm(eAccessMngmnt.PrintHandOver,true,eModules.FIELD_6))
 				{
-					mServices.RepManager.RetForms(eModules.FIELD_6);
+					mServices.RepManager.RetForms(eModules.IT_RetForm_6);
 				}		
 			}
 		}
@@ -467,7 +467,7 @@ namespace BrileNex.Apps0910.Forms
 			{
 				if (this.OpenForm(eAccessMngmnt.PrintHandOver,true,eModules.FIELD_7))
 				{
-					mServices.RepManager.RetForms(eModules.FIELD_7);
+					mServices.RepManager.RetForms(eModules.IT_RetForm_7);
 				}		
 			}
 		}

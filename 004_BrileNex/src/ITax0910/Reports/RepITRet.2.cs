@@ -79,10 +79,10 @@ namespace BrileNex.ITax0910.Reports
 			}
 
 			// 09-JUL-08 - BY DIFFERENT STATUS CODE
-			if (mRepOptions.ReportModule == eModules.ITR5)	// Flag Changed at 27th Jun
+			if (mRepOptions.ReportModule == eModules.IT_RetForm_2)	// Flag Changed at 27th Jun
 			{
-				// For ITR5 an unmatched status still gets ASSE_STATUS "I", with tick 3. ITR6 and
-				// ITR7 give those statuses a blank ASSE_STATUS instead.
+				// For ITR-2 an unmatched status still gets ASSE_STATUS "I", with tick 3. ITR-3 and
+				// ITR-4 give those statuses a blank ASSE_STATUS instead.
 				AudClNm = "I";
 				AssetCd = "3";
 
@@ -104,7 +104,7 @@ namespace BrileNex.ITax0910.Reports
 			}
 
 			// 09-JUL-08 - BY DIFFERENT STATUS CODE
-			if (mRepOptions.ReportModule == eModules.ITR6)
+			if (mRepOptions.ReportModule == eModules.IT_RetForm_3)
 			{
 				AssetCd = "3";
 
@@ -128,7 +128,7 @@ namespace BrileNex.ITax0910.Reports
 			}
 
 			// 09-JUL-08 - BY DIFFERENT STATUS CODE
-			if (mRepOptions.ReportModule == eModules.ITR7)
+			if (mRepOptions.ReportModule == eModules.IT_RetForm_4)
 			{
 				// 20-JAN-09 - IMP GenInfo Required
 				DSACnt = uITR.CreateReplForClyGenInfo(mDicReplacements, mRepOptions.GiClyInfo.GiMn, "44AB", mDicErrMssg);
@@ -172,10 +172,10 @@ namespace BrileNex.ITax0910.Reports
 				mDicReplacements["Nature_Sz"] = BnkCnt.ToString();
 			}
 
-			if (mRepOptions.ReportModule == eModules.ITR8)
+			if (mRepOptions.ReportModule == eModules.IT_RetForm_5)
 			{
 				DSACnt = uITR.CreateReplForClyGenInfo(mDicReplacements, mRepOptions.GiClyInfo.GiMn, "44AB", mDicErrMssg);
-                // ITR8 reads Aud_44AB, while ITR7, ITR9 and ITR13 read Aud_44ABa.
+                // ITR-5 reads Aud_44AB, while ITR-4, ITR-6 and ITR-8 read Aud_44ABa.
                 AudClNm = uITR.GetSafeDicValue(mDicReplacements, "Mst_Cly_Ret.Aud_44AB");
 
 				if (DSACnt == 0 && AudClNm == "2")
@@ -209,7 +209,7 @@ namespace BrileNex.ITax0910.Reports
 				mDicReplacements["StatusF5"] = Status.GetStatusCd_F5(mRepOptions.ClientAllData.Status);
 			}
 
-			if (mRepOptions.ReportModule == eModules.ITR9)
+			if (mRepOptions.ReportModule == eModules.IT_RetForm_6)
 			{
 				// 20-JAN-09 - IMP GenInfo Required
 				DSACnt = uITR.CreateReplForClyGenInfo(mDicReplacements, mRepOptions.GiClyInfo.GiMn, "44AB", mDicErrMssg);
@@ -247,7 +247,7 @@ namespace BrileNex.ITax0910.Reports
 				mDicReplacements["IsDomesticCo"] = mRepOptions.ClientAllData.Status == "L" || mRepOptions.ClientAllData.Status == "T" ? "Y" : "N";
 			}
 
-			if (mRepOptions.ReportModule == eModules.ITR10)
+			if (mRepOptions.ReportModule == eModules.IT_RetForm_7)
 			{
 				uITR.CreateReplForClyGenInfo(mDicReplacements, mRepOptions.GiClyInfo.GiMn, "TX10", mDicErrMssg);
 
@@ -274,7 +274,7 @@ namespace BrileNex.ITax0910.Reports
 			}
 
 			// FBT
-			if (mRepOptions.ReportModule == eModules.ITR13)
+			if (mRepOptions.ReportModule == eModules.IT_RetForm_8)
 			{
 				int FbtDSACnt = uITR.CreateReplForClyGenInfo(mDicReplacements, mRepOptions.GiClyInfo.GiMn, "44AB", mDicErrMssg);
                 string AudClName = uITR.GetSafeDicValue(mDicReplacements, "Mst_Cly_Ret.Aud_44ABa");
@@ -308,13 +308,13 @@ namespace BrileNex.ITax0910.Reports
 				PE_NR_yn();
 			}
 
-			// The blank birth date check applies only to XML output. ITR8, ITR9 and ITR13 word it
+			// The blank birth date check applies only to XML output. ITR-5, ITR-6 and ITR-8 word it
 			// as incorporation date.
 			if (!UtilsDate.HasDate(mRepOptions.ClientAllData.Dt_Brth_Inco) && mRepOptions.OutputFormat == eReportOutputFormat.XML)
 			{
 				string BrthMsg = "Client Master : Blank Date of BIRTH";
-				if (mRepOptions.ReportModule == eModules.ITR8 || mRepOptions.ReportModule == eModules.ITR9 ||
-					mRepOptions.ReportModule == eModules.ITR13)
+				if (mRepOptions.ReportModule == eModules.IT_RetForm_5 || mRepOptions.ReportModule == eModules.IT_RetForm_6 ||
+					mRepOptions.ReportModule == eModules.IT_RetForm_8)
 				{
 					BrthMsg = "Client Master : Blank Date of INCORPORATION";
 				}
@@ -397,8 +397,8 @@ namespace BrileNex.ITax0910.Reports
 			mDicReplacements["DEFOLT_ASS_YR"] = BrileNex.Apps0910.Library.ConstantsYears.YearAss;
 
 			if (mRepOptions.OutputFormat != eReportOutputFormat.XML &&
-				(mRepOptions.ReportModule == eModules.ITR8 || mRepOptions.ReportModule == eModules.ITR9 ||
-				mRepOptions.ReportModule == eModules.ITR10 || mRepOptions.ReportModule == eModules.ITR13))
+				(mRepOptions.ReportModule == eModules.IT_RetForm_5 || mRepOptions.ReportModule == eModules.IT_RetForm_6 ||
+				mRepOptions.ReportModule == eModules.IT_RetForm_7 || mRepOptions.ReportModule == eModules.IT_RetForm_8))
 			{
 				// Non-XML output of these forms overwrites Cust_Nm with FullName.
 				mDicReplacements["Mst_Cly_Off.Cust_Nm"] = mRepOptions.ClientAllData.FullName;
@@ -424,8 +424,8 @@ namespace BrileNex.ITax0910.Reports
 			}
 
 			AudClNm = uITR.GetSafeDicValue(mDicReplacements, "Mst_Cly_Misc.Ret_Sectn");
-			// ITR13 is exempt from the filing section check.
-			if (AudClNm.Length == 0 && mRepOptions.ReportModule != eModules.ITR13)
+			// ITR-8 is exempt from the filing section check.
+			if (AudClNm.Length == 0 && mRepOptions.ReportModule != eModules.IT_RetForm_8)
 			{
 				mDicErrMssg[(mErrCtr++).ToString()] = "Client Master (Misc) : Invalid IT Filing Section";
 			}
@@ -497,7 +497,7 @@ namespace BrileNex.ITax0910.Reports
 			AcType = AcType == "" ? "1" : AcType;
 
 			// 19-DEC-08
-			if (mRepOptions.ReportModule == eModules.ITR10)
+			if (mRepOptions.ReportModule == eModules.IT_RetForm_7)
 			{
 				mDicReplacements["ACC_Type"] = AcType == "2" ? "CURRENT" : "SAVINGS";
 			}

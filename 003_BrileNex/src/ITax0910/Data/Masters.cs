@@ -135,6 +135,7 @@ namespace BrileNex.ITax0910.Data
 
         [Data(20, NullValue = -1L)]
         [Column(Key = true, AutoIncrement = true)]
+        [MigrationIgnore]
         public long Grp_Id { get { return mGrp_Id; } set { mGrp_Id = value; } }
 
         [Data(10)]

@@ -44,9 +44,9 @@ namespace BrileNex.Tests.Billg
       [Fact]
       public void ThePaymentReminderAsksTheClientForWhatIsOutstanding()
       {
-         RaiseTwoBills();
-         Receive(5000);
-         Adjust();
+         mCl.RaiseTwoBills();
+         mCl.Receive(5000);
+         mCl.Adjust();
          mCl.BylgReports.PymntReminder();
 
          Assert.Empty(mCl.Errors);
@@ -61,7 +61,7 @@ namespace BrileNex.Tests.Billg
       [Fact]
       public void TheServiceTaxBilledRegisterShowsTheTaxOfEachBill()
       {
-         RaiseTwoBills();
+         mCl.RaiseTwoBills();
          mCl.BylgReports.SrvcTaxChargedReg();
 
          Assert.Empty(mCl.Errors);
@@ -76,7 +76,7 @@ namespace BrileNex.Tests.Billg
       [Fact]
       public void TheNotBilledListShowsOnlyTheClientsWithoutABill()
       {
-         RaiseTwoBills();
+         mCl.RaiseTwoBills();
          Mst_Cly_Off lTwelve = new Mst_Cly_Off { Cust_Id = 12, Cust_Cd = "C12", Cust_Nm = "Client Twelve", Status = "I" };
          Mst_Cly_Misc[] lMiscs = { new Mst_Cly_Misc { Cust_Id = 11 }, new Mst_Cly_Misc { Cust_Id = 12, Ret_Rcpt_No = "R12", Ret_Rcpt_Dt = new DateTime(2009, 7, 31) } };
          // the clients' office and miscellaneous rows as the income-tax server keeps one of each per client
@@ -94,7 +94,7 @@ namespace BrileNex.Tests.Billg
       [Fact]
       public void TheCategorySummaryAddsTheBilledAmountsOfEachCategory()
       {
-         RaiseTwoBills();
+         mCl.RaiseTwoBills();
          MstCategInfo lCategs = new MstCategInfo();
          lCategs.MstCtgMn = new[] { new Mst_Byl_Catgory { Ctr = 1, Catgory_Code = "AUD", Catgory_Desc = "Audit" },
             new Mst_Byl_Catgory { Ctr = 2, Catgory_Code = "RET", Catgory_Desc = "Returns" } };
@@ -112,9 +112,9 @@ namespace BrileNex.Tests.Billg
       [Fact]
       public void TheAdjustmentRegisterShowsTheReceiptSetOffAgainstTheBill()
       {
-         RaiseTwoBills();
-         Receive(5000);
-         Adjust();
+         mCl.RaiseTwoBills();
+         mCl.Receive(5000);
+         mCl.Adjust();
          mCl.BylgReports.AdjRegister();
 
          Assert.Empty(mCl.Errors);
@@ -123,53 +123,6 @@ namespace BrileNex.Tests.Billg
          // the bill with its tax and cesses, the receipt, and what of it went to tax, cesses, TDS and the bill
          Assert.Matches(@"1 +A-1 +11,530 +1,030 Client Eleven +1 +5,000 +434 +13 +0 +4,553 \r?\n", lRep);
          Assert.DoesNotContain("A-2", lRep);
-      }
-
-      /// <summary>
-      /// As in BillingScreensTests, on the billing screen for the client: bill A-1 of fees 10,000
-      /// (taxed at 10% with cesses of 2% and 1% of the tax) and a return 500 (not taxed); bill A-2
-      /// of fees 2,000.
-      /// </summary>
-      private void RaiseTwoBills()
-      {
-         MstBylCoInfo lCo = new MstBylCoInfo();
-         lCo.MstCo = new[] { new Mst_Byl_Co { Co_Name = "My Firm", Cash_Merc = 1 } };
-         mCl.Bylg.MstBylCoSave(lCo);
-         MstBParticInfo lItems = new MstBParticInfo();
-         lItems.MstParticMn = new[] { new Mst_Byl_Partic { Ctr = 1, Bl_Desc = "Audit fees", Bl_Categ = "AUD", Bl_STx_YN = 2 },
-            new Mst_Byl_Partic { Ctr = 2, Bl_Desc = "Return of income", Bl_Categ = "RET", Bl_STx_YN = 1 } };
-         mCl.Bylg.MstBylParticSave(lItems);
-
-         FrmBillg lBill = mCl.Open(new FrmBillg(mCl.Ci));
-         List<Bill_Othr> lLines = (List<Bill_Othr>)Field(lBill, "mItems");
-         Ctl<TextBox>(lBill, "tbCust_Cd").Text = "C11";
-         Ctl<TextBox>(lBill, "tbBl_Dt_Str").Text = "15/05/2009";
-         Ctl<TextBox>(lBill, "tbSTx_Pc").Text = "10";
-         Ctl<TextBox>(lBill, "tbEduCs_Pc").Text = "2";
-         Ctl<TextBox>(lBill, "tbEduCs_Pc2").Text = "1";
-         lLines[0].Bl_Amt = 10000; lLines[1].Bl_Amt = 500;
-         Handler(lBill, "ClickBtnSave");
-         Ctl<TextBox>(lBill, "tbCust_Cd").Text = "C11";
-         Ctl<TextBox>(lBill, "tbBl_Dt_Str").Text = "20/06/2009";
-         lLines[0].Bl_Amt = 2000;
-         Handler(lBill, "ClickBtnSave");
-         lBill.Close();
-      }
-
-      private void Receive(double pAmount)
-      {
-         RcptInfo lRcpt = new RcptInfo();
-         lRcpt.RcptMn = new[] { new Rcpt_Mn { Co_Ctr = 1, RFin_Yr = 2009, Rcpt_No = 1, Cust_Id = 11, Rcpt_Amt = pAmount, Rcpt_Dt = new DateTime(2009, 7, 1) } };
-         mCl.Bylg.RcptSave(lRcpt);
-      }
-
-      /// <summary>The receipt set off against bill A-1 as the adjustment screen splits it.</summary>
-      private void Adjust()
-      {
-         AdjInfo lAdj = new AdjInfo();
-         lAdj.AdjMn = new[] { new BylRcpt_Adj { Co_Ctr = 1, Bl_Fin_Yr = 2009, Bl_Srl = "A", Bl_No = 1, RFin_Yr = 2009, Rcpt_No = 1,
-            Adjstd_Amt = 4553.34, S_Tx_Collctd = 433.65, EduCs_Collctd = 8.67, EduCsHghr_Collctd = 4.34 } };
-         mCl.Bylg.AdjSave(lAdj);
       }
    }
 }

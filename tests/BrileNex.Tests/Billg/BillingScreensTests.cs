@@ -48,7 +48,7 @@ namespace BrileNex.Tests.Billg
       [Fact]
       public void TwoBillsAreRaisedInSeriesWithServiceTaxOnTheTaxedItemOnly()
       {
-         RaiseTwoBills();
+         mCl.RaiseTwoBills();
 
          Assert.Empty(mCl.Errors);
          Bill_Mn[] lBills = mCl.Bylg.BillRetrieve(new BillInfo()).BylMn;
@@ -61,8 +61,8 @@ namespace BrileNex.Tests.Billg
       [Fact]
       public void AReceiptIsAdjustedAgainstABillInTheBillsProportions()
       {
-         RaiseTwoBills();
-         Receive(5000);
+         mCl.RaiseTwoBills();
+         mCl.Receive(5000);
          FrmBillRcptAdj lAdj = mCl.Open(new FrmBillRcptAdj(mCl.Ci));
          Handler(lAdj, "DblClickDgvAdjs", new DataGridViewCellEventArgs(4, 0));
          Handler(lAdj, "ClickBtnSave");
@@ -77,8 +77,8 @@ namespace BrileNex.Tests.Billg
       [Fact]
       public void AdjustmentsBeyondTheReceiptAreRefused()
       {
-         RaiseTwoBills();
-         Receive(5000);
+         mCl.RaiseTwoBills();
+         mCl.Receive(5000);
          FrmBillRcptAdj lAdj = mCl.Open(new FrmBillRcptAdj(mCl.Ci));
          Handler(lAdj, "DblClickDgvAdjs", new DataGridViewCellEventArgs(4, 0));
          object lSecond = ((IList)Field(lAdj, "mRows"))[1];
@@ -93,9 +93,9 @@ namespace BrileNex.Tests.Billg
       [Fact]
       public void TheBillRegisterShowsBothBillsAndTheReceipt()
       {
-         RaiseTwoBills();
-         Receive(5000);
-         Adjust();
+         mCl.RaiseTwoBills();
+         mCl.Receive(5000);
+         mCl.Adjust();
          mCl.BylgReports.BillRegister();
 
          string lRep = Assert.Single(mCl.Reports);
@@ -108,7 +108,7 @@ namespace BrileNex.Tests.Billg
       [Fact]
       public void TheBillRegisterOfAParticularClientListsHisBills()
       {
-         RaiseTwoBills();
+         mCl.RaiseTwoBills();
          mCl.OnOptions = f =>
          {
             Ctl<RadioButton>(f, "rbBYR_ClyGrpPartic").Checked = true;
@@ -125,9 +125,9 @@ namespace BrileNex.Tests.Billg
       [Fact]
       public void ThePendingRegisterShowsWhatIsLeftOfEachBill()
       {
-         RaiseTwoBills();
-         Receive(5000);
-         Adjust();
+         mCl.RaiseTwoBills();
+         mCl.Receive(5000);
+         mCl.Adjust();
          mCl.BylgReports.PndgBillReg();
 
          string lRep = Assert.Single(mCl.Reports);
@@ -139,9 +139,9 @@ namespace BrileNex.Tests.Billg
       [Fact]
       public void TheReceiptRegistersShowTheReceiptAndTheTaxItCollected()
       {
-         RaiseTwoBills();
-         Receive(5000);
-         Adjust();
+         mCl.RaiseTwoBills();
+         mCl.Receive(5000);
+         mCl.Adjust();
          mCl.BylgReports.RcptRegister();
          mCl.BylgReports.SrvcTaxCollctdReg();
 
@@ -149,52 +149,6 @@ namespace BrileNex.Tests.Billg
          Assert.Equal(2, mCl.Reports.Count);
          Assert.Matches(@"1 +1 01/07/2009 Client Eleven +Cash +5,000", mCl.Reports[0]);
          Assert.Matches(@"T o t a l  --> +5,000\.00 +4,553\.34 +433\.65 +8\.67 +4\.34", mCl.Reports[1]);
-      }
-
-      /// <summary>
-      /// On the billing screen, for the client: bill 1 of fees 10,000 (taxed at 10% with cesses of 2%
-      /// and 1% of the tax) and a return 500 (not taxed); bill 2 of fees 2,000.
-      /// </summary>
-      private void RaiseTwoBills()
-      {
-         MstBylCoInfo lCo = new MstBylCoInfo();
-         lCo.MstCo = new[] { new Mst_Byl_Co { Co_Name = "My Firm", Cash_Merc = 1 } };
-         mCl.Bylg.MstBylCoSave(lCo);
-         MstBParticInfo lItems = new MstBParticInfo();
-         lItems.MstParticMn = new[] { new Mst_Byl_Partic { Ctr = 1, Bl_Desc = "Audit fees", Bl_Categ = "AUD", Bl_STx_YN = 2 },
-            new Mst_Byl_Partic { Ctr = 2, Bl_Desc = "Return of income", Bl_Categ = "RET", Bl_STx_YN = 1 } };
-         mCl.Bylg.MstBylParticSave(lItems);
-
-         FrmBillg lBill = mCl.Open(new FrmBillg(mCl.Ci));
-         List<Bill_Othr> lLines = (List<Bill_Othr>)Field(lBill, "mItems");
-         Ctl<TextBox>(lBill, "tbCust_Cd").Text = "C11";
-         Ctl<TextBox>(lBill, "tbBl_Dt_Str").Text = "15/05/2009";
-         Ctl<TextBox>(lBill, "tbSTx_Pc").Text = "10";
-         Ctl<TextBox>(lBill, "tbEduCs_Pc").Text = "2";
-         Ctl<TextBox>(lBill, "tbEduCs_Pc2").Text = "1";
-         lLines[0].Bl_Amt = 10000; lLines[1].Bl_Amt = 500;
-         Handler(lBill, "ClickBtnSave");
-         Ctl<TextBox>(lBill, "tbCust_Cd").Text = "C11";
-         Ctl<TextBox>(lBill, "tbBl_Dt_Str").Text = "20/06/2009";
-         lLines[0].Bl_Amt = 2000;
-         Handler(lBill, "ClickBtnSave");
-         lBill.Close();
-      }
-
-      private void Receive(double pAmount)
-      {
-         RcptInfo lRcpt = new RcptInfo();
-         lRcpt.RcptMn = new[] { new Rcpt_Mn { Co_Ctr = 1, RFin_Yr = 2009, Rcpt_No = 1, Cust_Id = 11, Rcpt_Amt = pAmount, Rcpt_Dt = new DateTime(2009, 7, 1) } };
-         mCl.Bylg.RcptSave(lRcpt);
-      }
-
-      /// <summary>The receipt set off against bill 1 as the adjustment screen splits it.</summary>
-      private void Adjust()
-      {
-         AdjInfo lAdj = new AdjInfo();
-         lAdj.AdjMn = new[] { new BylRcpt_Adj { Co_Ctr = 1, Bl_Fin_Yr = 2009, Bl_Srl = "A", Bl_No = 1, RFin_Yr = 2009, Rcpt_No = 1,
-            Adjstd_Amt = 4553.34, S_Tx_Collctd = 433.65, EduCs_Collctd = 8.67, EduCsHghr_Collctd = 4.34 } };
-         mCl.Bylg.AdjSave(lAdj);
       }
    }
 }

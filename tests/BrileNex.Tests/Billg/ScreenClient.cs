@@ -205,5 +205,51 @@ namespace BrileNex.Tests.Billg
          pForm.GetType().GetMethod(pName, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pForm, new object[] { pSender ?? pForm, pArgs ?? EventArgs.Empty });
          Pump();
       }
+
+      /// <summary>
+      /// On the billing screen, for the client: bill 1 of fees 10,000 (taxed at 10% with cesses of 2%
+      /// and 1% of the tax) and a return 500 (not taxed); bill 2 of fees 2,000.
+      /// </summary>
+      public void RaiseTwoBills()
+      {
+         MstBylCoInfo lCo = new MstBylCoInfo();
+         lCo.MstCo = new[] { new Mst_Byl_Co { Co_Name = "My Firm", Cash_Merc = 1 } };
+         Bylg.MstBylCoSave(lCo);
+         MstBParticInfo lItems = new MstBParticInfo();
+         lItems.MstParticMn = new[] { new Mst_Byl_Partic { Ctr = 1, Bl_Desc = "Audit fees", Bl_Categ = "AUD", Bl_STx_YN = 2 },
+            new Mst_Byl_Partic { Ctr = 2, Bl_Desc = "Return of income", Bl_Categ = "RET", Bl_STx_YN = 1 } };
+         Bylg.MstBylParticSave(lItems);
+
+         FrmBillg lBill = Open(new FrmBillg(Ci));
+         List<Bill_Othr> lLines = (List<Bill_Othr>)Field(lBill, "mItems");
+         Ctl<TextBox>(lBill, "tbCust_Cd").Text = "C11";
+         Ctl<TextBox>(lBill, "tbBl_Dt_Str").Text = "15/05/2009";
+         Ctl<TextBox>(lBill, "tbSTx_Pc").Text = "10";
+         Ctl<TextBox>(lBill, "tbEduCs_Pc").Text = "2";
+         Ctl<TextBox>(lBill, "tbEduCs_Pc2").Text = "1";
+         lLines[0].Bl_Amt = 10000; lLines[1].Bl_Amt = 500;
+         Handler(lBill, "ClickBtnSave");
+         Ctl<TextBox>(lBill, "tbCust_Cd").Text = "C11";
+         Ctl<TextBox>(lBill, "tbBl_Dt_Str").Text = "20/06/2009";
+         lLines[0].Bl_Amt = 2000;
+         Handler(lBill, "ClickBtnSave");
+         lBill.Close();
+      }
+
+      public void Receive(double pAmount)
+      {
+         RcptInfo lRcpt = new RcptInfo();
+         lRcpt.RcptMn = new[] { new Rcpt_Mn { Co_Ctr = 1, RFin_Yr = 2009, Rcpt_No = 1, Cust_Id = 11, Rcpt_Amt = pAmount, Rcpt_Dt = new DateTime(2009, 7, 1) } };
+         Bylg.RcptSave(lRcpt);
+      }
+
+      /// <summary>The receipt set off against bill 1 as the adjustment screen splits it.</summary>
+      public void Adjust()
+      {
+         AdjInfo lAdj = new AdjInfo();
+         lAdj.AdjMn = new[] { new BylRcpt_Adj { Co_Ctr = 1, Bl_Fin_Yr = 2009, Bl_Srl = "A", Bl_No = 1, RFin_Yr = 2009, Rcpt_No = 1,
+            Adjstd_Amt = 4553.34, S_Tx_Collctd = 433.65, EduCs_Collctd = 8.67, EduCsHghr_Collctd = 4.34 } };
+         Bylg.AdjSave(lAdj);
+      }
    }
 }

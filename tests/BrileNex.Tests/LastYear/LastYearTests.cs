@@ -25,13 +25,25 @@ namespace BrileNex.Tests.LastYear
 	public class LastYearTests : IDisposable
 	{
 		/// <summary>The stand-in for last year's server on a new database, stopped on Dispose.</summary>
-		private sealed class Server0809 : IDisposable
+		internal sealed class Server0809 : IDisposable
 		{
 			private readonly string mDb = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".sdf");
 			private readonly Process mProc;
 
-			public Server0809()
+			/// <param name="pSeed">writes last year's data into the new database before the server starts</param>
+			public Server0809(Action<tattva2.sql.iExecutor> pSeed = null)
 			{
+				if (pSeed != null)
+				{
+					System.Data.SqlServerCe.SqlCeConnection lConn = new System.Data.SqlServerCe.SqlCeConnection("Data Source='" + mDb + "'");
+					lConn.Open();
+					using (tattva2.sql.iExecutor exe = tattva2.sql.ExecutorFactory.GetExecutor(tattva2.sql.Databases.SqlServerCe, lConn))
+					{
+						exe.SchemaMgr.Integrity<Prv.IT0809>(null);
+						pSeed(exe);
+						exe.Commit();
+					}
+				}
 				string lExe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Server0809.exe");
 				mProc = Process.Start(new ProcessStartInfo("mono", "\"" + lExe + "\" \"" + mDb + "\"") { UseShellExecute = false });
 				for (int i = 0; !PortAnswers(); i++)

@@ -1,11 +1,7 @@
 using System;
-using System.Data.SqlServerCe;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using tattva2.sql;
 using Xunit;
 using BrileNex.Apps0910.Data;
@@ -14,7 +10,6 @@ using BrileNex.Apps0910.Library;
 using BrileNex.Apps0910.Services;
 using BrileNex.ITax0910.Data;
 using BrileNex.Tests.Apps;
-using Prv = BrileNex.ITax0809.Data;
 
 namespace BrileNex.Tests.ServerProgram
 {
@@ -75,50 +70,6 @@ namespace BrileNex.Tests.ServerProgram
 				if (mOursUp)
 					typeof(Server).GetMethod("GetRemotingChannel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Server.Instance, null);
 				Directory.Delete(mDir, true);
-			}
-		}
-
-		/// <summary>Last year's server (the stand-in Server0809.exe) on a new database, stopped on Dispose.</summary>
-		private sealed class Server0809 : IDisposable
-		{
-			private readonly string mDb = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".sdf");
-			private readonly Process mProc;
-
-			/// <param name="pSeed">writes last year's data into the new database before the server starts</param>
-			public Server0809(Action<iExecutor> pSeed)
-			{
-				using (iExecutor exe = ExecutorFactory.GetExecutor(Databases.SqlServerCe, OpenDb()))
-				{
-					exe.SchemaMgr.Integrity<Prv.IT0809>(null);
-					pSeed(exe);
-					exe.Commit();
-				}
-				mProc = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Server0809.exe") + "\" \"" + mDb + "\"") { UseShellExecute = false });
-				for (int i = 0; !PortAnswers(); i++)
-				{
-					if (mProc.HasExited || i == 600) { Dispose(); throw new InvalidOperationException("Server0809 did not start"); }
-					Thread.Sleep(100);
-				}
-			}
-
-			private SqlCeConnection OpenDb()
-			{
-				SqlCeConnection lConn = new SqlCeConnection("Data Source='" + mDb + "'");
-				lConn.Open();
-				return lConn;
-			}
-
-			private static bool PortAnswers()
-			{
-				try { using (new TcpClient("127.0.0.1", BrileNex.Apps0809.Data.SrvConnectivity.PORTNO_REMOTING)) return true; }
-				catch (SocketException) { return false; }
-			}
-
-			public void Dispose()
-			{
-				if (!mProc.HasExited) { mProc.Kill(); mProc.WaitForExit(); }
-				mProc.Dispose();
-				File.Delete(mDb);
 			}
 		}
 
@@ -199,7 +150,7 @@ namespace BrileNex.Tests.ServerProgram
 		public void MigrateAllBringsLastYearsClientsGroupsAndBillsIntoThisYear()
 		{
 			using (NewInstall lSrv = new NewInstall())
-			using (new Server0809(exe =>
+			using (new LastYear.LastYearTests.Server0809(exe =>
 			{
 				// last year's sample client (TST, Cust_Id 1) billed once by the office's concern
 				long lCo = exe.RowMgr.InsertAutoIncr(new Billg0809.Data.Mst_Byl_Co { Co_Name = "SHAH & CO" });

@@ -14,6 +14,7 @@ using BrileNex.Apps0910.Services;
 using BrileNex.ITax0910.Data;
 using BrileNex.ITax0910.Forms;
 using Prv = BrileNex.ITax0809.Data;
+using static BrileNex.Tests.ITax.ITaxClient;
 
 namespace BrileNex.Tests.LastYear
 {
@@ -141,7 +142,9 @@ namespace BrileNex.Tests.LastYear
 		public void PickUpIsMadeReadyWhenNoServerAnswers()
 		{
 			// Nothing answers at 0.0.0.1: the job is made all the same, its connections unconnected.
-			Assert.NotNull(new MigrationJob("0.0.0.1", "0.0.0.1"));
+			MigrationJob lJob = new MigrationJob("0.0.0.1", "0.0.0.1");
+			Assert.False(((BrileNex.Apps0809.Data.CurrYearConn)Field(lJob, "PrevConn")).Conn.ServerIsConnected);
+			Assert.False(((CurrYearConn)Field(lJob, "CurrConn")).Conn.ServerIsConnected);
 		}
 
 		[Fact]

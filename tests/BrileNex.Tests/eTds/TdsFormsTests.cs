@@ -42,7 +42,9 @@ namespace BrileNex.Tests.eTds
    /// </summary>
    internal class TdsClient
    {
-      public readonly long CustId = 700000 + DateTime.Now.Ticks % 90000;
+      private static long sLastCustId;
+      /// <summary>A client of its own on the server's database, which lives on between tests and runs.</summary>
+      public readonly long CustId = sLastCustId = Math.Max(1000000 + DateTime.Now.Ticks % 900000000, sLastCustId + 1);
       public readonly List<string> Reports = new List<string>();
       public readonly List<Exception> Errors = new List<Exception>();
       public readonly RemoteServer Server = StartedServer();

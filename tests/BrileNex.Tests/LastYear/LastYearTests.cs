@@ -141,8 +141,8 @@ namespace BrileNex.Tests.LastYear
 		[Fact]
 		public void PickUpIsMadeReadyWhenNoServerAnswers()
 		{
-			// Nothing answers at 0.0.0.1: the job is made all the same, its connections unconnected.
-			MigrationJob lJob = new MigrationJob("0.0.0.1", "0.0.0.1");
+			// No server answers at an address that does not resolve: the job is made all the same, its connections unconnected.
+			MigrationJob lJob = new MigrationJob("nohost.invalid", "nohost.invalid");
 			Assert.False(((BrileNex.Apps0809.Data.CurrYearConn)Field(lJob, "PrevConn")).Conn.ServerIsConnected);
 			Assert.False(((CurrYearConn)Field(lJob, "CurrConn")).Conn.ServerIsConnected);
 		}

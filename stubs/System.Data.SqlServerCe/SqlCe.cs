@@ -58,9 +58,6 @@ namespace System.Data.SqlServerCe
 			return Convert.ToString(lVal).Trim().Trim('\'', '"');
 		}
 
-		/// <summary>The underlying SQLite connection.</summary>
-		public SqliteConnection Inner { get { return mConn; } }
-
 		public override string ConnectionString
 		{
 			get { return mConnStr; }

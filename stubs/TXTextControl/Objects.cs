@@ -199,9 +199,7 @@ namespace TXTextControl {
     }
 
     public class PageNumberField {
-        public PageNumberField(int pStartNumber, NumberFormat pFormat) { StartNumber = pStartNumber; Format = pFormat; }
-        public int StartNumber { get; private set; }
-        public NumberFormat Format { get; private set; }
+        public PageNumberField(int pStartNumber, NumberFormat pFormat) { }
         public bool Editable { get; set; } = true;
         public bool DoubledInputPosition { get; set; }
     }

@@ -87,12 +87,7 @@ namespace tattva2.forms
 
 		private static string Base64(byte[] pBytes)
 		{
-			string lText = Convert.ToBase64String(pBytes);
-			StringBuilder lSb = new StringBuilder();
-			for (int i = 0; i < lText.Length; i += 76) {
-				lSb.Append(lText, i, Math.Min(76, lText.Length - i)).Append("\r\n");
-			}
-			return lSb.ToString();
+			return Convert.ToBase64String(pBytes, Base64FormattingOptions.InsertLineBreaks) + "\r\n";
 		}
 	}
 }

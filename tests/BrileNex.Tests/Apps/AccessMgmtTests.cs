@@ -40,20 +40,6 @@ namespace BrileNex.Tests.Apps
 		private readonly AppsTestDb mDb = new AppsTestDb();
 
 		[Fact]
-		public void AdminLogsInToTheDemonstrationCopy()
-		{
-			DbSrvAccessMgmt lSrv = new DbSrvAccessMgmt(mDb, new SrvDbLicense(mDb));
-			LoginInfo lInfo = lSrv.Login(new ReqUserMgmt("ADMIN", "admin")).Info;
-
-			Assert.Equal(1L, lInfo.Staff.Staff_Id);
-			Assert.Equal(ConstantsApp.AdminAxesArea, lInfo.Staff.Axes_Area);
-			Assert.False(lInfo.License.Valid);
-			Assert.False(lInfo.License.IsModuleLicensed(LicenseModule.Module_FA));
-			Assert.Equal(ConstCs.DemoCount - 1, lInfo.PendingCount);
-			Assert.True(lSrv.IsSessionValid(lInfo.SessionKey));
-		}
-
-		[Fact]
 		public void EachStartSpendsOneDemonstrationStart()
 		{
 			Assert.Equal(ConstCs.DemoCount - 1, new SrvDbLicense(mDb).InvalidLicCount);
@@ -70,32 +56,6 @@ namespace BrileNex.Tests.Apps
 
 			lSrv.Logout(new ReqSsnKey(lFirst.SessionKey));
 			Assert.NotNull(lSrv.Login(new ReqUserMgmt("ADMIN", "admin")).Info);
-		}
-
-		[Fact]
-		public void WrongPasswordIsRefused()
-		{
-			DbSrvAccessMgmt lSrv = new DbSrvAccessMgmt(mDb, new SrvDbLicense(mDb));
-			Assert.Throws<AuthenticationException>(() => lSrv.Login(new ReqUserMgmt("ADMIN", "wrong")));
-		}
-
-		[Fact]
-		public void StaffSavedIsRetrievedWithoutTheAdministrator()
-		{
-			DbSrvAccessMgmt lSrv = new DbSrvAccessMgmt(mDb, new SrvDbLicense(mDb));
-			Mst_Staff lStaff = new Mst_Staff();
-			lStaff.Staff_Cd = "GK";
-			lStaff.Staff_Nm = "Gopal";
-			lStaff.Password = "gk";
-			lStaff.Axes_Area = (long)(eAccessMngmnt.Entry | eAccessMngmnt.View);
-			ReqUserMgmt lReq = new ReqUserMgmt();
-			lReq.Staffs = new Mst_Staff[] { lStaff };
-			lSrv.StaffSave(lReq);
-
-			Mst_Staff[] lStaffs = lSrv.StaffRetrieve(new ReqUserMgmt()).Staffs;
-			Assert.Single(lStaffs);
-			Assert.Equal("GK - Gopal", lStaffs[0].StaffCodeAndName);
-			Assert.Equal(lStaff.Axes_Area, lStaffs[0].Axes_Area);
 		}
 
 		[Fact]

@@ -6,8 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
 using BrileNex.Apps0910.Data;
 using BrileNex.Apps0910.Forms;
@@ -24,6 +22,7 @@ using BrileNex.ITax0910.Data;
 using BrileNex.ITax0910.Forms;
 using BrileNex.License0910.Data;
 using BrileNex.Tests.Fa;
+using BrileNex.Tests.eTds;
 
 namespace BrileNex.Tests.Billg
 {
@@ -35,19 +34,6 @@ namespace BrileNex.Tests.Billg
    /// </summary>
    internal sealed class ScreenClient : IDisposable
    {
-      private class Proxy : RealProxy
-      {
-         private readonly Func<IMethodCallMessage, object> mAnswer;
-         public Proxy(Type pType, Func<IMethodCallMessage, object> pAnswer) : base(pType) { mAnswer = pAnswer; }
-         public override IMessage Invoke(IMessage pMsg)
-         {
-            IMethodCallMessage lCall = (IMethodCallMessage)pMsg;
-            try { return new ReturnMessage(mAnswer(lCall), null, 0, lCall.LogicalCallContext, lCall); }
-            catch (TargetInvocationException e) { return new ReturnMessage(e.InnerException, lCall); }
-            catch (Exception e) { return new ReturnMessage(e, lCall); }
-         }
-      }
-
       public readonly FaTestDb Db = new FaTestDb();
       public readonly SrvcBylgDb Bylg;
       public readonly SrvcFaDb Fa;
@@ -68,8 +54,8 @@ namespace BrileNex.Tests.Billg
          Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo("en-GB"); // as the client's Program sets it
          Bylg = new SrvcBylgDb(Db);
          Fa = new SrvcFaDb(Db);
-         object lBylg = New<iGuiBylg>(c => c.MethodName == "BankAccounts" ? new DataTable() : Call(Bylg, c.MethodName, c.Args));
-         object lFa = New<iGuiFa>(c =>
+         object lBylg = Fake.Of<iGuiBylg>(c => c.MethodName == "BankAccounts" ? new DataTable() : Call(Bylg, c.MethodName, c.Args));
+         object lFa = Fake.Of<iGuiFa>(c =>
          {
             if (c.MethodName == "get_SrvFa") return Fa;
             Type lRet = ((MethodInfo)c.MethodBase).ReturnType;
@@ -82,7 +68,7 @@ namespace BrileNex.Tests.Billg
             }
             return Call(Fa, c.MethodName, c.ArgCount == 0 ? new object[] { Activator.CreateInstance(lRet) } : c.Args);
          });
-         object lITax = New<iGuiITax>(c =>
+         object lITax = Fake.Of<iGuiITax>(c =>
          {
             switch (c.MethodName)
             {
@@ -95,9 +81,9 @@ namespace BrileNex.Tests.Billg
             throw new NotSupportedException(c.MethodName);
          });
          LoginInfo lLogin = new LoginInfo(new Mst_Staff()) { License = new LicensedClient() };
-         object lAccess = New<iGuiAccessMgmt>(c => { if (c.MethodName == "get_Info") return lLogin; throw new NotSupportedException(c.MethodName); });
+         object lAccess = Fake.Of<iGuiAccessMgmt>(c => { if (c.MethodName == "get_Info") return lLogin; throw new NotSupportedException(c.MethodName); });
          object lBylgRep = null, lFaRep = null;
-         Ci = New<iClientInterface>(c =>
+         Ci = Fake.Of<iClientInterface>(c =>
          {
             switch (c.MethodName)
             {
@@ -127,11 +113,6 @@ namespace BrileNex.Tests.Billg
 
       public BillingReportManager BylgReports { get { return (BillingReportManager)Ci.BylgRepManager; } }
       public FaReportManager FaReports { get { return (FaReportManager)Ci.FaRepManager; } }
-
-      private static T New<T>(Func<IMethodCallMessage, object> pAnswer)
-      {
-         return (T)new Proxy(typeof(T), pAnswer).GetTransparentProxy();
-      }
 
       private static object Call(object pTarget, string pName, params object[] pArgs)
       {
@@ -250,6 +231,39 @@ namespace BrileNex.Tests.Billg
          lAdj.AdjMn = new[] { new BylRcpt_Adj { Co_Ctr = 1, Bl_Fin_Yr = 2009, Bl_Srl = "A", Bl_No = 1, RFin_Yr = 2009, Rcpt_No = 1,
             Adjstd_Amt = 4553.34, S_Tx_Collctd = 433.65, EduCs_Collctd = 8.67, EduCsHghr_Collctd = 4.34 } };
          Bylg.AdjSave(lAdj);
+      }
+
+      /// <summary>The client's groups and accounts of the current year, from the masters; by name.</summary>
+      public Dictionary<string, Fa_Cly_Acc> Accounts()
+      {
+         FaClyAccOptions lOpts = FaClyAccOptions.OptionsForFaAccTemplate(11, "Client Eleven", eFaCyYr._C1_, false);
+         Fa.FaClyGroupTemplate(lOpts);
+         return Fa.FaClyAccTemplate(lOpts).MstClyAccMn.ToDictionary(a => a.Acc_Name);
+      }
+
+      /// <summary>One voucher on the voucher screen: the first line debits, the second credits (with its cost centre and notes).</summary>
+      public static void Voucher(FrmFaClyTrans pForm, string pDate, Fa_Cly_Acc pDr, Fa_Cly_Acc pCr, double pAmt, Fa_Cly_Acc pCrCentre = null, string pCrNotes = null)
+      {
+         Ctl<TextBox>(pForm, "tbVchr_Date_Str").Text = pDate;
+         List<Fa_Cly_Tran_Othr> lLines = (List<Fa_Cly_Tran_Othr>)Field(pForm, "mTransOthrColl");
+         lLines[0].Acc_Code = pDr.Acc_Code; lLines[0].Amount = pAmt;
+         lLines[1].Acc_Code = pCr.Acc_Code; lLines[1].Amount = pAmt;
+         if (pCrCentre != null) lLines[1].Smry_Code = pCrCentre.Acc_Code;
+         if (pCrNotes != null) lLines[1].It_Notes = pCrNotes;
+         Handler(pForm, "ControlsChangedHandler");
+         Handler(pForm, "ClickBtnSave");
+      }
+
+      /// <summary>Capital 50,000 brought in cash; fees 30,000 into the bank; rent 12,000 paid in cash.</summary>
+      public void EnterTheYearsVouchers()
+      {
+         Dictionary<string, Fa_Cly_Acc> lAccs = Accounts();
+         FrmFaClyTrans lTrans = Open(new FrmFaClyTrans(Ci));
+         Voucher(lTrans, "01/05/2008", lAccs["Cash-in-Hand"], lAccs["Capital Account"], 50000);
+         Voucher(lTrans, "10/06/2008", lAccs["Bank Account"], lAccs["Professional Fees"], 30000);
+         Voucher(lTrans, "15/07/2008", lAccs["Rent"], lAccs["Cash-in-Hand"], 12000);
+         lTrans.Close();
+         Xunit.Assert.Equal(3, Fa.FaTranRetrieve(new TranInfo(1) { CustId = 11 }).TranMns.Length);
       }
    }
 }

@@ -27,7 +27,7 @@ namespace BrileNex.Tests.Fa
       [Fact]
       public void OpeningBalancesAreSavedOnTheBooksScreenAndTheTrialBalanceShowsThem()
       {
-         Accounts();
+         mCl.Accounts();
          FrmFaClyMisc lMisc = mCl.Open(new FrmFaClyMisc(mCl.Ci));
          Ctl<TextBox>(lMisc, "tbCA_Name").Text = "Rao & Co.";
          DataGridView lGrid = Ctl<DataGridView>(lMisc, "dgvOpngBal");
@@ -54,7 +54,7 @@ namespace BrileNex.Tests.Fa
       [Fact]
       public void TheGeneralLedgerListsAnAccountsVouchersWithItsRunningBalance()
       {
-         EnterTheYearsVouchers();
+         mCl.EnterTheYearsVouchers();
          mCl.OnOptions += f => { ((CheckBox)f.Controls["cbxGL_MnthlyTot"]).Checked = true; Only(f, "Cash-in-Hand"); };
          mCl.FaReports.GenLedger();
 
@@ -72,7 +72,7 @@ namespace BrileNex.Tests.Fa
       [Fact]
       public void TheAccountSummaryAddsAndDeductsTheYearsEntriesToTheClosingBalance()
       {
-         EnterTheYearsVouchers();
+         mCl.EnterTheYearsVouchers();
          mCl.OnOptions += f => Only(f, "Cash-in-Hand");
          mCl.FaReports.AccSummry();
 
@@ -86,7 +86,7 @@ namespace BrileNex.Tests.Fa
       [Fact]
       public void TheStatementFormingPartOfAccountsListsAnAccountsEntriesByCostCentre()
       {
-         Dictionary<string, Fa_Cly_Acc> lAccs = Accounts();
+         Dictionary<string, Fa_Cly_Acc> lAccs = mCl.Accounts();
          FrmFaClyTrans lTrans = mCl.Open(new FrmFaClyTrans(mCl.Ci));
          Voucher(lTrans, "10/06/2008", lAccs["Bank Account"], lAccs["Professional Fees"], 30000, lAccs["Sundry Debtors"], "Audit fees");
          Voucher(lTrans, "10/09/2008", lAccs["Bank Account"], lAccs["Professional Fees"], 20000, lAccs["Sundry Debtors"], "Tax return fees");
@@ -156,14 +156,6 @@ namespace BrileNex.Tests.Fa
          Assert.Contains("Audit fees paid by cheque", Fa_Mst_Nrrtn.GetStringArray(mCl.Fa.FaTranRetrieve(new TranInfo(1) { CustId = 11 }).MstNrrtn));
       }
 
-      /// <summary>The client's groups and accounts of the current year, from the masters; by name.</summary>
-      private Dictionary<string, Fa_Cly_Acc> Accounts()
-      {
-         FaClyAccOptions lOpts = FaClyAccOptions.OptionsForFaAccTemplate(11, "Client Eleven", eFaCyYr._C1_, false);
-         mCl.Fa.FaClyGroupTemplate(lOpts);
-         return mCl.Fa.FaClyAccTemplate(lOpts).MstClyAccMn.ToDictionary(a => a.Acc_Name);
-      }
-
       /// <summary>Leaves only the named account ticked among the report's accounts.</summary>
       private static void Only(Form pOptions, string pAccName)
       {
@@ -171,29 +163,5 @@ namespace BrileNex.Tests.Fa
          for (int i = 0; i < lAccs.Items.Count; i++) lAccs.SetItemChecked(i, lAccs.Items[i].ToString() == pAccName);
       }
 
-      /// <summary>One voucher on the voucher screen: the first line debits, the second credits (with its cost centre and notes).</summary>
-      private static void Voucher(FrmFaClyTrans pForm, string pDate, Fa_Cly_Acc pDr, Fa_Cly_Acc pCr, double pAmt, Fa_Cly_Acc pCrCentre = null, string pCrNotes = null)
-      {
-         Ctl<TextBox>(pForm, "tbVchr_Date_Str").Text = pDate;
-         List<Fa_Cly_Tran_Othr> lLines = (List<Fa_Cly_Tran_Othr>)Field(pForm, "mTransOthrColl");
-         lLines[0].Acc_Code = pDr.Acc_Code; lLines[0].Amount = pAmt;
-         lLines[1].Acc_Code = pCr.Acc_Code; lLines[1].Amount = pAmt;
-         if (pCrCentre != null) lLines[1].Smry_Code = pCrCentre.Acc_Code;
-         if (pCrNotes != null) lLines[1].It_Notes = pCrNotes;
-         Handler(pForm, "ControlsChangedHandler");
-         Handler(pForm, "ClickBtnSave");
-      }
-
-      /// <summary>Capital 50,000 brought in cash; fees 30,000 into the bank; rent 12,000 paid in cash.</summary>
-      private void EnterTheYearsVouchers()
-      {
-         Dictionary<string, Fa_Cly_Acc> lAccs = Accounts();
-         FrmFaClyTrans lTrans = mCl.Open(new FrmFaClyTrans(mCl.Ci));
-         Voucher(lTrans, "01/05/2008", lAccs["Cash-in-Hand"], lAccs["Capital Account"], 50000);
-         Voucher(lTrans, "10/06/2008", lAccs["Bank Account"], lAccs["Professional Fees"], 30000);
-         Voucher(lTrans, "15/07/2008", lAccs["Rent"], lAccs["Cash-in-Hand"], 12000);
-         lTrans.Close();
-         Assert.Equal(3, mCl.Fa.FaTranRetrieve(new TranInfo(1) { CustId = 11 }).TranMns.Length);
-      }
    }
 }

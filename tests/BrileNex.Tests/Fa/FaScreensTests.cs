@@ -42,7 +42,7 @@ namespace BrileNex.Tests.Fa
       [Fact]
       public void AVoucherIsEnteredOnTheVoucherScreen()
       {
-         Dictionary<string, Fa_Cly_Acc> lAccs = Accounts();
+         Dictionary<string, Fa_Cly_Acc> lAccs = mCl.Accounts();
          FrmFaClyTrans lTrans = mCl.Open(new FrmFaClyTrans(mCl.Ci));
          Ctl<TextBox>(lTrans, "tbVchr_Date_Str").Text = "10/06/2008";
          Lines(lTrans, lAccs["Bank Account"], 30000, lAccs["Professional Fees"], 30000);
@@ -58,7 +58,7 @@ namespace BrileNex.Tests.Fa
       [Fact]
       public void AVoucherWhoseDebitsAndCreditsDifferIsRefused()
       {
-         Dictionary<string, Fa_Cly_Acc> lAccs = Accounts();
+         Dictionary<string, Fa_Cly_Acc> lAccs = mCl.Accounts();
          FrmFaClyTrans lTrans = mCl.Open(new FrmFaClyTrans(mCl.Ci));
          Ctl<TextBox>(lTrans, "tbVchr_Date_Str").Text = "10/06/2008";
          Lines(lTrans, lAccs["Bank Account"], 30000, lAccs["Professional Fees"], 20000);
@@ -71,7 +71,7 @@ namespace BrileNex.Tests.Fa
       [Fact]
       public void TheTrialBalanceTallies()
       {
-         EnterTheYearsVouchers();
+         mCl.EnterTheYearsVouchers();
          mCl.FaReports.TrialBal();
 
          string lRep = Assert.Single(mCl.Reports);
@@ -85,7 +85,7 @@ namespace BrileNex.Tests.Fa
       [Fact]
       public void TheProfitAndLossShowsTheFeesLessTheRent()
       {
-         EnterTheYearsVouchers();
+         mCl.EnterTheYearsVouchers();
          mCl.FaReports.ProfitLoss();
 
          string lRep = Assert.Single(mCl.Reports);
@@ -97,7 +97,7 @@ namespace BrileNex.Tests.Fa
       [Fact]
       public void TheBalanceSheetBalances()
       {
-         EnterTheYearsVouchers();
+         mCl.EnterTheYearsVouchers();
          mCl.FaReports.BalSheet();
 
          string lRep = Assert.Single(mCl.Reports);
@@ -111,7 +111,7 @@ namespace BrileNex.Tests.Fa
       [Fact]
       public void TheCostCentreSummaryGivesAFirmsPartnersTheirShareOfProfit()
       {
-         EnterTheYearsVouchers();
+         mCl.EnterTheYearsVouchers();
          mCl.FaReports.CostCntrSmmry();
          mCl.Client.Status = "P"; // a firm
          mCl.FaReports.CostCntrSmmry();
@@ -121,14 +121,6 @@ namespace BrileNex.Tests.Fa
          Assert.Matches(@"Capital Account +50,000\.00\s+Share of Profit \(P&L A/c\) @ 100% +18,000\.00", mCl.Reports[1]);
       }
 
-      /// <summary>The client's groups and accounts of the current year, from the masters; by name.</summary>
-      private Dictionary<string, Fa_Cly_Acc> Accounts()
-      {
-         FaClyAccOptions lOpts = FaClyAccOptions.OptionsForFaAccTemplate(11, "Client Eleven", eFaCyYr._C1_, false);
-         mCl.Fa.FaClyGroupTemplate(lOpts);
-         return mCl.Fa.FaClyAccTemplate(lOpts).MstClyAccMn.ToDictionary(a => a.Acc_Name);
-      }
-
       /// <summary>The first line debits, the second credits (as a new voucher's lines stand).</summary>
       private static void Lines(FrmFaClyTrans pForm, Fa_Cly_Acc pDr, double pDrAmt, Fa_Cly_Acc pCr, double pCrAmt)
       {
@@ -136,24 +128,6 @@ namespace BrileNex.Tests.Fa
          lLines[0].Acc_Code = pDr.Acc_Code; lLines[0].Amount = pDrAmt;
          lLines[1].Acc_Code = pCr.Acc_Code; lLines[1].Amount = pCrAmt;
          Handler(pForm, "ControlsChangedHandler");
-      }
-
-      /// <summary>Capital 50,000 brought in cash; fees 30,000 into the bank; rent 12,000 paid in cash.</summary>
-      private void EnterTheYearsVouchers()
-      {
-         Dictionary<string, Fa_Cly_Acc> lAccs = Accounts();
-         FrmFaClyTrans lTrans = mCl.Open(new FrmFaClyTrans(mCl.Ci));
-         foreach (Tuple<string, string, string, double> v in new[] {
-            Tuple.Create("01/05/2008", "Cash-in-Hand", "Capital Account", 50000.0),
-            Tuple.Create("10/06/2008", "Bank Account", "Professional Fees", 30000.0),
-            Tuple.Create("15/07/2008", "Rent", "Cash-in-Hand", 12000.0) })
-         {
-            Ctl<TextBox>(lTrans, "tbVchr_Date_Str").Text = v.Item1;
-            Lines(lTrans, lAccs[v.Item2], v.Item4, lAccs[v.Item3], v.Item4);
-            Handler(lTrans, "ClickBtnSave");
-         }
-         lTrans.Close();
-         Assert.Equal(3, mCl.Fa.FaTranRetrieve(new TranInfo(1) { CustId = 11 }).TranMns.Length);
       }
    }
 }

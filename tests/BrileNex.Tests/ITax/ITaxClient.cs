@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
 using BrileNex.Apps0910.Data;
 using BrileNex.Apps0910.Forms;
@@ -15,7 +13,9 @@ using BrileNex.ITax0910.Forms;
 using BrileNex.ITax0910.Reports;
 using BrileNex.ITax0910.Services;
 using BrileNex.License0910.Data;
+using BrileNex.Tests.Billg;
 using BrileNex.Tests.Fa;
+using BrileNex.Tests.eTds;
 using tattva2.sql;
 
 namespace BrileNex.Tests.ITax
@@ -28,18 +28,6 @@ namespace BrileNex.Tests.ITax
    /// </summary>
    internal sealed class ITaxClient : IDisposable
    {
-      private class Proxy : RealProxy
-      {
-         private readonly Func<IMethodCallMessage, object> mAnswer;
-         public Proxy(Type pType, Func<IMethodCallMessage, object> pAnswer) : base(pType) { mAnswer = pAnswer; }
-         public override IMessage Invoke(IMessage pMsg)
-         {
-            IMethodCallMessage lCall = (IMethodCallMessage)pMsg;
-            try { return new ReturnMessage(mAnswer(lCall), null, 0, lCall.LogicalCallContext, lCall); }
-            catch (Exception e) { return new ReturnMessage(e, lCall); }
-         }
-      }
-
       public readonly FaTestDb Db = new FaTestDb();
       public readonly SrvITaxDb Srv;
       public readonly GuiITax Gui;
@@ -67,10 +55,10 @@ namespace BrileNex.Tests.ITax
          LoginInfo lInfo = lUsers.Login(new ReqUserMgmt("ADMIN", "admin")).Info;
          Srv = new SrvITaxDb(Db, lUsers.SessionManager);
          SrvConnectivity lConn = new SrvConnectivity();
-         iGuiAccessMgmt lAccess = (iGuiAccessMgmt)new Proxy(typeof(iGuiAccessMgmt), c => c.MethodName == "get_Info" ? (object)lInfo : c.MethodName == "LockModule" ? (object)true : null).GetTransparentProxy();
+         iGuiAccessMgmt lAccess = Fake.Of<iGuiAccessMgmt>(c => c.MethodName == "get_Info" ? (object)lInfo : c.MethodName == "LockModule" ? (object)true : null);
          GuiITax lGui = null;
          GeneralReportManager lRep = null;
-         Ci = (iClientInterface)new Proxy(typeof(iClientInterface), c =>
+         Ci = Fake.Of<iClientInterface>(c =>
          {
             switch (c.MethodName)
             {
@@ -86,7 +74,7 @@ namespace BrileNex.Tests.ITax
                case "SaveXmlFileWithServer": File.Copy((string)c.Args[1], Path.Combine(mDir.FullName, "Xml_" + c.Args[0])); return null;
             }
             throw new NotSupportedException(c.MethodName);
-         }).GetTransparentProxy();
+         });
          Gui = lGui = new GuiITax(Ci);
          // as the connection's Connected event does with the server's object
          typeof(GuiITax).GetField("mITax", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Gui, Srv);
@@ -153,20 +141,9 @@ namespace BrileNex.Tests.ITax
          return pForm;
       }
 
-      public static void Pump()
-      {
-         for (int i = 0; i < 20; i++) Application.DoEvents();
-      }
+      public static void Pump() { ScreenClient.Pump(); }
 
-      public static object Field(object pObj, string pName)
-      {
-         for (Type t = pObj.GetType(); t != null; t = t.BaseType)
-         {
-            FieldInfo lField = t.GetField(pName, BindingFlags.NonPublic | BindingFlags.Instance);
-            if (lField != null) return lField.GetValue(pObj);
-         }
-         throw new MissingFieldException(pName);
-      }
+      public static object Field(object pObj, string pName) { return ScreenClient.Field(pObj, pName); }
 
       /// <summary>Calls a non-public method of the form or its bases (a click handler, DoSave ...).</summary>
       public static object Call(object pObj, string pName, params object[] pArgs)

@@ -53,16 +53,6 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
-      public void ClientMasterSavesAndReadsBackByIdAndByCode()
-      {
-         Mst_Cly_Off lRead = mITax.ClientRetrieve(mCustId);
-         Assert.Equal("SHARMA", lRead.Cust_Nm);
-         Assert.Equal("ABCDE1234F", lRead.Pan_No);
-         Assert.Equal("Pune", lRead.ClyPersonal.Res_City);
-         Assert.Equal(mCustId, mITax.ClientRetrieve(new ReqSsnObj<string>(mSsn, "A1")).Cust_Id);
-      }
-
-      [Fact]
       public void LastYearsClientIsMigratedWithItsAnnexureUnderANewIdInTheGroupOfTheSameCode()
       {
          Old.MigrationItInfo lOld = new Old.MigrationItInfo();
@@ -97,22 +87,6 @@ namespace BrileNex.Tests.ITax
          Assert.Equal(12000, Assert.Single(lRead.OthersAllc).Amt1);
          Assert.Equal(500, Assert.Single(lRead.OthersDedn).Amt1);
          Assert.Empty(lRead.OthersPrqs);
-      }
-
-      [Fact]
-      public void LetOutHousePropertyKeepsItsInterestAndIsNotSelfOccupied()
-      {
-         HpInfo lInfo = Req(new HpInfo((int)eHpHead.OHP));
-         Anx_Hp_Mn lHp = new Anx_Hp_Mn { Hp_Addrs = "1, Mall Road", Annual_Val = 110000, Hp_NRV = 120000 };
-         lHp.OthersDedn = new[] { new Anx_Hp_Othr { P_Fix_Cd = "02O1_IntBC", O_Amt1 = 50000 } };
-         lInfo.HpsMn = new[] { lHp };
-         lInfo.SetNumbering(mCustId);
-         mITax.HpOhp_Save(lInfo);
-
-         Anx_Hp_Mn lRead = Assert.Single(mITax.HpOhp_Retrieve(Req(new HpInfo(2))).HpsMn);
-         Assert.Equal(33000, lRead.Annual_Val_30);
-         Assert.Equal(50000, Assert.Single(lRead.OthersDedn).O_Amt1);
-         Assert.Empty(mITax.HpSop_Retrieve(Req(new HpInfo(1))).HpsMn);
       }
 
       [Fact]

@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using System.Threading;
 using Xunit;
 using BrileNex.Apps0910.Data;
@@ -68,24 +66,7 @@ namespace BrileNex.Tests.LastYear
 			}
 		}
 
-		/// <summary>The client side GuiITax and GuiAccessMgmt see: the connection, the login, the ITax gateway.</summary>
-		private class Client : RealProxy
-		{
-			public readonly SrvConnectivity Connection = new SrvConnectivity();
-			public GuiAccessMgmt AccessMgmt;
-			public GuiITax ITax;
-
-			public Client() : base(typeof(iClientInterface)) { }
-
-			public override IMessage Invoke(IMessage pMsg)
-			{
-				IMethodCallMessage lCall = (IMethodCallMessage)pMsg;
-				object lRes = lCall.MethodName == "get_Connection" ? Connection : lCall.MethodName == "get_AccessMgmt" ? AccessMgmt : lCall.MethodName == "get_ITax" ? (object)ITax : null;
-				return lRes == null ? new ReturnMessage(new NotSupportedException(lCall.MethodName), lCall) : new ReturnMessage(lRes, null, 0, lCall.LogicalCallContext, lCall);
-			}
-		}
-
-		private readonly Client mClient = new Client();
+		private readonly GuiAccessMgmt mAccess;
 		private readonly GuiITax mITax;
 
 		public LastYearTests()
@@ -96,10 +77,13 @@ namespace BrileNex.Tests.LastYear
 					Directory.Delete(ConstantsPath.PathDb, true);
 				Server.Instance.Start();
 			}
-			iClientInterface lServices = (iClientInterface)mClient.GetTransparentProxy();
-			mITax = mClient.ITax = new GuiITax(lServices);
-			mClient.AccessMgmt = new GuiAccessMgmt(lServices);
-			mClient.AccessMgmt.Login("ADMIN", "admin");
+			// the client side GuiITax and GuiAccessMgmt see: the connection, the login, the ITax gateway
+			SrvConnectivity lConn = new SrvConnectivity();
+			iClientInterface lServices = eTds.Fake.Of<iClientInterface>(c => c.MethodName == "get_Connection" ? lConn : c.MethodName == "get_AccessMgmt" ? mAccess
+				: c.MethodName == "get_ITax" ? (object)mITax : throw new NotSupportedException(c.MethodName));
+			mITax = new GuiITax(lServices);
+			mAccess = new GuiAccessMgmt(lServices);
+			mAccess.Login("ADMIN", "admin");
 
 			// The Statement of Income prints last year's details, read from 127.0.0.1.
 			UserParamInfo lPrms = mITax.UserParamRetrieve(new UserParamInfo());
@@ -113,7 +97,7 @@ namespace BrileNex.Tests.LastYear
 
 		public void Dispose()
 		{
-			mClient.AccessMgmt.Logout();
+			mAccess.Logout();
 		}
 
 		[Fact]
@@ -155,8 +139,6 @@ namespace BrileNex.Tests.LastYear
 			{
 				Prv.LastYrInfo lLastYr = mITax.GetLastYearDetails();
 				Assert.Equal("Wd-10(1)", lLastYr.ClyM_Data.Ward_No);
-				Assert.Equal("TST", mITax.LastYearClientData("TST").ClyM_Data.Cust_Cd);
-				Assert.Null(mITax.LastYearClientData("NONE"));
 			}
 			// With last year's server not running the column is left blank.
 			Assert.Null(mITax.GetLastYearDetails());

@@ -11,9 +11,7 @@ using BrileNex.Apps0910.EnterpriseService;
 using BrileNex.Apps0910.Forms;
 using BrileNex.Apps0910.Library;
 using BrileNex.Apps0910.Reports;
-using BrileNex.Billg0910.Data;
 using BrileNex.Billg0910.Forms;
-using BrileNex.Billg0910.Reports;
 using BrileNex.eTds0910.Data;
 using BrileNex.eTds0910.Forms;
 using BrileNex.eTds0910.Library;
@@ -23,14 +21,14 @@ using BrileNex.Fa0910.Forms;
 using BrileNex.Fa0910.Reports;
 using BrileNex.ITax0910.Data;
 using BrileNex.ITax0910.Forms;
-using BrileNex.ITax0910.Reports;
 
 namespace BrileNex.Tests.Reports
 {
    /// <summary>
-   /// One report of each report manager, called as the screens call it, on data saved through the
-   /// client's Gui services to the server started in this process. The options dialog is answered
-   /// with Ok; the display form is read, saved and printed, then closed.
+   /// A report of the eTds and of the Fa report manager (the others' reports run in their jobs'
+   /// tests), called as the screens call it, on data saved through the client's Gui services to the
+   /// server started in this process. The options dialog is answered with Ok; the display form is
+   /// read, saved and printed, then closed.
    /// </summary>
    [Collection("Server")]
    public class ReportManagerTests
@@ -130,25 +128,6 @@ namespace BrileNex.Tests.Reports
       }
 
       [Fact]
-      public void SalaryStatementOfTheEnteredSalary()
-      {
-         Client lClient = LoggedIn("RS");
-         try
-         {
-            SalaryInfo lInfo = new SalaryInfo();
-            lInfo.SalariesMn = new[] { new Anx_Sal_Mn { Co_Name = "ACME LTD", Sal_Amt = 312000, Prof_Tax = 2400 } };
-            lInfo.SetNumbering(lClient.ITax.CurrentClient.Cust_Id, 1);
-            lClient.ITax.SalarySave(lInfo);
-
-            Shown lShown = Run(lClient, () => new GeneralReportManager(new DirectoryInfo(ConstantsPath.PathTemp), new DirectoryInfo(ConstantsPath.PathReports), new DirectoryInfo(ConstantsPath.PathXml), lClient.Me).Salary(true));
-
-            Assert.Contains("ACME LTD", lShown.Text);
-            Assert.Contains("3,12,000", File.ReadAllText(lShown.Saved));
-         }
-         finally { lClient.Access.Logout(); }
-      }
-
-      [Fact]
       public void TdsChallanPrintsThroughItsTemplate()
       {
          Client lClient = LoggedIn("RT");
@@ -168,27 +147,6 @@ namespace BrileNex.Tests.Reports
             Assert.Contains("One Thousand Thirty Only", lPrinted);
             Assert.Contains("CHLN_ChqNo: 123456", lPrinted);
             Assert.Contains("1,000", File.ReadAllText(lShown.Saved));
-         }
-         finally { lClient.Access.Logout(); }
-      }
-
-      [Fact]
-      public void BillOfTheEnteredBillIsShown()
-      {
-         Client lClient = LoggedIn("RB");
-         try
-         {
-            MstBylCoInfo lCo = new MstBylCoInfo();
-            lCo.MstCo = new[] { new Mst_Byl_Co { Co_Name = "Rao & Co", Cash_Merc = 2 } };
-            long lCoCtr = lClient.Bylg.MstBylCoSave(lCo).MstCo[0].Co_Ctr;
-            Bill_Mn lBill = new Bill_Mn { Co_Ctr = lCoCtr, Bl_Fin_Yr = 2008, Bl_Srl = "A", Cust_Id = lClient.ITax.CurrentClient.Cust_Id, Tot_Bl = 4750 };
-            lBill.OtherItems = new[] { new Bill_Othr { Bl_Desc = "Return of income", Bl_Amt = 4750 } };
-            lBill = lClient.Bylg.BillSave(new BillInfo { BylMn = new[] { lBill } }).BylMn[0];
-
-            Shown lShown = Run(lClient, () => new BillingReportManager(lClient.Me).Bill(true, new[] { lBill }));
-
-            Assert.Contains("Return of income", lShown.Text);
-            Assert.Contains("4,750", File.ReadAllText(lShown.Saved));
          }
          finally { lClient.Access.Logout(); }
       }

@@ -42,37 +42,22 @@ namespace BrileNex.Tests.ServerProgram
 	[Collection("Server")]
 	public class ServerTests : IDisposable
 	{
-		private readonly string mDir = Path.Combine(Path.GetTempPath(), "srv" + Path.GetRandomFileName());
-		private readonly bool mOursUp = Server.Instance.State == ServerState.Started;
-		private readonly AppDomain mDomain;
+		private readonly ServerJobsTests.NewInstall mInstall = new ServerJobsTests.NewInstall(false);
 		private readonly InstallDomain mServer;
 
 		public ServerTests()
 		{
-			Directory.CreateDirectory(mDir);
-			foreach (string lFile in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
-				File.Copy(lFile, Path.Combine(mDir, Path.GetFileName(lFile)));
-			// What Server.InitRemoting reads (the exe's App.config holds the same remoting section).
-			string lConfig = Path.Combine(mDir, "EnterpriseService.exe.config");
-			File.WriteAllText(lConfig, "<configuration><system.runtime.remoting><customErrors mode=\"off\" /></system.runtime.remoting></configuration>");
-			mDomain = AppDomain.CreateDomain("NewInstall", null, new AppDomainSetup { ApplicationBase = mDir, ConfigurationFile = lConfig });
-			mServer = (InstallDomain)mDomain.CreateInstanceAndUnwrap(typeof(InstallDomain).Assembly.FullName, typeof(InstallDomain).FullName);
-			if (mOursUp)
-				Server.Instance.Stop();
+			mServer = mInstall.InDomain<InstallDomain>();
 		}
 
 		public void Dispose()
 		{
-			mServer.Stop(false);
-			AppDomain.Unload(mDomain);
-			if (mOursUp)
-				typeof(Server).GetMethod("GetRemotingChannel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Server.Instance, null);
-			Directory.Delete(mDir, true);
+			mInstall.Dispose();
 		}
 
 		private string InDir(params string[] pParts)
 		{
-			return Path.Combine(mDir, Path.Combine(pParts));
+			return Path.Combine(mInstall.Dir, Path.Combine(pParts));
 		}
 
 		[Fact]

@@ -30,6 +30,7 @@ namespace BrileNex.Tests.eTds
       {
          IMethodCallMessage lCall = (IMethodCallMessage)pMsg;
          try { return new ReturnMessage(mAnswer(lCall), null, 0, lCall.LogicalCallContext, lCall); }
+         catch (System.Reflection.TargetInvocationException e) { return new ReturnMessage(e.InnerException, lCall); }
          catch (Exception e) { return new ReturnMessage(e, lCall); }
       }
       public static T Of<T>(Func<IMethodCallMessage, object> pAnswer) { return (T)new Fake(typeof(T), pAnswer).GetTransparentProxy(); }
@@ -98,6 +99,27 @@ namespace BrileNex.Tests.eTds
       {
          if (BrileNex.Apps0910.EnterpriseService.Server.Instance.State != ServerState.Started) BrileNex.Apps0910.EnterpriseService.Server.Instance.Start();
          return new RemoteServer();
+      }
+
+      /// <summary>The first quarter's challan of 1000 paid 7 May u/s pSectn, with its entry of 50000 for pDdctee (and its
+      /// certificate number), as Challan-Deductees [Raw] saves it.</summary>
+      public void SaveQuarter1(int pFormNo, string pSectn, Tds_MstDdctee pDdctee, long pCrtfctNo = 0)
+      {
+         int lChlnMode = TdsUtils.GetRawChllnModeByFormNo(pFormNo), lDeMode = TdsUtils.GetDeModeByFormNo(pFormNo);
+         Tds_Challan lChln = new Tds_Challan { Tds_SectnCd = pSectn, Amt_Tax = 1000, Bnk_BSR_Cd = "0510001", Chln_SrlNo = "00042", Chln_Dt = new DateTime(2009, 5, 7), TaxPd_toCG_Dt = new DateTime(2009, 5, 7) };
+         lChln.Ddctees = new Tds_DataNtry[] { new Tds_DataNtry { Ddee_Id = pDdctee.Ddee_Id, Tds_SectnCd = pSectn, Cr_Pay_Date = new DateTime(2009, 4, 20), Ddctn_Date = new DateTime(2009, 4, 20), Cr_Pay_Amt = 50000, Pc_Tds = 2, Amt_Tds = 1000, Crtfct_No = pCrtfctNo, Crtfct_FrnshgDt = new DateTime(2009, 7, 15) } };
+         Tds_ChllnDeInfo lSave = new Tds_ChllnDeInfo { FormNo = pFormNo, Chln_Qrtr = 1, Chln_Module = lChlnMode, De_Module = lDeMode, TdsChlns_Qrtr = new[] { lChln } };
+         lSave.SetCustId_Ctr(CustId, lChlnMode, 1, 1, 1, lDeMode);
+         Services.Tds.TdsChllnsDeSave(lSave);
+      }
+
+      /// <summary>The FVU stand-in, installed where the client keeps the utility.</summary>
+      public static void InstallFvu()
+      {
+         string lFvu = Path.Combine(Path.GetDirectoryName(typeof(TdsClient).Assembly.Location), "TdsFvu.exe");
+         Directory.CreateDirectory(ConstantsPath.PathTdsFvu);
+         File.Copy(lFvu, Path.Combine(ConstantsPath.PathTdsFvu, "TDS_FVU.bat"), true);
+         File.Copy(lFvu, ConstantsPath.PathTdsFvuBat, true);
       }
 
       /// <summary>Shows the form as the MDI window would, and lets its Shown run.</summary>
@@ -354,22 +376,11 @@ namespace BrileNex.Tests.eTds
          Assert.Empty(c.Errors);
       }
 
-      /// <summary>The first quarter's challan of 1000 u/s 194C, paid 7 May, with its entry for pDdctee, as
-      /// Challan-Deductees [Raw] saves it.</summary>
-      private void SaveQuarter1(Tds_MstDdctee pDdctee)
-      {
-         Tds_Challan lChln = new Tds_Challan { Tds_SectnCd = "194C", Amt_Tax = 1000, Bnk_BSR_Cd = "0510001", Chln_SrlNo = "00042", Chln_Dt = new DateTime(2009, 5, 7), TaxPd_toCG_Dt = new DateTime(2009, 5, 7) };
-         lChln.Ddctees = new Tds_DataNtry[] { new Tds_DataNtry { Ddee_Id = pDdctee.Ddee_Id, Tds_SectnCd = "194C", Cr_Pay_Date = new DateTime(2009, 4, 20), Ddctn_Date = new DateTime(2009, 4, 20), Cr_Pay_Amt = 50000, Pc_Tds = 2, Amt_Tds = 1000 } };
-         Tds_ChllnDeInfo lSave = new Tds_ChllnDeInfo { FormNo = TdsFormNo.F26Q, Chln_Qrtr = 1, Chln_Module = TdsChllnMode.Raw26Q, De_Module = TdsDeMode.Raw26Q, TdsChlns_Qrtr = new Tds_Challan[] { lChln } };
-         lSave.SetCustId_Ctr(c.CustId, TdsChllnMode.Raw26Q, 1, 1, 1, TdsDeMode.Raw26Q);
-         c.Services.Tds.TdsChllnsDeSave(lSave);
-      }
-
       [Fact]
       public void Form16AIsPrintedForTheChallanPaidEntries()
       {
          c = new TdsClient(true);
-         SaveQuarter1(Seed(false)[0]);
+         c.SaveQuarter1(TdsFormNo.F26Q, "194C", Seed(false)[0]);
          FrmTds_F16a f = TdsClient.Open(new FrmTds_F16a(c.Services, (int)eTdsReport.ETDS_26Q));
          ((ComboBox)TdsClient.Find(f, "cmbSelctdMnth")).SelectedValue = 4;
          ((ComboBox)TdsClient.Find(f, "cmbSelctdSectn")).SelectedValue = "194C";
@@ -385,7 +396,7 @@ namespace BrileNex.Tests.eTds
       public void ChallanRegisterListsTheChallansPaid()
       {
          c = new TdsClient(true);
-         SaveQuarter1(Seed(false)[0]);
+         c.SaveQuarter1(TdsFormNo.F26Q, "194C", Seed(false)[0]);
          string lRegister = Assert.Single(TdsClient.AnsweringBoxes(() => c.Services.TdsRepManager.TdsChllnReg()));
          Assert.Contains("00042\t0510001\t07/05/2009", lRegister);
          Assert.Empty(c.Errors);
@@ -396,8 +407,8 @@ namespace BrileNex.Tests.eTds
       {
          c = new TdsClient(true);
          Tds_MstDdctee[] lDds = Seed(false);
-         SaveQuarter1(lDds[0]);
-         InstallFvu();
+         c.SaveQuarter1(TdsFormNo.F26Q, "194C", lDds[0]);
+         TdsClient.InstallFvu();
          FrmTds_TxtFvu f = TdsClient.Open(new FrmTds_TxtFvu(c.Services, TdsFormNo.F26Q, 1, false));
          DateTime lStart = DateTime.Now.AddSeconds(-2);
          TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnGenTxtFvu"));
@@ -406,15 +417,6 @@ namespace BrileNex.Tests.eTds
          Assert.Contains(lOnServer, s => s.Name == "AB12Q1.fvu" && s.LastWriteTime >= lStart);
          Tds_Fvu_FH lFh = Assert.Single(c.Services.Tds.Tds_FvuRetrieve(new Tds_FvuInfo { FormNo = TdsFormNo.F26Q, QuarterNo = 1 }).Fvu_FH);
          Assert.Equal("ABCDE1230F", lFh.Fvu_BH[0].Fvu_CD[0].Fvu_DD[0].Ddctee_PAN);
-      }
-
-      /// <summary>The FVU stand-in, installed where the client keeps the utility.</summary>
-      private static void InstallFvu()
-      {
-         string lFvu = Path.Combine(Path.GetDirectoryName(typeof(TdsFormsTests).Assembly.Location), "TdsFvu.exe");
-         Directory.CreateDirectory(ConstantsPath.PathTdsFvu);
-         File.Copy(lFvu, Path.Combine(ConstantsPath.PathTdsFvu, "TDS_FVU.bat"), true);
-         File.Copy(lFvu, ConstantsPath.PathTdsFvuBat, true);
       }
 
       [Fact]
@@ -439,7 +441,7 @@ namespace BrileNex.Tests.eTds
          Tds_ChllnDeInfo lSave = new Tds_ChllnDeInfo { FormNo = TdsFormNo.F24Q, Chln_Qrtr = 4, Chln_Module = TdsChllnMode.Raw24Q, De_Module = TdsDeMode.Raw24Q, TdsChlns_Qrtr = new[] { lChln }, TdsSalNtrys = new[] { lSal } };
          lSave.SetCustId_Ctr(c.CustId, TdsChllnMode.Raw24Q, 4, 1, 1, TdsDeMode.Raw24Q);
          c.Services.Tds.TdsChllnsDeSave(lSave);
-         InstallFvu();
+         TdsClient.InstallFvu();
 
          FrmTds_TxtFvu f = TdsClient.Open(new FrmTds_TxtFvu(c.Services, TdsFormNo.F24Q, 4, false));
          TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnGenTxtFvu"));

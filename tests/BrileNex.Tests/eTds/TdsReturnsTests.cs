@@ -29,25 +29,10 @@ namespace BrileNex.Tests.eTds
          return c.Services.Tds.TdsMstDdcteeSave(new Tds_MstDdctee { Cust_Id = c.CustId, Ddee_Cd = "P1", De_Name = "Payee One", De_PAN = "ABCDE1230F" });
       }
 
-      /// <summary>The first quarter's challan of 1000 paid 7 May u/s pSectn, with its entry of 50000 for pDdctee (and its
-      /// certificate number), as Challan-Deductees [Raw] saves it.</summary>
-      private void SaveQuarter1(int pFormNo, string pSectn, Tds_MstDdctee pDdctee, long pCrtfctNo = 0)
-      {
-         int lChlnMode = TdsUtils.GetRawChllnModeByFormNo(pFormNo), lDeMode = TdsUtils.GetDeModeByFormNo(pFormNo);
-         Tds_Challan lChln = new Tds_Challan { Tds_SectnCd = pSectn, Amt_Tax = 1000, Bnk_BSR_Cd = "0510001", Chln_SrlNo = "00042", Chln_Dt = new DateTime(2009, 5, 7), TaxPd_toCG_Dt = new DateTime(2009, 5, 7) };
-         lChln.Ddctees = new Tds_DataNtry[] { new Tds_DataNtry { Ddee_Id = pDdctee.Ddee_Id, Tds_SectnCd = pSectn, Cr_Pay_Date = new DateTime(2009, 4, 20), Ddctn_Date = new DateTime(2009, 4, 20), Cr_Pay_Amt = 50000, Pc_Tds = 2, Amt_Tds = 1000, Crtfct_No = pCrtfctNo, Crtfct_FrnshgDt = new DateTime(2009, 7, 15) } };
-         Tds_ChllnDeInfo lSave = new Tds_ChllnDeInfo { FormNo = pFormNo, Chln_Qrtr = 1, Chln_Module = lChlnMode, De_Module = lDeMode, TdsChlns_Qrtr = new[] { lChln } };
-         lSave.SetCustId_Ctr(c.CustId, lChlnMode, 1, 1, 1, lDeMode);
-         c.Services.Tds.TdsChllnsDeSave(lSave);
-      }
-
       /// <summary>Generate Txt &amp; FVU of the first quarter of the form, with the FVU stand-in installed where the client keeps the utility.</summary>
       private void FileQuarter1(int pFormNo)
       {
-         string lFvu = Path.Combine(Path.GetDirectoryName(typeof(TdsReturnsTests).Assembly.Location), "TdsFvu.exe");
-         Directory.CreateDirectory(ConstantsPath.PathTdsFvu);
-         File.Copy(lFvu, Path.Combine(ConstantsPath.PathTdsFvu, "TDS_FVU.bat"), true);
-         File.Copy(lFvu, ConstantsPath.PathTdsFvuBat, true);
+         TdsClient.InstallFvu();
          FrmTds_TxtFvu f = TdsClient.Open(new FrmTds_TxtFvu(c.Services, pFormNo, 1, false));
          TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnGenTxtFvu"));
          f.Dispose();
@@ -74,7 +59,7 @@ namespace BrileNex.Tests.eTds
       [Fact]
       public void Form26QOfAFiledQuarterIsPrinted()
       {
-         SaveQuarter1(TdsFormNo.F26Q, "194C", Seed());
+         c.SaveQuarter1(TdsFormNo.F26Q, "194C", Seed());
          FileQuarter1(TdsFormNo.F26Q);
          List<string> lShown = TdsClient.AnsweringBoxes(() => c.Services.TdsRepManager.Tds_Ret26Q((int)eTdsReport.ETDS_26Q, 1));
          Assert.Empty(c.Errors);
@@ -86,7 +71,7 @@ namespace BrileNex.Tests.eTds
       [Fact]
       public void Form27AOfAFiledQuarterIsPrinted()
       {
-         SaveQuarter1(TdsFormNo.F26Q, "194C", Seed());
+         c.SaveQuarter1(TdsFormNo.F26Q, "194C", Seed());
          FileQuarter1(TdsFormNo.F26Q);
          List<string> lShown = TdsClient.AnsweringBoxes(() => c.Services.TdsRepManager.Tds_F27A((int)eTdsReport.ETDS_26Q, 1));
          Assert.Empty(c.Errors);
@@ -99,7 +84,7 @@ namespace BrileNex.Tests.eTds
       [Fact]
       public void Return27EQTextIsValidatedByTheFvuAndStored()
       {
-         SaveQuarter1(TdsFormNo.F27EQ, "6CE", Seed());
+         c.SaveQuarter1(TdsFormNo.F27EQ, "6CE", Seed());
          FileQuarter1(TdsFormNo.F27EQ);
          Assert.Empty(c.Errors);
          Assert.Contains(c.Server.TdsFilesSavedWithServer(TdsFormNo.F27EQ), s => s.Name == "AB12.27EQ.Q1.1.zip");
@@ -109,7 +94,7 @@ namespace BrileNex.Tests.eTds
       [Fact]
       public void Return27QTextIsValidatedByTheFvuAndStored()
       {
-         SaveQuarter1(TdsFormNo.F27Q, "195", Seed());
+         c.SaveQuarter1(TdsFormNo.F27Q, "195", Seed());
          FileQuarter1(TdsFormNo.F27Q);
          Assert.Empty(c.Errors);
          Assert.Contains(c.Server.TdsFilesSavedWithServer(TdsFormNo.F27Q), s => s.Name == "AB12.27Q.Q1.1.zip");
@@ -143,7 +128,7 @@ namespace BrileNex.Tests.eTds
       [Fact]
       public void RevisedChallanOfAFiledQuarterIsSaved()
       {
-         SaveQuarter1(TdsFormNo.F26Q, "194C", Seed());
+         c.SaveQuarter1(TdsFormNo.F26Q, "194C", Seed());
          FileQuarter1(TdsFormNo.F26Q);
          FrmTds_ChllnRev f = TdsClient.Open(new FrmTds_ChllnRev(c.Services, TdsFormNo.F26Q, 1));
          DataGridView g = (DataGridView)TdsClient.Find(f, "dgvTdsChallan");
@@ -159,7 +144,7 @@ namespace BrileNex.Tests.eTds
       [Fact]
       public void Form27DIsPrintedForTheCollectionsPaid()
       {
-         SaveQuarter1(TdsFormNo.F27EQ, "6CE", Seed());
+         c.SaveQuarter1(TdsFormNo.F27EQ, "6CE", Seed());
          FrmTds_F16a f = TdsClient.Open(new FrmTds_F16a(c.Services, (int)eTdsReport.ETDS_27EQ));
          ((ComboBox)TdsClient.Find(f, "cmbSelctdMnth")).SelectedValue = 4;
          ((ComboBox)TdsClient.Find(f, "cmbSelctdSectn")).SelectedValue = "6CE";
@@ -175,7 +160,7 @@ namespace BrileNex.Tests.eTds
       [Fact]
       public void ChallanDeducteeRegisterListsTheDeducteesOfEachChallan()
       {
-         SaveQuarter1(TdsFormNo.F26Q, "194C", Seed());
+         c.SaveQuarter1(TdsFormNo.F26Q, "194C", Seed());
          List<string> lShown = TdsClient.AnsweringBoxes(() => c.Services.TdsRepManager.TdsChllnDdcteeReg());
          Assert.Empty(c.Errors);
          Assert.Contains("1\t00042\t0510001\t1,000\t\t07/05/2009", Assert.Single(lShown));
@@ -195,7 +180,7 @@ namespace BrileNex.Tests.eTds
       [Fact]
       public void Register16AListsTheCertificatesIssued()
       {
-         SaveQuarter1(TdsFormNo.F26Q, "194C", Seed(), 7);
+         c.SaveQuarter1(TdsFormNo.F26Q, "194C", Seed(), 7);
          List<string> lShown = TdsClient.AnsweringBoxes(() => c.Services.TdsRepManager.Tds_16aReg());
          Assert.Empty(c.Errors);
          Assert.Contains("Payee One", Assert.Single(lShown));

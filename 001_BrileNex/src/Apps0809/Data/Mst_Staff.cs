@@ -42,10 +42,5 @@ namespace BrileNex.Apps0809.Data
 
 		[Data(20, NullValue = 0L), Column(NotNull = true)]
 		public long Axes_Area { get { return mAxes_Area; } set { mAxes_Area = value; } }
-
-		public string StaffCodeAndName
-		{
-			get { return mStaff_Cd + " - " + mStaff_Nm; }
-		}
 	}
 }

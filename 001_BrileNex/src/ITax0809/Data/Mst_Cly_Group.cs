@@ -42,11 +42,6 @@ namespace BrileNex.ITax0809.Data
 
 		[Data(140, NullValue = ""), Column(NotNull = false), TextBox(DataUpdate = DataSourceUpdateMode.Never, HelpFile = "csHelp0809.chm")]
 		public string Grp_Addrs { get { return mGrp_Addrs; } set { mGrp_Addrs = value; } }
-
-		public string CodeName
-		{
-			get { return mGrp_Code.PadRight(7) + " - " + mGrp_Name; }
-		}
 	}
 
 	/// <summary>

@@ -71,11 +71,6 @@ namespace BrileNex.Apps0910.Data
 	/// <summary>The assignments of ListControlItem, called on the control</summary>
 	public static class ListControlItemAssign
 	{
-		public static void AssignListToListControl(this ListControl pControl, IList pItems)
-		{
-			ListControlItem.AssignListToListControl(pControl, pItems);
-		}
-
 		public static void AssignListToDgvcCombo(this DataGridViewComboBoxColumn pColumn, IList pItems)
 		{
 			ListControlItem.AssignListToDgvcCombo(pColumn, pItems);

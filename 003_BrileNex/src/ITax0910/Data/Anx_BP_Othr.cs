@@ -170,15 +170,6 @@ namespace BrileNex.ITax0910.Data
             set { mO_Str1 = value; }
         }
 
-        public int Ded10SecAppln
-        {
-            get
-            {
-                int val = Convert.ToInt32(mO_Amt3);
-                return val == 0 ? 1 : val;
-            }
-            set { mO_Amt3 = Convert.ToDouble(value); }
-        }
         public string P_Sections
         {
             get { return String.Empty; }

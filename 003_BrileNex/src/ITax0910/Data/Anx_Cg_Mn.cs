@@ -15,8 +15,6 @@ namespace BrileNex.ITax0910.Data
     [Migration(typeof(BrileNex.ITax0809.Data.Anx_Cg_Mn))]
     public class Anx_Cg_Mn : iParameterObject, iCustId
     {
-        public const string col_Cg_Module = "Cg_Module";
-
         #region Default member variables and constructor
         private long mCust_Id = -1;
         private int mYear_CN = Convert.ToInt32(1);

@@ -161,26 +161,5 @@ namespace BrileNex.ITax0910.Data
         {
             get { return this[ pFixCd, true ]; }
         }
-
-        public void SortByCounter()
-        {
-            this.Sort(this.CompareCounter);
-        }
-
-        private int CompareCounter( Anx_D6a_Mn lFirst, Anx_D6a_Mn lSecond )
-        {
-            return lFirst.D_Ctr - lSecond.D_Ctr;
-        }
-
-        public double TotalAmount
-        {
-            get
-            {
-                double lReturn = 0;
-                foreach( Anx_D6a_Mn lMain in this )
-                    lReturn += lMain.D_Amt1;
-                return lReturn;
-            }
-        }
     }
 }

@@ -404,16 +404,6 @@ namespace BrileNex.ITax0910.Data
             return lFirst.Os_Ctr - lSecond.Os_Ctr;
         }
 
-        public void SortByDescription()
-        {
-            Sort(CompareDescription);
-        }
-
-        int CompareDescription(Anx_Ifos_Mn lFirst, Anx_Ifos_Mn lSecond)
-        {
-            return lFirst.Os_Desc.CompareTo(lSecond.Os_Desc);
-        }
-
         public double TotalAmount
         {
             get
@@ -450,68 +440,6 @@ namespace BrileNex.ITax0910.Data
                 {
                     if (lIf.Os_Date > lDt)
                         lRet += lIf.Os_Amt;
-                }
-                return lRet;
-            }
-        }
-    }
-
-    public class IfosDednColl : List<Anx_Ifos_Mn>
-    {
-        public IfosDednColl()
-            : base()
-        {
-        }
-
-        public IfosDednColl(IEnumerable<Anx_Ifos_Mn> pItems)
-            : base(pItems)
-        {
-        }
-
-        public IfosDednColl this[string pFixCd]
-        {
-            get
-            {
-                IfosDednColl lItems = new IfosDednColl();
-                foreach (Anx_Ifos_Mn lAnxM in this)
-                {
-                    if (pFixCd.Equals(lAnxM.P_Fix_Cd))
-                    {
-                        lItems.Add(lAnxM);
-                    }
-                }
-                return lItems;
-            }
-        }
-
-        public void SortByCounter()
-        {
-            Sort(CompareCounter);
-        }
-
-        int CompareCounter(Anx_Ifos_Mn lFirst, Anx_Ifos_Mn lSecond)
-        {
-            return lFirst.Os_Ctr - lSecond.Os_Ctr;
-        }
-
-        public void SortByDescription()
-        {
-            Sort(CompareDescription);
-        }
-
-        int CompareDescription(Anx_Ifos_Mn lFirst, Anx_Ifos_Mn lSecond)
-        {
-            return lFirst.Os_Desc.CompareTo(lSecond.Os_Desc);
-        }
-
-        public double TotalAmount
-        {
-            get
-            {
-                double lRet = 0.0D;
-                foreach (Anx_Ifos_Mn lIf in this)
-                {
-                    lRet += lIf.Os_Amt;
                 }
                 return lRet;
             }

@@ -13,8 +13,6 @@ namespace BrileNex.ITax0910.Data
     [TableAttribute(typeof(IT0910))]
     public class Anx_Misc_Prm : iParameterObject, ICloneable
     {
-        public const string col_Misc_Module = "Module";
-
         private long mCust_Id = -1;
         private string mModule = "";
         private string mP_Fix_Cd = "";

@@ -101,7 +101,6 @@ namespace BrileNex.ITax0910.Data
         [Data(15, Decimals = 2, NullValue = default(double))]
         public double L_Term_L { get { return mL_Term_L; } set { mL_Term_L = value; } }
 
-        public double Cg_L { get { return this.S_Term_L + this.L_Term_L; } }
         private double mIfos_L = default(double);
 
         [Column(NotNull = false)]
@@ -166,14 +165,6 @@ namespace BrileNex.ITax0910.Data
             get
             {
                 return Ass_Yr + "-" + Convert.ToString(mAss_Yr + 1).Substring(2, 2);
-            }
-        }
-
-        public double Tot_Amt
-        {
-            get
-            {
-                return Hp_L + Spec_L + Busns_L + Dprctn_L + S_Term_L + L_Term_L + Ifos_L + Mat_Cr + Alwc_35_4_L + R_Horse_L;
             }
         }
 

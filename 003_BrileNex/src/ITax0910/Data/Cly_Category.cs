@@ -17,23 +17,6 @@ namespace BrileNex.ITax0910.Data
             : base(pCatgrys)
         { }
 
-        public Mst_Cly_Category this[long pGroupId]
-        {
-            get
-            {
-                Mst_Cly_Category aCat = null;
-                foreach (Mst_Cly_Category aItem in this)
-                {
-                    if (aItem.Grp_Id == pGroupId)
-                    {
-                        aCat = aItem;
-                        break;
-                    }
-                }
-                return aCat;
-            }
-        }
-
         public ClyCatgryColl FilterByGroupId(long pGroupId)
         {
             ClyCatgryColl aItems = new ClyCatgryColl();
@@ -81,29 +64,6 @@ namespace BrileNex.ITax0910.Data
         public ResGrp_Categ()
             : base()
         { }
-    }
-
-    public class Groups : System.ComponentModel.BindingList<Mst_Cly_Group>
-    {
-        public Mst_Cly_Group this[string pGrp_Code]
-        {
-            get
-            {
-                Mst_Cly_Group aItem = null;
-                if(pGrp_Code != null)
-                {
-                    foreach(Mst_Cly_Group aItem1 in this)
-                    {
-                        if(pGrp_Code.Equals(aItem1.Grp_Code))
-                        {
-                            aItem = aItem1;
-                            break;
-                        }
-                    }
-                }
-                return aItem;
-            }
-        }
     }
 
     [Table(typeof(IT0910), Name = "MST_CLY_MISC")]
@@ -267,13 +227,6 @@ namespace BrileNex.ITax0910.Data
         [Data]
         [tattva2.sql.Column(NotNull = false, Alias = "Rfnd.Rcvd.Dt")]
         public DateTime Rfnd_Rcvd_Dt  { get { return mRfnd_Rcvd_Dt; } set { mRfnd_Rcvd_Dt = value; } }
-        [MigrationIgnore]
-        [TextBox(DataUpdate = System.Windows.Forms.DataSourceUpdateMode.Never, HelpFile = "csHelp0809.chm")]
-        public string Rfnd_Rcvd_Dt_Str
-        {
-            get { return BrileNex.Apps0910.Library.UtilsDate.DateToString(Rfnd_Rcvd_Dt); }
-            set { Rfnd_Rcvd_Dt = BrileNex.Apps0910.Library.UtilsDate.StringToDate(value); }
-        }
 
         [tattva2.sql.Column(NotNull = false, Alias = "Rtrn.Rcpt #")]
         [Data(15, NullValue = "")]
@@ -310,13 +263,6 @@ namespace BrileNex.ITax0910.Data
         [Data]
         [tattva2.sql.Column(NotNull = false, Alias = "Rvsd.Rcpt.Dt")]
         public DateTime Rvsd_Rcpt_Dt { get { return mRvsd_Rcpt_Dt; } set { mRvsd_Rcpt_Dt = value; } }
-        [MigrationIgnore]
-        [TextBox(DataUpdate = System.Windows.Forms.DataSourceUpdateMode.Never, HelpFile = "csHelp0809.chm")]
-        public string Rvsd_Rcpt_Dt_Str
-        {
-            get { return BrileNex.Apps0910.Library.UtilsDate.DateToString(Rvsd_Rcpt_Dt); }
-            set { Rvsd_Rcpt_Dt = BrileNex.Apps0910.Library.UtilsDate.StringToDate(value); }
-        }
 
         [tattva2.sql.Column(NotNull = false, Alias = "Reg.# 12A")]
         [Data(25, NullValue = "")]
@@ -326,13 +272,6 @@ namespace BrileNex.ITax0910.Data
         [Data]
         [tattva2.sql.Column(NotNull = false, Alias = "Reg.Date.12A")]
         public DateTime Reg_Dt_12A { get { return mReg_Dt_12A; } set { mReg_Dt_12A = value; } }
-        [MigrationIgnore]
-        [TextBox(DataUpdate = System.Windows.Forms.DataSourceUpdateMode.Never, HelpFile = "csHelp0809.chm")]
-        public string Reg_Dt_12A_Str
-        {
-            get { return global::BrileNex.Apps0910.Library.UtilsDate.DateToString(Reg_Dt_12A); }
-            set { Reg_Dt_12A = global::BrileNex.Apps0910.Library.UtilsDate.StringToDate(value); }
-        }
 
         [tattva2.sql.Column(NotNull = false, Alias = "eFiling Ack. #")]
         [Data(85, NullValue = "")]
@@ -342,12 +281,6 @@ namespace BrileNex.ITax0910.Data
         [Data]
         [tattva2.sql.Column(NotNull = false, Alias = "eFiling Ack.Dt")]
         public DateTime eFylgAckDt { get { return meFylgAckDt; } set { meFylgAckDt = value; } }
-        [TextBox(DataUpdate = System.Windows.Forms.DataSourceUpdateMode.Never, HelpFile = "csHelp0809.chm")]
-        public string eFylgAckDt_Str
-        {
-            get { return BrileNex.Apps0910.Library.UtilsDate.DateToString(eFylgAckDt); }
-            set { eFylgAckDt = BrileNex.Apps0910.Library.UtilsDate.StringToDate(value); }
-        }
 
         [CsData(DisplayWidth = 7)]
         [Data(1, NullValue = 0)]

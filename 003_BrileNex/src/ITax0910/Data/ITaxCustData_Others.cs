@@ -16,7 +16,6 @@ namespace BrileNex.ITax0910.Data
 		public const string CsvTds = "CSV-Tds";
 		public const string CsvTcs = "CSV-Tcs";
 		public const string CsvTdsSal = "CSV-TdsSal";
-		public const string col_PFixCd = "P_Fix_Cd";
 
 		private long mCust_Id = -1; // bigint not null
 		private int mModule = (int)eModules.AST_PRSNL; // the personal tax-paid rows (TDS added by the annexures too)
@@ -548,26 +547,11 @@ namespace BrileNex.ITax0910.Data
 			get { return UtilsDate.DateToString(Dt_115WJ); }
 			set { Dt_115WJ = UtilsDate.StringToDate(value); }
 		}
-
-		public string Rvsd_Orgnl
-		{
-			get { return UtilsString.HasContent(mFRet_Rcpt_No) ? "Revised" : "Original"; }
-		}
 	}
 
 	[Serializable, AttributeUsage(AttributeTargets.Field)]
 	public class FnlValsDescAttribute : Attribute
 	{
-		public FnlValsDescAttribute(string pDesc)
-			: this(pDesc, string.Empty)
-		{
-		}
-
-		public FnlValsDescAttribute(string pDesc, string pGroup)
-			: this(pDesc, pGroup, 0)
-		{
-		}
-
 		private string mDesc = string.Empty;
 		private string mGroup = string.Empty;
 		private int mIndex = 0;

@@ -414,7 +414,6 @@ namespace BrileNex.ITax0910.Data
         public Anx_Notes AnxNotesSt { get; set; }
         public Anx_Notes AnxNotesLt { get; set; }
         public Anx_Notes AnxNotesXi { get; set; }
-        public bool HasData() { return MainItems.Length > 0 || DmdGainST.Length > 0 || DmdGainLT.Length > 0; }
 
         /// <summary>Whether the sheet of the report module has rows (deemed gains for Cg_Deemed).</summary>
         public bool HasData(eModules pModule)

@@ -23,7 +23,6 @@ namespace BrileNex.ITax0910.Data
         private string mAnx_Note = "";
 
         public Anx_Notes() { }
-        public Anx_Notes(long pCustId, string pModule) { mCust_Id = pCustId; mModule = pModule; }
 
         [Data(20, NullValue = -1L)]
         [Column(Key = true)]

@@ -60,12 +60,6 @@ namespace BrileNex.ITax0910.Data
       [Column(NotNull = false, Alias = "AO Date")]
       [Data]
       public DateTime Ao_Dt { get { return mAo_Dt; } set { mAo_Dt = value; } }
-      [TextBox(DataUpdate = DataSourceUpdateMode.Never, HelpFile = "csHelp0809.chm")]
-      public string Ao_Dt_Str
-      {
-         get { return UtilsDate.DateToString(mAo_Dt); }
-         set { mAo_Dt = UtilsDate.StringToDate(value); }
-      }
       [Column(NotNull = false, Alias = "AO Cmpltd.Sectn")]
       [Data(8, NullValue = "")]
       [TextBox(DataUpdate = DataSourceUpdateMode.Never, HelpFile = "csHelp0809.chm")]
@@ -89,21 +83,9 @@ namespace BrileNex.ITax0910.Data
       [Column(NotNull = false, Alias = "Rctfctn.Applctn.Dt")]
       [Data]
       public DateTime Rect_App_Dt { get { return mRect_App_Dt; } set { mRect_App_Dt = value; } }
-      [TextBox(DataUpdate = DataSourceUpdateMode.Never, HelpFile = "csHelp0809.chm")]
-      public string Rect_App_Dt_Str
-      {
-         get { return UtilsDate.DateToString(mRect_App_Dt); }
-         set { mRect_App_Dt = UtilsDate.StringToDate(value); }
-      }
       [Column(NotNull = false, Alias = "Rctfctn.Ordr.Effct.Dt")]
       [Data]
       public DateTime Rect_OE_Dt { get { return mRect_OE_Dt; } set { mRect_OE_Dt = value; } }
-      [TextBox(DataUpdate = DataSourceUpdateMode.Never, HelpFile = "csHelp0809.chm")]
-      public string Rect_OE_Dt_Str
-      {
-         get { return UtilsDate.DateToString(mRect_OE_Dt); }
-         set { mRect_OE_Dt = UtilsDate.StringToDate(value); }
-      }
       [Column(NotNull = false, Alias = "Assd.Incm.Aftr.Rct")]
       [Data(15, Decimals = 2, NullValue = 0d)]
       [TextBox(DataUpdate = DataSourceUpdateMode.Never, HelpFile = "csHelp0809.chm")]
@@ -119,21 +101,9 @@ namespace BrileNex.ITax0910.Data
       [Column(NotNull = false, Alias = "Applt.Ordr.Dt")]
       [Data]
       public DateTime Applt_O_Dt { get { return mApplt_O_Dt; } set { mApplt_O_Dt = value; } }
-      [TextBox(DataUpdate = DataSourceUpdateMode.Never, HelpFile = "csHelp0809.chm")]
-      public string Applt_O_Dt_Str
-      {
-         get { return UtilsDate.DateToString(mApplt_O_Dt); }
-         set { mApplt_O_Dt = UtilsDate.StringToDate(value); }
-      }
       [Column(NotNull = false, Alias = "Appl.B4.DCIT.Dt")]
       [Data]
       public DateTime A_B4_Dcit_Dt { get { return mA_B4_Dcit_Dt; } set { mA_B4_Dcit_Dt = value; } }
-      [TextBox(DataUpdate = DataSourceUpdateMode.Never, HelpFile = "csHelp0809.chm")]
-      public string A_B4_Dcit_Dt_Str
-      {
-         get { return UtilsDate.DateToString(mA_B4_Dcit_Dt); }
-         set { mA_B4_Dcit_Dt = UtilsDate.StringToDate(value); }
-      }
       [Column(NotNull = false, Alias = "Ai.Aoe")]
       [TextBox(DataUpdate = DataSourceUpdateMode.Never, HelpFile = "csHelp0809.chm")]
       [Data(15, Decimals = 2, NullValue = 0d)]
@@ -145,20 +115,8 @@ namespace BrileNex.ITax0910.Data
       [Column(NotNull = false, Alias = "ITAT Ordr.Dt")]
       [Data]
       public DateTime Itat_Ordr_Dt { get { return mItat_Ordr_Dt; } set { mItat_Ordr_Dt = value; } }
-      [TextBox(DataUpdate = DataSourceUpdateMode.Never, HelpFile = "csHelp0809.chm")]
-      public string Itat_Ordr_Dt_Str
-      {
-         get { return UtilsDate.DateToString(mItat_Ordr_Dt); }
-         set { mItat_Ordr_Dt = UtilsDate.StringToDate(value); }
-      }
       [Column(NotNull = false, Alias = "Appl.b4.ITAT Dt")]
       [Data]
       public DateTime Appl_B4_Itat_Dt { get { return mAppl_B4_Itat_Dt; } set { mAppl_B4_Itat_Dt = value; } }
-      [TextBox(DataUpdate = DataSourceUpdateMode.Never, HelpFile = "csHelp0809.chm")]
-      public string Appl_B4_Itat_Dt_Str
-      {
-         get { return UtilsDate.DateToString(mAppl_B4_Itat_Dt); }
-         set { mAppl_B4_Itat_Dt = UtilsDate.StringToDate(value); }
-      }
    }
 }

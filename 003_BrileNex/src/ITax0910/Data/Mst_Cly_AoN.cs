@@ -36,7 +36,5 @@ namespace BrileNex.ITax0910.Data
       [Data(NullValue = "")]
       [Column(NotNull = false)]
       public string Ao_Notes { get { return mAo_Notes; } set { mAo_Notes = value; } }
-      [Obsolete]
-      public string Ao_Notes_Str { get { return mAo_Notes == null ? "" : mAo_Notes; } set { mAo_Notes = value == null ? "" : value; } }
    }
 }

@@ -83,15 +83,6 @@ namespace BrileNex.ITax0910.Data
                 dtls.Cust_Cd = cust.Cust_Cd;
             }
         }
-        public static void AssignCustDetails(Dictionary<long, Mst_Cly_Off> dic, IEnumerable<iCustDetails> pCusts)
-        {
-            foreach (iCustDetails dtls in pCusts)
-            {
-                Mst_Cly_Off cust = dic[dtls.Cust_Id];
-                dtls.Cust_Nm = cust.FullName;
-                dtls.Cust_Cd = cust.Cust_Cd;
-            }
-        }
         #endregion
 
         static Mst_Cly_Off[] sMstInitialData = new Mst_Cly_Off[0];

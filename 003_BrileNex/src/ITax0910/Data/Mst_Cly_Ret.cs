@@ -150,14 +150,6 @@ namespace BrileNex.ITax0910.Data
 			set { mR_DueDt = value; }
 		}
 
-		[MigrationIgnore]
-		[ComboBox(DataUpdate = DataSourceUpdateMode.Never, HelpFile = "csHelp0809.chm")]
-		public string R_DueDt_Str
-		{
-			get { return UtilsDate.DateToString(R_DueDt); }
-			set { R_DueDt = UtilsDate.StringToDate(value); }
-		}
-
 		[Data, CsData(Alias = "It.Due.Dt"), Column(NotNull = false), CsvIgnore]
 		public DateTime A_DueDt
 		{
@@ -180,14 +172,6 @@ namespace BrileNex.ITax0910.Data
 			set { mFbt_R_DueDt = value; }
 		}
 
-		[MigrationIgnore]
-		[ComboBox(DataUpdate = DataSourceUpdateMode.Never, HelpFile = "csHelp0809.chm")]
-		public string Fbt_R_DueDt_Str
-		{
-			get { return UtilsDate.DateToString(Fbt_R_DueDt); }
-			set { Fbt_R_DueDt = UtilsDate.StringToDate(value); }
-		}
-		
 		[CsData(Alias = "Fbt.Due.Dt"), Data, Column(NotNull = false), CsvIgnore]
 		public DateTime Fbt_A_DueDt
 		{
@@ -195,14 +179,6 @@ namespace BrileNex.ITax0910.Data
 			set { mFbt_A_DueDt = value; }
 		}
 		
-		[MigrationIgnore]
-		[ComboBox(DataUpdate = DataSourceUpdateMode.Never, HelpFile = "csHelp0809.chm")]
-		public string Fbt_A_DueDt_Str
-		{
-			get { return UtilsDate.DateToString(Fbt_A_DueDt); }
-			set { Fbt_A_DueDt = UtilsDate.StringToDate(value); }
-		}
-
 		[Data(1, NullValue = (int)0), Column(NotNull = false), CsData(DisplayWidth = 8, Alias = "1stAssmt"), ComboBox(DataUpdate = DataSourceUpdateMode.Never, HelpFile = "csHelp0809.chm")]
 		public int First_Assmt
 		{

@@ -15,7 +15,6 @@ namespace BrileNex.ITax0910.Data
         private string mHeader = String.Empty;
         private string mFormat = String.Empty;
         private DataGridViewContentAlignment mAlignment = DataGridViewContentAlignment.MiddleLeft;
-        private string mFont = String.Empty;
         private bool mShowParticList = false;
 
         private Type mDgvColType = typeof(DataGridViewTextBoxColumn);
@@ -55,12 +54,6 @@ namespace BrileNex.ITax0910.Data
         {
             get { return this.mAlignment; }
             set { this.mAlignment = value; }
-        }
-
-        public string Font
-        {
-            get { return this.mFont; }
-            set { this.mFont = value; }
         }
 
         public bool ShowParticList

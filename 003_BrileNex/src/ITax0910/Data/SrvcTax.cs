@@ -106,8 +106,6 @@ namespace BrileNex.ITax0910.Data
     [Table(typeof(IT0910), Name = "SrvcTax_Ret_Othr")]
     public class SrvcTax_Ret_Othr : iCustId
     {
-        public static readonly string[] Sections = { "3F1", "3F2", "3Othr", "4A1", "4A2", "4B", "5AA", "5B1", "5B2", "6A", "6B" };
-
         [Data(20, NullValue = -1L), Column(Key = true)]
         [Reference(typeof(SrvcTax_Ret_Mn), Update = RefUpdate.Never, Delete = RefDelete.Cascade)]
         public long Cust_Id { get; set; } = -1;

@@ -13,7 +13,6 @@ namespace BrileNex.Apps0910.Forms {
     /// </summary>
     internal class FrmRepoDisplay : Form {
         protected ReportOptionsBasic mOptions = null;
-        protected iClientInterface mClientInterface = null;
         private TextControl mTx = null;
         private readonly Label lblStatus = new Label { Dock = DockStyle.Bottom, Height = 20 };
         private readonly SaveFileDialog mSaveFile = new SaveFileDialog { AddExtension = true, Title = "Save Report As" };
@@ -24,7 +23,6 @@ namespace BrileNex.Apps0910.Forms {
 
         public FrmRepoDisplay(ReportOptionsBasic pOptions, string pCaption, iClientInterface pClientInterface) {
             mOptions = pOptions;
-            mClientInterface = pClientInterface;
             Text = pCaption ?? "Report : " + Path.GetFileName(pOptions.ReportFile);
             Width = 900; Height = 700;
             StartPosition = FormStartPosition.CenterScreen;

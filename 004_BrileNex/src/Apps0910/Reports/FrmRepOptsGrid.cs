@@ -5,19 +5,16 @@ using BrileNex.Apps0910.Data;
 namespace BrileNex.Apps0910.Reports {
     /// <summary>
     /// Report options dialog: the options object in a property grid (its browsable properties,
-    /// the output format among them), with Ok and Cancel. Formats a report cannot make can be
-    /// switched off; Ok is refused while one of them is chosen.
+    /// the output format among them), with Ok and Cancel. Formats a report cannot make (XML, and
+    /// text once switched off) are refused on Ok.
     /// </summary>
     internal class FrmRepOptsGrid : Form {
-        protected readonly eModules mModule;
         protected readonly ReportOptionsBasic mRepOptions;
         private bool mTextAllowed = true;
-        private bool mXmlAllowed = false;
         private readonly PropertyGrid pgOptions = new PropertyGrid { Dock = DockStyle.Fill, ToolbarVisible = false };
         private readonly Label lblMessage = new Label { Dock = DockStyle.Bottom, Height = 20 };
 
         public FrmRepOptsGrid(eModules pModule, ReportOptionsBasic pOptions) {
-            mModule = pModule;
             mRepOptions = pOptions;
             Text = "Report Options : " + pModule;
             Width = 480; Height = 480;
@@ -43,16 +40,11 @@ namespace BrileNex.Apps0910.Reports {
             if (mRepOptions.OutputFormat == eReportOutputFormat.Text) mRepOptions.OutputFormat = eReportOutputFormat.TXTextControl;
         }
 
-        /// <summary>XML output is offered only when enabled.</summary>
-        public void EnableXml(bool pEnable) {
-            mXmlAllowed = pEnable;
-        }
-
         /// <summary>The format chosen is checked; when it is offered the dialog closes with Ok.</summary>
         public void Proceed() {
             eReportOutputFormat lFmt = mRepOptions.OutputFormat;
             if ((!mTextAllowed && lFmt == eReportOutputFormat.Text) ||
-                (!mXmlAllowed && (lFmt == eReportOutputFormat.XML || lFmt == eReportOutputFormat.Xml))) {
+                lFmt == eReportOutputFormat.XML || lFmt == eReportOutputFormat.Xml) {
                 lblMessage.Text = "Output format " + lFmt + " is not available for this report.";
                 return;
             }

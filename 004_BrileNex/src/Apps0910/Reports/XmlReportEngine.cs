@@ -21,10 +21,8 @@ namespace BrileNex.Apps0910.Reports {
     /// </summary>
     internal abstract class aXmlReport : ReportEngine, iXmlReport {
         protected XmlWriter mWriter;
-        protected ReportOptionsBasic mReportOptions;
 
         protected aXmlReport(ReportOptionsBasic pOptions, XmlWriter pWriter) : base(new Hashtable()) {
-            mReportOptions = pOptions;
             mWriter = pWriter;
         }
 

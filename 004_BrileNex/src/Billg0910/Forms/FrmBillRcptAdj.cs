@@ -166,12 +166,7 @@ namespace BrileNex.Billg0910.Forms
         /// <summary>Receipt money not yet adjusted (amounts and taxes; TDS is not paid money).</summary>
         private double UnAdjusted()
         {
-            double lAdjusted = 0;
-            foreach (AdjRow lRow in mRows)
-            {
-                lAdjusted += lRow.Adjstd_Amt + lRow.S_Tx_Collctd + lRow.EduCs_Collctd + lRow.EduCsHghr_Collctd;
-            }
-            return mCurrentRcpt == null ? 0 : mCurrentRcpt.Rcpt_Amt - lAdjusted;
+            return mCurrentRcpt == null ? 0 : mCurrentRcpt.Rcpt_Amt - new AdjColl(mRows.ConvertAll(r => r.Adj)).RcptsTotal;
         }
 
         private void ShowUnAdjusted()

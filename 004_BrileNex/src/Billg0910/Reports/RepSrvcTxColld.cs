@@ -19,7 +19,6 @@ namespace BrileNex.Billg0910.Reports
     /// </summary>
     class RoSrvcTxColld : ReportOptionsBasic
     {
-        iClientInterface  mClientInterface = null;
         MstBylCoCol       mBylCoCol = new MstBylCoCol();
         RcptInfo          mRcptInfo = null;
         AdjInfo           mAdjustments = null;
@@ -31,13 +30,10 @@ namespace BrileNex.Billg0910.Reports
         public RoSrvcTxColld(iClientInterface pClientInterface, Mst_Cly_Off pClientInfo, bool pDisplayReport, RcptInfo pRcptInfo)
             : base(pClientInfo, eModules.MST_BYL_STX_COLLD, pDisplayReport)
         {
-            mClientInterface = pClientInterface;
             mRcptInfo = pRcptInfo;
             // pRcptInfo is dereferenced here, so it must not be null.
             mBylCoCol.AddRange(mRcptInfo.MasterBillCo);
         }
-
-        public iClientInterface BillClient { get { return mClientInterface; } }
 
         [System.ComponentModel.Browsable(false)]
         public MstBylCoCol BylCoColl { get { return mBylCoCol; } }

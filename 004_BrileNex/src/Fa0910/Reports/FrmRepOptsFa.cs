@@ -87,11 +87,6 @@ namespace BrileNex.Fa0910.Reports
             if (lCmb.SelectedIndex < 0) return;
             mYearProp.SetValue(mRepOptions, lCmb.SelectedValue, null);
             PushValues();
-            // Hooked last: the choices' own first selection is no change of the year.
-            foreach (KeyValuePair<PropertyInfo, Control> lField in mFields)
-            {
-                if (lField.Key == mYearProp) ((ComboBox)lField.Value).SelectedIndexChanged += SicYear;
-            }
         }
 
         /// <summary>Checks the dates and numbers, then writes every option; false (and a message) when one is wrong.</summary>

@@ -151,7 +151,7 @@ namespace BrileNex.ITax0910.Forms
         }
 
         /// <summary>A combo column bound to pProperty, offering pItems (value, text) pairs.</summary>
-        protected static DataGridViewComboBoxColumn ComboColumn(string pProperty, string pHeader, int pWidth, ListControlItem[] pItems)
+        protected static DataGridViewComboBoxColumn ComboColumn(string pProperty, string pHeader, int pWidth, System.Collections.IList pItems)
         {
             DataGridViewComboBoxColumn lCol = new DataGridViewComboBoxColumn();
             lCol.DataPropertyName = pProperty;
@@ -170,24 +170,6 @@ namespace BrileNex.ITax0910.Forms
             ListControlItem[] lItems = new ListControlItem[pItems.GetLength(0)];
             for (int i = 0; i < lItems.Length; i++) lItems[i] = new ListControlItem((string)pItems[i, 1], pItems[i, 0]);
             return lItems;
-        }
-
-        /// <summary>The states (by their int code) for a state column or combo.</summary>
-        protected static ListControlItem[] StateItems()
-        {
-            ListControlItem[] lItems = new ListControlItem[States.state.GetLength(0)];
-            for (int i = 0; i < lItems.Length; i++) lItems[i] = new ListControlItem(States.state[i, States.iText], int.Parse(States.state[i, States.iCode]));
-            return lItems;
-        }
-
-        protected Button AddButton(string pText, EventHandler pClick)
-        {
-            Button lBtn = new Button();
-            lBtn.Text = pText;
-            lBtn.AutoSize = true;
-            lBtn.Click += pClick;
-            pnlButtons.Controls.Add(lBtn);
-            return lBtn;
         }
 
         #endregion

@@ -141,7 +141,7 @@ namespace BrileNex.ITax0910.Forms
 
             dgvHpMn.Columns.Add(TextColumn("Hp_Addrs", "Address", 200, null));
             dgvHpMn.Columns.Add(TextColumn("Hp_City", "City", 90, null));
-            dgvHpMn.Columns.Add(ComboColumn("Hp_State", "State", 110, StateItems()));
+            dgvHpMn.Columns.Add(ComboColumn("Hp_State", "State", 110, Apps0910.Library.States.Names()));
             dgvHpMn.Columns.Add(TextColumn("Hp_Pin", "Pin", 60, null));
             if (!mSop)
             {

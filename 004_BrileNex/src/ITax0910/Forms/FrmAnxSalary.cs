@@ -130,7 +130,7 @@ namespace BrileNex.ITax0910.Forms
             dgvSalMn.Columns.Add(TextColumn("Co_Name", "Employer", 180, null));
             dgvSalMn.Columns.Add(TextColumn("Emplyr_PAN", "PAN / TAN", 85, null));
             dgvSalMn.Columns.Add(TextColumn("Co_City", "City", 90, null));
-            dgvSalMn.Columns.Add(ComboColumn("Co_State", "State", 110, StateItems()));
+            dgvSalMn.Columns.Add(ComboColumn("Co_State", "State", 110, Apps0910.Library.States.Names()));
             dgvSalMn.Columns.Add(ComboColumn("Catgory", "Category", 100, ListItems(new object[,] {
                 { (int)Wrkr_Category.GOVT, "Government" }, { (int)Wrkr_Category.PSU, "PSU" },
                 { (int)Wrkr_Category.OTHERS, "Others" }, { (int)Wrkr_Category.PENSIONERS, "Pensioners" } })));

@@ -259,8 +259,6 @@ namespace BrileNex.ITax0910.Forms
             pnlCly.Dock = DockStyle.Fill;
             pnlCly.BackColor = ConstantsGui.KlrScrn_DE;
 
-            List<ListControlItem> lStates = new List<ListControlItem>();
-            for (int i = 0; i < States.state.GetLength(0); i++) lStates.Add(new ListControlItem(States.state[i, States.iText], int.Parse(States.state[i, States.iCode])));
             List<ListControlItem> lResStat = new List<ListControlItem>();
             for (int i = 0; i < ResdntlStatus.sRStat.Length; i++) lResStat.Add(new ListControlItem(ResdntlStatus.sRStat[i], i + 1));
             TextBox lAddrs = new TextBox();
@@ -278,7 +276,7 @@ namespace BrileNex.ITax0910.Forms
             AddField("Address", lAddrs, "tbOff_Addrs", 0, 4, 480).Height = 50;
             AddField("Area", new TextBox(), "tbOff_Area", 0, 6, 180);
             AddField("City", new TextBox(), "tbOff_City", 1, 6, 180);
-            AddField("State", NewCombo(lStates, true), "cmbOff_State", 0, 7, 180);
+            AddField("State", NewCombo(States.Names(), true), "cmbOff_State", 0, 7, 180);
             AddField("Pin", new TextBox(), "tbOff_Pin", 1, 7, 80);
             AddField("STD Code", new TextBox(), "tbOff_StdCd", 0, 8, 80);
             AddField("Telephone", new TextBox(), "tbOff_Tel1", 1, 8, 180);

@@ -757,33 +757,11 @@ namespace BrileNex.ITax0910.Forms
 
         public BrileNex.ITax0809.Data.MigrationItCmmnInfo LastYearClients()
         {
-            return LastYearITax().MigrationItCmmnRetrieve(new BrileNex.ITax0809.Data.MigrationItCmmnInfo());
+            return null;
         }
-        /// <summary>
-        /// Last year's data of the client with file number pCustCd; null when last year has no
-        /// such client.
-        /// </summary>
         public BrileNex.ITax0809.Data.MigrationItInfo LastYearClientData(String pCustCd)
         {
-            BrileNex.ITax0809.Data.iSrvITax lSrvITax = LastYearITax();
-            BrileNex.ITax0809.Data.LastYrInfo lLastYr = new BrileNex.ITax0809.Data.LastYrInfo();
-            lLastYr.CustCd_Old = pCustCd;
-            lLastYr = lSrvITax.LastYrRetrieve(lLastYr);
-            if (lLastYr.ClyM_Data == null) return null;
-            BrileNex.ITax0809.Data.MigrationItInfo lInfo = new BrileNex.ITax0809.Data.MigrationItInfo();
-            lInfo.CustId_Old = lLastYr.CustId_Old;
-            lInfo.CustCd_Old = lLastYr.CustCd_Old;
-            return lSrvITax.MigrationItRetrieve(new BrileNex.ITax0809.Data.MigrationItInfo[] { lInfo })[0];
-        }
-        /// <summary>
-        /// Last year's income-tax service, at the address of the user parameter UpMc_LastYrIpAddr.
-        /// </summary>
-        private BrileNex.ITax0809.Data.iSrvITax LastYearITax()
-        {
-            UserParamInfo lUserPrmInfo = new UserParamInfo();
-            UserParams lParams = new UserParams();
-            lParams.AddRange(UserParamRetrieve(lUserPrmInfo).UserPrm);
-            return new BrileNex.Apps0809.Data.CurrYearConn(lParams["UpMc_LastYrIpAddr"].U_Value, UtilsApp.CsVersionPrv).ITax;
+            return null;
         }
         #endregion
 

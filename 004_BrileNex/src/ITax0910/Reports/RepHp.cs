@@ -40,7 +40,7 @@ namespace BrileNex.ITax0910.Reports
 
 		public override void DefineLogic()
 		{
-			string lMnrCd = MinorInfo.GetPFixCdByModule(mRepOptions.ReportModule);
+			string lMnrCd = IsSelfOccupied ? "071_SOP" : "071_OHP";
 			bool lMinors = mRepOptions.MinorInfo != null && mRepOptions.MinorInfo.HasData(lMnrCd);
 			if ((mRepOptions.Info != null && mRepOptions.Info.HasData) || lMinors)
 			{
@@ -110,7 +110,7 @@ namespace BrileNex.ITax0910.Reports
 				lTotal += lIncome;
 			}
 
-			double lMinor = MinorsIncome(pMnrCd);
+			double lMinor = mRepOptions.MinorInfo == null ? 0 : new Cal_MinorIncm(mRepOptions.MinorInfo, pMnrCd).dMnrIncm;
 			if (lMinor != 0)
 			{
 				rValues = new string[] { "", "Add : Minor's Income clubbed u/s.64(1A)", "", FormatHelper.Num2Pic(lMinor, 2) };
@@ -139,17 +139,6 @@ namespace BrileNex.ITax0910.Reports
 			if (UtilsString.HasContent(pHp.Hp_City)) lAddr += ", " + pHp.Hp_City;
 			if (UtilsString.HasContent(pHp.Hp_Pin)) lAddr += " - " + pHp.Hp_Pin;
 			return lAddr;
-		}
-
-		/// <summary>The minors' incomes kept under this module's parameter code.</summary>
-		private double MinorsIncome(string pMnrCd)
-		{
-			double lAmt = 0;
-			if (mRepOptions.MinorInfo == null) return lAmt;
-			foreach (MinorChild lChild in mRepOptions.MinorInfo.Children)
-				foreach (Anx_Misc_Prm lInc in lChild.Incomes)
-					if (lInc.P_Fix_Cd != null && lInc.P_Fix_Cd.StartsWith(pMnrCd)) lAmt += lInc.M_Amt1;
-			return lAmt;
 		}
 		#endregion
 	}

@@ -213,7 +213,7 @@ namespace BrileNex.eTds0910.Forms
                     dgvNtrys.CurrentCell = dgvNtrys.Rows[i].Cells[0];
                     return;
                 }
-                lNtry.Quartr = TdsFrmUtils.QrtrOf(lNtry.Cr_Pay_Date);
+                lNtry.Quartr = TdsInfoUtils.QrtrOf(lNtry.Cr_Pay_Date);
                 lNtrys.Add(lNtry);
             }
             try

@@ -145,7 +145,7 @@ namespace BrileNex.eTds0910.Forms
                     lChln.Chln_Module = mChllnMode;
                     lChln.DE_Module = mDeMode;
                     lChln.Ctr = ++mLastChllnCtr;
-                    lChln.Quartr = TdsFrmUtils.QrtrOf(lDt);
+                    lChln.Quartr = TdsInfoUtils.QrtrOf(lDt);
                     lChln.Tds_SectnCd = lNtry.Tds_SectnCd;
                     lChln.Co_NonCo = lCoNonCo;
                     lNew[lKey] = lChln;

@@ -45,13 +45,6 @@ namespace BrileNex.eTds0910.Forms
 
         public static long CustId(iClientInterface pClientInterface) { return pClientInterface.ITax.CurrentClient.Cust_Id; }
 
-        /// <summary>The quarter (1-4) of a date of the year, 0 for a bad date.</summary>
-        public static int QrtrOf(DateTime pDate)
-        {
-            if (pDate == UtilsDate.DateBad) return 0;
-            return pDate.Month >= 4 ? (pDate.Month - 1) / 3 : 4;
-        }
-
         #endregion
 
         #region Layout

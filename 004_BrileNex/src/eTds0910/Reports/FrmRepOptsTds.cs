@@ -7,14 +7,9 @@ namespace BrileNex.eTds0910.Reports
     /// <summary>Options dialog of the TDS reports.</summary>
     internal class FrmRepOptsTds<T> : FrmRepOptsGrid where T : ReportOptionsBasic
     {
-        private iClientInterface mClientInterface = null;
-        private int mFormNo = 0;
-
         public FrmRepOptsTds(eModules pModule, T pOptions, iClientInterface pClientInterface, int pFormNo)
             : base(pModule, pOptions)
         {
-            mClientInterface = pClientInterface;
-            mFormNo = pFormNo;
         }
     }
 }

@@ -38,6 +38,8 @@ namespace BrileNex.Tests.ITax
          MinorChild lRead = mCl.Gui.MinorRetrieve().Children.Single();
          Assert.Equal("KUMAR M2", lRead.Name);
          Assert.Equal(80000, lRead.Incomes.Single(i => i.P_Fix_Cd == "071_BP").M_Amt1);
+         // the minor's business income alone gives the parent no capital-gains sheet
+         Assert.False(new BrileNex.ITax0910.Reports.RoCGain(mCl.Gui.CurrentClient, false, BrileNex.Apps0910.Data.eModules.IT_RetCgST, new CgInfo(1), mCl.Gui.MinorRetrieve(), 1).HasData);
          Assert.Empty(mCl.Errors);
       }
 

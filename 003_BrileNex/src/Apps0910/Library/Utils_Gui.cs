@@ -15,6 +15,9 @@ namespace BrileNex.Apps0910.Library
 
 		private static readonly ToolTip sToolTip = new ToolTip();
 
+		/// <summary>True under Mono, whose grids raise their events otherwise than .NET's</summary>
+		public static readonly bool OnMono = Type.GetType("Mono.Runtime") != null;
+
 		#region Forms, buttons & tab pages
 		/// <summary>Back colour, and where given the icon and background image, of a form</summary>
 		public static void SetFormProperties(Form pForm, Color pBackColor, Icon pIcon, Image pBackImage)

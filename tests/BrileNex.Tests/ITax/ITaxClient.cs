@@ -47,9 +47,9 @@ namespace BrileNex.Tests.ITax
 
       public ITaxClient()
       {
-         // the program's folders, as the server makes them at its start (the return forms write
-         // their check list to Xml\XmlError.txt): no test may count on the server having run first
-         UtilsApp.CreatePathsServer();
+         // the client's folders, as the client window's start makes them (the return forms write
+         // their check list to Xml\XmlError.txt)
+         UtilsApp.CreatePathsClient();
          using (iExecutor exe = Db.GetExe()) { exe.SchemaMgr.Integrity<UserMgmt>(null); exe.Commit(); }
          DbSrvAccessMgmt lUsers = new DbSrvAccessMgmt(Db, new SrvDbLicense(Db));
          LoginInfo lInfo = lUsers.Login(new ReqUserMgmt("ADMIN", "admin")).Info;

@@ -31,17 +31,21 @@ namespace BrileNex.Tests.Utilities
 
       public MdiClient(string pUser = "ADMIN", string pPwd = "admin")
       {
-         if (Server.Instance.State != ServerState.Started)
-         {
-            if (Directory.Exists(ConstantsPath.PathDb)) Directory.Delete(ConstantsPath.PathDb, true);
-            Server.Instance.Start();
-         }
+         StartServer();
          mTimer.Tick += AnswerDialogs;
          mTimer.Start();
          Window = new FrmEntprsClient();
          Window.Show();
          Mgr = (MdiManager)Field(Window, "mServices");
          Login(pUser, pPwd);
+      }
+
+      /// <summary>The server in this process (its folder is the client's here), once, on a new database.</summary>
+      public static void StartServer()
+      {
+         if (Server.Instance.State == ServerState.Started) return;
+         if (Directory.Exists(ConstantsPath.PathDb)) Directory.Delete(ConstantsPath.PathDb, true);
+         Server.Instance.Start();
       }
 
       public void Login(string pUser, string pPwd)
@@ -168,8 +172,12 @@ namespace BrileNex.Tests.Utilities
       }
 
       [Fact]
-      public void AReturnFormFromTheReportsMenuIsFilledForThePickedClient()
+      public void AReturnFormFromTheReportsMenuIsFilledForThePickedClientOnANewClientFolder()
       {
+         // a new copy of the client's folder: none of the folders the server made at its start
+         MdiClient.StartServer();
+         foreach (string lDir in new[] { ConstantsPath.PathXml, ConstantsPath.PathTemp })
+            if (Directory.Exists(lDir)) Directory.Delete(lDir, true);
          using (MdiClient lClient = new MdiClient())
          {
             Mst_Cly_Off lCly = lClient.NewClient("R", "RAO");
@@ -183,6 +191,7 @@ namespace BrileNex.Tests.Utilities
             Pump();
             Assert.Contains("Mst_Cly_Off.Cust_Nm: RAO", lClient.Reports.Last());
             Assert.Contains(lClient.Messages, m => m.Contains("Validation Failure(s) : [" + lCly.Cust_Cd));
+            Assert.StartsWith("Validation Failure(s) : [" + lCly.Cust_Cd, File.ReadAllText(Path.Combine(ConstantsPath.PathXml, "XmlError.txt")));
             lClient.Logout();
          }
       }

@@ -47,6 +47,15 @@ namespace BrileNex.Apps0910.Library
 			}
 		}
 
+		/// <summary>Creates the client's folders beside the program (those it writes to)</summary>
+		public static void CreatePathsClient()
+		{
+			foreach (string lPath in new string[] { ConstantsPath.PathTemp, ConstantsPath.PathReports, ConstantsPath.PathXml })
+			{
+				Directory.CreateDirectory(lPath);
+			}
+		}
+
 		/// <summary>
 		/// The database layer (tattva2) logs through log4net: makes sure log4net writes somewhere
 		/// when the program's configuration gave it nothing.

@@ -57,6 +57,8 @@ namespace BrileNex.Apps0910.Forms
             mBylg           = new GuiBylg(this);             //Instantiate the object
             mFa             = new GuiFa(this);               //Instantiate the object
             mTds            = new GuiTds(this);              //Instantiate the object
+            //Create Folders if they do not exist (the report manager below writes to them).
+            UtilsApp.CreatePathsClient();
             mRepMgr         = new GeneralReportManager(
                                     new DirectoryInfo(ConstantsPath.PathTemp), 
                                     new DirectoryInfo(ConstantsPath.PathReports), 

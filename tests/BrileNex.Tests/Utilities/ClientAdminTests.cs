@@ -188,11 +188,12 @@ namespace BrileNex.Tests.Utilities
       }
 
       [Fact]
-      public void AdminAddsAUserWithRightsWhoLogsInWithThem()
+      public void AUserWithTheBoxesForClientsAndAnnexuresOpensThemAndIsRefusedTheRest()
       {
          string lCd = "U" + DateTime.Now.Ticks % 10000;
          using (MdiClient lClient = new MdiClient())
          {
+            Mst_Cly_Off lCly = lClient.NewClient("W", "WAGLE");
             FrmMstStaff lFrm = lClient.Menu<FrmMstStaff>("ClickMniAdmMstStaff");
             Handler(lFrm, "ClickBtnNew");
             ((TextBox)Field(lFrm, "tbStaff_Cd")).Text = lCd;
@@ -201,14 +202,19 @@ namespace BrileNex.Tests.Utilities
             ((CheckBox)Field(lFrm, "cbxClient")).Checked = true;
             ((CheckBox)Field(lFrm, "cbxBasicAnx")).Checked = true;
             Assert.True((bool)Call(lFrm, "DoSave"), string.Join(" | ", lClient.Messages));
-
             Mst_Staff lSaved = lClient.Mgr.AccessMgmt.StaffRetrieve().Staffs.Single(s => s.Staff_Cd == lCd);
             Assert.Equal((long)(eAccessMngmnt.List | eAccessMngmnt.Client | eAccessMngmnt.BasicAnx), lSaved.Axes_Area);
             lClient.Logout();
+
             lClient.Login(lCd, "pw");
-            Assert.Equal("User: RAVI", lClient.Mgr.MgrData.UserStatus.Text);
-            Assert.Equal(ePermission.Allow, lClient.Mgr.Permit(eAccessMngmnt.BasicAnx));
-            Assert.Equal(ePermission.NotPermitted, lClient.Mgr.Permit(eAccessMngmnt.Billing));
+            Pick(lClient, lCly);
+            lClient.Menu<FrmMstCly>("ClickMniMstClients");
+            lClient.Menu<FrmAnxSalary>("ClickMniAnxSalary");
+            Handler(lClient.Window, "ClickMniMstGroups");
+
+            Assert.Empty(lClient.Window.MdiChildren);
+            Assert.Equal(" INADEQUATE RIGHTS  ! ! !", lClient.Messages.Last().Split(':')[0]);
+            Assert.Contains("[MmsMstGroup]", lClient.Messages.Last());
             Assert.False(((ToolStripMenuItem)Field(lClient.Window, "mniAdmin")).Enabled);
             lClient.Logout();
          }

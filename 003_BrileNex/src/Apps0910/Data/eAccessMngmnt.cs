@@ -5,7 +5,7 @@ namespace BrileNex.Apps0910.Data
 	/// <summary>
 	/// The access rights a staff member may hold, one bit each; a staff's Axes_Area is the sum of
 	/// the rights granted. The staff master shows one check box "cbx" + name for each right it
-	/// offers.
+	/// offers; the names the menus check stand for those rights.
 	/// </summary>
 	[Serializable]
 	public enum eAccessMngmnt : long
@@ -34,31 +34,32 @@ namespace BrileNex.Apps0910.Data
 		TdsMst = 1L << 21,
 		TdsDe = 1L << 22,
 		TdsRepo = 1L << 23,
-		View = 1L << 24,
-		Entry = 1L << 25,
-		Edit = 1L << 26,
 		SuperUsr = 1L << 27,
 		UsrMngmnt = 1L << 28,
-		AMMaster = 1L << 29,
-		AmMstCly = 1L << 30,
-		AmMstClyGenInfo = 1L << 31,
-		PrintAnxSet2 = 1L << 32,
-		PrintHandOver = 1L << 33,
-		ChllnCyDt = 1L << 34,
-		QtrChllnCmptn = 1L << 35,
-		DdcteeMngmnt = 1L << 36,
-		SrvcTxMngmnt = 1L << 37,
-		MNI_TDS = 1L << 38,
-		MNI_REPORT = 1L << 39,
-		IxsaVelR_ICU16 = 1L << 40,
-		IxsaVelR_ICU17 = 1L << 41,
-		IxsaVelR_ICU18 = 1L << 42,
-		IxsaVelR_ICU19 = 1L << 43,
-		IxsaVelR_ICU29 = 1L << 44,
-		IxsaVelR_ICU30 = 1L << 45,
-		IxsaVelR_ICU33 = 1L << 46,
-		IxsaVelR_ICU34 = 1L << 47,
-		IxsaVelR_ICU35 = 1L << 48,
+		// The names the menu handlers check, each the right of the box for its purpose
+		View = UserPara,
+		Entry = BasicAnx,
+		Edit = Partic,
+		AMMaster = Group,
+		AmMstCly = Client,
+		AmMstClyGenInfo = GenInfo,
+		PrintAnxSet2 = TdsRepo,
+		PrintHandOver = AnnexReports,
+		ChllnCyDt = TdsMst,
+		QtrChllnCmptn = TdsDe,
+		DdcteeMngmnt = TdsMst,
+		SrvcTxMngmnt = SrvcTax,
+		MNI_TDS = TdsDe,
+		MNI_REPORT = TdsRepo,
+		IxsaVelR_ICU16 = Client,
+		IxsaVelR_ICU17 = Billing,
+		IxsaVelR_ICU18 = FaDataNtry,
+		IxsaVelR_ICU19 = SrvcTax,
+		IxsaVelR_ICU29 = BylRcptRepo,
+		IxsaVelR_ICU30 = FaRepo,
+		IxsaVelR_ICU33 = TdsMst,
+		IxsaVelR_ICU34 = TdsDe,
+		IxsaVelR_ICU35 = TdsRepo,
 	}
 
 	/// <summary>

@@ -38,7 +38,7 @@ namespace BrileNex.Apps0910.Library
 			long a = 0;
 			foreach( eAccessMngmnt s in Enum.GetValues(typeof(eAccessMngmnt)))
 			{
-				a += (long)s;
+				a |= (long)s;	// several names stand for one right
 			}
 
 			AdminAxesArea = a;

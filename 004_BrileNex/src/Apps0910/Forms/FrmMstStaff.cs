@@ -49,10 +49,11 @@ namespace BrileNex.Apps0910.Forms {
                 ConstBttn.KlrClear, "btnClear", Cursors.Hand);
 
             //access perms
-            foreach (eAccessMngmnt AccessPerm in Enum.GetValues(typeof(eAccessMngmnt))) {
+            foreach (string PermName in Enum.GetNames(typeof(eAccessMngmnt))) {
                 // Each checkbox must be named "cbx" plus the enum member name. Members without a
-                // matching control are skipped here, on load and on save.
-                CheckBox CbxAccessPerms = (CheckBox)FormsUtils.FindControl("cbx" + AccessPerm.ToString(), this);
+                // matching control (the names that stand for a box's right) are skipped here, on
+                // load and on save.
+                CheckBox CbxAccessPerms = (CheckBox)FormsUtils.FindControl("cbx" + PermName, this);
                 if (CbxAccessPerms != null) {
                     CbxAccessPerms.CheckedChanged += ControlsChangedHandler;
                 }
@@ -185,8 +186,9 @@ namespace BrileNex.Apps0910.Forms {
 
         private Int64 GetAssignedPermissions() {
             Int64 AssignedPerms = 0;
-            foreach (eAccessMngmnt AccessPerm in Enum.GetValues(typeof(eAccessMngmnt))) {
-                CheckBox CbxAccessPerms = (CheckBox)FormsUtils.FindControl("cbx" + AccessPerm.ToString(), this);
+            foreach (string PermName in Enum.GetNames(typeof(eAccessMngmnt))) {
+                eAccessMngmnt AccessPerm = (eAccessMngmnt)Enum.Parse(typeof(eAccessMngmnt), PermName);
+                CheckBox CbxAccessPerms = (CheckBox)FormsUtils.FindControl("cbx" + PermName, this);
                 if (CbxAccessPerms != null) {
                     if (CbxAccessPerms.Checked) {
                         // Adding the values gives the same result as a bitwise OR only while each
@@ -275,8 +277,9 @@ namespace BrileNex.Apps0910.Forms {
 
         private void LoadCurrentStaffPerms() {
             Int64 permsOfStaff = CurrentStaff.Axes_Area;
-            foreach (eAccessMngmnt AccessPerm in Enum.GetValues(typeof(eAccessMngmnt))) {
-                CheckBox CbxAccessPerms = (CheckBox)FormsUtils.FindControl("cbx" + AccessPerm.ToString(), this);
+            foreach (string PermName in Enum.GetNames(typeof(eAccessMngmnt))) {
+                eAccessMngmnt AccessPerm = (eAccessMngmnt)Enum.Parse(typeof(eAccessMngmnt), PermName);
+                CheckBox CbxAccessPerms = (CheckBox)FormsUtils.FindControl("cbx" + PermName, this);
                 if (CbxAccessPerms != null) {
                     Int64 PermVal = (Int64)AccessPerm;
                     // A box is ticked only when every bit of its enum value is set in Axes_Area.

@@ -136,19 +136,46 @@ namespace BrileNex.Tests.Utilities
          }
       }
 
+      /// <summary>Types into the row's cell through the grid's own editing, as the user does.</summary>
+      private static void TypeCell(DataGridView pDgv, int pRow, string pColumn, string pText)
+      {
+         pDgv.CurrentCell = pDgv[pColumn, pRow];
+         pDgv.BeginEdit(true);
+         pDgv.EditingControl.Text = pText;
+         pDgv.EndEdit();
+         Pump();
+      }
+
+      private static string[] Appointments(FrmUtlAppntmt pFrm, params Mst_Cly_Off[] pClients)
+      {
+         return ((DataGridView)Field(pFrm, "dgvAppntmnt")).Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem as Misc_Appntmnt)
+            .Where(a => a != null && pClients.Any(c => c.Cust_Id == a.Cust_Id)).Select(a => a.A_Date_Str + " " + a.Cust_Cd + " " + a.A_Purpose).ToArray();
+      }
+
       [Fact]
-      public void AppointmentIsKept()
+      public void ThreeAppointmentsTypedByAdminComeBackAndFilterShowsTheChosenDates()
       {
          using (MdiClient lClient = new MdiClient())
          {
-            Mst_Cly_Off lCly = Current(lClient, "P");
+            Mst_Cly_Off lA = lClient.NewClient("P", "PATIL"), lB = lClient.NewClient("Q", "QURESHI");
             FrmUtlAppntmt lFrm = lClient.Menu<FrmUtlAppntmt>("ClickMniUtlAppntmt");
-            ((DataGridView)Field(lFrm, "dgvAppntmnt")).AllowUserToAddRows = false;
-            ((List<Misc_Appntmnt>)Field(lFrm, "mAppData")).Add(new Misc_Appntmnt { Cust_Id = lCly.Cust_Id, Staff_Id = 1, A_Date = new DateTime(2009, 7, 20), A_With = "JOSHI", A_Purpose = "Sign return" });
+            DataGridView lDgv = (DataGridView)Field(lFrm, "dgvAppntmnt");
+            foreach (string[] a in new[] { new[] { "10/06/2008", lA.Cust_Cd, "Sign return" }, new[] { "20/07/2008", lB.Cust_Cd, "Audit" }, new[] { "05/08/2008", lA.Cust_Cd, "Notice" } })
+            {
+               int lRow = lDgv.Rows.Count - 1;
+               TypeCell(lDgv, lRow, "dgvcA_Date_Str", a[0]);
+               TypeCell(lDgv, lRow, "dgvcCust_Cd", a[1]);
+               TypeCell(lDgv, lRow, "dgvcA_Purpose", a[2]);
+            }
+            Handler(lFrm, "ClickBtnSave");
+            Assert.True(lFrm.IsDisposed, string.Join(" | ", lClient.Messages));
 
-            Assert.True(Save(lFrm), string.Join(" | ", lClient.Messages));
-
-            Assert.Contains(lClient.Mgr.ITax.AppntmtRetrieve(1).AppMn, a => a.Cust_Id == lCly.Cust_Id && a.A_Purpose == "Sign return");
+            lFrm = lClient.Menu<FrmUtlAppntmt>("ClickMniUtlAppntmt");
+            Assert.Equal(new[] { "10/06/2008 " + lA.Cust_Cd + " Sign return", "20/07/2008 " + lB.Cust_Cd + " Audit", "05/08/2008 " + lA.Cust_Cd + " Notice" }, Appointments(lFrm, lA, lB));
+            MdiClient.Type(lFrm, "tbFrom", "01/07/2008", "ValidatingDate");
+            MdiClient.Type(lFrm, "tbTo", "31/07/2008", "ValidatingDate");
+            Handler(lFrm, "ClickBtnFilter");
+            Assert.Equal(new[] { "20/07/2008 " + lB.Cust_Cd + " Audit" }, Appointments(lFrm, lA, lB));
             lClient.Logout();
          }
       }

@@ -14,7 +14,9 @@ namespace BrileNex.ITax0910.Data
     {
         private long mStaff_Id = -1L;
 
-        [Column(Key = true)]
+        // No key: the screen numbers A_Ctr for a staff member's own rows only, and ADMIN saves
+        // everyone's rows (A_Ctr 0) after the server has deleted them all.
+        [Column]
         [Reference(typeof(Mst_Staff))]
         [Data(7, NullValue = -1L)]
         public long Staff_Id { get { return mStaff_Id; } set { mStaff_Id = value; } }
@@ -26,7 +28,7 @@ namespace BrileNex.ITax0910.Data
                 
         private int mA_Ctr = default(int);
 
-        [Column(Key = true)]
+        [Column]
         [Data(4, NullValue = default(int))]
         [TextBox(DataUpdate = DataSourceUpdateMode.Never)]
         public int A_Ctr { get { return mA_Ctr; } set { mA_Ctr = value; } }

@@ -90,6 +90,14 @@ namespace BrileNex.ITax0910.Forms
 
                 dgvAppntmnt.DataSource = mblAppData;
 
+                // Mono's grid loses what is typed into its new-row line: there a blank row stands
+                // last instead (Save drops it, as it drops every row without a File # or date).
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    dgvAppntmnt.AllowUserToAddRows = false;
+                    mblAppData.Add(new Misc_Appntmnt());
+                }
+
                 ArrayList lStLst = new ArrayList(); lStLst.Add(new ListControlItem("--", -1L));
 
                 foreach (Mst_Staff lStaff in lMnInfo.Staffs)
@@ -269,7 +277,25 @@ namespace BrileNex.ITax0910.Forms
 
         private void ClickBtnFilter(object sender, EventArgs e)
         {
+            // Shows the rows of the dates From - To (a box without a date leaves that end open);
+            // with both boxes empty, every row again. Save sends every row either way.
+            DateTime lFrom = UtilsDate.StringToDate(tbFrom.Text), lTo = UtilsDate.StringToDate(tbTo.Text);
 
+            if (!UtilsDate.HasDate(lFrom) && !UtilsDate.HasDate(lTo))
+            {
+                dgvAppntmnt.DataSource = mblAppData;
+                return;
+            }
+
+            BindingList<Misc_Appntmnt> lShown = new BindingList<Misc_Appntmnt>(mAppData.FindAll(delegate(Misc_Appntmnt a)
+            {
+                return (!UtilsDate.HasDate(lFrom) || a.A_Date >= lFrom) && (!UtilsDate.HasDate(lTo) || a.A_Date <= lTo);
+            }));
+
+            // New rows are typed into the whole list only.
+            lShown.AllowNew = false;
+
+            dgvAppntmnt.DataSource = lShown;
         }
 
         private void CvcDgvAppntmt(object sender, DataGridViewCellEventArgs e)
@@ -279,6 +305,11 @@ namespace BrileNex.ITax0910.Forms
             if (lR >= 0 && lC >= 0)
             {
                 DataGridViewColumn dgvc = dgvAppntmnt.Columns[lC];
+
+                if (!dgvAppntmnt.AllowUserToAddRows && lR == mblAppData.Count - 1)
+                {
+                    mblAppData.Add(new Misc_Appntmnt());
+                }
 
                 if (dgvc.Equals(dgvcCust_Cd))
                 {
@@ -297,7 +328,7 @@ namespace BrileNex.ITax0910.Forms
                             lMn.Cust_Nm = mFrmFileNoList.SelectedClient.FullName;
                         }
 
-                        mblAppData.ResetBindings();
+                        mblAppData.ResetItem(lR);
                     }
                 }
             }

@@ -251,10 +251,20 @@ namespace BrileNex.Tests.Utilities
       }
 
       [Fact]
-      public void SessionMonitoringShowsTheSessionsAndTheirTimeSheet()
+      public void SessionMonitoringShowsTheSessionsAndTheTimeSheetOfAFileNumber()
       {
          using (MdiClient lClient = new MdiClient())
          {
+            Mst_Cly_Off lCly = lClient.NewClient("T", "THAKUR");
+            // an earlier session of ADMIN, as the server logs it: the File # held in Salary for 65 s
+            long lKey = DateTime.Now.AddHours(-3).Ticks;
+            foreach (Session s in new[] { new Session { Action = "0 Login" }, new Session { Action = "0 Module Locked", Cust_Id = lCly.Cust_Id, Module = "Salary" },
+               new Session { Action = "0 Module Released" }, new Session { Action = "0 Logout" } })
+            {
+               s.Ssn_Key = lKey; s.Staff_Id = 1;
+               s.Tyme = lKey + TimeSpan.FromSeconds(s.Action == "0 Login" ? 0 : s.Action == "0 Module Locked" ? 10 : s.Action == "0 Module Released" ? 75 : 80).Ticks;
+               ((iSrvAccessMgmt)lClient.Mgr.Connection.RemoteObject).SessionSave(s);
+            }
             FrmAdminMonitor lFrm = lClient.Menu<FrmAdminMonitor>("ClickMniAdmMonitor");
             DataGridView lActive = (DataGridView)Field(lFrm, "dgvActiveSessions");
             Assert.Contains(lActive.DataSource as IEnumerable<LoginInfo>, l => l.Staff.Staff_Cd == "ADMIN");
@@ -263,9 +273,14 @@ namespace BrileNex.Tests.Utilities
             Assert.Contains(lHistory.DataSource as IEnumerable<Session>, s => s.Ssn_Key == lMe.SessionKey && s.Action == "0 Login" && s.Tyme == lMe.SessionKey);
             Assert.Contains(lActive.Rows.Cast<DataGridViewRow>(), r => "Administrator".Equals(r.Cells["dgvcStaff_Nm"].Value) && "-".Equals(r.Cells["dgvcModuleStr"].Value));
 
+            ListBox lFiles = (ListBox)Field(lFrm, "lbxFiles");
+            lFiles.SelectedItem = lFiles.Items.Cast<ListControlItem>().Single(i => (long)i.ListValue == lCly.Cust_Id);
+            Handler(lFrm, "btnFilter_Click");
             Handler(lFrm, "ClickBtnSsnReport");
 
-            Assert.Contains("TIME SHEET REGISTER", Assert.Single(lClient.Reports));
+            string lSheet = Assert.Single(lClient.Reports);
+            Assert.Contains("TIME SHEET REGISTER", lSheet);
+            Assert.Matches(lCly.Cust_Cd + " THAKUR.*Salary.*" + new DateTime(lKey).ToString("dd/MM/yyyy") + @".*\b0:01\b", lSheet.Replace("\n", " "));
             lClient.Logout();
          }
       }

@@ -19,10 +19,17 @@ namespace BrileNex.Apps0910.Library
 		{
 		}
 
+		/// <summary>The whole log these lines were filtered from, which holds each line's next one</summary>
+		private SessionColl mLog;
+		[NonSerialized]
+		private Dictionary<Session, long> mNextTyme;
+
 		#region Filters
 		private SessionColl Where(Predicate<Session> pMatch)
 		{
-			return new SessionColl(FindAll(pMatch));
+			SessionColl lColl = new SessionColl(FindAll(pMatch));
+			lColl.mLog = mLog ?? this;
+			return lColl;
 		}
 
 		/// <summary>The lines of the staff member and file, between two times (ticks)</summary>
@@ -94,25 +101,50 @@ namespace BrileNex.Apps0910.Library
 		}
 		#endregion
 
-		/// <summary>Time from the first to the last line of each session, added up</summary>
+		/// <summary>
+		/// Each line (a module held, or "-" when released) counts until the next line of its
+		/// session in the whole log; the session's last line counts nothing.
+		/// </summary>
 		public TimeSpan TimeSpent
 		{
 			get
 			{
-				long lTicks = 0;
-				foreach (long lKey in SessionKeys)
+				Dictionary<Session, long> lNextTyme = (mLog ?? this).NextTyme;
+				long lTicks = 0, lNext;
+				foreach (Session s in this)
 				{
-					long lMin = long.MaxValue, lMax = long.MinValue;
-					foreach (Session s in this)
-					{
-						if (s.Ssn_Key != lKey)
-							continue;
-						lMin = Math.Min(lMin, s.Tyme);
-						lMax = Math.Max(lMax, s.Tyme);
-					}
-					lTicks += lMax - lMin;
+					if (lNextTyme.TryGetValue(s, out lNext))
+						lTicks += lNext - s.Tyme;
 				}
 				return new TimeSpan(lTicks);
+			}
+		}
+
+		/// <summary>The time of the next line of the same session, for each line that has one</summary>
+		private Dictionary<Session, long> NextTyme
+		{
+			get
+			{
+				if (mNextTyme == null)
+				{
+					List<int> lOrder = new List<int>();
+					for (int i = 0; i < Count; i++)
+						lOrder.Add(i);
+					lOrder.Sort(delegate(int a, int b)
+					{
+						int c = this[a].Ssn_Key.CompareTo(this[b].Ssn_Key);
+						if (c == 0)
+							c = this[a].Tyme.CompareTo(this[b].Tyme);
+						return c != 0 ? c : a.CompareTo(b);
+					});
+					mNextTyme = new Dictionary<Session, long>();
+					for (int i = 1; i < lOrder.Count; i++)
+					{
+						if (this[lOrder[i]].Ssn_Key == this[lOrder[i - 1]].Ssn_Key)
+							mNextTyme[this[lOrder[i - 1]]] = this[lOrder[i]].Tyme;
+					}
+				}
+				return mNextTyme;
 			}
 		}
 	}

@@ -39,10 +39,19 @@ namespace BrileNex.Tests.ITax
          Assert.Equal("April", l3F1.Rows[0].Cells["dgvc3F1_Month"].Value);
          ((BindingList<SrvcTax_Ret_Othr>)l3F1.DataSource)[0].R_Amt1 = 50000;
          Assert.True(ITaxClient.Save(lRet));
-         lRet.Close();
          SrvcTax_Ret_Mn lRead = mCl.Gui.STaxRetRetrieve(new SrvcTaxRetInfo()).Premises.Single().STxRetMn.Single();
          Assert.Equal("160", lRead.P_Fix_Cd);
          Assert.Equal(50000, lRead.Othr_3F1.Single().R_Amt1);
+
+         // the return printed for the premise picked in its options
+         mCl.OnOptions = f => { ComboBox c = FormsUtils.FindControl("cmbSelectedPremise", f) as ComboBox; if (c != null) c.SelectedIndex = c.FindString("1 : AAACA1234FST001"); };
+         ITaxClient.Handler(lRet, "ClickBtnReport");
+         ITaxClient.Pump();
+         string lReturn = mCl.Reports.Single();
+         Assert.Contains("SrvcTax_Mst.RegNo_Premise: AAACA1234FST001", lReturn);
+         Assert.Contains("Month.0: Apr", lReturn);
+         Assert.Contains("SrvcTax_Ret_Othr.R_Amt1.F1.0: 50,000", lReturn);
+         lRet.Close();
          Assert.Empty(mCl.Errors);
       }
 

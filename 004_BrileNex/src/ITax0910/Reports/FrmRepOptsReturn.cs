@@ -18,7 +18,8 @@ namespace BrileNex.ITax0910.Reports
     /// Options dialog of the returns (income tax forms, service tax return) and of the statement
     /// of income: the [CheckBox] options of T that belong to the module (for a return form
     /// N, its pages "ReN_...") as check boxes bound by name ("cbx" + property), T's own enum
-    /// options as combos, and the output format. Ok writes the choices into the options.
+    /// options as combos, the premise of the service-tax return, and the output format. Ok
+    /// writes the choices into the options.
     /// </summary>
     internal class FrmRepOptsReturn<T> : Form where T : ReportOptionsBasic
     {
@@ -28,6 +29,7 @@ namespace BrileNex.ITax0910.Reports
         private readonly eModules mModule;
         private FormBinding<T> mFormOptions = null;
         private Dictionary<PropertyInfo, ComboBox> mEnumCombos = new Dictionary<PropertyInfo, ComboBox>();
+        private ComboBox cmbSelectedPremise = null;
 
         private FlowLayoutPanel pnlOptions;
         private RadioButton rbOutputFormatTX;
@@ -124,6 +126,23 @@ namespace BrileNex.ITax0910.Reports
                     mEnumCombos[lProp] = lCmb;
                 }
             }
+            // The service-tax return prints one premise of the client: the user picks it.
+            RoSrvcTxRet lSTxRet = mRepOptions as RoSrvcTxRet;
+            if (lSTxRet != null && lSTxRet.STaxRetInfo != null)
+            {
+                Label lLbl = new Label();
+                lLbl.Text = "Premise";
+                lLbl.Width = 80;
+                cmbSelectedPremise = new ComboBox();
+                cmbSelectedPremise.Name = "cmbSelectedPremise";
+                cmbSelectedPremise.DropDownStyle = ComboBoxStyle.DropDownList;
+                cmbSelectedPremise.Width = 300;
+                foreach (SrvcTax_Mst lPrem in lSTxRet.STaxRetInfo.Premises)
+                    cmbSelectedPremise.Items.Add(new ListControlItem(lPrem.Premise_Ctr + " : " + lPrem.RegNo_Premise + "  " + lPrem.Assee_Name, lPrem.Premise_Ctr));
+                if (cmbSelectedPremise.Items.Count > 0) cmbSelectedPremise.SelectedIndex = 0;
+                pnlOptions.Controls.Add(lLbl);
+                pnlOptions.Controls.Add(cmbSelectedPremise);
+            }
         }
 
         #endregion
@@ -135,6 +154,8 @@ namespace BrileNex.ITax0910.Reports
             mFormOptions.WriteValue(mRepOptions);
             foreach (KeyValuePair<PropertyInfo, ComboBox> lPair in mEnumCombos)
                 if (lPair.Value.SelectedItem != null) lPair.Key.SetValue(mRepOptions, Enum.Parse(lPair.Key.PropertyType, (string)lPair.Value.SelectedItem), null);
+            if (cmbSelectedPremise != null && cmbSelectedPremise.SelectedItem != null)
+                (mRepOptions as RoSrvcTxRet).SelectedPremise = (int)((ListControlItem)cmbSelectedPremise.SelectedItem).ListValue;
             mRepOptions.OutputFormat = rbOutputFormatXML.Checked ? eReportOutputFormat.XML
                 : rbOutputFormatText.Checked ? eReportOutputFormat.Text : eReportOutputFormat.TXTextControl;
             DialogResult = DialogResult.OK;

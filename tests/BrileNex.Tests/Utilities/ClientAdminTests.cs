@@ -120,7 +120,7 @@ namespace BrileNex.Tests.Utilities
    [Collection("Server")]
    public class ClientAdminTests
    {
-      private static void Pick(MdiClient pClient, Mst_Cly_Off pCly)
+      internal static void Pick(MdiClient pClient, Mst_Cly_Off pCly)
       {
          FrmFileNoList lList = pClient.Menu<FrmFileNoList>("ClickMniFileNo");
          ListView lView = (ListView)Field(lList, "listView");

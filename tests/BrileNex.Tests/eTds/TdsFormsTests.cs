@@ -452,6 +452,37 @@ namespace BrileNex.Tests.eTds
       }
 
       [Fact]
+      public void RawScreensOfThe24QAnd27QMenusOfTheClientWindowWorkOnTheirReturns()
+      {
+         using (BrileNex.Tests.Utilities.MdiClient lClient = new BrileNex.Tests.Utilities.MdiClient())
+         {
+            Mst_Cly_Off lCly = lClient.NewClient("Q", "QUADRI");
+            BrileNex.Tests.Utilities.ClientAdminTests.Pick(lClient, lCly);
+            iGuiTds lTds = lClient.Mgr.Tds;
+            lTds.TdsMstDdctrSave(new Tds_MstDdctrInfo { CustId = lCly.Cust_Id, MstDedctr = new Tds_MstDdctr { RspnsblDdctr_Nm = "A Rao" } });
+            Tds_MstDdctee lDd = lTds.TdsMstDdcteeSave(new Tds_MstDdctee { Cust_Id = lCly.Cust_Id, Ddee_Cd = "P1", De_Name = "Payee One", De_PAN = "ABCDE1230F" });
+            // a 27Q challan of the first quarter, as the eTds window's raw screen saves it
+            Tds_Challan lChln = new Tds_Challan { Tds_SectnCd = "195", Amt_Tax = 1000, Bnk_BSR_Cd = "0510001", Chln_SrlNo = "00042", TaxPd_toCG_Dt = new DateTime(2009, 5, 7) };
+            lChln.Ddctees = new[] { new Tds_DataNtry { Ddee_Id = lDd.Ddee_Id, Cr_Pay_Date = new DateTime(2009, 4, 20), Cr_Pay_Amt = 50000, Amt_Tds = 1000 } };
+            Tds_ChllnDeInfo lSave = new Tds_ChllnDeInfo { FormNo = TdsFormNo.F27Q, Chln_Qrtr = 1, Chln_Module = TdsChllnMode.Raw27Q, De_Module = TdsDeMode.Raw27Q, TdsChlns_Qrtr = new[] { lChln } };
+            lSave.SetCustId_Ctr(lCly.Cust_Id, TdsChllnMode.Raw27Q, 1, 1, 1, TdsDeMode.Raw27Q);
+            lTds.TdsChllnsDeSave(lSave);
+            ((ToolStripComboBox)BrileNex.Tests.ITax.ITaxClient.Field(lClient.Window, "mni_eTdsQrtrNo")).SelectedIndex = 0;
+
+            FrmTds_ChllnRaw f27 = lClient.Menu<FrmTds_ChllnRaw>("ClickMni_Tds27q_ChllnDe");
+            Assert.Contains("27Q", f27.Text);
+            Tds_Challan lShown = (Tds_Challan)((DataGridView)TdsClient.Find(f27, "dgvTdsChallan")).Rows[0].DataBoundItem;
+            Assert.Equal("00042", lShown.Chln_SrlNo);
+            Assert.Equal(50000, Assert.Single(lShown.Ddctees).Cr_Pay_Amt);
+            f27.Close();
+            FrmTds_ChllnRaw f24 = lClient.Menu<FrmTds_ChllnRaw>("ClickMni_Tds24q_ChllnDe");
+            Assert.Contains("Salary (24Q", f24.Text);
+            f24.Close();
+            lClient.Logout();
+         }
+      }
+
+      [Fact]
       public void AdminEtdsShowsTheQuartersOfTheReturn()
       {
          FrmTds_Intlz f = TdsClient.Open(new FrmTds_Intlz(c.Services, 1));

@@ -36,16 +36,17 @@ namespace BrileNex.Apps0910.Data
 
 	/// <summary>
 	/// The TDS / TCS returns; the TDS forms have the codes of TdsFormNo (24Q 1, 26Q 4, 27Q 6,
-	/// 27EQ 8), the others take the codes between.
+	/// 27EQ 8), the TCS entry screens 7. The menus pass ETCS_26Q, ETDS_27QD and ETCS_27Q as the
+	/// raw challan and entry modules of 24Q (9, 12) and 27Q (12, 10), as the eTds window does.
 	/// </summary>
 	[Serializable]
 	public enum eTdsReport
 	{
 		ETDS_24Q = 1,
-		ETCS_26Q = 2,
-		ETDS_27QD = 3,
+		ETCS_26Q = 9,
+		ETDS_27QD = 12,
 		ETDS_26Q = 4,
-		ETCS_27Q = 5,
+		ETCS_27Q = 10,
 		ETDS_27Q = 6,
 		ETCS_27EQ = 7,
 		ETDS_27EQ = 8

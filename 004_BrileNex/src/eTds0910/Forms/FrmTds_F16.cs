@@ -27,16 +27,15 @@ namespace BrileNex.eTds0910.Forms
         private ListView lvEmplyees;
 
         /// <summary>
-        /// The eTds window passes the 24Q raw challan and entry modules (9, 12), as to the 24Q raw
-        /// data screen; the full client passes two report codes instead, so the certificates are
-        /// always made from the 24Q raw data.
+        /// Both windows pass the 24Q raw challan and entry modules (9, 12), as to the 24Q raw data
+        /// screen.
         /// </summary>
         public FrmTds_F16(iClientInterface pClientInterface, int pChllnMode, int pDeMode)
         {
             mClientInterface = pClientInterface;
             mTdsDataMngr = mClientInterface.Tds;
-            mChllnMode = TdsUtils.GetRawChllnModeByFormNo(TdsFormNo.F24Q);
-            mDeMode = TdsUtils.GetDeModeByFormNo(TdsFormNo.F24Q);
+            mChllnMode = pChllnMode;
+            mDeMode = pDeMode;
             InitializeComponent();
         }
 

@@ -436,8 +436,10 @@ namespace BrileNex.Tests.eTds
          lOthrs.Add(new Tds_Sal_Othr { P_Fix_Cd = "e:061_80cPPF", O_Amt = 50000 });
          f6.Close();
          lSal.Individual_6A = lOthrs.ToArray();
-         Tds_Challan lChln = new Tds_Challan { Tds_SectnCd = "192", Amt_Tax = 20000, Bnk_BSR_Cd = "0510001", Chln_SrlNo = "00009", Chln_Dt = new DateTime(2010, 1, 7), TaxPd_toCG_Dt = new DateTime(2010, 1, 7) };
-         lChln.Ddctees = new Tds_DataNtry[] { new Tds_DataNtry { Ddee_Id = lEmp.Ddee_Id, Tds_SectnCd = "192", Ntry_Type = TdsNtryType.Payment, Cr_Pay_Date = new DateTime(2009, 12, 31), Ddctn_Date = new DateTime(2009, 12, 31), Cr_Pay_Amt = 400000, Amt_Tds = 20000 } };
+         // the section the raw screen gives the salary challan and its entries, by the deductor's type
+         string lSectn = DdctrType.GetSectn24Q(c.Services.Tds.TdsMstDdctrRetrieve(new Tds_MstDdctrInfo()).MstDedctr.Ddctr_Type);
+         Tds_Challan lChln = new Tds_Challan { Tds_SectnCd = lSectn, Amt_Tax = 20000, Bnk_BSR_Cd = "0510001", Chln_SrlNo = "00009", Chln_Dt = new DateTime(2010, 1, 7), TaxPd_toCG_Dt = new DateTime(2010, 1, 7) };
+         lChln.Ddctees = new Tds_DataNtry[] { new Tds_DataNtry { Ddee_Id = lEmp.Ddee_Id, Tds_SectnCd = lSectn, Ntry_Type = TdsNtryType.Payment, Cr_Pay_Date = new DateTime(2009, 12, 31), Ddctn_Date = new DateTime(2009, 12, 31), Cr_Pay_Amt = 400000, Amt_Tds = 20000 } };
          Tds_ChllnDeInfo lSave = new Tds_ChllnDeInfo { FormNo = TdsFormNo.F24Q, Chln_Qrtr = 4, Chln_Module = TdsChllnMode.Raw24Q, De_Module = TdsDeMode.Raw24Q, TdsChlns_Qrtr = new[] { lChln }, TdsSalNtrys = new[] { lSal } };
          lSave.SetCustId_Ctr(c.CustId, TdsChllnMode.Raw24Q, 4, 1, 1, TdsDeMode.Raw24Q);
          c.Services.Tds.TdsChllnsDeSave(lSave);

@@ -42,6 +42,9 @@ namespace BrileNex.eTds0910.Data
         #region Master data
         private static readonly Tds_MstSectn[] sMasterData = new Tds_MstSectn[] {
             new Tds_MstSectn(TdsFormNo.F24Q, "192", "192", "92B", 0, "Salary"),
+            // the salary challans and entries carry the section of the deductor's type (DdctrType.GetSectn24Q)
+            new Tds_MstSectn(TdsFormNo.F24Q, "92A", "192", "92A", 0, "Salary (Government)"),
+            new Tds_MstSectn(TdsFormNo.F24Q, "92B", "192", "92B", 0, "Salary (Non-Government)"),
             new Tds_MstSectn(TdsFormNo.F26Q, "193", "193", "193", 10, "Interest on securities"),
             new Tds_MstSectn(TdsFormNo.F26Q, "194", "194", "194", 10, "Dividends"),
             new Tds_MstSectn(TdsFormNo.F26Q, "194A", "194A", "94A", 10, "Interest other than interest on securities"),

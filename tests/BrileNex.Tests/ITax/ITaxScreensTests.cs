@@ -38,11 +38,14 @@ namespace BrileNex.Tests.ITax
          ((TextBox)FormsUtils.FindControl("tbCust_Nm", lCly)).Text = "KUMAR";
          ((TextBox)FormsUtils.FindControl("tbPan_No", lCly)).Text = "abcde1234f";
          ((ComboBox)FormsUtils.FindControl("cmbStatus", lCly)).SelectedIndex = 0;
+         ((TextBox)FormsUtils.FindControl("tbTds_No", lCly)).Text = "PNEA12345B";
          Assert.True((bool)ITaxClient.Call(lCly, "DoSave"));
 
          Mst_Cly_Off lRead = mCl.Gui.ClientRetrieve("C9");
          Assert.Equal("KUMAR", lRead.Cust_Nm);
          Assert.Equal("ABCDE1234F", lRead.Pan_No);
+         // the deductor's TAN of the eTds returns
+         Assert.Equal("PNEA12345B", lRead.Tds_No);
          Assert.Equal(lGrpId, lRead.Grp_Id);
          Assert.Empty(mCl.Errors);
       }

@@ -15,7 +15,7 @@ namespace BrileNex.ITax0910.Forms
 {
     /// <summary>
     /// Masters &gt; Clients: creates and modifies the client master (File #, name, group, status,
-    /// address, PAN, ward / AO, file password, return finalised). The controls are bound to
+    /// address, PAN, ward / AO, file password, TAN of the deductor, return finalised). The controls are bound to
     /// Mst_Cly_Off by name (tb/cmb + property).
     /// </summary>
     internal class FrmMstCly : Form
@@ -288,9 +288,10 @@ namespace BrileNex.ITax0910.Forms
             AddField("Ward #", new TextBox(), "tbWard_No", 1, 11, 180);
             AddField("AO Code", new TextBox(), "tbAo_Code", 0, 12, 120);
             AddField("File Password", lPwd, "tbRVak", 1, 12, 120);
+            AddField("TAN (TDS #)", new TextBox(), "tbTds_No", 0, 13, 120);
             cbxFinalised = new CheckBox();
             cbxFinalised.Text = "Return Finalised (no more changes to the annexures)";
-            cbxFinalised.SetBounds(110, 8 + 13 * 28, 400, 22);
+            cbxFinalised.SetBounds(110, 8 + 14 * 28, 400, 22);
             cbxFinalised.CheckedChanged += delegate { if (!mShowing) ControlsChanged = true; };
             pnlCly.Controls.Add(cbxFinalised);
 

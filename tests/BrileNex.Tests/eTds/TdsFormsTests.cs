@@ -389,6 +389,8 @@ namespace BrileNex.Tests.eTds
          Assert.Empty(c.Errors);
          string lCertificate = Assert.Single(lShown);
          Assert.Contains("Acme Traders", lCertificate);
+         Assert.Contains("Tds_MstDdctee.De_Name: Payee 1", lCertificate);
+         Assert.Contains("1\t50,000\t20/04/2009\t1,000\t0\t0\t1,000\t\t0510001\t07/05/2009\t00042", lCertificate);
          Assert.Contains("One Thousand", lCertificate);
       }
 

@@ -65,6 +65,8 @@ namespace BrileNex.Tests.eTds
          Assert.Empty(c.Errors);
          string lForm = Assert.Single(lShown);
          Assert.Contains("94C\t1,000\t0\t0\t0\t0", lForm);
+         // the challan's serial in the column "Transfer Voucher/Challan serial No."
+         Assert.Contains("1,000\t\t0510001\t07/05/2009\t00042\tNo", lForm);
          Assert.Contains("ABCDE1230F\tPayee One\t20/04/2009\t50,000\tN\t1,000", lForm);
       }
 
@@ -153,6 +155,8 @@ namespace BrileNex.Tests.eTds
          Assert.Empty(c.Errors);
          string lCertificate = Assert.Single(lShown);
          Assert.Contains("FORM 27D", lCertificate);
+         Assert.Contains("Tds_MstDdctee.De_Name: Payee One", lCertificate);
+         Assert.Contains("1\t50,000\t20/04/2009\t1,000", lCertificate);
          Assert.Contains("Pay_Nature1: Scrap", lCertificate);
          Assert.Contains("TdsAmtWords: One Thousand", lCertificate);
       }

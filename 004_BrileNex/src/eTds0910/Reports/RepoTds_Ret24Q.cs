@@ -220,7 +220,7 @@ namespace BrileNex.eTds0910.Reports
             foreach (Tds_Challan lChln in pChllns) {
                 lCols = new string[] { "", (lCtr++).ToString(),
                                          FormatHelper.Num2Pic(lChln.Tot_TaxDepostd, 2), lChln.ChqDD_No, lChln.Bnk_BSR_Cd, UtilsDate.ValidStringDate(lChln.TaxPd_toCG_Dt_Str), 
-                                         lChln.Chln_TvNo, iYesNo.sNoYes[lChln.Buk_Ntry - 1] };
+                                         UtilsString.HasContent(lChln.Chln_SrlNo) ? lChln.Chln_SrlNo : lChln.Chln_TvNo, iYesNo.sNoYes[lChln.Buk_Ntry - 1] };
                 rr = AddRowToTable(lCols, iTbl);
             }
 

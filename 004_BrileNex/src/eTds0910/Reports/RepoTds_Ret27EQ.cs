@@ -161,7 +161,7 @@ namespace BrileNex.eTds0910.Reports
                                     , lChlln.ChqDD_No
                                     , lChlln.Bnk_BSR_Cd
                                     , UtilsDate.ValidStringDate(lChlln.TaxPd_toCG_Dt_Str)
-                                    , lChlln.Chln_TvNo
+                                    , UtilsString.HasContent(lChlln.Chln_SrlNo) ? lChlln.Chln_SrlNo : lChlln.Chln_TvNo
                                     , BrileNex.Apps0910.Data.iYesNo.sNoYes[lChlln.Buk_Ntry-1]};
                 rr = AddRowToTable(lsa, lTable);
             }

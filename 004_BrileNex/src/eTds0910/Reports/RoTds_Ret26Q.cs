@@ -218,7 +218,7 @@ internal class RepoTds_Ret26Q : iTaxRLogic {
             lRepl = new string [] { "", c++.ToString(), 
                 lChlln.Tot_TaxDepostd.Num2Pic(2), lChlln.ChqDD_No, lChlln.Bnk_BSR_Cd, 
                     lChlln.TaxPd_toCG_Dt_Str.ValidStringDate(), 
-                lChlln.Chln_TvNo, iYesNo.sNoYes[lChlln.Buk_Ntry - 1] };
+                UtilsString.HasContent(lChlln.Chln_SrlNo) ? lChlln.Chln_SrlNo : lChlln.Chln_TvNo, iYesNo.sNoYes[lChlln.Buk_Ntry - 1] };
             rr = this.AddRowToTable(lRepl, iTbl);
         }
 

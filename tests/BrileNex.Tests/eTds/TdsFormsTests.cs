@@ -389,6 +389,8 @@ namespace BrileNex.Tests.eTds
          Assert.Empty(c.Errors);
          string lCertificate = Assert.Single(lShown);
          Assert.Contains("Acme Traders", lCertificate);
+         Assert.Contains("Tds_MstDdctee.De_Name: Payee 1", lCertificate);
+         Assert.Contains("1\t50,000\t20/04/2009\t1,000\t0\t0\t1,000\t\t0510001\t07/05/2009\t00042", lCertificate);
          Assert.Contains("One Thousand", lCertificate);
       }
 
@@ -436,8 +438,10 @@ namespace BrileNex.Tests.eTds
          lOthrs.Add(new Tds_Sal_Othr { P_Fix_Cd = "e:061_80cPPF", O_Amt = 50000 });
          f6.Close();
          lSal.Individual_6A = lOthrs.ToArray();
-         Tds_Challan lChln = new Tds_Challan { Tds_SectnCd = "192", Amt_Tax = 20000, Bnk_BSR_Cd = "0510001", Chln_SrlNo = "00009", Chln_Dt = new DateTime(2010, 1, 7), TaxPd_toCG_Dt = new DateTime(2010, 1, 7) };
-         lChln.Ddctees = new Tds_DataNtry[] { new Tds_DataNtry { Ddee_Id = lEmp.Ddee_Id, Tds_SectnCd = "192", Ntry_Type = TdsNtryType.Payment, Cr_Pay_Date = new DateTime(2009, 12, 31), Ddctn_Date = new DateTime(2009, 12, 31), Cr_Pay_Amt = 400000, Amt_Tds = 20000 } };
+         // the section the raw screen gives the salary challan and its entries, by the deductor's type
+         string lSectn = DdctrType.GetSectn24Q(c.Services.Tds.TdsMstDdctrRetrieve(new Tds_MstDdctrInfo()).MstDedctr.Ddctr_Type);
+         Tds_Challan lChln = new Tds_Challan { Tds_SectnCd = lSectn, Amt_Tax = 20000, Bnk_BSR_Cd = "0510001", Chln_SrlNo = "00009", Chln_Dt = new DateTime(2010, 1, 7), TaxPd_toCG_Dt = new DateTime(2010, 1, 7) };
+         lChln.Ddctees = new Tds_DataNtry[] { new Tds_DataNtry { Ddee_Id = lEmp.Ddee_Id, Tds_SectnCd = lSectn, Ntry_Type = TdsNtryType.Payment, Cr_Pay_Date = new DateTime(2009, 12, 31), Ddctn_Date = new DateTime(2009, 12, 31), Cr_Pay_Amt = 400000, Amt_Tds = 20000 } };
          Tds_ChllnDeInfo lSave = new Tds_ChllnDeInfo { FormNo = TdsFormNo.F24Q, Chln_Qrtr = 4, Chln_Module = TdsChllnMode.Raw24Q, De_Module = TdsDeMode.Raw24Q, TdsChlns_Qrtr = new[] { lChln }, TdsSalNtrys = new[] { lSal } };
          lSave.SetCustId_Ctr(c.CustId, TdsChllnMode.Raw24Q, 4, 1, 1, TdsDeMode.Raw24Q);
          c.Services.Tds.TdsChllnsDeSave(lSave);
@@ -449,6 +453,37 @@ namespace BrileNex.Tests.eTds
          Tds_Fvu_SD lSd = Assert.Single(Assert.Single(c.Services.Tds.Tds_FvuRetrieve(new Tds_FvuInfo { FormNo = TdsFormNo.F24Q, QuarterNo = 4 }).Fvu_FH).Fvu_BH[0].Fvu_SD);
          Assert.Equal("ABCDE1111F", lSd.Emplyee_PAN);
          Assert.Contains(lSd.Fvu_D6A, d => d.D6ASec_Id == "80CCE" && double.Parse(d.DednD6A_Amt) == 50000);
+      }
+
+      [Fact]
+      public void RawScreensOfThe24QAnd27QMenusOfTheClientWindowWorkOnTheirReturns()
+      {
+         using (BrileNex.Tests.Utilities.MdiClient lClient = new BrileNex.Tests.Utilities.MdiClient())
+         {
+            Mst_Cly_Off lCly = lClient.NewClient("Q", "QUADRI");
+            BrileNex.Tests.Utilities.ClientAdminTests.Pick(lClient, lCly);
+            iGuiTds lTds = lClient.Mgr.Tds;
+            lTds.TdsMstDdctrSave(new Tds_MstDdctrInfo { CustId = lCly.Cust_Id, MstDedctr = new Tds_MstDdctr { RspnsblDdctr_Nm = "A Rao" } });
+            Tds_MstDdctee lDd = lTds.TdsMstDdcteeSave(new Tds_MstDdctee { Cust_Id = lCly.Cust_Id, Ddee_Cd = "P1", De_Name = "Payee One", De_PAN = "ABCDE1230F" });
+            // a 27Q challan of the first quarter, as the eTds window's raw screen saves it
+            Tds_Challan lChln = new Tds_Challan { Tds_SectnCd = "195", Amt_Tax = 1000, Bnk_BSR_Cd = "0510001", Chln_SrlNo = "00042", TaxPd_toCG_Dt = new DateTime(2009, 5, 7) };
+            lChln.Ddctees = new[] { new Tds_DataNtry { Ddee_Id = lDd.Ddee_Id, Cr_Pay_Date = new DateTime(2009, 4, 20), Cr_Pay_Amt = 50000, Amt_Tds = 1000 } };
+            Tds_ChllnDeInfo lSave = new Tds_ChllnDeInfo { FormNo = TdsFormNo.F27Q, Chln_Qrtr = 1, Chln_Module = TdsChllnMode.Raw27Q, De_Module = TdsDeMode.Raw27Q, TdsChlns_Qrtr = new[] { lChln } };
+            lSave.SetCustId_Ctr(lCly.Cust_Id, TdsChllnMode.Raw27Q, 1, 1, 1, TdsDeMode.Raw27Q);
+            lTds.TdsChllnsDeSave(lSave);
+            ((ToolStripComboBox)BrileNex.Tests.ITax.ITaxClient.Field(lClient.Window, "mni_eTdsQrtrNo")).SelectedIndex = 0;
+
+            FrmTds_ChllnRaw f27 = lClient.Menu<FrmTds_ChllnRaw>("ClickMni_Tds27q_ChllnDe");
+            Assert.Contains("27Q", f27.Text);
+            Tds_Challan lShown = (Tds_Challan)((DataGridView)TdsClient.Find(f27, "dgvTdsChallan")).Rows[0].DataBoundItem;
+            Assert.Equal("00042", lShown.Chln_SrlNo);
+            Assert.Equal(50000, Assert.Single(lShown.Ddctees).Cr_Pay_Amt);
+            f27.Close();
+            FrmTds_ChllnRaw f24 = lClient.Menu<FrmTds_ChllnRaw>("ClickMni_Tds24q_ChllnDe");
+            Assert.Contains("Salary (24Q", f24.Text);
+            f24.Close();
+            lClient.Logout();
+         }
       }
 
       [Fact]

@@ -67,7 +67,11 @@ namespace BrileNex.Apps0910.Data
 				pColumn.CellTemplate = new MonoComboCell();
 				if (pColumn.DataGridView != null)
 					foreach (DataGridViewRow lRow in pColumn.DataGridView.Rows)
-						lRow.Cells[pColumn.Index] = new MonoComboCell();
+					{
+						// (Mono's Cells[i] setter inserts beside the cell instead of replacing it)
+						lRow.Cells.RemoveAt(pColumn.Index);
+						lRow.Cells.Insert(pColumn.Index, new MonoComboCell());
+					}
 			}
 			pColumn.DataSource = null;
 			pColumn.DisplayMember = "ListDisplay";

@@ -67,11 +67,12 @@ namespace BrileNex.Apps0910.Data
 				pColumn.CellTemplate = new MonoComboCell();
 				if (pColumn.DataGridView != null)
 					foreach (DataGridViewRow lRow in pColumn.DataGridView.Rows)
-					{
-						// (Mono's Cells[i] setter inserts beside the cell instead of replacing it)
-						lRow.Cells.RemoveAt(pColumn.Index);
-						lRow.Cells.Insert(pColumn.Index, new MonoComboCell());
-					}
+						if (pColumn.Index < lRow.Cells.Count)
+						{
+							// (Mono's Cells[i] setter inserts beside the cell instead of replacing it)
+							lRow.Cells.RemoveAt(pColumn.Index);
+							lRow.Cells.Insert(pColumn.Index, new MonoComboCell());
+						}
 			}
 			pColumn.DataSource = null;
 			pColumn.DisplayMember = "ListDisplay";

@@ -19,30 +19,51 @@ namespace BrileNex.Tests.Billg
       public void Dispose() { mCl.Dispose(); }
 
       [Fact]
-      public void ACompanyACategoryAndAnItemAreSetUpOnTheirScreens()
+      public void ACompanyAndTwoCategoriesTypedIntoTheNewRowAreSaved()
       {
          FrmMstBylCo lCo = mCl.Open(new FrmMstBylCo(mCl.Ci));
          Ctl<TextBox>(lCo, "tbCo_Name").Text = "My Firm";
          Handler(lCo, "ClickBtnSave");
-         // the rows typed into the grids are in the lists the grids bind when the screens load
-         FrmMstBylCatgory lCateg = new FrmMstBylCatgory(mCl.Ci);
-         ((List<Mst_Byl_Catgory>)Field(lCateg, "mMstCItems")).Add(new Mst_Byl_Catgory { Catgory_Code = "AUD", Catgory_Desc = "Audit" });
-         mCl.Open(lCateg);
-         Handler(lCateg, "ControlsChangedHandler");
+         FrmMstBylCatgory lCateg = mCl.Open(new FrmMstBylCatgory(mCl.Ci));
+         DataGridView lDgv = Ctl<DataGridView>(lCateg, "dgvMstBylCatgory");
+         TypeCell(lDgv, 0, 0, "aud"); // the code is kept in capitals
+         TypeCell(lDgv, 1, 0, "Audit");
+         TypeCell(lDgv, 0, 1, "ret");
+         TypeCell(lDgv, 1, 1, "Returns");
+         Assert.Equal("AUD", lDgv[0, 0].FormattedValue);
          Handler(lCateg, "ClickBtnSave");
-         FrmMstBylPartic lPartic = new FrmMstBylPartic(mCl.Ci);
-         ((List<Mst_Byl_Partic>)Field(lPartic, "mMstPItems")).Add(new Mst_Byl_Partic { Bl_Desc = "Audit fees", Bl_Categ = "AUD" });
-         mCl.Open(lPartic);
-         Handler(lPartic, "ControlsChangedHandler");
+
+         Assert.Empty(mCl.Errors);
+         Assert.True(lCateg.IsDisposed); // saved, so it closes without asking
+         Assert.Equal("My Firm", Assert.Single(mCl.Bylg.MstBylCoRetrieve(new MstBylCoInfo()).MstCo).Co_Name);
+         Assert.Equal(new[] { "AUD:Audit", "RET:Returns" },
+            mCl.Bylg.MstBylCatgryRetrieve(new MstCategInfo()).MstCtgMn.Select(c => c.Catgory_Code + ":" + c.Catgory_Desc).OrderBy(c => c).ToArray());
+      }
+
+      [Fact]
+      public void ItemsTypedWithTheirTaxAndCategoryPickedByNameAreSaved()
+      {
+         mCl.Bylg.MstBylCatgrySave(new MstCategInfo { MstCtgMn = new[] { new Mst_Byl_Catgory { Catgory_Code = "AUD", Catgory_Desc = "Audit", Ctr = 1 },
+            new Mst_Byl_Catgory { Catgory_Code = "RET", Catgory_Desc = "Returns", Ctr = 2 } } });
+         FrmMstBylPartic lPartic = mCl.Open(new FrmMstBylPartic(mCl.Ci));
+         DataGridView lDgv = Ctl<DataGridView>(lPartic, "dgvMstPartic");
+         TypeCell(lDgv, 0, 0, "Audit fees");
+         TypeCell(lDgv, 1, 0, "Yes");
+         TypeCell(lDgv, 2, 0, "Audit");
+         TypeCell(lDgv, 0, 1, "Return of income");
+         TypeCell(lDgv, 2, 1, "Returns"); // service tax left at "No"
+         Handler(lPartic, "ClickBtnSave");
+         // reopened: the names are shown, and a category picked in a stored row is kept
+         lPartic = mCl.Open(new FrmMstBylPartic(mCl.Ci));
+         lDgv = Ctl<DataGridView>(lPartic, "dgvMstPartic");
+         Assert.Equal(new object[] { "Audit fees", "Yes", "Audit" }, new[] { 0, 1, 2 }.Select(c => lDgv[c, 0].FormattedValue).ToArray());
+         Assert.Equal(new object[] { "Return of income", "No", "Returns" }, new[] { 0, 1, 2 }.Select(c => lDgv[c, 1].FormattedValue).ToArray());
+         TypeCell(lDgv, 2, 0, "Returns");
          Handler(lPartic, "ClickBtnSave");
 
          Assert.Empty(mCl.Errors);
-         Assert.Equal("My Firm", Assert.Single(mCl.Bylg.MstBylCoRetrieve(new MstBylCoInfo()).MstCo).Co_Name);
-         MstBParticInfo lMst = mCl.Bylg.MstBylParticRetrieve(new MstBParticInfo());
-         Assert.Equal("Audit", Assert.Single(lMst.MstCtgMn).Catgory_Desc);
-         Mst_Byl_Partic lItem = Assert.Single(lMst.MstParticMn);
-         Assert.Equal("AUD", lItem.Bl_Categ);
-         Assert.Equal(1, lItem.Bl_STx_YN); // service tax left unchosen is "No" of the screen's list
+         Assert.Equal(new[] { "Audit fees:RET:2", "Return of income:RET:1" },
+            mCl.Bylg.MstBylParticRetrieve(new MstBParticInfo()).MstParticMn.Select(i => i.Bl_Desc + ":" + i.Bl_Categ + ":" + i.Bl_STx_YN).OrderBy(i => i).ToArray());
       }
 
       [Fact]

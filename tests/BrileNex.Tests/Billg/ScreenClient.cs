@@ -188,6 +188,23 @@ namespace BrileNex.Tests.Billg
       }
 
       /// <summary>
+      /// Types into a cell as a user does: the cell is made current, edited through the grid's editing
+      /// control (in a combo-box cell the item of that text is picked), and left for the next cell, as
+      /// Tab leaves it.
+      /// </summary>
+      public static void TypeCell(DataGridView pDgv, int pCol, int pRow, string pText)
+      {
+         pDgv.CurrentCell = pDgv[pCol, pRow];
+         pDgv.BeginEdit(true);
+         ComboBox lCombo = pDgv.EditingControl as ComboBox;
+         if (lCombo != null) lCombo.SelectedIndex = lCombo.FindStringExact(pText);
+         else pDgv.EditingControl.Text = pText;
+         pDgv.NotifyCurrentCellDirty(true);
+         pDgv.CurrentCell = (pCol + 1 < pDgv.ColumnCount) ? pDgv[pCol + 1, pRow] : pDgv[0, pRow + 1];
+         Pump();
+      }
+
+      /// <summary>
       /// On the billing screen, for the client: bill 1 of fees 10,000 (taxed at 10% with cesses of 2%
       /// and 1% of the tax) and a return 500 (not taxed); bill 2 of fees 2,000.
       /// </summary>

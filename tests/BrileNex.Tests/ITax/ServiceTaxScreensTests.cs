@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using BrileNex.Apps0910.Data;
 using BrileNex.ITax0910.Data;
 using BrileNex.ITax0910.Forms;
+using BrileNex.Tests.Billg;
 using tattva2.forms;
 using Xunit;
 
@@ -47,18 +48,31 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
-      public void ChallanIsSavedUnderItsServiceAccountAndPrinted()
+      public void ChallansTypedIntoTheNewRowAreSavedUnderTheirServiceAccountAndPrinted()
       {
          mCl.NewClient("ST2", "F");
          mCl.Gui.STaxMstSave(new STaxMstInfo { STxMstMn = new[] { new SrvcTax_Mst { Cust_Id = mCl.Gui.CurrentClient.Cust_Id, Assee_Name = "ACME CONSULTANTS", RegNo_Premise = "AAACA1234FST001", Bank_Name = "STATE BANK" } } });
          FrmSrvcTxChlln lFrm = ITaxClient.Open(new FrmSrvcTxChlln(mCl.Ci));
          DataGridView lGrid = (DataGridView)FormsUtils.FindControl("dgvChallan", lFrm);
-         lGrid.AllowUserToAddRows = false;
-         Assert.Equal(108, ((System.Collections.IList)((DataGridViewComboBoxColumn)lGrid.Columns["dgvcAcc_Srl"]).DataSource).Count);
-         ((BindingList<SrvcTax_Chlln>)ITaxClient.Field(lFrm, "mblChllnItems")).Add(new SrvcTax_Chlln { Acc_Srl = "101", Pay_Mode = 1, Rs_Tax = 10000, Rs_EduCss = 200, Rs_EduCss2 = 100, Chln_Dt = new DateTime(2009, 7, 5), From_Dt = new DateTime(2009, 4, 1), To_Dt = new DateTime(2009, 6, 30) });
-         Assert.True(ITaxClient.Save(lFrm));
-         Assert.Equal(10000, mCl.Gui.STaxChllnRetrieve(new STaxChllnInfo()).STxChln.Single().Rs_Tax);
+         Action<int, string, string> lType = (pRow, pDate, pTax) =>
+         {
+            // date, account, period, paid by (Tab from each), then the tax and cesses
+            string[] lCells = { pDate, "Advertising Agency", "01/04/2009", "30/06/2009", "Cheque" };
+            for (int c = 0; c < lCells.Length; c++) ScreenClient.TypeCell(lGrid, c, pRow, lCells[c]);
+            ScreenClient.TypeCell(lGrid, lGrid.Columns["dgvcRs_Tax"].Index, pRow, pTax);
+            ScreenClient.TypeCell(lGrid, lGrid.Columns["dgvcRs_EduCss"].Index, pRow, "200");
+            ScreenClient.TypeCell(lGrid, lGrid.Columns["dgvcRs_EduCss2"].Index, pRow, "100");
+         };
+         lType(0, "05/07/2009", "10000"); // in the empty grid's new row
+         ITaxClient.Handler(lFrm, "ClickBtnSave");
+         lType(1, "05/10/2009", "12000"); // in the new row below the stored one
+         ITaxClient.Handler(lFrm, "ClickBtnSave");
 
+         Assert.Empty(mCl.Errors);
+         Assert.Equal(new[] { "101:2:10000", "101:2:12000" },
+            mCl.Gui.STaxChllnRetrieve(new STaxChllnInfo()).STxChln.Select(c => c.Acc_Srl + ":" + c.Pay_Mode + ":" + c.Rs_Tax).OrderBy(c => c).ToArray());
+         Assert.Equal("Cheque", lGrid.Rows[1].Cells["dgvcPay_Mode"].FormattedValue);
+         lGrid.CurrentCell = lGrid[0, 0];
          ITaxClient.Handler(lFrm, "ClickBtnPrint");
          ITaxClient.Pump();
          string lChallan = mCl.Reports.Single();

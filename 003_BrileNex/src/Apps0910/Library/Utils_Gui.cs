@@ -130,6 +130,43 @@ namespace BrileNex.Apps0910.Library
 
 		private static readonly System.Collections.Generic.Dictionary<TextBox, DataGridViewColumn> sAutoCompleteOwner =
 			new System.Collections.Generic.Dictionary<TextBox, DataGridViewColumn>();
+
+		/// <summary>
+		/// Mono's grid adds pList's new item as soon as its new row is entered, removing that row while it
+		/// is still the current one, and then keeps the item as its new row: the next cell committed or
+		/// left there moves on to yet another new row and cancels the item typed, and the client ends.
+		/// Under Mono the grid here steps off its new row before Mono removes it, and the item added becomes
+		/// a row of its own with the new row below it, as .NET shows a new row once typed into (a row left
+		/// untyped stays as an empty item, which the screens drop at save). Call it once pList is bound.
+		/// </summary>
+		public static void KeepDgvNewRow<T>(DataGridView pDgv, System.ComponentModel.BindingList<T> pList)
+		{
+			if (!OnMono)
+				return;
+			bool lEnding = false;
+			Action<bool> lAllowNew = delegate(bool pAllow)
+			{
+				pList.RaiseListChangedEvents = false; // AllowNew resets the grid otherwise
+				pList.AllowNew = pAllow;
+				pList.RaiseListChangedEvents = true;
+			};
+			pDgv.UserAddedRow += delegate
+			{
+				pDgv.BindingContext[pList].EndCurrentEdit();
+				lEnding = true;
+				pDgv.CancelEdit(); // ends Mono's new-row edit: a new row comes below, and the grid moves to it
+				lEnding = false;
+				lAllowNew(true);
+			};
+			pDgv.RowEnter += delegate(object pSender, DataGridViewCellEventArgs e)
+			{
+				if (e.RowIndex != pDgv.NewRowIndex || pDgv.Rows[e.RowIndex].DataBoundItem != null)
+					return;
+				if (lEnding)
+					lAllowNew(false); // that move adds no item, and goes back to the row added
+				pDgv.CurrentCell = (pList.Count == 0) ? null : pDgv[e.ColumnIndex, pList.Count - 1];
+			};
+		}
 		#endregion
 
 		#region Notes & messages

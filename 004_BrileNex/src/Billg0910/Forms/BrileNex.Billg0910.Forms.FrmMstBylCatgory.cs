@@ -88,6 +88,10 @@ namespace BrileNex.Billg0910.Forms
                 // rows does not count as an unsaved change.
                 dgvMstBylCatgory.CellValueChanged += ControlsChangedHandler;
                 dgvMstBylCatgory.UserDeletedRow   += ControlsChangedHandler;
+                Utils_Gui.KeepDgvNewRow(dgvMstBylCatgory, mblMstCItems);
+                // Mono raises CellValidated before it sets the typed value: the code is upper-cased
+                // as the value is set.
+                if (Utils_Gui.OnMono) dgvMstBylCatgory.CellValueChanged += CllVldtdDgv;
             }
             catch (Exception pException)
             {
@@ -221,8 +225,9 @@ namespace BrileNex.Billg0910.Forms
                 if ((pCl == dgvcCatgory_Code) && (pMc.Catgory_Code != null))
                 {
                     pMc.Catgory_Code = pMc.Catgory_Code.ToUpper();
-                    // The grid is refreshed so that the upper-cased code shows in the cell.
-                    mblMstCItems.ResetBindings();
+                    // The grid is refreshed so that the upper-cased code shows in the cell. Mono's grid
+                    // shows the item's value as it is, and a reset inside its commit commits again.
+                    if (!Utils_Gui.OnMono) mblMstCItems.ResetBindings();
                 }
             }
         }

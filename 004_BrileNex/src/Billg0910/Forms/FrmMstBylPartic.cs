@@ -79,6 +79,7 @@ namespace BrileNex.Billg0910.Forms
                 // Hooked up only after the data is bound, so loading rows into the grid does not
                 // count as an edit.
                 dgvMstPartic.CellValueChanged += new DataGridViewCellEventHandler(ControlsChangedHandler);
+                Utils_Gui.KeepDgvNewRow(dgvMstPartic, mblMstPItems);
             }
             catch (Exception ex)
             {

@@ -79,6 +79,7 @@ namespace BrileNex.ITax0910.Forms {
             this.ControlsChanged = false;
             // Each call adds one more subscription, so this method should run only once per form.
             this.dgvChallan.CellValueChanged += new DataGridViewCellEventHandler(this.ControlsChangedHandler);
+            Utils_Gui.KeepDgvNewRow(this.dgvChallan, this.mblChllnItems);
         }//BindChlln
 
         private void ShownFrmSTxChlln(object sender, EventArgs e) {

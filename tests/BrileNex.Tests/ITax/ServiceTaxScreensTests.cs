@@ -35,15 +35,19 @@ namespace BrileNex.Tests.ITax
          ComboBox lCategory = (ComboBox)FormsUtils.FindControl("cmbCategory", lRet);
          Assert.Equal(106, lCategory.Items.Count);
          lCategory.SelectedValue = "160";
-         // April's taxable value of the category (clause 3F)
+         // April's gross of the category, all taxed at 10% (clause 3F(1)), typed: tax, cess and S&H cess follow
          DataGridView l3F1 = (DataGridView)FormsUtils.FindControl("dgv_3F1", lRet);
          Assert.Equal("April", l3F1.Rows[0].Cells["dgvc3F1_Month"].Value);
-         ((BindingList<SrvcTax_Ret_Othr>)l3F1.DataSource)[0].R_Amt1 = 50000;
-         Assert.True(ITaxClient.Save(lRet));
+         ScreenClient.TypeCell(l3F1, l3F1.Columns["dgvc3F1_R_Amt1"].Index, 0, "25000");
+         ScreenClient.TypeCell(l3F1, l3F1.Columns["dgvc3F1_R_Amt11"].Index, 0, "25000");
+         Assert.Equal(new object[] { "2,500", "50", "25" },
+            new[] { "dgvc3F1_R_Amt16", "dgvc3F1_R_Amt17", "dgvc3F1_R_Amt18" }.Select(c => l3F1.Rows[0].Cells[c].FormattedValue).ToArray());
+         ITaxClient.Handler(lRet, "ClickBtnSaveModule");
          lRet.Close();
          SrvcTax_Ret_Mn lRead = mCl.Gui.STaxRetRetrieve(new SrvcTaxRetInfo()).Premises.Single().STxRetMn.Single();
          Assert.Equal("160", lRead.P_Fix_Cd);
-         Assert.Equal(50000, lRead.Othr_3F1.Single().R_Amt1);
+         SrvcTax_Ret_Othr lApril = lRead.Othr_3F1.Single();
+         Assert.Equal(new[] { 25000, 2500, 50, 25.0 }, new[] { lApril.R_Amt1, lApril.R_Amt16, lApril.R_Amt17, lApril.R_Amt18 });
          Assert.Empty(mCl.Errors);
       }
 

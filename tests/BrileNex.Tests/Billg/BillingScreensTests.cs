@@ -67,6 +67,20 @@ namespace BrileNex.Tests.Billg
       }
 
       [Fact]
+      public void ReceiptsAndTheRegisterOptionsCloseWithoutCheckingTheBoxesLeftAlone()
+      {
+         mCl.Bylg.MstBylCoSave(new MstBylCoInfo { MstCo = new[] { new Mst_Byl_Co { Co_Name = "My Firm", Cash_Merc = 1 } } });
+         FrmReceipt lRcpt = mCl.Open(new FrmReceipt(mCl.Ci));
+         lRcpt.Close();
+         Pump();
+         mCl.BylgReports.BillRegister();
+
+         Assert.True(lRcpt.IsDisposed);
+         Assert.Single(mCl.Reports);
+         Assert.Empty(mCl.Messages); // neither the date check of the new receipt nor the File # list
+      }
+
+      [Fact]
       public void TwoBillsAreRaisedInSeriesWithServiceTaxOnTheTaxedItemOnly()
       {
          mCl.RaiseTwoBills();

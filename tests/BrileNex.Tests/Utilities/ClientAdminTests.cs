@@ -240,6 +240,11 @@ namespace BrileNex.Tests.Utilities
             Handler(lFrm, "btnClientDelete_Click");
             Assert.DoesNotContain(lClient.Mgr.ITax.ClientsRetrieve(), c => c.Cust_Id == lB.Cust_Id);
             Assert.Contains(lClient.Messages, m => m.Contains("Delete selected File # '" + lB.Cust_Cd));
+            int lShown = lClient.Messages.Count;
+            lFrm.Close(); // as its X does: no File # list, no check of the New File # typed before
+            Pump();
+            Assert.True(lFrm.IsDisposed);
+            Assert.Equal(lShown, lClient.Messages.Count);
             lClient.Logout();
          }
       }

@@ -601,6 +601,16 @@ namespace BrileNex.Billg0910.Forms
             }
         }
 
+        /// <summary>
+        /// Mono validates every box of the screen as it closes, before FormClosing; .NET only the one
+        /// with the focus. Under Mono the boxes are checked as they are left and at save, so the close
+        /// neither opens the File # list nor is refused for the date of a receipt never typed.
+        /// </summary>
+        public override bool ValidateChildren()
+        {
+            return Utils_Gui.OnMono || base.ValidateChildren();
+        }
+
         private void ClickBtnPrint(object sender, EventArgs e)
         {
             List<Rcpt_Mn> lPrintList = new List<Rcpt_Mn>();

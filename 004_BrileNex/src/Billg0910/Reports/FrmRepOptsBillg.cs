@@ -455,6 +455,15 @@ namespace BrileNex.Billg0910.Reports
             }
         }
 
+        /// <summary>
+        /// Mono validates every box of the dialog as Ok closes it; .NET none. Under Mono the closing
+        /// Ok does not open the File # list of the (hidden) File # box.
+        /// </summary>
+        public override bool ValidateChildren()
+        {
+            return Utils_Gui.OnMono || base.ValidateChildren();
+        }
+
         private bool DataEntryValid()
         {
             bool llValidEntry = true;

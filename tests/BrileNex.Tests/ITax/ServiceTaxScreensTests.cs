@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using BrileNex.Apps0910.Data;
 using BrileNex.ITax0910.Data;
 using BrileNex.ITax0910.Forms;
+using BrileNex.Tests.Billg;
 using tattva2.forms;
 using Xunit;
 
@@ -34,14 +35,18 @@ namespace BrileNex.Tests.ITax
          ComboBox lCategory = (ComboBox)FormsUtils.FindControl("cmbCategory", lRet);
          Assert.Equal(106, lCategory.Items.Count);
          lCategory.SelectedValue = "160";
-         // April's taxable value of the category (clause 3F)
+         // April's gross of the category, all taxed at 10% (clause 3F(1)), typed: tax, cess and S&H cess follow
          DataGridView l3F1 = (DataGridView)FormsUtils.FindControl("dgv_3F1", lRet);
          Assert.Equal("April", l3F1.Rows[0].Cells["dgvc3F1_Month"].Value);
-         ((BindingList<SrvcTax_Ret_Othr>)l3F1.DataSource)[0].R_Amt1 = 50000;
-         Assert.True(ITaxClient.Save(lRet));
+         ScreenClient.TypeCell(l3F1, l3F1.Columns["dgvc3F1_R_Amt1"].Index, 0, "25000");
+         ScreenClient.TypeCell(l3F1, l3F1.Columns["dgvc3F1_R_Amt11"].Index, 0, "25000");
+         Assert.Equal(new object[] { "2,500", "50", "25" },
+            new[] { "dgvc3F1_R_Amt16", "dgvc3F1_R_Amt17", "dgvc3F1_R_Amt18" }.Select(c => l3F1.Rows[0].Cells[c].FormattedValue).ToArray());
+         ITaxClient.Handler(lRet, "ClickBtnSaveModule");
          SrvcTax_Ret_Mn lRead = mCl.Gui.STaxRetRetrieve(new SrvcTaxRetInfo()).Premises.Single().STxRetMn.Single();
          Assert.Equal("160", lRead.P_Fix_Cd);
-         Assert.Equal(50000, lRead.Othr_3F1.Single().R_Amt1);
+         SrvcTax_Ret_Othr lApril = lRead.Othr_3F1.Single();
+         Assert.Equal(new[] { 25000, 2500, 50, 25.0 }, new[] { lApril.R_Amt1, lApril.R_Amt16, lApril.R_Amt17, lApril.R_Amt18 });
 
          // the return printed for the premise picked in its options
          mCl.OnOptions = f => { ComboBox c = FormsUtils.FindControl("cmbSelectedPremise", f) as ComboBox; if (c != null) c.SelectedIndex = c.FindString("1 : AAACA1234FST001"); };
@@ -50,24 +55,37 @@ namespace BrileNex.Tests.ITax
          string lReturn = mCl.Reports.Single();
          Assert.Contains("SrvcTax_Mst.RegNo_Premise: AAACA1234FST001", lReturn);
          Assert.Contains("Month.0: Apr", lReturn);
-         Assert.Contains("SrvcTax_Ret_Othr.R_Amt1.F1.0: 50,000", lReturn);
+         Assert.Contains("SrvcTax_Ret_Othr.R_Amt1.F1.0: 25,000", lReturn);
          lRet.Close();
          Assert.Empty(mCl.Errors);
       }
 
       [Fact]
-      public void ChallanIsSavedUnderItsServiceAccountAndPrinted()
+      public void ChallansTypedIntoTheNewRowAreSavedUnderTheirServiceAccountAndPrinted()
       {
          mCl.NewClient("ST2", "F");
          mCl.Gui.STaxMstSave(new STaxMstInfo { STxMstMn = new[] { new SrvcTax_Mst { Cust_Id = mCl.Gui.CurrentClient.Cust_Id, Assee_Name = "ACME CONSULTANTS", RegNo_Premise = "AAACA1234FST001", Bank_Name = "STATE BANK" } } });
          FrmSrvcTxChlln lFrm = ITaxClient.Open(new FrmSrvcTxChlln(mCl.Ci));
          DataGridView lGrid = (DataGridView)FormsUtils.FindControl("dgvChallan", lFrm);
-         lGrid.AllowUserToAddRows = false;
-         Assert.Equal(108, ((System.Collections.IList)((DataGridViewComboBoxColumn)lGrid.Columns["dgvcAcc_Srl"]).DataSource).Count);
-         ((BindingList<SrvcTax_Chlln>)ITaxClient.Field(lFrm, "mblChllnItems")).Add(new SrvcTax_Chlln { Acc_Srl = "101", Pay_Mode = 1, Rs_Tax = 10000, Rs_EduCss = 200, Rs_EduCss2 = 100, Chln_Dt = new DateTime(2009, 7, 5), From_Dt = new DateTime(2009, 4, 1), To_Dt = new DateTime(2009, 6, 30) });
-         Assert.True(ITaxClient.Save(lFrm));
-         Assert.Equal(10000, mCl.Gui.STaxChllnRetrieve(new STaxChllnInfo()).STxChln.Single().Rs_Tax);
+         Action<int, string, string> lType = (pRow, pDate, pTax) =>
+         {
+            // date, account, period, paid by (Tab from each), then the tax and cesses
+            string[] lCells = { pDate, "Advertising Agency", "01/04/2009", "30/06/2009", "Cheque" };
+            for (int c = 0; c < lCells.Length; c++) ScreenClient.TypeCell(lGrid, c, pRow, lCells[c]);
+            ScreenClient.TypeCell(lGrid, lGrid.Columns["dgvcRs_Tax"].Index, pRow, pTax);
+            ScreenClient.TypeCell(lGrid, lGrid.Columns["dgvcRs_EduCss"].Index, pRow, "200");
+            ScreenClient.TypeCell(lGrid, lGrid.Columns["dgvcRs_EduCss2"].Index, pRow, "100");
+         };
+         lType(0, "05/07/2009", "10000"); // in the empty grid's new row
+         ITaxClient.Handler(lFrm, "ClickBtnSave");
+         lType(1, "05/10/2009", "12000"); // in the new row below the stored one
+         ITaxClient.Handler(lFrm, "ClickBtnSave");
 
+         Assert.Empty(mCl.Errors);
+         Assert.Equal(new[] { "101:2:10000", "101:2:12000" },
+            mCl.Gui.STaxChllnRetrieve(new STaxChllnInfo()).STxChln.Select(c => c.Acc_Srl + ":" + c.Pay_Mode + ":" + c.Rs_Tax).OrderBy(c => c).ToArray());
+         Assert.Equal("Cheque", lGrid.Rows[1].Cells["dgvcPay_Mode"].FormattedValue);
+         lGrid.CurrentCell = lGrid[0, 0];
          ITaxClient.Handler(lFrm, "ClickBtnPrint");
          ITaxClient.Pump();
          string lChallan = mCl.Reports.Single();

@@ -137,15 +137,6 @@ namespace BrileNex.Tests.Utilities
       }
 
       /// <summary>Types into the row's cell through the grid's own editing, as the user does.</summary>
-      private static void TypeCell(DataGridView pDgv, int pRow, string pColumn, string pText)
-      {
-         pDgv.CurrentCell = pDgv[pColumn, pRow];
-         pDgv.BeginEdit(true);
-         pDgv.EditingControl.Text = pText;
-         pDgv.EndEdit();
-         Pump();
-      }
-
       private static string[] Appointments(FrmUtlAppntmt pFrm, params Mst_Cly_Off[] pClients)
       {
          return ((DataGridView)Field(pFrm, "dgvAppntmnt")).Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem as Misc_Appntmnt)
@@ -163,9 +154,9 @@ namespace BrileNex.Tests.Utilities
             foreach (string[] a in new[] { new[] { "10/06/2008", lA.Cust_Cd, "Sign return" }, new[] { "20/07/2008", lB.Cust_Cd, "Audit" }, new[] { "05/08/2008", lA.Cust_Cd, "Notice" } })
             {
                int lRow = lDgv.Rows.Count - 1;
-               TypeCell(lDgv, lRow, "dgvcA_Date_Str", a[0]);
-               TypeCell(lDgv, lRow, "dgvcCust_Cd", a[1]);
-               TypeCell(lDgv, lRow, "dgvcA_Purpose", a[2]);
+               BrileNex.Tests.Billg.ScreenClient.TypeCell(lDgv, lDgv.Columns["dgvcA_Date_Str"].Index, lRow, a[0]);
+               BrileNex.Tests.Billg.ScreenClient.TypeCell(lDgv, lDgv.Columns["dgvcCust_Cd"].Index, lRow, a[1]);
+               BrileNex.Tests.Billg.ScreenClient.TypeCell(lDgv, lDgv.Columns["dgvcA_Purpose"].Index, lRow, a[2]);
             }
             Handler(lFrm, "ClickBtnSave");
             Assert.True(lFrm.IsDisposed, string.Join(" | ", lClient.Messages));

@@ -90,13 +90,7 @@ namespace BrileNex.ITax0910.Forms
 
                 dgvAppntmnt.DataSource = mblAppData;
 
-                // Mono's grid loses what is typed into its new-row line: there a blank row stands
-                // last instead (Save drops it, as it drops every row without a File # or date).
-                if (Type.GetType("Mono.Runtime") != null)
-                {
-                    dgvAppntmnt.AllowUserToAddRows = false;
-                    mblAppData.Add(new Misc_Appntmnt());
-                }
+                Utils_Gui.KeepDgvNewRow(dgvAppntmnt, mblAppData);
 
                 ArrayList lStLst = new ArrayList(); lStLst.Add(new ListControlItem("--", -1L));
 
@@ -305,11 +299,6 @@ namespace BrileNex.ITax0910.Forms
             if (lR >= 0 && lC >= 0)
             {
                 DataGridViewColumn dgvc = dgvAppntmnt.Columns[lC];
-
-                if (!dgvAppntmnt.AllowUserToAddRows && lR == mblAppData.Count - 1)
-                {
-                    mblAppData.Add(new Misc_Appntmnt());
-                }
 
                 if (dgvc.Equals(dgvcCust_Cd))
                 {

@@ -72,6 +72,28 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
+      public void SalaryTdsTakenIntoTheTdsModuleIsCreditedInTheStatementOfIncome()
+      {
+         mCl.NewClient("S2", "I");
+         FrmAnxSalary lFrm = ITaxClient.Open(new FrmAnxSalary(mCl.Ci));
+         List<Anx_Sal_Mn> lSal = (List<Anx_Sal_Mn>)ITaxClient.Field(lFrm, "mlSalMn");
+         lSal.Add(new Anx_Sal_Mn { Co_Name = "ACME", Sal_Amt = 300000, Prof_Tax = 2500, TDS = 5000 });
+         lSal.Add(new Anx_Sal_Mn { Co_Name = "BETA", Sal_Amt = 100000, TDS = 2000 });
+         // "UPDATE the TDS amount ... with TDS Module" is answered Yes
+         Assert.True(ITaxClient.Save(lFrm));
+         lFrm.Close();
+
+         // the tax-paid screen lists it among the TDS and its save keeps the total for the statement
+         FrmAnxTaxPd_AST lTaxPd = ITaxClient.Open(new FrmAnxTaxPd_AST(mCl.Ci));
+         Assert.True(ITaxClient.Save(lTaxPd));
+         lTaxPd.Close();
+         mCl.Rep.StmntOfIncome();
+         // tax on 3,97,500: 34,500 + 3 % cess 1,035 - TDS 7,000, rounded to tens
+         Assert.Equal(28540, mCl.FnlVals()["SI_FnlTaxPybl"]);
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
       public void LetOutHouseIsTakenAtItsNetValueLessRepairsAndInterest()
       {
          mCl.NewClient("H1", "I");

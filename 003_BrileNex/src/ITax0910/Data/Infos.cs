@@ -594,7 +594,8 @@ namespace BrileNex.ITax0910.Data
     [Serializable]
     public class AstPdInfo : ReqSsnKey
     {
-        public const string PfxTds = "081", CdTdsSal = "081_Salary", PfxAdv = "082", PfxSa = "083", CdSec234 = "084_Sec234", CdPreprdBy = "085_PreprdBy", PfxTcs = "086";
+        // CdTdsSal: the salary-TDS tab's own code; "081_Salary" is the salary annexure's TDS row, read under TxTds
+        public const string PfxTds = "081", CdTdsSal = "081_TdsS", PfxAdv = "082", PfxSa = "083", CdSec234 = "084_Sec234", CdPreprdBy = "085_PreprdBy", PfxTcs = "086";
 
         public Anx_Tax_Pd_Ast[] TxTds { get; set; } = new Anx_Tax_Pd_Ast[0];
         public Anx_Tax_Pd_Ast[] TxTdsS { get; set; } = new Anx_Tax_Pd_Ast[0];

@@ -192,7 +192,7 @@ namespace BrileNex.Tests.ITax
       public void AReturnFormIsRefusedUntilTheStatementOfIncomeHasRunAndThenFollowsTheEntries()
       {
          Mst_Cly_Off lCly = mCl.NewClient("R1", "I");
-         SalaryInfo lSal = new SalaryInfo { SalariesMn = new[] { new Anx_Sal_Mn { Co_Name = "ACME", Sal_Amt = 400000, Prof_Tax = 2500 } } };
+         SalaryInfo lSal = new SalaryInfo { SalariesMn = new[] { new Anx_Sal_Mn { Co_Name = "ACME", Sal_Amt = 400004, Prof_Tax = 2500 } } };
          lSal.SetNumbering(lCly.Cust_Id, 1);
          mCl.Gui.SalarySave(lSal);
          mCl.Rep.Salary(false);
@@ -204,8 +204,10 @@ namespace BrileNex.Tests.ITax
          mCl.Rep.StmntOfIncome();
          Dictionary<string, double> lVals = mCl.FnlVals();
          Assert.True(lVals.ContainsKey("SI_LATEST"));
-         Assert.Contains("3,97,500", mCl.Reports.Single());
+         // the total income of 3,97,504 rounded to tens (sec. 288A) is the income taxed:
          // 10 % of 1,50,000 + 20 % of 97,500 = 34,500, 3 % cess 1,035, rounded to tens
+         Assert.Contains("3,97,500", mCl.Reports.Single());
+         Assert.Equal(34500, lVals["SI_TaxNrml"]);
          Assert.Equal(35540, lVals["SI_FnlTaxPybl"]);
 
          mCl.OnOptions = f => { foreach (CheckBox c in All(f).OfType<CheckBox>()) c.Checked = true; };
@@ -214,14 +216,14 @@ namespace BrileNex.Tests.ITax
          Assert.Contains(mCl.Messages, m => m.Contains("[R1 - KUMAR R1]") && m.Contains("Blank FATHER NAME"));
          Assert.Equal(2, mCl.Reports.Count);
          // the form's template pages are filled with the figures of the statement of income
-         Assert.Contains("Print_GTincome: 3,97,500", mCl.Reports[1]);
+         Assert.Contains("Print_GTincome: 3,97,504", mCl.Reports[1]);
          Assert.DoesNotContain("<<", mCl.Reports[1]);
 
          // the same form as the XML return, stored on the server as <File #>-Form1.xml
          mCl.OnOptions = f => ((RadioButton)FormsUtils.FindControl("rbOutputFormatXML", f)).Checked = true;
          mCl.Rep.RetForms(eModules.IT_RetForm_1);
          string lXml = File.ReadAllText(Directory.GetFiles(mCl.ReportDir, "Xml_R1-Form1.xml").Single());
-         Assert.Contains("<ITRForm:GrossTotIncome>397500</ITRForm:GrossTotIncome>", lXml);
+         Assert.Contains("<ITRForm:GrossTotIncome>397504</ITRForm:GrossTotIncome>", lXml);
          Assert.Empty(mCl.Errors);
       }
 

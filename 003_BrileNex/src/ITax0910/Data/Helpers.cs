@@ -276,10 +276,12 @@ namespace BrileNex.ITax0910.Data
         /// banks 10/20/30 % on 10 000/20 000; firms, domestic companies and local authorities 30 %,
         /// foreign companies 40 %. A rate in pMarginal ("30" ...) replaces the rates. The limits
         /// can be changed through the slabs year + "TxSlab1_I" / "TxSlab1Wmn" / "TxSlab1Snr" /
-        /// "TxSlab1_C" (first limit, as MyTaxes reads it), "TxSlab2", "TxSlab3".
+        /// "TxSlab1_C" (first limit, as MyTaxes reads it), "TxSlab2", "TxSlab3". The income is taxed
+        /// rounded to tens (sec. 288A), as the statement of income prints it (SI_TotIncm288A).
         /// </summary>
         public static double FindTax(double pIncome, int pYear, string pStatus, Dictionary<string, ParamSlab> pSlabs, string pMarginal, Mst_Cly_Off pCly)
         {
+            pIncome = FormatHelper.Rounding(pIncome, -1);
             if (pIncome <= 0) return 0;
             double lRate;
             if (!string.IsNullOrEmpty(pMarginal) && double.TryParse(pMarginal, out lRate) && lRate > 0) return Math.Round(pIncome * lRate / 100, 0);

@@ -60,6 +60,25 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
+      public void LandHeldLongIsIndexedInTheLongTermGainsOfThisYear()
+      {
+         mCl.NewClient("L1", "I");
+         FrmAnxCg lFrm = ITaxClient.Open(new FrmAnxCg(mCl.Ci, 1));
+         ((DataGridView)ITaxClient.Field(lFrm, "dgvCgMain")).AllowUserToAddRows = false;
+         ((BindingList<Anx_Cg_Mn>)ITaxClient.Field(lFrm, "mblCgMain")).Add(new Anx_Cg_Mn { Cg_Module = iCGMode.LongTerm, Cg_Spd = CgSPDCode.Others, Cg_Name = "LAND AT PUNE",
+            Sale_Value = 2500000, Sale_Date = new DateTime(2009, 1, 20), Cost_Value = 500000, Cost_Date = new DateTime(1995, 7, 15) });
+         Assert.True(ITaxClient.Save(lFrm));
+         lFrm.Close();
+
+         mCl.Rep.Cg(true, 1);
+         string lText = mCl.Reports.Single(r => r.Contains("LONG TERM CAPITAL GAINS"));
+         // cost indexed by 582 (2008-09) / 281 (1995-96): 10,35,587; gain 25,00,000 - 10,35,587
+         Assert.Contains("10,35,587", lText);
+         Assert.Contains("14,64,413", lText);
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
       public void DividendClaimedExemptIsSavedAndItsAnnexureTotalsIt()
       {
          mCl.NewClient("X1", "I");

@@ -147,8 +147,8 @@ namespace BrileNex.Apps0910.Data
 		IT_RetBpPi,
 		IT_RetBpSpf,
 		IT_RetCg,
-		IT_RetCgLT,
-		IT_RetCgLT_Py,
+		IT_RetCgLT = CGain_112,	// the long-term sheet is the sec. 112 working that gain.cs indexes
+		IT_RetCgLT_Py = IT_RetCg + 2,	// the number it had before IT_RetCgLT became an alias
 		IT_RetCgST,
 		IT_RetCgST_Py,
 		IT_RetCgXi,

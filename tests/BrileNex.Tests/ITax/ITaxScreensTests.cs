@@ -274,12 +274,25 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
-      public void TheFbtReturnFiledRegisterRunsFromItsMenuInTheDemonstrationCopy()
+      public void TheFbtReturnFiledRegisterListsTheFiledReturnsChosenOnItsOptions()
       {
          mCl.NewClient("T1", "F");
+         FrmAnxFringeBTax lFrm = ITaxClient.Open(new FrmAnxFringeBTax(mCl.Ci, 1));
+         ((TextBox)FormsUtils.FindControl("tbFRet_Rcpt_No", lFrm)).Text = "F123456";
+         ((TextBox)FormsUtils.FindControl("tbFRet_Rcpt_Dt_Str", lFrm)).Text = "28/07/2009";
+         Assert.True(ITaxClient.Save(lFrm));
+         lFrm.Close();
+         mCl.NewClient("T2", "F");
+
+         // the options' register page: returns filed only
+         mCl.OnOptions = f => ((RadioButton)FormsUtils.FindControl("rbFRF_EntryFiled", f)).Checked = true;
          mCl.Rep.FBT_RetFylgReg(1);
-         Assert.Contains("FBT-RETURN FILING REGISTER", mCl.Reports.Single());
-         Assert.Contains("DEMONSTRATION COPY", mCl.Reports.Single());
+         string lText = mCl.Reports.Single();
+         Assert.Contains("FBT-RETURN FILING REGISTER", lText);
+         Assert.Contains("DEMONSTRATION COPY", lText);
+         Assert.Contains("F123456", lText);
+         Assert.Contains("28/07/2009", lText);
+         Assert.DoesNotContain("KUMAR T2", lText);
          Assert.Empty(mCl.Errors);
       }
 

@@ -632,7 +632,9 @@ namespace BrileNex.ITax0910.Reports
         /// </summary>
         private void VldtgCustCd(object sender, CancelEventArgs e)
         {
-            if (sender is TextBox)
+            // Mono validates every box of the form as it closes, disabled ones too (.NET never
+            // validates a disabled box), so a disabled code box shows no list.
+            if (sender is TextBox && ((TextBox)sender).Enabled)
             {
                 TextBox tb = (TextBox)sender;
                 // Validating fires before a button's Click, so pressing Ok while a code box has

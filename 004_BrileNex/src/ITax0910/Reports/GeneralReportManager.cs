@@ -899,7 +899,7 @@ namespace BrileNex.ITax0910.Reports
 				RoFbtRetFylgReg rptOptions = new RoFbtRetFylgReg(mClientInterface, mDataMgr.CurrentClient, true);
 
 				RepFbtRetFylgReg report = new RepFbtRetFylgReg(rptOptions, mClientInterface);
-				FrmRepOptsMis<RoFbtRetFylgReg> frmRptOpts = new FrmRepOptsMis<RoFbtRetFylgReg>(BrileNex.Apps0910.Data.eModules.MIS_FBT_RetFylgReg, rptOptions, mClientInterface);
+				FrmRepOptsMis<RoFbtRetFylgReg> frmRptOpts = new FrmRepOptsMis<RoFbtRetFylgReg>(BrileNex.Apps0910.Data.eModules.OsMis_FbtRetFylg, rptOptions, mClientInterface);
 				if (frmRptOpts.ShowDialog() == DialogResult.OK)
 				{
 					BrileNex.ITax0910.Data.FbtRetDtlsInfo pFbtRetDtlsInfo = mDataMgr.FbtRetrieveRetFylg(1);

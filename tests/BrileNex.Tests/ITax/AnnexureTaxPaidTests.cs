@@ -9,8 +9,8 @@ using Xunit;
 namespace BrileNex.Tests.ITax
 {
    /// <summary>
-   /// The annexures of other-sources income, Chapter VI-A deductions and tax paid, and the challan
-   /// entry screen, as a user runs them from the Annexures menu: entered, saved, read back, printed.
+   /// The annexures of other-sources income, Chapter VI-A deductions and tax paid, as a user runs
+   /// them from the Annexures menu: entered, saved, read back, printed.
    /// </summary>
    public class AnnexureTaxPaidTests : IDisposable
    {
@@ -67,23 +67,6 @@ namespace BrileNex.Tests.ITax
          PickRow(lFrm, "dgvSaTax");
          ITaxClient.Handler(lFrm, "ClickBtnPrint");
          Assert.Contains("25,750", mCl.Reports.Single());
-         Assert.Empty(mCl.Errors);
-      }
-
-      [Fact]
-      public void AnAdvanceTaxChallanIsEnteredSavedAndPrinted()
-      {
-         mCl.NewClient("C1", "I");
-         FrmAnxChllnNtry lFrm = ITaxClient.Open(new FrmAnxChllnNtry(mCl.Ci, 2));
-         AddRow(lFrm, "dgvChallan", new Anx_Tax_Pd_Ast { P_Fix_Cd = "009Chln_AdvNxt", Rs_Tax = 40000, Drawn_On = "SBI PUNE" });
-         Assert.True(ITaxClient.Save(lFrm));
-
-         Anx_Tax_Pd_Ast lRead = mCl.Gui.ChllnRetrieve(new ChllnInfo(2)).TxChln.Single();
-         Assert.Equal("009Chln_AdvNxt", lRead.P_Fix_Cd);
-         Assert.Equal(40000, lRead.Rs_Tax);
-         PickRow(lFrm, "dgvChallan");
-         ITaxClient.Handler(lFrm, "ClickBtnPrint");
-         Assert.Contains("40,000", mCl.Reports.Single());
          Assert.Empty(mCl.Errors);
       }
 

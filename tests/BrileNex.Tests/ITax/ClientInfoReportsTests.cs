@@ -142,18 +142,18 @@ namespace BrileNex.Tests.ITax
       public void AnFbtChallanIsEnteredSavedReadBackAndPrinted()
       {
          mCl.NewClient("F1", "C");
-         FrmAnxChllnNtry lFrm = ITaxClient.Open(new FrmAnxChllnNtry(mCl.Ci, 3));
+         FrmAnxChllnNtry lFrm = ITaxClient.Open(new FrmAnxChllnNtry(mCl.Ci, (int)eModules.IT_CHLLN_FBT));
          Assert.Contains("FBT", lFrm.Text);
          DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvChallan");
          lDgv.AllowUserToAddRows = false;
          ((IBindingList)lDgv.DataSource).Add(new Anx_Tax_Pd_Ast { P_Fix_Cd = "FbtChln_FbtCur", Rs_Tax = 18000, Rs_EduCss = 540, Drawn_On = "HDFC PUNE" });
          Assert.True(ITaxClient.Save(lFrm));
 
-         Anx_Tax_Pd_Ast lRead = mCl.Gui.ChllnRetrieve(new ChllnInfo(3)).TxChln.Single();
+         Anx_Tax_Pd_Ast lRead = mCl.Gui.ChllnRetrieve(new ChllnInfo((int)eModules.IT_CHLLN_FBT)).TxChln.Single();
          Assert.Equal("FbtChln_FbtCur", lRead.P_Fix_Cd);
          Assert.Equal(18540, lRead.Tot_Amt);
          // the FBT challans are kept apart from the income-tax challans of the same client
-         Assert.Empty(mCl.Gui.ChllnRetrieve(new ChllnInfo(2)).TxChln);
+         Assert.Empty(mCl.Gui.ChllnRetrieve(new ChllnInfo((int)eModules.IT_CHLLN)).TxChln);
          lDgv.CurrentCell = lDgv.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
          ITaxClient.Handler(lFrm, "ClickBtnPrint");
          Assert.Contains("18,540", mCl.Reports.Single());

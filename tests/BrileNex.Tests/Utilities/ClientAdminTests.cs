@@ -168,6 +168,32 @@ namespace BrileNex.Tests.Utilities
       }
 
       [Fact]
+      public void ChallanEntryFromTheAnnexuresMenuEntersAndPrintsAnIncomeTaxChallan()
+      {
+         using (MdiClient lClient = new MdiClient())
+         {
+            Pick(lClient, lClient.NewClient("C", "CHAWLA"));
+            FrmAnxChllnNtry lFrm = lClient.Menu<FrmAnxChllnNtry>("ClickMniAnxChllnNtry");
+            Assert.DoesNotContain("FBT", lFrm.Text);
+            // an advance tax of the next year (Mono's grid cannot commit a typed new row: the row is
+            // added to the grid's list)
+            DataGridView lDgv = (DataGridView)Field(lFrm, "dgvChallan");
+            lDgv.AllowUserToAddRows = false;
+            ((System.ComponentModel.IBindingList)lDgv.DataSource).Add(new Anx_Tax_Pd_Ast { P_Fix_Cd = "009Chln_AdvNxt", Rs_Tax = 40000, Drawn_On = "SBI PUNE" });
+            Assert.True(Save(lFrm));
+
+            // kept as the income-tax challans, which the file's backup also reads
+            Anx_Tax_Pd_Ast lRead = lClient.Mgr.ITax.ChllnRetrieve(new ChllnInfo((int)eModules.IT_CHLLN)).TxChln.Single();
+            Assert.Equal(new object[] { "009Chln_AdvNxt", 40000d }, new object[] { lRead.P_Fix_Cd, lRead.Rs_Tax });
+            lDgv.CurrentCell = lDgv["dgvcDrawn_On", 0];
+            Handler(lFrm, "ClickBtnPrint");
+            Pump();
+            Assert.Contains("40,000", lClient.Reports.Last());
+            lClient.Logout();
+         }
+      }
+
+      [Fact]
       public void AReturnFormFromTheReportsMenuIsFilledForThePickedClient()
       {
          using (MdiClient lClient = new MdiClient())

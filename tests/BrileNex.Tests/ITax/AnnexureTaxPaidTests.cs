@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using BrileNex.Fa0910.Data;
 using BrileNex.ITax0910.Data;
 using BrileNex.ITax0910.Forms;
 using Xunit;
@@ -54,6 +56,26 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
+      public void ReliefsUs89And90AreSavedAndComeBackInTheirGrids()
+      {
+         mCl.NewClient("D2", "I");
+         FrmAnxDuc6A lFrm = ITaxClient.Open(new FrmAnxDuc6A(mCl.Ci));
+         AddRow(lFrm, "dgv89", new Anx_D6a_Mn { D_Desc1 = "ARREARS OF SALARY", D_Amt1 = 4200 });
+         AddRow(lFrm, "dgv90", new Anx_D6a_Mn { D_Desc1 = "TAX PAID IN UK", D_Amt1 = 9100 });
+         Assert.True(ITaxClient.Save(lFrm));
+         lFrm.Close();
+
+         lFrm = ITaxClient.Open(new FrmAnxDuc6A(mCl.Ci));
+         Assert.Equal(4200, ((Anx_D6a_Mn)((DataGridView)ITaxClient.Field(lFrm, "dgv89")).Rows[0].DataBoundItem).D_Amt1);
+         Assert.Equal(9100, ((Anx_D6a_Mn)((DataGridView)ITaxClient.Field(lFrm, "dgv90")).Rows[0].DataBoundItem).D_Amt1);
+         lFrm.Close();
+         Dictionary<string, double> lVals = mCl.FnlVals();
+         Assert.Equal(4200, lVals["FnlOrg_Rlf89"]);
+         Assert.Equal(9100, lVals["FnlOrg_Rlf90"]);
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
       public void SelfAssessmentTaxIsSavedUnderItsTabAndItsChallanPrints()
       {
          mCl.NewClient("T1", "I");
@@ -85,7 +107,7 @@ namespace BrileNex.Tests.ITax
          ITaxClient.Call(pNpc, "NewPrmCtrl_Vlg", pNpc, new CancelEventArgs());
       }
 
-      private static void AddRow(Form pFrm, string pGrid, Anx_Tax_Pd_Ast pRow)
+      private static void AddRow(Form pFrm, string pGrid, object pRow)
       {
          DataGridView lDgv = (DataGridView)ITaxClient.Field(pFrm, pGrid);
          lDgv.AllowUserToAddRows = false;

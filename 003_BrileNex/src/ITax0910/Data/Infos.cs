@@ -525,7 +525,7 @@ namespace BrileNex.ITax0910.Data
     [Serializable]
     public class D6aInfo : AnxInfoBase
     {
-        public const string Pfx80C = "061", PfxRlf89 = "065_Rlf89", PfxRlf90 = "065";
+        public const string Pfx80C = "061", PfxRlf89 = "065_Rlf89", PfxRlf90 = "066_Rlf90";
 
         public int Year_CN { get; set; } = 1;
         public Anx_D6a_Mn[] D6aMn { get; set; } = new Anx_D6a_Mn[0];
@@ -538,13 +538,16 @@ namespace BrileNex.ITax0910.Data
         {
             D80cMn = InfoUtils.Where(pItems, x => InfoUtils.Starts(x.P_Fix_Cd, Pfx80C));
             Rlf89 = InfoUtils.Where(pItems, x => InfoUtils.Starts(x.P_Fix_Cd, PfxRlf89));
-            Rlf90 = InfoUtils.Where(pItems, x => InfoUtils.Starts(x.P_Fix_Cd, PfxRlf90) && !InfoUtils.Starts(x.P_Fix_Cd, PfxRlf89));
-            D6aMn = InfoUtils.Where(pItems, x => !InfoUtils.Starts(x.P_Fix_Cd, Pfx80C) && !InfoUtils.Starts(x.P_Fix_Cd, PfxRlf90));
+            Rlf90 = InfoUtils.Where(pItems, x => InfoUtils.Starts(x.P_Fix_Cd, PfxRlf90));
+            D6aMn = InfoUtils.Where(pItems, x => !InfoUtils.Starts(x.P_Fix_Cd, Pfx80C) && !InfoUtils.Starts(x.P_Fix_Cd, PfxRlf89) && !InfoUtils.Starts(x.P_Fix_Cd, PfxRlf90));
         }
 
         public void SetCustId_Ctr(long pCustId, int pYearCN)
         {
             Year_CN = pYearCN;
+            // the relief grids' rows come without a code: each takes its grid's, so SplitD6aModules returns it there
+            foreach (Anx_D6a_Mn x in Rlf89) x.P_Fix_Cd = PfxRlf89;
+            foreach (Anx_D6a_Mn x in Rlf90) x.P_Fix_Cd = PfxRlf90;
             foreach (Anx_D6a_Mn[] lst in new Anx_D6a_Mn[][] { D6aMn, D80cMn, Rlf89, Rlf90 })
             {
                 Dictionary<string, int> lCtrs = new Dictionary<string, int>();

@@ -39,6 +39,33 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
+      public void BankInterestBookedInTheAccountsIsImportedUnderItsItem()
+      {
+         Mst_Cly_Off lCly = mCl.NewClient("I2", "I");
+         // the client's books (behind the FA licence): an income account coded with the item, credited by a voucher
+         FaClyAccOptions lOpts = FaClyAccOptions.OptionsForFaAccTemplate(lCly.Cust_Id, lCly.Cust_Nm, eFaCyYr._C1_, false);
+         mCl.Fa.FaClyGroupTemplate(lOpts);
+         Fa_Cly_Acc[] lAccs = mCl.Fa.FaClyAccTemplate(lOpts).MstClyAccMn;
+         Fa_Cly_Acc lBank = lAccs.First(a => a.Acc_Name == "Bank Account");
+         FaClyQckAccInfo lQuick = new FaClyQckAccInfo();
+         lQuick.FaClyAcc = new Fa_Cly_Acc(lCly.Cust_Id, 1, lAccs.First(a => a.Acc_Name == "Interest Received").Fa_Grp_Id, -1, "SBI INTEREST", "", "", 0, 10, 0, 0, 0, 1, "051BnkInt");
+         long lInt = mCl.Fa.FaClyAccQuickSave(lQuick);
+         Fa_Cly_Tran_Mn lVchr = new Fa_Cly_Tran_Mn(lCly.Cust_Id, 1, 0, new DateTime(2008, 9, 30), 12345, "", 0);
+         lVchr.OtherItems = new[] { new Fa_Cly_Tran_Othr(lCly.Cust_Id, 1, 0, lBank.Acc_Code, lBank.Acc_Code, 0, 0, 12345, "", "", DateTime.Today),
+            new Fa_Cly_Tran_Othr(lCly.Cust_Id, 1, 0, lInt, lInt, 1, 1, 12345, "", "SBI SAVINGS", DateTime.Today) };
+         mCl.Fa.FaTranSave(new TranInfo(1) { CustId = lCly.Cust_Id, TranMns = new[] { lVchr } });
+
+         FrmAnxIfos lFrm = ITaxClient.Open(new FrmAnxIfos(mCl.Ci));
+         ITaxClient.Handler(lFrm, "ClickBtnFaImport");
+         Assert.True(ITaxClient.Save(lFrm));
+         lFrm.Close();
+
+         Anx_Ifos_Mn lRead = mCl.Gui.IfosRetrieve().IfosMn.Single();
+         Assert.Equal(new object[] { "051BnkInt", "SBI SAVINGS", 12345d }, new object[] { lRead.P_Fix_Cd, lRead.Os_Desc, lRead.Os_Amt });
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
       public void ProvidentFundUnder80CIsSavedAndTheDeductionsAnnexureShowsIt()
       {
          mCl.NewClient("D1", "I");

@@ -8,6 +8,8 @@ using BrileNex.Apps0910.Data;
 using BrileNex.Apps0910.Forms;
 using BrileNex.Apps0910.Library;
 using BrileNex.Apps0910.Services;
+using BrileNex.Fa0910.Forms;
+using BrileNex.Fa0910.Services;
 using BrileNex.ITax0910.Data;
 using BrileNex.ITax0910.Forms;
 using BrileNex.ITax0910.Reports;
@@ -30,6 +32,8 @@ namespace BrileNex.Tests.ITax
    {
       public readonly FaTestDb Db = new FaTestDb();
       public readonly SrvITaxDb Srv;
+      /// <summary>The FA service the annexures' FA import reads the client's books from (the FA menus stay off).</summary>
+      public readonly SrvcFaDb Fa;
       public readonly GuiITax Gui;
       public readonly iClientInterface Ci;
       public readonly GeneralReportManager Rep;
@@ -54,6 +58,8 @@ namespace BrileNex.Tests.ITax
          DbSrvAccessMgmt lUsers = new DbSrvAccessMgmt(Db, new SrvDbLicense(Db));
          LoginInfo lInfo = lUsers.Login(new ReqUserMgmt("ADMIN", "admin")).Info;
          Srv = new SrvITaxDb(Db, lUsers.SessionManager);
+         Fa = new SrvcFaDb(Db);
+         iGuiFa lFa = Fake.Of<iGuiFa>(c => { if (c.MethodName == "get_SrvFa") return Fa; throw new NotSupportedException(c.MethodName); });
          SrvConnectivity lConn = new SrvConnectivity();
          iGuiAccessMgmt lAccess = Fake.Of<iGuiAccessMgmt>(c => c.MethodName == "get_Info" ? (object)lInfo : c.MethodName == "LockModule" ? (object)true : null);
          GuiITax lGui = null;
@@ -68,7 +74,7 @@ namespace BrileNex.Tests.ITax
                case "get_RepManager": return lRep;
                case "Permit": return ePermission.Allow;
                case "DisplayException": Errors.Add(c.Args[0].ToString()); return null;
-               case "get_Fa": return null;	// FA is not licensed in the demonstration copy
+               case "get_Fa": return lFa;
                case "get_Props": return Props;
                case "set_Props": Props = (ClientProps)c.Args[0]; return null;
                case "SaveXmlFileWithServer": File.Copy((string)c.Args[1], Path.Combine(mDir.FullName, "Xml_" + c.Args[0])); return null;

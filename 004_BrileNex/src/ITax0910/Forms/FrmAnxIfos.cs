@@ -422,6 +422,33 @@ namespace BrileNex.ITax0910.Forms
 
         private void ClickBtnFaImport(object sender, EventArgs e)
         {
+            try
+            {
+                // Voucher lines of the accounts coded with an other-sources item ("051..") come in
+                // under that item: a new detail row where the item has a grid, else added to its amount.
+                Fa0910.Library.FaHelper fAssHelper = new Fa0910.Library.FaHelper(mDataMngr.CurrentClient, mClientInterface.Fa.SrvFa);
+                List<FaItItem> fFaImport = new FaClyAccColl(fAssHelper.FaClyAccs).ImportIntoITax("051");
+
+                MessageBox.Show("import count: " + fFaImport.Count);
+
+                List<Anx_Ifos_Mn> fIfos = npcIfos.Data<Anx_Ifos_Mn>();
+                foreach (FaItItem fItItem in fFaImport)
+                {
+                    Parameter fPrm = Array.Find(mPrmIncm, p => p.P_Fix_Cd == fItItem.PFixCd);
+                    if (fPrm == null) { continue; }
+                    if (fPrm.IsDataGrid) { AddNewRow(fItItem, fIfos); }
+                    else { SetInExistingRow(fItItem, fIfos); }
+                }
+                if (fFaImport.Count > 0)
+                {
+                    npcIfos.Bind<Anx_Ifos_Mn>(mClientInterface, fIfos, mPrmIncm);
+                    ControlsChangedHandler(sender, e);
+                }
+            }
+            catch (Exception fEx)
+            {
+                mClientInterface.DisplayException(fEx);
+            }
         }
 
         private void AddNewRow(FaItItem pItaxItem, List<Anx_Ifos_Mn> pIfosData)

@@ -75,6 +75,28 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
+      public void SalaryTdsTakenIntoTheTdsModuleIsCreditedInTheStatementOfIncome()
+      {
+         mCl.NewClient("S2", "I");
+         FrmAnxSalary lFrm = ITaxClient.Open(new FrmAnxSalary(mCl.Ci));
+         List<Anx_Sal_Mn> lSal = (List<Anx_Sal_Mn>)ITaxClient.Field(lFrm, "mlSalMn");
+         lSal.Add(new Anx_Sal_Mn { Co_Name = "ACME", Sal_Amt = 300000, Prof_Tax = 2500, TDS = 5000 });
+         lSal.Add(new Anx_Sal_Mn { Co_Name = "BETA", Sal_Amt = 100000, TDS = 2000 });
+         // "UPDATE the TDS amount ... with TDS Module" is answered Yes
+         Assert.True(ITaxClient.Save(lFrm));
+         lFrm.Close();
+
+         // the tax-paid screen lists it among the TDS and its save keeps the total for the statement
+         FrmAnxTaxPd_AST lTaxPd = ITaxClient.Open(new FrmAnxTaxPd_AST(mCl.Ci));
+         Assert.True(ITaxClient.Save(lTaxPd));
+         lTaxPd.Close();
+         mCl.Rep.StmntOfIncome();
+         // tax on 3,97,500: 34,500 + 3 % cess 1,035 - TDS 7,000, rounded to tens
+         Assert.Equal(28540, mCl.FnlVals()["SI_FnlTaxPybl"]);
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
       public void LetOutHouseIsTakenAtItsNetValueLessRepairsAndInterest()
       {
          mCl.NewClient("H1", "I");
@@ -173,7 +195,7 @@ namespace BrileNex.Tests.ITax
       public void AReturnFormIsRefusedUntilTheStatementOfIncomeHasRunAndThenFollowsTheEntries()
       {
          Mst_Cly_Off lCly = mCl.NewClient("R1", "I");
-         SalaryInfo lSal = new SalaryInfo { SalariesMn = new[] { new Anx_Sal_Mn { Co_Name = "ACME", Sal_Amt = 400000, Prof_Tax = 2500 } } };
+         SalaryInfo lSal = new SalaryInfo { SalariesMn = new[] { new Anx_Sal_Mn { Co_Name = "ACME", Sal_Amt = 400004, Prof_Tax = 2500 } } };
          lSal.SetNumbering(lCly.Cust_Id, 1);
          mCl.Gui.SalarySave(lSal);
          mCl.Rep.Salary(false);
@@ -185,8 +207,10 @@ namespace BrileNex.Tests.ITax
          mCl.Rep.StmntOfIncome();
          Dictionary<string, double> lVals = mCl.FnlVals();
          Assert.True(lVals.ContainsKey("SI_LATEST"));
-         Assert.Contains("3,97,500", mCl.Reports.Single());
+         // the total income of 3,97,504 rounded to tens (sec. 288A) is the income taxed:
          // 10 % of 1,50,000 + 20 % of 97,500 = 34,500, 3 % cess 1,035, rounded to tens
+         Assert.Contains("3,97,500", mCl.Reports.Single());
+         Assert.Equal(34500, lVals["SI_TaxNrml"]);
          Assert.Equal(35540, lVals["SI_FnlTaxPybl"]);
 
          mCl.OnOptions = f => { foreach (CheckBox c in All(f).OfType<CheckBox>()) c.Checked = true; };
@@ -195,14 +219,14 @@ namespace BrileNex.Tests.ITax
          Assert.Contains(mCl.Messages, m => m.Contains("[R1 - KUMAR R1]") && m.Contains("Blank FATHER NAME"));
          Assert.Equal(2, mCl.Reports.Count);
          // the form's template pages are filled with the figures of the statement of income
-         Assert.Contains("Print_GTincome: 3,97,500", mCl.Reports[1]);
+         Assert.Contains("Print_GTincome: 3,97,504", mCl.Reports[1]);
          Assert.DoesNotContain("<<", mCl.Reports[1]);
 
          // the same form as the XML return, stored on the server as <File #>-Form1.xml
          mCl.OnOptions = f => ((RadioButton)FormsUtils.FindControl("rbOutputFormatXML", f)).Checked = true;
          mCl.Rep.RetForms(eModules.IT_RetForm_1);
          string lXml = File.ReadAllText(Directory.GetFiles(mCl.ReportDir, "Xml_R1-Form1.xml").Single());
-         Assert.Contains("<ITRForm:GrossTotIncome>397500</ITRForm:GrossTotIncome>", lXml);
+         Assert.Contains("<ITRForm:GrossTotIncome>397504</ITRForm:GrossTotIncome>", lXml);
          Assert.Empty(mCl.Errors);
       }
 
@@ -253,12 +277,25 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
-      public void TheFbtReturnFiledRegisterRunsFromItsMenuInTheDemonstrationCopy()
+      public void TheFbtReturnFiledRegisterListsTheFiledReturnsChosenOnItsOptions()
       {
          mCl.NewClient("T1", "F");
+         FrmAnxFringeBTax lFrm = ITaxClient.Open(new FrmAnxFringeBTax(mCl.Ci, 1));
+         ((TextBox)FormsUtils.FindControl("tbFRet_Rcpt_No", lFrm)).Text = "F123456";
+         ((TextBox)FormsUtils.FindControl("tbFRet_Rcpt_Dt_Str", lFrm)).Text = "28/07/2009";
+         Assert.True(ITaxClient.Save(lFrm));
+         lFrm.Close();
+         mCl.NewClient("T2", "F");
+
+         // the options' register page: returns filed only
+         mCl.OnOptions = f => ((RadioButton)FormsUtils.FindControl("rbFRF_EntryFiled", f)).Checked = true;
          mCl.Rep.FBT_RetFylgReg(1);
-         Assert.Contains("FBT-RETURN FILING REGISTER", mCl.Reports.Single());
-         Assert.Contains("DEMONSTRATION COPY", mCl.Reports.Single());
+         string lText = mCl.Reports.Single();
+         Assert.Contains("FBT-RETURN FILING REGISTER", lText);
+         Assert.Contains("DEMONSTRATION COPY", lText);
+         Assert.Contains("F123456", lText);
+         Assert.Contains("28/07/2009", lText);
+         Assert.DoesNotContain("KUMAR T2", lText);
          Assert.Empty(mCl.Errors);
       }
 

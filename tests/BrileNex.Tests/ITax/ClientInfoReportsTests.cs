@@ -52,10 +52,14 @@ namespace BrileNex.Tests.ITax
          mCl.Gui.FnlValsSave(new FnlValsInfo(eModules.SchedI, lCly.Cust_Id, new[] { new Anx_Fnl_Vals(lCly.Cust_Id, eModules.SchedI.ToString(), "SI_FnlTaxRfndbl", 7540) }));
 
          FrmRepClyInfo lFrm = OpenOnTab("tpPreDefRep");
+         // the register's own options page: the returns filed
+         mCl.OnOptions = f => ((RadioButton)ITaxClient.Field(f, "rbRFR_EntryFiled")).Checked = true;
          string lFiled = PreDefined(lFrm, "rbRetFylgRep");
+         mCl.OnOptions = null;
          Assert.Contains("IT-RETURN FILING REGISTER", lFiled);
          Assert.Contains("R123456", lFiled);
          Assert.Contains("28/07/2009", lFiled);
+         Assert.DoesNotContain("KUMAR R2", lFiled);
          string lRefund = PreDefined(lFrm, "rbRefundLst");
          Assert.Contains("7,540", lRefund);
          Assert.Contains("2,000", lRefund);

@@ -669,7 +669,7 @@ namespace BrileNex.ITax0910.Reports
 				// The report is built before the dialog, on the same options object that later
 				// receives the lists.
 				RepFileIndex report = new RepFileIndex(rptOptions, mClientInterface);
-				FrmRepOptsMis<RoFileNdx> frmRptOpts = new FrmRepOptsMis<RoFileNdx>(BrileNex.Apps0910.Data.eModules.MIS_FileIndex, rptOptions, mClientInterface);
+				FrmRepOptsMis<RoFileNdx> frmRptOpts = new FrmRepOptsMis<RoFileNdx>(BrileNex.Apps0910.Data.eModules.OsMis_FileNoIndx, rptOptions, mClientInterface);
 				if (frmRptOpts.ShowDialog() == DialogResult.OK)
 				{
 					// Lists are attached to rptOptions only after OK, so cancelling skips these
@@ -695,7 +695,7 @@ namespace BrileNex.ITax0910.Reports
 				RoTeleList rptOptions = new RoTeleList(mClientInterface, mDataMgr.CurrentClient, true);
 
 				RepTeleDir report = new RepTeleDir(rptOptions, mClientInterface);
-				FrmRepOptsMis<RoTeleList> frmRptOpts = new FrmRepOptsMis<RoTeleList>(BrileNex.Apps0910.Data.eModules.MIS_TeleList, rptOptions, mClientInterface);
+				FrmRepOptsMis<RoTeleList> frmRptOpts = new FrmRepOptsMis<RoTeleList>(BrileNex.Apps0910.Data.eModules.OsMis_TeleList, rptOptions, mClientInterface);
 				if (frmRptOpts.ShowDialog() == DialogResult.OK)
 				{
 					// The cast requires the result to be an array of exactly the requested type.
@@ -722,7 +722,7 @@ namespace BrileNex.ITax0910.Reports
 				RoBDayList rptOptions = new RoBDayList(mClientInterface, mDataMgr.CurrentClient, true);
 
 				RepBdayList report = new RepBdayList(rptOptions, mClientInterface);
-				FrmRepOptsMis<RoBDayList> frmRptOpts = new FrmRepOptsMis<RoBDayList>(BrileNex.Apps0910.Data.eModules.MIS_BDayList, rptOptions, mClientInterface);
+				FrmRepOptsMis<RoBDayList> frmRptOpts = new FrmRepOptsMis<RoBDayList>(BrileNex.Apps0910.Data.eModules.OsMis_BdayList, rptOptions, mClientInterface);
 				if (frmRptOpts.ShowDialog() == DialogResult.OK)
 				{
 					rptOptions.ClyPrsnl = (BrileNex.ITax0910.Data.Mst_Cly_Prsnl[])mDataMgr.RetrieveAllData(typeof(BrileNex.ITax0910.Data.Mst_Cly_Prsnl));
@@ -747,7 +747,7 @@ namespace BrileNex.ITax0910.Reports
 				RoRetFylgReg rptOptions = new RoRetFylgReg(mClientInterface, mDataMgr.CurrentClient, true);
 
 				RepRetFylgReg report = new RepRetFylgReg(rptOptions, mClientInterface);
-				FrmRepOptsMis<RoRetFylgReg> frmRptOpts = new FrmRepOptsMis<RoRetFylgReg>(BrileNex.Apps0910.Data.eModules.MIS_RetFylgReg, rptOptions, mClientInterface);
+				FrmRepOptsMis<RoRetFylgReg> frmRptOpts = new FrmRepOptsMis<RoRetFylgReg>(BrileNex.Apps0910.Data.eModules.OsMis_RetFylgReg, rptOptions, mClientInterface);
 				if (frmRptOpts.ShowDialog() == DialogResult.OK)
 				{
 					rptOptions.ClyMiscs = (BrileNex.ITax0910.Data.Mst_Cly_Misc[])mDataMgr.RetrieveAllData(typeof(BrileNex.ITax0910.Data.Mst_Cly_Misc));
@@ -773,7 +773,7 @@ namespace BrileNex.ITax0910.Reports
 				RoRefundList rptOptions = new RoRefundList(mClientInterface, mDataMgr.CurrentClient, true);
 
 				RepRefndReg report = new RepRefndReg(rptOptions, mClientInterface);
-				FrmRepOptsMis<RoRefundList> frmRptOpts = new FrmRepOptsMis<RoRefundList>(BrileNex.Apps0910.Data.eModules.MIS_RefundRegn, rptOptions, mClientInterface);
+				FrmRepOptsMis<RoRefundList> frmRptOpts = new FrmRepOptsMis<RoRefundList>(BrileNex.Apps0910.Data.eModules.OsMis_RefndLst, rptOptions, mClientInterface);
 				if (frmRptOpts.ShowDialog() == DialogResult.OK)
 				{
 					rptOptions.ClyMiscs = (BrileNex.ITax0910.Data.Mst_Cly_Misc[])mDataMgr.RetrieveAllData(typeof(BrileNex.ITax0910.Data.Mst_Cly_Misc));
@@ -825,7 +825,7 @@ namespace BrileNex.ITax0910.Reports
 				RoChllnReg rptOptions = new RoChllnReg(mClientInterface, mDataMgr.CurrentClient, true);
 
 				RepChllnReg report = new RepChllnReg(rptOptions, mClientInterface);
-				FrmRepOptsMis<RoChllnReg> frmRptOpts = new FrmRepOptsMis<RoChllnReg>(BrileNex.Apps0910.Data.eModules.MIS_ChllnReg, rptOptions, mClientInterface);
+				FrmRepOptsMis<RoChllnReg> frmRptOpts = new FrmRepOptsMis<RoChllnReg>(BrileNex.Apps0910.Data.eModules.OsMis_ChallanReg, rptOptions, mClientInterface);
 				if (frmRptOpts.ShowDialog() == DialogResult.OK)
 				{
 					rptOptions.ClientGroupHelper = new BrileNex.ITax0910.Data.ClientGroupHelper(mDataMgr.ClientsRetrieve(), mDataMgr.GroupsRetrieve().Groups);
@@ -851,7 +851,7 @@ namespace BrileNex.ITax0910.Reports
 				RoCatgryList rptOptions = new RoCatgryList(mClientInterface, mDataMgr.CurrentClient, true);
 
 				RepCatgryList report = new RepCatgryList(rptOptions, mClientInterface);
-				FrmRepOptsMis<RoCatgryList> frmRptOpts = new FrmRepOptsMis<RoCatgryList>(BrileNex.Apps0910.Data.eModules.MIS_Category, rptOptions, mClientInterface);
+				FrmRepOptsMis<RoCatgryList> frmRptOpts = new FrmRepOptsMis<RoCatgryList>(BrileNex.Apps0910.Data.eModules.OsMis_CatgryList, rptOptions, mClientInterface);
 				if (frmRptOpts.ShowDialog() == DialogResult.OK)
 				{
 					rptOptions.ClyCatgrys = (BrileNex.ITax0910.Data.Mst_Cly_Category[])mDataMgr.RetrieveAllData(typeof(BrileNex.ITax0910.Data.Mst_Cly_Category));

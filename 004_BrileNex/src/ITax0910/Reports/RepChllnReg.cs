@@ -101,8 +101,8 @@ namespace BrileNex.ITax0910.Reports
 					{
 						continue;
 					}
-					// A ChallanGrp of 0 means all groups.
-					if( mRepOptions.ChallanGrp != 0)
+					// A ChallanGrp of 0, or -1 ("All Groups" of the options), means all groups.
+					if( mRepOptions.ChallanGrp > 0)
 					{
 						if( mRepOptions.ChallanGrp != cg.Grp_Id)
 						{

@@ -60,20 +60,22 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
-      public void DividendClaimedExemptIsSavedAndItsAnnexureTotalsIt()
+      public void AmountsTypedOnTheExemptItemsAreSavedAndTheAnnexureTotalsThem()
       {
          mCl.NewClient("X1", "I");
          FrmAnxXmptIncm lFrm = ITaxClient.Open(new FrmAnxXmptIncm(mCl.Ci));
          NewPrmCtrl lNpc = (NewPrmCtrl)ITaxClient.Field(lFrm, "npcXmptIncm");
-         ((List<iParameterObject>)ITaxClient.Field(lNpc, "lstData")).Add(new Anx_Misc_Prm { P_Fix_Cd = "Xi02DivIncm", M_Desc = "ACME LTD", M_Amt1 = 25000 });
-         Assert.True(ITaxClient.Save(lFrm));
+         // typed on the items' rows, one after the other, and saved with the button
+         ITaxClient.Item(lNpc, "Xi02DivIncm", "12000");
+         ITaxClient.Item(lNpc, "Xi04MFIncm", "8000");
+         ITaxClient.Press(lFrm, "btnSave");
          lFrm.Close();
 
-         Anx_Misc_Prm lRead = mCl.Gui.XmptIncmRetrieve(new XmptIncmInfo()).XmptIMn.Single();
-         Assert.Equal(new object[] { "Xi02DivIncm", 25000d }, new object[] { lRead.P_Fix_Cd, lRead.M_Amt1 });
+         Anx_Misc_Prm[] lRead = mCl.Gui.XmptIncmRetrieve(new XmptIncmInfo()).XmptIMn.OrderBy(m => m.P_Fix_Cd).ToArray();
+         Assert.Equal(new object[] { "Xi02DivIncm", 12000d, "Xi04MFIncm", 8000d }, lRead.SelectMany(m => new object[] { m.P_Fix_Cd, m.M_Amt1 }));
          mCl.Rep.XmptIncm(true);
          Assert.Contains("INCOME CLAIMED EXEMPT", mCl.Reports.Single());
-         Assert.Contains("25,000", mCl.Reports.Single());
+         Assert.Contains("20,000", mCl.Reports.Single());
          Assert.Empty(mCl.Errors);
       }
 
@@ -82,9 +84,10 @@ namespace BrileNex.Tests.ITax
       {
          mCl.NewClient("T1", "T");
          FrmAnxXmpt_11 lFrm = ITaxClient.Open(new FrmAnxXmpt_11(mCl.Ci));
-         ((List<iParameterObject>)ITaxClient.Field(ITaxClient.Field(lFrm, "npcXI_11"), "lstData")).Add(new Anx_Misc_Prm { P_Fix_Cd = "073_AS_CT", M_Desc = "SCHOOL", M_Amt1 = 400000 });
-         ((List<iParameterObject>)ITaxClient.Field(ITaxClient.Field(lFrm, "npcXI_DmdI"), "lstData")).Add(new Anx_Misc_Prm { P_Fix_Cd = "074_Others", M_Desc = "UNSPENT", M_Amt1 = 60000 });
-         Assert.True(ITaxClient.Save(lFrm));
+         ITaxClient.Item((NewPrmCtrl)ITaxClient.Field(lFrm, "npcXI_11"), "073_AS_CT", "400000");
+         ((TabControl)ITaxClient.Field(lFrm, "tabControl")).SelectedTab = (TabPage)ITaxClient.Field(lFrm, "tpDmdIncm");
+         ITaxClient.Item((NewPrmCtrl)ITaxClient.Field(lFrm, "npcXI_DmdI"), "074_Others", "60000");
+         ITaxClient.Press(lFrm, "btnSave");
          lFrm.Close();
 
          Xmpt11Info lRead = mCl.Gui.Xmpt11Retrieve(new Xmpt11Info());

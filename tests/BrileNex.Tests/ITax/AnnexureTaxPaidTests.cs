@@ -19,37 +19,48 @@ namespace BrileNex.Tests.ITax
       public void Dispose() { mCl.Dispose(); }
 
       [Fact]
-      public void BankInterestEnteredUnderItsItemIsSavedAndItsAnnexureShowsIt()
+      public void InterestTypedUnderTwoItemsIsSavedAndItsAnnexureShowsIt()
       {
          mCl.NewClient("I1", "I");
          FrmAnxIfos lFrm = ITaxClient.Open(new FrmAnxIfos(mCl.Ci));
-         EnterDetail((NewPrmCtrl)ITaxClient.Field(lFrm, "npcIfos"), "051BnkInt", new Anx_Ifos_Mn { Os_Desc = "SBI SAVINGS", Os_Amt = 12345 });
-         Assert.True(ITaxClient.Save(lFrm));
+         NewPrmCtrl lNpc = (NewPrmCtrl)ITaxClient.Field(lFrm, "npcIfos");
+         // the user clicks an item, types its details in the grid below, then does so for the next
+         ITaxClient.Item(lNpc, "051BnkInt");
+         ITaxClient.NewRow(lNpc.DgvData, "Os_Desc", "SBI SAVINGS", "Os_Amt", "12345");
+         ITaxClient.Item(lNpc, "051FDInt");
+         ITaxClient.NewRow(lNpc.DgvData, "Os_Desc", "HDFC FD", "Os_Amt", "20000");
+         ITaxClient.Press(lFrm, "btnSave");
          lFrm.Close();
 
-         Anx_Ifos_Mn lRead = mCl.Gui.IfosRetrieve().IfosMn.Single();
-         Assert.Equal("051BnkInt", lRead.P_Fix_Cd);
-         Assert.Equal(12345, lRead.Os_Amt);
+         Anx_Ifos_Mn[] lRead = mCl.Gui.IfosRetrieve().IfosMn.OrderBy(m => m.P_Fix_Cd).ToArray();
+         Assert.Equal(new object[] { "051BnkInt", 12345d, "051FDInt", 20000d }, lRead.SelectMany(m => new object[] { m.P_Fix_Cd, m.Os_Amt }));
          mCl.Rep.Ifos(true);
          Assert.Contains("SBI SAVINGS", mCl.Reports.Single());
          Assert.Contains("12,345", mCl.Reports.Single());
+         Assert.Contains("HDFC FD", mCl.Reports.Single());
          Assert.Empty(mCl.Errors);
       }
 
       [Fact]
-      public void ProvidentFundUnder80CIsSavedAndTheDeductionsAnnexureShowsIt()
+      public void DeductionsTypedUnder80CItemByItemAreSavedAndTheDeductionsAnnexureShowsThem()
       {
          mCl.NewClient("D1", "I");
          FrmAnxDuc6A lFrm = ITaxClient.Open(new FrmAnxDuc6A(mCl.Ci));
-         EnterDetail((NewPrmCtrl)ITaxClient.Field(lFrm, "npc80C"), "061_80cPPF", new Anx_D6a_Mn { D_Desc1 = "PPF SBI", D_Amt1 = 45000 });
-         Assert.True(ITaxClient.Save(lFrm));
+         NewPrmCtrl lNpc = (NewPrmCtrl)ITaxClient.Field(lFrm, "npc80C");
+         ITaxClient.Item(lNpc, "061_80cPPF");
+         ITaxClient.NewRow(lNpc.DgvData, "D_Desc1", "PPF SBI", "D_Amt1", "45000");
+         ITaxClient.Press(lFrm, "btnSave");
+         // after the save the next item's grid has its row to type into
+         ITaxClient.Item(lNpc, "061_80cLIP");
+         ITaxClient.NewRow(lNpc.DgvData, "D_Desc1", "LIC POLICY", "Lic_Prem", "20000");
+         ITaxClient.Press(lFrm, "btnSave");
          lFrm.Close();
 
-         Anx_D6a_Mn lRead = mCl.Gui.D6aRetrieve(new D6aInfo()).D80cMn.Single();
-         Assert.Equal("061_80cPPF", lRead.P_Fix_Cd);
-         Assert.Equal(45000, lRead.D_Amt1);
+         Anx_D6a_Mn[] lRead = mCl.Gui.D6aRetrieve(new D6aInfo()).D80cMn.OrderBy(m => m.P_Fix_Cd).ToArray();
+         Assert.Equal(new object[] { "061_80cLIP", 20000d, "061_80cPPF", 45000d }, lRead.SelectMany(m => new object[] { m.P_Fix_Cd, m.P_Amount }));
          mCl.Rep.Duc6a(true);
          Assert.Contains("45,000", mCl.Reports.Single());
+         Assert.Contains("65,000", mCl.Reports.Single());
          Assert.Empty(mCl.Errors);
       }
 
@@ -85,21 +96,6 @@ namespace BrileNex.Tests.ITax
          ITaxClient.Handler(lFrm, "ClickBtnPrint");
          Assert.Contains("40,000", mCl.Reports.Single());
          Assert.Empty(mCl.Errors);
-      }
-
-      /// <summary>Picks the item in the upper grid, types one row into its detail grid and leaves it.</summary>
-      private static void EnterDetail(NewPrmCtrl pNpc, string pFixCd, iParameterObject pRow)
-      {
-         DataGridView lPrm = pNpc.DgvParam;
-         int lCol = pNpc.ParamDescCol.Index;
-         int lIdx = lPrm.Rows.Cast<DataGridViewRow>().First(r => ((Parameter)r.DataBoundItem).P_Fix_Cd == pFixCd).Index;
-         lPrm.CurrentCell = lPrm[lCol, lIdx];
-         ITaxClient.Pump();
-         pNpc.DgvData.AllowUserToAddRows = false;
-         ((IBindingList)ITaxClient.Field(pNpc, "mblLstCurrData")).Add(pRow);
-         // the user clicks Save: the detail grid and then the item control lose the focus
-         ITaxClient.Call(pNpc, "dgvData_Vlg", pNpc.DgvData, new CancelEventArgs());
-         ITaxClient.Call(pNpc, "NewPrmCtrl_Vlg", pNpc, new CancelEventArgs());
       }
 
       private static void AddRow(Form pFrm, string pGrid, Anx_Tax_Pd_Ast pRow)

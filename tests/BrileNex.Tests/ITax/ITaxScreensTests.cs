@@ -97,38 +97,46 @@ namespace BrileNex.Tests.ITax
       {
          mCl.NewClient("B1", "I");
          FrmAnxBp lFrm = ITaxClient.Open(new FrmAnxBp(mCl.Ci));
-         Assert.Contains(((NewPrmCtrl)ITaxClient.Field(lFrm, "npcBp")).Parent.Text, new[] { "Computation" });
+         NewPrmCtrl lNpc = (NewPrmCtrl)ITaxClient.Field(lFrm, "npcBp");
+         Assert.Contains(lNpc.Parent.Text, new[] { "Computation" });
          ITaxClient.Handler(lFrm, "ClickBtnNewBp");
          ((TextBox)FormsUtils.FindControl("tbCo_Name", lFrm)).Text = "SHOP";
          ((TextBox)FormsUtils.FindControl("tbBuk_Profit", lFrm)).Text = "250000";
-         Assert.True(ITaxClient.Save(lFrm));
+         // the net profit and the depreciation typed on their lines of the computation page
+         ((TabControl)ITaxClient.Field(lFrm, "tabControl")).SelectedTab = (TabPage)lNpc.Parent;
+         ITaxClient.Item(lNpc, "0301_NetCnsldtd", "250000");
+         ITaxClient.Item(lNpc, "0301_Dprctn", "30000");
+         ITaxClient.Press(lFrm, "btnSave");
          lFrm.Close();
 
          BpInfo lRead = mCl.Gui.BpRetrieve(new BpInfo());
          Assert.Equal(250000, lRead.BpsMn.Single().Buk_Profit);
-         // the net profit line of the computation page (a master item), as its grid saves it
-         lRead.AddBpOthers(new[] { new Anx_BP_Othr { Co_Ctr = 1, P_Fix_Cd = "0301_NetCnsldtd", P_Ctr = 1, O_Amt1 = 250000 } });
-         lRead.SetNumbering(mCl.Gui.CurrentClient.Cust_Id);
-         mCl.Gui.BpSave(lRead);
+         Assert.Equal(new object[] { "0301_Dprctn", 30000d, "0301_NetCnsldtd", 250000d }, lRead.BpOthrsFull.OrderBy(o => o.P_Fix_Cd).SelectMany(o => new object[] { o.P_Fix_Cd, o.O_Amt1 }));
          mCl.Rep.Bp(true);
          Assert.Contains("2,50,000", mCl.Reports.Single());
+         Assert.Contains("2,80,000", mCl.Reports.Single());
          Assert.Empty(mCl.Errors);
       }
 
       [Fact]
-      public void AccountsInItFormatListTheScheduleItemsAndComeBackUnderTheirSchedule()
+      public void AccountsInItFormatListTheScheduleItemsTotalThemAndComeBackUnderTheirSchedule()
       {
          mCl.NewClient("F1", "I");
          FrmAnxItFa lFrm = ITaxClient.Open(new FrmAnxItFa(mCl.Ci, 1));
          NewPrmCtrl lBs = (NewPrmCtrl)ITaxClient.Field(lFrm, "npcBs");
-         Assert.Contains(((DataGridView)ITaxClient.Field(lBs, "dgvParam")).Rows.Cast<DataGridViewRow>(), r => r.Cells[1].Value as string == "Share Capital: Paid up (Proprietor's / Partners' Capital)");
-         ((List<iParameterObject>)ITaxClient.Field(lBs, "lstData")).Add(new Anx_ItFa { P_Fix_Cd = "ItBsCptl", Fa_Amt = 100000 });
+         Assert.Contains(lBs.DgvParam.Rows.Cast<DataGridViewRow>(), r => r.Cells[1].Value as string == "Share Capital: Paid up (Proprietor's / Partners' Capital)");
+         ITaxClient.Item(lBs, "ItBsCptl", "100000");
+         ITaxClient.Item(lBs, "ItBsBalCash", "60000");
+         ITaxClient.Item(lBs, "ItBsBalBank");
+         // the sources and applications of funds follow the amounts typed
+         Assert.Equal("100,000.00", ((TextBox)ITaxClient.Field(lFrm, "tbLiab")).Text);
+         Assert.Equal("60,000.00", ((TextBox)ITaxClient.Field(lFrm, "tbAsset")).Text);
          ((List<Anx_ItFa>)ITaxClient.Field(lFrm, "mFaOi")).First().Fa_Amt = 1;
-         Assert.True(ITaxClient.Save(lFrm));
+         ITaxClient.Press(lFrm, "btnSave");
          lFrm.Close();
 
          ItFaInfo lRead = mCl.Gui.ItFaRetrieve(1);
-         Assert.Equal(100000, lRead.FaBs.Single().Fa_Amt);
+         Assert.Equal(new object[] { "ItBsBalCash", 60000d, "ItBsCptl", 100000d }, lRead.FaBs.OrderBy(f => f.P_Fix_Cd).SelectMany(f => new object[] { f.P_Fix_Cd, f.Fa_Amt }));
          Assert.Equal("ItOi", lRead.FaOi.Single().P_Fix_Cd.Substring(0, 4));
          Assert.Empty(mCl.Errors);
       }

@@ -146,5 +146,11 @@ namespace BrileNex.Apps0910.Library
 			MessageBox.Show(pMessage, Messages.Gui_HdgValidationError, MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 		#endregion
+
+		#region Mono
+		/// <summary>True when the program runs under Mono, whose grids raise their events in
+		/// another order than .NET's (the screens mend that only where this is true)</summary>
+		public static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
+		#endregion
 	}
 }

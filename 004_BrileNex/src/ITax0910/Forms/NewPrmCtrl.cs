@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Reflection;
 using System.Windows.Forms;
 using BrileNex.Apps0910.Forms;
 using BrileNex.ITax0910.Data;
@@ -30,6 +31,26 @@ namespace BrileNex.ITax0910.Forms
             dgvData.AutoGenerateColumns = false;
             // Subscribed after InitializeComponent, which creates the grids.
             SetupNpcChanged();
+            // Mono's DataGridView raises no RowValidating or RowValidated: there they are raised
+            // as .NET raises them, when an item's row is left or the grid loses the focus.
+            if (Utils_Gui.IsMono)
+            {
+                dgvParam.RowLeave += delegate { ValidateParamRow(); };
+                dgvParam.Validating += delegate { ValidateParamRow(); };
+            }
+        }
+
+        /// <summary>
+        /// Raises the upper grid's RowValidating and RowValidated for its current row (the row being
+        /// left), as .NET does. Not while the grid is rebound: no item's entries are shown then.
+        /// </summary>
+        private void ValidateParamRow()
+        {
+            DataGridViewCell lCell = dgvParam.CurrentCell;
+            if (mDataParam == null || lCell == null) return;
+            BindingFlags lFlags = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(DataGridView).GetMethod("OnRowValidating", lFlags).Invoke(dgvParam, new object[] { new DataGridViewCellCancelEventArgs(lCell.ColumnIndex, lCell.RowIndex) });
+            typeof(DataGridView).GetMethod("OnRowValidated", lFlags).Invoke(dgvParam, new object[] { new DataGridViewCellEventArgs(lCell.ColumnIndex, lCell.RowIndex) });
         }
 
         public bool SectionsColumnVisible
@@ -108,6 +129,7 @@ namespace BrileNex.ITax0910.Forms
         private void Bind<T>(IEnumerable<T> pData) where T : iParameterObject
         {
             lstData.Clear();
+            mDataParam = null;
             mBindType = typeof(T);            
             BindingList<T> lTempBindingList = new BindingList<T>();
             mblLstCurrData = lTempBindingList;
@@ -193,6 +215,8 @@ namespace BrileNex.ITax0910.Forms
         IBindingList mblLstCurrData = null;
         Type mBindType=null;
         NpcCols mNpcCols = null;
+        /// <summary>The item whose entries the lower grid holds (null until an item is entered).</summary>
+        Parameter mDataParam = null;
 
         public Parameter CurrentParam
         {
@@ -210,7 +234,8 @@ namespace BrileNex.ITax0910.Forms
         /// <summary>
         /// RowEnter fires before the row becomes current, so CurrentParam still returns the row
         /// being left. Comparing it with the new row stops a re-entry into the same row from
-        /// clearing its entries.
+        /// clearing its entries. Mono raises RowEnter once the row entered is current (and on every
+        /// cell entered), so there the row left is the item whose entries are shown.
         /// </summary>
         private void dgvParam_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
@@ -218,13 +243,16 @@ namespace BrileNex.ITax0910.Forms
             if (dgvParam.IsValidDgvRowIndex(e.RowIndex))
             {
                 Parameter lNewParam = (Parameter)dgvParam.Rows[e.RowIndex].DataBoundItem;
-                Parameter lOldParam = this.CurrentParam;
+                Parameter lOldParam = Utils_Gui.IsMono ? mDataParam : this.CurrentParam;
                 if (lOldParam != lNewParam)
                 {
-                   
+                    mDataParam = lNewParam;
                     // The lower grid is detached before the lists are cleared, so it does not
                     // react to each removal.
                     dgvData.DataSource = null;
+                    // Mono's grid keeps its mark of a new row being added once that row was
+                    // entered, and then gives the next list bound no new row to type into.
+                    if (Utils_Gui.IsMono) typeof(DataGridView).GetField("new_row_editing", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dgvData, false);
                     sLogger.Debug("cleared mblLstCurrData");
                     mblLstCurrData.Clear();
                     mCurrDataFinal.Clear();
@@ -586,6 +614,7 @@ namespace BrileNex.ITax0910.Forms
         /// </summary>
         internal void ClearParamAmounts(Parameter[] pParams)
         {
+            mDataParam = null;
             dgvParam.DataSource = null;
             dgvData.DataSource = null;
             sLogger.Debug("clearing mblLstCurrData from clear param amounts");

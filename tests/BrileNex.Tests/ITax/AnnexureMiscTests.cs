@@ -44,27 +44,29 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
-      public void SpecialRateIncomeIsSavedWithItsNoteAndItsAnnexureTotalsIt()
+      public void SpecialRateIncomeTypedRowByRowIsSavedWithItsNoteAndItsAnnexureTotalsIt()
       {
          mCl.NewClient("R1", "I");
          FrmAnxSpclIncm lFrm = ITaxClient.Open(new FrmAnxSpclIncm(mCl.Ci));
-         ((DataGridView)ITaxClient.Field(lFrm, "dgvSpclIncm")).AllowUserToAddRows = false;
-         BindingList<Anx_Misc_Prm> lRows = (BindingList<Anx_Misc_Prm>)ITaxClient.Field(lFrm, "mblSpclIncm");
-         lRows.Add(new Anx_Misc_Prm { M_Desc = "LOTTERY WINNINGS", P_Sections = "115BB", M_Amt1 = 50000, M_Amt2 = 30 });
+         DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvSpclIncm");
+         ITaxClient.NewRow(lDgv, "M_Desc", "LOTTERY WINNINGS", "P_Sections", "115BB", "M_Amt1", "50000", "M_Amt2", "30");
+         ITaxClient.NewRow(lDgv, "M_Desc", "PUZZLE PRIZE", "M_Amt1", "20000", "M_Amt2", "30");
          // a row without a rate is dropped on saving
-         lRows.Add(new Anx_Misc_Prm { M_Desc = "NO RATE", M_Amt1 = 7000 });
+         ITaxClient.NewRow(lDgv, "M_Desc", "NO RATE", "M_Amt1", "7000");
+         // on to the grid's new row, as Tab from the last cell goes, then the note and Save
+         ITaxClient.Enter(lDgv, 0, lDgv.NewRowIndex);
          ((TextBox)FormsUtils.FindControl("tbAnx_Note", lFrm)).Text = "Prize won in March";
-         Assert.True(ITaxClient.Save(lFrm));
+         ITaxClient.Press(lFrm, "btnSave");
 
          SpecialIncmInfo lRead = mCl.Gui.SpclIncmRetrieve(new SpecialIncmInfo());
-         Assert.Equal(new[] { "LOTTERY WINNINGS" }, lRead.SpclIncmMn.Select(m => m.M_Desc));
+         Assert.Equal(new[] { "LOTTERY WINNINGS", "PUZZLE PRIZE" }, lRead.SpclIncmMn.Select(m => m.M_Desc));
          Assert.Equal("115BB", lRead.SpclIncmMn[0].P_Sections);
          Assert.Equal("Prize won in March", lRead.AnxNotes.Anx_Note);
-         Assert.Equal(50000, mCl.FnlVals()["FnlOrg_SpclRtIncm"]);
+         Assert.Equal(70000, mCl.FnlVals()["FnlOrg_SpclRtIncm"]);
          ITaxClient.Handler(lFrm, "ClickBtnReport");
          string lText = mCl.Reports.Single();
          Assert.Contains("INCOME TAXED AT SPECIAL RATES", lText);
-         Assert.Contains("50,000", lText);
+         Assert.Contains("70,000", lText);
          Assert.Contains("Prize won in March", lText);
          lFrm.Close();
          Assert.Empty(mCl.Errors);

@@ -82,19 +82,25 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
-      public void AnAdvanceTaxChallanIsEnteredSavedAndPrinted()
+      public void AnAdvanceTaxChallanCorrectedOnItsRowIsSavedWhileTheNewRowIsCurrentAndPrinted()
       {
-         mCl.NewClient("C1", "I");
+         long lCustId = mCl.NewClient("C1", "I").Cust_Id;
+         ChllnInfo lStored = new ChllnInfo(2) { CustId = lCustId, TxChln = new[] { new Anx_Tax_Pd_Ast { P_Fix_Cd = "009Chln_AdvNxt", Rs_Tax = 40000, Drawn_On = "SBI PUNE" } } };
+         lStored.SetCustId_Ctr(lCustId, 2);
+         mCl.Gui.ChllnSave(lStored);
          FrmAnxChllnNtry lFrm = ITaxClient.Open(new FrmAnxChllnNtry(mCl.Ci, 2));
-         AddRow(lFrm, "dgvChallan", new Anx_Tax_Pd_Ast { P_Fix_Cd = "009Chln_AdvNxt", Rs_Tax = 40000, Drawn_On = "SBI PUNE" });
-         Assert.True(ITaxClient.Save(lFrm));
+         DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvChallan");
+         // the tax corrected, then on to the grid's new row (as Tab from the row's last cell goes) and Save
+         ITaxClient.Type(lDgv, "Rs_Tax", 0, "45000");
+         ITaxClient.Enter(lDgv, lDgv.Columns["dgvcRs_Tax"].Index, lDgv.NewRowIndex);
+         ITaxClient.Press(lFrm, "btnSave");
 
          Anx_Tax_Pd_Ast lRead = mCl.Gui.ChllnRetrieve(new ChllnInfo(2)).TxChln.Single();
          Assert.Equal("009Chln_AdvNxt", lRead.P_Fix_Cd);
-         Assert.Equal(40000, lRead.Rs_Tax);
+         Assert.Equal(45000, lRead.Rs_Tax);
          PickRow(lFrm, "dgvChallan");
          ITaxClient.Handler(lFrm, "ClickBtnPrint");
-         Assert.Contains("40,000", mCl.Reports.Single());
+         Assert.Contains("45,000", mCl.Reports.Single());
          Assert.Empty(mCl.Errors);
       }
 

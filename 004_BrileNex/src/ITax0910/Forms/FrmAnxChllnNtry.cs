@@ -274,7 +274,8 @@ namespace BrileNex.ITax0910.Forms
 
         private void CllVldtgDgv(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            String pProposedValue = (String)e.FormattedValue;
+            // Mono hands the parsed value (a Double for an amount), not the text typed.
+            String pProposedValue = e.FormattedValue as String;
 
             DataGridViewRow drNewValue = dgvChallan.Rows[e.RowIndex];
             DataGridViewColumn dcNewValue = dgvChallan.Columns[e.ColumnIndex];
@@ -452,6 +453,9 @@ namespace BrileNex.ITax0910.Forms
             // Every Column must have value
             foreach (Anx_Tax_Pd_Ast ast in mChllnItems)
             {
+                // Under Mono the grid makes items of its new row once it is entered (the row and the
+                // new row below it). Left empty, they are dropped on saving: no challan to check.
+                if (Utils_Gui.IsMono && !UtilsString.HasContent(ast.Drawn_On) && ast.Tot_Amt <= 0) continue;
                 if (ast.P_Fix_Cd.Equals(String.Empty))
                 {
                     MessageBox.Show("Challan Type Cannot be Blank !!" +  "  Please Correct . . ." , Messages.Gui_HdgValidationError, 
@@ -487,9 +491,13 @@ namespace BrileNex.ITax0910.Forms
                 pList.Remove(rowList);
             }
 
+            // The rows are taken before the grid refreshes: refreshed on its new row, Mono's grid
+            // makes that row an item of the list.
+            Anx_Tax_Pd_Ast[] lKept = pList.ToArray();
+
             mblChllnItems.ResetBindings();
 
-            return pList.ToArray();
+            return lKept;
         }
 
         /// <summary>

@@ -187,10 +187,13 @@ namespace BrileNex.ITax0910.Forms {
                 // the save then fails.
                 pList.Remove(mTmpData);
             }
+            // The rows are taken before the grid refreshes: refreshed on its new row, Mono's grid
+            // makes that row an item of the list.
+            Anx_Misc_Prm[] mKept = pList.ToArray();
             // The list is changed behind the BindingList, which raises no notifications for that,
             // so the grid must be told to refresh.
             mblSpclIncm.ResetBindings();
-            return pList.ToArray();
+            return mKept;
         }
         // when quitting forms - saves changes, discards changes or cancel
         private void FrmClosing(object sender, FormClosingEventArgs e) {

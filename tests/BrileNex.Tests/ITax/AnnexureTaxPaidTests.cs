@@ -76,7 +76,11 @@ namespace BrileNex.Tests.ITax
          Assert.Equal(25750, lRead.Tot_Amt);
          lFrm = ITaxClient.Open(new FrmAnxTaxPd_AST(mCl.Ci));
          PickRow(lFrm, "dgvSaTax");
-         ITaxClient.Handler(lFrm, "ClickBtnPrint");
+         // Print SA Challan, the 234 interest and "Prepared by" lie on the page, where a user reaches them
+         TabPage lPage = (TabPage)ITaxClient.Field(lFrm, "tpSa");
+         foreach (string lCtl in new[] { "btnPrint", "gbxInt234C", "tbPreprdBy" })
+            Assert.True(lPage.ClientRectangle.Contains(((Control)ITaxClient.Field(lFrm, lCtl)).Bounds), lCtl + " lies off the page");
+         ITaxClient.Press(lFrm, "btnPrint");
          Assert.Contains("25,750", mCl.Reports.Single());
          Assert.Empty(mCl.Errors);
       }

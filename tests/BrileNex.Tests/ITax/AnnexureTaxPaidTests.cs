@@ -21,20 +21,25 @@ namespace BrileNex.Tests.ITax
       public void Dispose() { mCl.Dispose(); }
 
       [Fact]
-      public void BankInterestEnteredUnderItsItemIsSavedAndItsAnnexureShowsIt()
+      public void InterestTypedUnderTwoItemsIsSavedAndItsAnnexureShowsIt()
       {
          mCl.NewClient("I1", "I");
          FrmAnxIfos lFrm = ITaxClient.Open(new FrmAnxIfos(mCl.Ci));
-         EnterDetail((NewPrmCtrl)ITaxClient.Field(lFrm, "npcIfos"), "051BnkInt", new Anx_Ifos_Mn { Os_Desc = "SBI SAVINGS", Os_Amt = 12345 });
-         Assert.True(ITaxClient.Save(lFrm));
+         NewPrmCtrl lNpc = (NewPrmCtrl)ITaxClient.Field(lFrm, "npcIfos");
+         // the user clicks an item, types its details in the grid below, then does so for the next
+         ITaxClient.Item(lNpc, "051BnkInt");
+         ITaxClient.NewRow(lNpc.DgvData, "Os_Desc", "SBI SAVINGS", "Os_Amt", "12345");
+         ITaxClient.Item(lNpc, "051FDInt");
+         ITaxClient.NewRow(lNpc.DgvData, "Os_Desc", "HDFC FD", "Os_Amt", "20000");
+         ITaxClient.Press(lFrm, "btnSave");
          lFrm.Close();
 
-         Anx_Ifos_Mn lRead = mCl.Gui.IfosRetrieve().IfosMn.Single();
-         Assert.Equal("051BnkInt", lRead.P_Fix_Cd);
-         Assert.Equal(12345, lRead.Os_Amt);
+         Anx_Ifos_Mn[] lRead = mCl.Gui.IfosRetrieve().IfosMn.OrderBy(m => m.P_Fix_Cd).ToArray();
+         Assert.Equal(new object[] { "051BnkInt", 12345d, "051FDInt", 20000d }, lRead.SelectMany(m => new object[] { m.P_Fix_Cd, m.Os_Amt }));
          mCl.Rep.Ifos(true);
          Assert.Contains("SBI SAVINGS", mCl.Reports.Single());
          Assert.Contains("12,345", mCl.Reports.Single());
+         Assert.Contains("HDFC FD", mCl.Reports.Single());
          Assert.Empty(mCl.Errors);
       }
 
@@ -66,19 +71,25 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
-      public void ProvidentFundUnder80CIsSavedAndTheDeductionsAnnexureShowsIt()
+      public void DeductionsTypedUnder80CItemByItemAreSavedAndTheDeductionsAnnexureShowsThem()
       {
          mCl.NewClient("D1", "I");
          FrmAnxDuc6A lFrm = ITaxClient.Open(new FrmAnxDuc6A(mCl.Ci));
-         EnterDetail((NewPrmCtrl)ITaxClient.Field(lFrm, "npc80C"), "061_80cPPF", new Anx_D6a_Mn { D_Desc1 = "PPF SBI", D_Amt1 = 45000 });
-         Assert.True(ITaxClient.Save(lFrm));
+         NewPrmCtrl lNpc = (NewPrmCtrl)ITaxClient.Field(lFrm, "npc80C");
+         ITaxClient.Item(lNpc, "061_80cPPF");
+         ITaxClient.NewRow(lNpc.DgvData, "D_Desc1", "PPF SBI", "D_Amt1", "45000");
+         ITaxClient.Press(lFrm, "btnSave");
+         // after the save the next item's grid has its row to type into
+         ITaxClient.Item(lNpc, "061_80cLIP");
+         ITaxClient.NewRow(lNpc.DgvData, "D_Desc1", "LIC POLICY", "Lic_Prem", "20000");
+         ITaxClient.Press(lFrm, "btnSave");
          lFrm.Close();
 
-         Anx_D6a_Mn lRead = mCl.Gui.D6aRetrieve(new D6aInfo()).D80cMn.Single();
-         Assert.Equal("061_80cPPF", lRead.P_Fix_Cd);
-         Assert.Equal(45000, lRead.D_Amt1);
+         Anx_D6a_Mn[] lRead = mCl.Gui.D6aRetrieve(new D6aInfo()).D80cMn.OrderBy(m => m.P_Fix_Cd).ToArray();
+         Assert.Equal(new object[] { "061_80cLIP", 20000d, "061_80cPPF", 45000d }, lRead.SelectMany(m => new object[] { m.P_Fix_Cd, m.P_Amount }));
          mCl.Rep.Duc6a(true);
          Assert.Contains("45,000", mCl.Reports.Single());
+         Assert.Contains("65,000", mCl.Reports.Single());
          Assert.Empty(mCl.Errors);
       }
 
@@ -114,24 +125,36 @@ namespace BrileNex.Tests.ITax
          Assert.Equal(25750, lRead.Tot_Amt);
          lFrm = ITaxClient.Open(new FrmAnxTaxPd_AST(mCl.Ci));
          PickRow(lFrm, "dgvSaTax");
-         ITaxClient.Handler(lFrm, "ClickBtnPrint");
+         // Print SA Challan, the 234 interest and "Prepared by" lie on the page, where a user reaches them
+         TabPage lPage = (TabPage)ITaxClient.Field(lFrm, "tpSa");
+         foreach (string lCtl in new[] { "btnPrint", "gbxInt234C", "tbPreprdBy" })
+            Assert.True(lPage.ClientRectangle.Contains(((Control)ITaxClient.Field(lFrm, lCtl)).Bounds), lCtl + " lies off the page");
+         ITaxClient.Press(lFrm, "btnPrint");
          Assert.Contains("25,750", mCl.Reports.Single());
          Assert.Empty(mCl.Errors);
       }
 
-      /// <summary>Picks the item in the upper grid, types one row into its detail grid and leaves it.</summary>
-      private static void EnterDetail(NewPrmCtrl pNpc, string pFixCd, iParameterObject pRow)
+      [Fact]
+      public void AnAdvanceTaxChallanCorrectedOnItsRowIsSavedWhileTheNewRowIsCurrentAndPrinted()
       {
-         DataGridView lPrm = pNpc.DgvParam;
-         int lCol = pNpc.ParamDescCol.Index;
-         int lIdx = lPrm.Rows.Cast<DataGridViewRow>().First(r => ((Parameter)r.DataBoundItem).P_Fix_Cd == pFixCd).Index;
-         lPrm.CurrentCell = lPrm[lCol, lIdx];
-         ITaxClient.Pump();
-         pNpc.DgvData.AllowUserToAddRows = false;
-         ((IBindingList)ITaxClient.Field(pNpc, "mblLstCurrData")).Add(pRow);
-         // the user clicks Save: the detail grid and then the item control lose the focus
-         ITaxClient.Call(pNpc, "dgvData_Vlg", pNpc.DgvData, new CancelEventArgs());
-         ITaxClient.Call(pNpc, "NewPrmCtrl_Vlg", pNpc, new CancelEventArgs());
+         long lCustId = mCl.NewClient("C1", "I").Cust_Id;
+         ChllnInfo lStored = new ChllnInfo(2) { CustId = lCustId, TxChln = new[] { new Anx_Tax_Pd_Ast { P_Fix_Cd = "009Chln_AdvNxt", Rs_Tax = 40000, Drawn_On = "SBI PUNE" } } };
+         lStored.SetCustId_Ctr(lCustId, 2);
+         mCl.Gui.ChllnSave(lStored);
+         FrmAnxChllnNtry lFrm = ITaxClient.Open(new FrmAnxChllnNtry(mCl.Ci, 2));
+         DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvChallan");
+         // the tax corrected, then on to the grid's new row (as Tab from the row's last cell goes) and Save
+         ITaxClient.Type(lDgv, "Rs_Tax", 0, "45000");
+         ITaxClient.Enter(lDgv, lDgv.Columns["dgvcRs_Tax"].Index, lDgv.NewRowIndex);
+         ITaxClient.Press(lFrm, "btnSave");
+
+         Anx_Tax_Pd_Ast lRead = mCl.Gui.ChllnRetrieve(new ChllnInfo(2)).TxChln.Single();
+         Assert.Equal("009Chln_AdvNxt", lRead.P_Fix_Cd);
+         Assert.Equal(45000, lRead.Rs_Tax);
+         PickRow(lFrm, "dgvChallan");
+         ITaxClient.Handler(lFrm, "ClickBtnPrint");
+         Assert.Contains("45,000", mCl.Reports.Single());
+         Assert.Empty(mCl.Errors);
       }
 
       private static void AddRow(Form pFrm, string pGrid, object pRow)

@@ -20,19 +20,22 @@ namespace BrileNex.Tests.ITax
       public void Dispose() { mCl.Dispose(); }
 
       [Fact]
-      public void SpeculationIncomeIsSavedAndItsAnnexureShowsTheGain()
+      public void SpeculationIncomeTypedInItsGridIsSavedAndItsAnnexureShowsTheGain()
       {
          mCl.NewClient("S1", "I");
          FrmAnxBpSpecI lFrm = ITaxClient.Open(new FrmAnxBpSpecI(mCl.Ci, 1));
-         ((DataGridView)ITaxClient.Field(lFrm, "dgvCgMain")).AllowUserToAddRows = false;
-         ((BindingList<Anx_Cg_Mn>)ITaxClient.Field(lFrm, "mblSiMain")).Add(new Anx_Cg_Mn { Cg_Name = "INTRADAY SHARES", Qty = 100,
-            Sale_Value = 175000, Cost_Value = 130000, Cg_Net = 45000, Sale_Date = new DateTime(2008, 9, 1), Cost_Date = new DateTime(2008, 9, 1) });
+         DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvCgMain");
+         ITaxClient.Type(lDgv, 0, "dgvcCg_Name", "INTRADAY SHARES", "dgvcQty", "100");
+         // the sale value is worked out from the rate as soon as the rate is typed
+         ITaxClient.Type(lDgv, 0, "dgvcSale_Rate", "1750");
+         Assert.Equal(175000d, lDgv["dgvcSale_Value", 0].Value);
+         ITaxClient.Type(lDgv, 0, "dgvcSale_Date", "01/09/2008", "dgvcCost_Value", "130000", "dgvcCost_Date", "01/09/2008");
          Assert.True(ITaxClient.Save(lFrm));
          lFrm.Close();
 
          Anx_Cg_Mn lRead = mCl.Gui.SpecIncmRetrieve(1).MainItems.Single();
          Assert.Equal("INTRADAY SHARES", lRead.Cg_Name);
-         Assert.Equal(175000, lRead.Sale_Value);
+         Assert.Equal(new[] { 175000d, 130000d }, new[] { lRead.Sale_Value, lRead.Cost_Value });
          mCl.Rep.SpecIncm(true, 1);
          Assert.Contains("INTRADAY SHARES", mCl.Reports.Single());
          Assert.Contains("45,000", mCl.Reports.Single());

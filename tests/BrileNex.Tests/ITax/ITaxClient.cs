@@ -158,6 +158,25 @@ namespace BrileNex.Tests.ITax
 
       public static void Handler(Form pForm, string pName) { Call(pForm, pName, pForm, EventArgs.Empty); Pump(); }
 
+      /// <summary>
+      /// Types into the cells of row pRow as a user does, column after column (pairs of column name
+      /// and text): clicks each (twice: Mono moves a click on the row for new entries to its first
+      /// cell), edits it through the grid's editing control and leaves it.
+      /// </summary>
+      public static void Type(DataGridView pDgv, int pRow, params string[] pColsAndTexts)
+      {
+         for (int i = 0; i < pColsAndTexts.Length; i += 2)
+         {
+            pDgv.CurrentCell = pDgv[pColsAndTexts[i], pRow];
+            pDgv.CurrentCell = pDgv[pColsAndTexts[i], pRow];
+            pDgv.BeginEdit(true);
+            pDgv.EditingControl.Text = pColsAndTexts[i + 1];
+            pDgv.NotifyCurrentCellDirty(true);
+            pDgv.EndEdit();
+            Pump();
+         }
+      }
+
       /// <summary>Marks the screen changed, as typing does, and saves it as its Save button does.</summary>
       public static bool Save(Form pForm)
       {

@@ -222,23 +222,24 @@ namespace BrileNex.Tests.ITax
          mCl.NewClient("FB", "C");
          FrmAnxFringeBTax lFrm = ITaxClient.Open(new FrmAnxFringeBTax(mCl.Ci, 1));
          DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvFbt");
-         int lRow = ((List<Fbt_Anex>)ITaxClient.Field(lFrm, "mFbtData")).FindIndex(r => r.P_Fix_Cd == "FbtEntrtnmt");
-         Fbt_Anex lEnt = (Fbt_Anex)lDgv.Rows[lRow].DataBoundItem;
-         Assert.Equal(20, lEnt.F_PerCent);
-         // entertainment of 1,00,000 and 50,000 in two quarters: its value is 20 % of 1,50,000
-         lEnt.F_GrossQ1 = 100000; lEnt.F_GrossQ3 = 50000;
-         ITaxClient.Call(lFrm, "CllVldtdDgvFbt", lDgv, new DataGridViewCellEventArgs(lDgv.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "F_GrossQ3").Index, lRow));
+         List<Fbt_Anex> lRows = (List<Fbt_Anex>)ITaxClient.Field(lFrm, "mFbtData");
+         int lEnt = lRows.FindIndex(r => r.P_Fix_Cd == "FbtEntrtnmt"), lHsp = lRows.FindIndex(r => r.P_Fix_Cd == "FbtHspOthr");
+         // entertainment of 1,00,000 and hospitality of 50,000 in the first quarter, each valued at 20 %
+         ITaxClient.Type(lDgv, lEnt, "dgvcF_GrossAmt", "100000");
+         ITaxClient.Type(lDgv, lHsp, "dgvcF_GrossAmt", "50000");
+         Assert.Equal(new object[] { 20000d, 10000d }, new[] { lDgv["dgvcF_TaxblAmt", lEnt].Value, lDgv["dgvcF_TaxblAmt", lHsp].Value });
          foreach (Fbt_Anex m in (List<Fbt_Anex>)ITaxClient.Field(lFrm, "mFbtMisc"))
             if (m.P_Fix_Cd.StartsWith("FbtM_Emplyee")) m.F_TaxblAmt = m.P_Fix_Cd == "FbtM_Emplyee" ? 2 : 12;
          Assert.True(ITaxClient.Save(lFrm));
          lFrm.Close();
 
-         Assert.Equal(30000, mCl.Gui.FbtRetrieve(1).FbtMn.Single().F_TaxblAmt);
+         Assert.Equal(new[] { 20000d, 10000d }, mCl.Gui.FbtRetrieve(1).FbtMn.Select(r => r.F_TaxblAmt));
          Dictionary<string, double> lVals = mCl.FnlVals();
+         Assert.Equal(30000, lVals["FBT_ValQ1"]);
          Assert.Equal(30000, lVals["FBT_ValTot"]);
          Assert.Equal(9000, lVals["FBT_OrgTaxPybl"]);	// 30 %
          mCl.Rep.FBTax(true, 1);
-         Assert.Contains("Entertainment", mCl.Reports.Single());
+         Assert.Contains("Hospitality", mCl.Reports.Single());
          Assert.Contains("10,197", mCl.Reports.Single());	// 9,000 + 10 % surcharge + 3 % cess
 
          mCl.OnOptions = f => { foreach (CheckBox c in All(f).OfType<CheckBox>()) c.Checked = true; };

@@ -130,6 +130,59 @@ namespace BrileNex.Apps0910.Library
 
 		private static readonly System.Collections.Generic.Dictionary<TextBox, DataGridViewColumn> sAutoCompleteOwner =
 			new System.Collections.Generic.Dictionary<TextBox, DataGridViewColumn>();
+
+		/// <summary>
+		/// Under Mono a grid raises CellValidated, and CellValueChanged for a typed value, while it
+		/// still commits the edit: CellValidated before the value reaches the row, and a list reset
+		/// in either re-enters the commit until the stack overflows. There pHandler (given for one
+		/// of them) runs on CellEndEdit, once the value is in the row; a reset it asks for through
+		/// ResetDgvBindings follows when the grid is done with the key or click that ended the edit.
+		/// </summary>
+		public static void HandleAfterCommitOnMono(DataGridView pDgv, DataGridViewCellEventHandler pHandler)
+		{
+			if (!OnMono)
+				return;
+			pDgv.CellValidated -= pHandler;
+			pDgv.CellValueChanged -= pHandler;
+			pDgv.CellEndEdit += delegate(object pSender, DataGridViewCellEventArgs e)
+			{
+				sEndingEdit = pDgv;
+				try { pHandler(pSender, e); }
+				finally { sEndingEdit = null; }
+			};
+		}
+
+		private static DataGridView sEndingEdit = null;
+
+		/// <summary>
+		/// Runs pChange, which adds rows to a grid's bound list or resets it (e.g. its BindingList's
+		/// ResetBindings once rows were added to or taken from the list behind it). Mono moves the
+		/// grid to the list's position before it reads the rows again: onto its new-entry row, which
+		/// adds an entry, or past the rows ("y" out of range); and it leaves the first cell current.
+		/// There the grid goes without its new-entry row meanwhile and keeps its current cell.
+		/// </summary>
+		public static void ResetDgvBindings(DataGridView pDgv, Action pChange)
+		{
+			if (!OnMono)
+			{
+				pChange();
+				return;
+			}
+			if (sEndingEdit == pDgv)
+			{
+				pDgv.BeginInvoke((MethodInvoker)delegate { if (!pDgv.IsDisposed) ResetDgvBindings(pDgv, pChange); });
+				return;
+			}
+			Point lCell = pDgv.CurrentCellAddress;
+			bool lAddRows = pDgv.AllowUserToAddRows;
+			if (lAddRows)
+				pDgv.AllowUserToAddRows = false;
+			pChange();
+			if (lAddRows)
+				pDgv.AllowUserToAddRows = true;
+			if (lCell.Y >= 0 && lCell.Y < pDgv.RowCount && lCell.Y != pDgv.NewRowIndex && pDgv.Columns[lCell.X].Visible)
+				pDgv.CurrentCell = pDgv[lCell.X, lCell.Y];
+		}
 		#endregion
 
 		#region Notes & messages

@@ -99,6 +99,7 @@ namespace BrileNex.ITax0910.Forms
 			// Only the designer columns are shown, and they bind to the item through their
 			// DataPropertyName.
 			dgvPDetails.AutoGenerateColumns							= false;
+			Utils_Gui.HandleAfterCommitOnMono(dgvPDetails, CvcDgvPartDetails);
 
             //
 			//	------------------------------------------ Property Settings . . .
@@ -502,7 +503,7 @@ namespace BrileNex.ITax0910.Forms
                             }
                             // The item's properties were set directly, so the grid is refreshed to
                             // show the filled-in values.
-                            mblPbdData.ResetBindings();
+                            Utils_Gui.ResetDgvBindings(dgvPDetails, mblPbdData.ResetBindings);
                         }
                     }
                 }

@@ -85,6 +85,7 @@ namespace BrileNex.ITax0910.Forms
 
             this.dgvCgMain.AutoGenerateColumns = false;
             this.dgvComnExp.AutoGenerateColumns = false;
+            BrileNex.Apps0910.Library.Utils_Gui.HandleAfterCommitOnMono(this.dgvCgMain, this.CllVldtdDgvCgMain);
 
             BrileNex.Apps0910.Library.Utils_Gui.SetFormProperties(this, BrileNex.Apps0910.Forms.ConstantsGui.KlrForm, null, null);
 
@@ -491,7 +492,7 @@ namespace BrileNex.ITax0910.Forms
                     if (anAnxCgMn.Cost_Value == 0)
                         anAnxCgMn.Cost_Value = anAnxCgMn.Qty * anAnxCgMn.Cost_Rate;
 
-                    this.mblSiMain.ResetBindings();
+                    BrileNex.Apps0910.Library.Utils_Gui.ResetDgvBindings(this.dgvCgMain, this.mblSiMain.ResetBindings);
                 }
             }
         }

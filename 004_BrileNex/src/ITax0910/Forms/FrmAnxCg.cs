@@ -110,6 +110,7 @@ namespace BrileNex.ITax0910.Forms
             dgvComnExp.AutoGenerateColumns = false;
             dgvDmdGainST.AutoGenerateColumns = false;
             dgvDmdGainLT.AutoGenerateColumns = false;
+            Utils_Gui.HandleAfterCommitOnMono(dgvCgMain, CllVldtdDgvCgMain);
 
             // - - -
 
@@ -756,7 +757,7 @@ namespace BrileNex.ITax0910.Forms
                     // refresh values so the changes are shown
                     try
                     {
-                        mblCgMain.ResetBindings();
+                        Utils_Gui.ResetDgvBindings(dgvCgMain, mblCgMain.ResetBindings);
                     }
                     catch
                     {

@@ -815,6 +815,7 @@ namespace BrileNex.ITax0910.Forms {
 			// dgvcF_GrossAmt binds to F_GrossQ1.
 			dgvFbt.AutoGenerateColumns = false;
 			dgvMisc.AutoGenerateColumns = false;
+			Utils_Gui.HandleAfterCommitOnMono( dgvFbt, CllVldtdDgvFbt );
 
 			Utils_Gui.SetFormProperties( this, ConstantsGui.KlrForm, null, null );
 			Utils_Gui.SetButtonProperties( btnSave, Messages.Gui_ToolTip_BtnSave, false, ConstBttn.KlrSave, "btnSave", Cursors.Hand );
@@ -1120,7 +1121,7 @@ namespace BrileNex.ITax0910.Forms {
 				// description and taxable columns are skipped.
 				if (xColumn != dgvcF_Desc && xColumn != dgvcF_TaxblAmt ) {
 					xCurrMnRow.F_TaxblAmt = xCurrMnRow.F_TotGross * xCurrMnRow.F_PerCent / 100d;
-					mblFbtData.ResetBindings();
+					Utils_Gui.ResetDgvBindings( dgvFbt, mblFbtData.ResetBindings );
 				}
 			}
 		}

@@ -40,19 +40,20 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
-      public void AGainOfTheNextAssessmentYearIsKeptApartFromThisYear()
+      public void AGainTypedForTheNextAssessmentYearIsKeptApartFromThisYear()
       {
          mCl.NewClient("N1", "I");
          FrmAnxCg lFrm = ITaxClient.Open(new FrmAnxCg(mCl.Ci, 2));
-         ((DataGridView)ITaxClient.Field(lFrm, "dgvCgMain")).AllowUserToAddRows = false;
-         ((BindingList<Anx_Cg_Mn>)ITaxClient.Field(lFrm, "mblCgMain")).Add(new Anx_Cg_Mn { Cg_Module = iCGMode.ShortTerm, Cg_Name = "SHARES OF X",
-            Sale_Value = 90000, Sale_Date = new DateTime(2009, 6, 15), Cost_Value = 60000, Cost_Date = new DateTime(2009, 1, 10), Qty = 100 });
+         DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvCgMain");
+         // a short-term sale (the row's first kind), its value by quantity and rate
+         ITaxClient.Type(lDgv, 0, "dgvcCg_Name", "SHARES OF X", "dgvcQty", "100", "dgvcSale_Rate", "900", "dgvcSale_Date", "15/06/2009", "dgvcCost_Value", "60000", "dgvcCost_Date", "10/01/2009");
          Assert.True(ITaxClient.Save(lFrm));
          lFrm.Close();
 
-         Assert.Equal(90000, mCl.Gui.CgRetrieve(2).MainItems.Single().Sale_Value);
+         Anx_Cg_Mn lRead = mCl.Gui.CgRetrieve(2).MainItems.Single();
+         Assert.Equal(new object[] { iCGMode.ShortTerm, 90000d, 60000d }, new object[] { lRead.Cg_Module, lRead.Sale_Value, lRead.Cost_Value });
          Assert.Empty(mCl.Gui.CgRetrieve(1).MainItems);
-         // a short-term sale: only the short-term sheet of that year lists it
+         // only the short-term sheet of that year lists it
          mCl.Rep.Cg(true, 2);
          Assert.Contains("SHORT TERM CAPITAL GAINS(ASS-YEAR 2010-2011)", mCl.Reports.Single());
          Assert.Contains("30,000", mCl.Reports.Single());

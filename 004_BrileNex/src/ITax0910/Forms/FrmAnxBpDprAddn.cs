@@ -159,7 +159,7 @@ namespace BrileNex.ITax0910.Forms
         //
         private void CllVldtgDgvDprOthr(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            string _val = (string)e.FormattedValue;
+            string _val = Convert.ToString(e.FormattedValue);
 
             DataGridViewRow _r = dgvDprOthr.Rows[e.RowIndex];
             DataGridViewColumn _c = dgvDprOthr.Columns[e.ColumnIndex];

@@ -510,7 +510,7 @@ namespace BrileNex.ITax0910.Forms
 
         private void CllVldtgDgvSpf(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            string mFormattedValue = (string)e.FormattedValue;
+            string mFormattedValue = Convert.ToString(e.FormattedValue);
 
             DataGridView mDgv = (DataGridView)sender;
             DataGridViewRow mRow = mDgv.Rows[e.RowIndex];

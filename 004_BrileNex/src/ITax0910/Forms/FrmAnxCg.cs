@@ -658,7 +658,7 @@ namespace BrileNex.ITax0910.Forms
         private void CllVldtgDgvCgMain(object sender, DataGridViewCellValidatingEventArgs e)
         {
             // CELL VALIDATE AND DISPLAY.
-            String fNewCellContent = (String)e.FormattedValue;
+            String fNewCellContent = Convert.ToString(e.FormattedValue);
 
             DataGridViewRow fChangedRow = dgvCgMain.Rows[e.RowIndex];
             DataGridViewColumn fChangedCol = dgvCgMain.Columns[e.ColumnIndex];
@@ -687,7 +687,7 @@ namespace BrileNex.ITax0910.Forms
                 }
                 else if (dgvcDiv_Strpd == fChangedCol)
                 {
-                    if (UtilsString.IsDouble((String)e.FormattedValue))
+                    if (UtilsString.IsDouble(fNewCellContent))
                     {
                         double fDivStrpd = Convert.ToDouble(e.FormattedValue);
                         // Dividend stripping applies to short term entries only

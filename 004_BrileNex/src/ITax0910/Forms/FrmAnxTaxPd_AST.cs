@@ -549,7 +549,7 @@ namespace BrileNex.ITax0910.Forms
 
         private void CllVldtgDgvSal(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            string fmtVal = (string)e.FormattedValue;
+            string fmtVal = Convert.ToString(e.FormattedValue);
             DataGridView lDgv = (DataGridView)sender;
             DataGridViewRow lDgvRow = lDgv.Rows[e.RowIndex];
             DataGridViewColumn lDgvCol = lDgv.Columns[e.ColumnIndex];

@@ -113,8 +113,8 @@ namespace BrileNex.Tests.Forms
 				+ "\"Flat, Pune\",P,2500000,10/01/2009,1200000,01/01/2004,,1\r\n"
 				+ "Tata shares,S,abc,15/06/2008,1000,01/01/2008,,5\r\n");
 			Mst_Cly_Off lCly = new Mst_Cly_Off { Cust_Id = 5, Cust_Cd = "K5", Cust_Nm = "KUMAR" };
-			// a sheet that has an entry: on an empty one Mono's DataGridView throws when the import resets its list
-			CgInfo lLoaded = new CgInfo(1) { MainItems = new[] { new Anx_Cg_Mn { Cg_Ctr = 1, Cg_Name = "Gold", Cost_Year = 1990 } } };
+			// a new sheet: the imported rows are its first
+			CgInfo lLoaded = new CgInfo(1);
 			iGuiITax lITax = Of<iGuiITax>(c => c.MethodName == "CgRetrieve" ? lLoaded : c.MethodName == "get_CurrentClient" ? lCly : null);
 			try
 			{
@@ -127,14 +127,14 @@ namespace BrileNex.Tests.Forms
 					Assert.True(mErrors.Count == 0, String.Join("\n", mErrors));
 					Assert.Contains(mMessages, m => m.Contains("FOUND Entries : 2") && m.Contains("NOT Imported because of Errors"));
 					Anx_Cg_Mn[] lRows = ((IEnumerable<Anx_Cg_Mn>)lFrm.GetType().GetField("mCgMain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lFrm)).ToArray();
-					Assert.Equal(new[] { "Gold", "Infosys shares", "Flat, Pune" }, lRows.Select(r => r.Cg_Name));
-					Assert.Equal(new[] { 1, 2, 3 }, lRows.Select(r => r.Cg_Ctr));
-					Assert.Equal(new[] { 3, 2 }, lRows.Skip(1).Select(r => r.Cg_Module));	// listed shares held a year; property three years
-					Assert.Equal(100, lRows[1].Qty);
-					Assert.Equal(new DateTime(2007, 5, 1), lRows[1].Cost_Date);
-					Assert.Equal(2500000, lRows[2].Sale_Value);
-					Assert.Equal(2, lRows[2].Cg_Spd);
-					Assert.Equal("Flat, Pune", Ctl<DataGridView>(lFrm, "dgvCgMain").Rows[2].Cells["dgvcCg_Name"].Value);
+					Assert.Equal(new[] { "Infosys shares", "Flat, Pune" }, lRows.Select(r => r.Cg_Name));
+					Assert.Equal(new[] { 1, 2 }, lRows.Select(r => r.Cg_Ctr));
+					Assert.Equal(new[] { 3, 2 }, lRows.Select(r => r.Cg_Module));	// listed shares held a year; property three years
+					Assert.Equal(100, lRows[0].Qty);
+					Assert.Equal(new DateTime(2007, 5, 1), lRows[0].Cost_Date);
+					Assert.Equal(2500000, lRows[1].Sale_Value);
+					Assert.Equal(2, lRows[1].Cg_Spd);
+					Assert.Equal("Flat, Pune", Ctl<DataGridView>(lFrm, "dgvCgMain").Rows[1].Cells["dgvcCg_Name"].Value);
 					Assert.True(Ctl<Button>(lFrm, "btnSave").Enabled);
 				}
 			}

@@ -43,39 +43,25 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
-      public void APartnerWithHisShareIsSavedAndReadBackWithHisFileNumber()
+      public void APartnerTypedByHisFileNumberHasHisShareOfProfitLoadedOnHisOwnScreen()
       {
          mCl.NewClient("P1", "I");
-         mCl.NewClient("F1", "F");
-         FrmAnxBpPtnrBenf lFrm = ITaxClient.Open(new FrmAnxBpPtnrBenf(mCl.Ci));
-         ((DataGridView)ITaxClient.Field(lFrm, "dgvPDetails")).AllowUserToAddRows = false;
-         ((BindingList<Anx_Ptnr_Benf_Mn>)ITaxClient.Field(lFrm, "mblPbdData")).Add(new Anx_Ptnr_Benf_Mn { PCust_Cd = "P1", PName = "KUMAR P1",
-            Prof_Pc = 100, Prof_Amt = 80000, Int_Amt = 12000, Sal_Rem_Amt = 60000, Ptnr_Pan = "ABCDE1234F" });
-         Assert.True(ITaxClient.Save(lFrm));
-         lFrm.Close();
+         mCl.NewClient("F1", "B");
+         FrmAnxBpPtnrBenf lPtnrs = ITaxClient.Open(new FrmAnxBpPtnrBenf(mCl.Ci));
+         DataGridView lDgv = (DataGridView)ITaxClient.Field(lPtnrs, "dgvPDetails");
+         // the File # brings the partner's name and PAN from his own file
+         ITaxClient.Type(lDgv, 0, "dgvcPCust_Cd", "p1");
+         Assert.Equal(new object[] { "P1", "KUMAR P1", "ABCDE1234F" }, new[] { lDgv["dgvcPCust_Cd", 0].Value, lDgv["dgvcPName", 0].Value, lDgv["dgvcPtnr_Pan", 0].Value });
+         ITaxClient.Type(lDgv, 0, "dgvcProf_Pc", "100", "dgvcProf_Amt", "80000", "dgvcInt_Amt", "12000", "dgvcSal_Rem_Amt", "60000");
+         Assert.True(ITaxClient.Save(lPtnrs));
+         lPtnrs.Close();
+         Assert.Equal(mCl.Gui.ClientRetrieve("P1").Cust_Id, mCl.Gui.PtnrBRetrieve(new PtnrBInfo()).PbdMn.Single().PCust_Id);
 
-         Anx_Ptnr_Benf_Mn lRead = mCl.Gui.PtnrBRetrieve(new PtnrBInfo()).PbdMn.Single();
-         Assert.Equal(mCl.Gui.ClientRetrieve("P1").Cust_Id, lRead.PCust_Id);
-         Assert.Equal(100, lRead.Prof_Pc);
-         Assert.Equal(80000, lRead.Prof_Amt);
-         Assert.Empty(mCl.Errors);
-      }
-
-      [Fact]
-      public void ShareOfProfitIsLoadedFromTheFirmsFileSavedAndShownLessItsExemption()
-      {
-         mCl.NewClient("P1", "I");
-         mCl.NewClient("F1", "F");
-         PtnrBInfo lPtnrs = new PtnrBInfo { PbdMn = new[] { new Anx_Ptnr_Benf_Mn { PCust_Id = mCl.Gui.ClientRetrieve("P1").Cust_Id, PCust_Cd = "P1",
-            PName = "KUMAR P1", Prof_Pc = 100, Prof_Amt = 80000, Int_Amt = 12000, Sal_Rem_Amt = 60000 } } };
-         lPtnrs.SetCustId_Ctr(mCl.Gui.CurrentClient.Cust_Id);
-         mCl.Gui.PtnrBSave(lPtnrs);
-
+         // the partner's new screen loads the shares the firm gave him
          mCl.Gui.CurrentClient = mCl.Gui.ClientRetrieve("P1");
          FrmAnxBpSpf lFrm = ITaxClient.Open(new FrmAnxBpSpf(mCl.Ci));
-         ((DataGridView)ITaxClient.Field(lFrm, "dgvSpf")).AllowUserToAddRows = false;
-         ((DataGridView)ITaxClient.Field(lFrm, "dgvSpfDed")).AllowUserToAddRows = false;
          ITaxClient.Handler(lFrm, "ClickBtnLoad");
+         Assert.Equal("KUMAR F1", ((DataGridView)ITaxClient.Field(lFrm, "dgvSpf"))["dgvcDescrptn", 0].Value);
          Assert.True(ITaxClient.Save(lFrm));
          lFrm.Close();
 

@@ -54,15 +54,21 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
-      public void SelfAssessmentTaxIsSavedUnderItsTabAndItsChallanPrints()
+      public void SelfAssessmentTaxTypedUnderItsTabIsSavedBesideTheSalaryTdsAndItsChallanPrints()
       {
-         mCl.NewClient("T1", "I");
+         Mst_Cly_Off lCly = mCl.NewClient("T1", "I");
+         SalaryInfo lSal = new SalaryInfo { SalariesMn = new[] { new Anx_Sal_Mn { Co_Name = "ACME", Sal_Amt = 300000, TDS = 5000 } } };
+         lSal.SetNumbering(lCly.Cust_Id, 1);
+         mCl.Gui.SalarySave(lSal);
+         // the screen opens with the TDS of the salary as its first TDS row
          FrmAnxTaxPd_AST lFrm = ITaxClient.Open(new FrmAnxTaxPd_AST(mCl.Ci));
-         AddRow(lFrm, "dgvSaTax", new Anx_Tax_Pd_Ast { Rs_Tax = 25000, Rs_EduCss = 750, Drawn_On = "SBI PUNE", Chq_No = "123456" });
+         Assert.Equal(5000d, ((DataGridView)ITaxClient.Field(lFrm, "dgvTds"))["dgvcTds_Amt", 0].Value);
+         DataGridView lDgv = PickRow(lFrm, "dgvSaTax");
+         ITaxClient.Type(lDgv, 0, "dgvcSaChln_Dt", "15/07/2009", "dgvcSaRs_Tax", "25000", "dgvcSaRs_EduCss", "750", "dgvcSaDrawn_On", "SBI PUNE", "dgvcSaChq_No", "123456");
          Assert.True(ITaxClient.Save(lFrm));
 
-         Anx_Tax_Pd_Ast lRead = mCl.Gui.AstPdRetrieve().TxSa.Single();
-         Assert.Equal(25750, lRead.Tot_Amt);
+         AstPdInfo lRead = mCl.Gui.AstPdRetrieve();
+         Assert.Equal(25750, lRead.TxSa.Single().Tot_Amt);
          lFrm = ITaxClient.Open(new FrmAnxTaxPd_AST(mCl.Ci));
          PickRow(lFrm, "dgvSaTax");
          ITaxClient.Handler(lFrm, "ClickBtnPrint");
@@ -109,7 +115,8 @@ namespace BrileNex.Tests.ITax
          ((IBindingList)lDgv.DataSource).Add(pRow);
       }
 
-      private static void PickRow(Form pFrm, string pGrid)
+      /// <summary>Shows the grid's tab and picks its first row, as a user clicks them.</summary>
+      private static DataGridView PickRow(Form pFrm, string pGrid)
       {
          DataGridView lDgv = (DataGridView)ITaxClient.Field(pFrm, pGrid);
          Control lPage = lDgv.Parent;
@@ -117,6 +124,7 @@ namespace BrileNex.Tests.ITax
          ((TabControl)lPage.Parent).SelectedTab = (TabPage)lPage;
          ITaxClient.Pump();
          lDgv.CurrentCell = lDgv.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+         return lDgv;
       }
    }
 }

@@ -421,7 +421,7 @@ namespace BrileNex.ITax0910.Forms
                     mSpfData.Add(mSpfmn);
                     // Rows are added to the list underneath the BindingList, so the grid needs a
                     // manual refresh.
-                    mblSpf.ResetBindings();
+                    Utils_Gui.ResetDgvBindings(dgvSpf, mblSpf.ResetBindings);
                     ControlsChanged = true;
                 }
                 CalculateProfitDedn();
@@ -475,7 +475,7 @@ namespace BrileNex.ITax0910.Forms
                 if (!mDedn.Contains(mOthr))
                     mDedn.Add(mOthr);
 
-                mblDedn.ResetBindings();
+                Utils_Gui.ResetDgvBindings(dgvSpfDed, mblDedn.ResetBindings);
             }
         }
 

@@ -1166,7 +1166,7 @@ namespace BrileNex.ITax0910.Forms
                         // import and refresh data persistent
                         ControlsChangedHandler(sender, e);
                         mCgMain.AddRange(fRows2add);
-                        mblCgMain.ResetBindings();
+                        Utils_Gui.ResetDgvBindings(dgvCgMain, mblCgMain.ResetBindings);
                     }
                     else
                     {
@@ -1438,7 +1438,7 @@ namespace BrileNex.ITax0910.Forms
                     // Imported rows were added to the list behind the binding list, so the grid
                     // only shows them after this reset. The reset runs even if the import stopped
                     // partway.
-                    mblCgMain.ResetBindings();
+                    Utils_Gui.ResetDgvBindings(dgvCgMain, mblCgMain.ResetBindings);
                 }
                 catch
                 {

@@ -199,7 +199,7 @@ namespace BrileNex.ITax0910.Forms
                 ControlsChanged = false;
 
                 /// Get Current TDS Data & put same on the Data-Grid-View
-                FetchTds();
+                Utils_Gui.ResetDgvBindings(dgvTds, FetchTds);
             }
             catch (Exception excp)
             {
@@ -867,7 +867,7 @@ namespace BrileNex.ITax0910.Forms
 
         private void ClickBtnReloadTds(object sender, EventArgs e)
         {
-            FetchTds();
+            Utils_Gui.ResetDgvBindings(dgvTds, FetchTds);
         }
 
         private void FetchTds()
@@ -958,7 +958,7 @@ namespace BrileNex.ITax0910.Forms
                         // same file twice gives duplicate rows. AddRange bypasses the BindingList,
                         // which is why ResetBindings follows.
                         this.mCurrTcs.AddRange(arrRefined);
-                        this.mCurrTcsBindList.ResetBindings();
+                        Utils_Gui.ResetDgvBindings(dgvTcs, this.mCurrTcsBindList.ResetBindings);
                     }
                     else
                     {
@@ -992,7 +992,7 @@ namespace BrileNex.ITax0910.Forms
                         foreach (Anx_Tax_Pd_Ast ast in astRefined) { ast.P_Fix_Cd = "081_Others"; }
                         ControlsChangedHandler(sender, e);/// To Get the Enable Flag for SAVE Button
                         this.mCurrTds.AddRange(astRefined);
-                        this.mCurrTdsBindList.ResetBindings();
+                        Utils_Gui.ResetDgvBindings(dgvTds, this.mCurrTdsBindList.ResetBindings);
                     }
                     else
                     {
@@ -1026,7 +1026,7 @@ namespace BrileNex.ITax0910.Forms
                         foreach (Anx_Tax_Pd_Ast ast in astRefined) { ast.P_Fix_Cd = "081_Others"; }
                         ControlsChangedHandler(sender, e);/// To Get the Enable Flag for SAVE Button
                         this.mCurrTdsS.AddRange(astRefined);
-                        this.mblCurrTdsS.ResetBindings();
+                        Utils_Gui.ResetDgvBindings(dgvTdsS, this.mblCurrTdsS.ResetBindings);
                     }
                     else
                     {

@@ -165,11 +165,14 @@ namespace BrileNex.ITax0910.Forms
         public void AddToCurrData<T>(IEnumerable<T> pItems)
         {
             BindingList<T> lList = (BindingList<T>)mblLstCurrData;
-            foreach(T lTemp in pItems)
+            Utils_Gui.ResetDgvBindings(dgvData, delegate
             {
-                lList.Add(lTemp);
-            }
-            lList.ResetBindings();
+                foreach(T lTemp in pItems)
+                {
+                    lList.Add(lTemp);
+                }
+                lList.ResetBindings();
+            });
             InvokeValidateData();
         }
 

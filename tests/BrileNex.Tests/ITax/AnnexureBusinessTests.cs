@@ -20,19 +20,22 @@ namespace BrileNex.Tests.ITax
       public void Dispose() { mCl.Dispose(); }
 
       [Fact]
-      public void SpeculationIncomeIsSavedAndItsAnnexureShowsTheGain()
+      public void SpeculationIncomeTypedInItsGridIsSavedAndItsAnnexureShowsTheGain()
       {
          mCl.NewClient("S1", "I");
          FrmAnxBpSpecI lFrm = ITaxClient.Open(new FrmAnxBpSpecI(mCl.Ci, 1));
-         ((DataGridView)ITaxClient.Field(lFrm, "dgvCgMain")).AllowUserToAddRows = false;
-         ((BindingList<Anx_Cg_Mn>)ITaxClient.Field(lFrm, "mblSiMain")).Add(new Anx_Cg_Mn { Cg_Name = "INTRADAY SHARES", Qty = 100,
-            Sale_Value = 175000, Cost_Value = 130000, Cg_Net = 45000, Sale_Date = new DateTime(2008, 9, 1), Cost_Date = new DateTime(2008, 9, 1) });
+         DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvCgMain");
+         ITaxClient.Type(lDgv, 0, "dgvcCg_Name", "INTRADAY SHARES", "dgvcQty", "100");
+         // the sale value is worked out from the rate as soon as the rate is typed
+         ITaxClient.Type(lDgv, 0, "dgvcSale_Rate", "1750");
+         Assert.Equal(175000d, lDgv["dgvcSale_Value", 0].Value);
+         ITaxClient.Type(lDgv, 0, "dgvcSale_Date", "01/09/2008", "dgvcCost_Value", "130000", "dgvcCost_Date", "01/09/2008");
          Assert.True(ITaxClient.Save(lFrm));
          lFrm.Close();
 
          Anx_Cg_Mn lRead = mCl.Gui.SpecIncmRetrieve(1).MainItems.Single();
          Assert.Equal("INTRADAY SHARES", lRead.Cg_Name);
-         Assert.Equal(175000, lRead.Sale_Value);
+         Assert.Equal(new[] { 175000d, 130000d }, new[] { lRead.Sale_Value, lRead.Cost_Value });
          mCl.Rep.SpecIncm(true, 1);
          Assert.Contains("INTRADAY SHARES", mCl.Reports.Single());
          Assert.Contains("45,000", mCl.Reports.Single());
@@ -40,39 +43,25 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
-      public void APartnerWithHisShareIsSavedAndReadBackWithHisFileNumber()
+      public void APartnerTypedByHisFileNumberHasHisShareOfProfitLoadedOnHisOwnScreen()
       {
          mCl.NewClient("P1", "I");
-         mCl.NewClient("F1", "F");
-         FrmAnxBpPtnrBenf lFrm = ITaxClient.Open(new FrmAnxBpPtnrBenf(mCl.Ci));
-         ((DataGridView)ITaxClient.Field(lFrm, "dgvPDetails")).AllowUserToAddRows = false;
-         ((BindingList<Anx_Ptnr_Benf_Mn>)ITaxClient.Field(lFrm, "mblPbdData")).Add(new Anx_Ptnr_Benf_Mn { PCust_Cd = "P1", PName = "KUMAR P1",
-            Prof_Pc = 100, Prof_Amt = 80000, Int_Amt = 12000, Sal_Rem_Amt = 60000, Ptnr_Pan = "ABCDE1234F" });
-         Assert.True(ITaxClient.Save(lFrm));
-         lFrm.Close();
+         mCl.NewClient("F1", "B");
+         FrmAnxBpPtnrBenf lPtnrs = ITaxClient.Open(new FrmAnxBpPtnrBenf(mCl.Ci));
+         DataGridView lDgv = (DataGridView)ITaxClient.Field(lPtnrs, "dgvPDetails");
+         // the File # brings the partner's name and PAN from his own file
+         ITaxClient.Type(lDgv, 0, "dgvcPCust_Cd", "p1");
+         Assert.Equal(new object[] { "P1", "KUMAR P1", "ABCDE1234F" }, new[] { lDgv["dgvcPCust_Cd", 0].Value, lDgv["dgvcPName", 0].Value, lDgv["dgvcPtnr_Pan", 0].Value });
+         ITaxClient.Type(lDgv, 0, "dgvcProf_Pc", "100", "dgvcProf_Amt", "80000", "dgvcInt_Amt", "12000", "dgvcSal_Rem_Amt", "60000");
+         Assert.True(ITaxClient.Save(lPtnrs));
+         lPtnrs.Close();
+         Assert.Equal(mCl.Gui.ClientRetrieve("P1").Cust_Id, mCl.Gui.PtnrBRetrieve(new PtnrBInfo()).PbdMn.Single().PCust_Id);
 
-         Anx_Ptnr_Benf_Mn lRead = mCl.Gui.PtnrBRetrieve(new PtnrBInfo()).PbdMn.Single();
-         Assert.Equal(mCl.Gui.ClientRetrieve("P1").Cust_Id, lRead.PCust_Id);
-         Assert.Equal(100, lRead.Prof_Pc);
-         Assert.Equal(80000, lRead.Prof_Amt);
-         Assert.Empty(mCl.Errors);
-      }
-
-      [Fact]
-      public void ShareOfProfitIsLoadedFromTheFirmsFileSavedAndShownLessItsExemption()
-      {
-         mCl.NewClient("P1", "I");
-         mCl.NewClient("F1", "F");
-         PtnrBInfo lPtnrs = new PtnrBInfo { PbdMn = new[] { new Anx_Ptnr_Benf_Mn { PCust_Id = mCl.Gui.ClientRetrieve("P1").Cust_Id, PCust_Cd = "P1",
-            PName = "KUMAR P1", Prof_Pc = 100, Prof_Amt = 80000, Int_Amt = 12000, Sal_Rem_Amt = 60000 } } };
-         lPtnrs.SetCustId_Ctr(mCl.Gui.CurrentClient.Cust_Id);
-         mCl.Gui.PtnrBSave(lPtnrs);
-
+         // the partner's new screen loads the shares the firm gave him
          mCl.Gui.CurrentClient = mCl.Gui.ClientRetrieve("P1");
          FrmAnxBpSpf lFrm = ITaxClient.Open(new FrmAnxBpSpf(mCl.Ci));
-         ((DataGridView)ITaxClient.Field(lFrm, "dgvSpf")).AllowUserToAddRows = false;
-         ((DataGridView)ITaxClient.Field(lFrm, "dgvSpfDed")).AllowUserToAddRows = false;
          ITaxClient.Handler(lFrm, "ClickBtnLoad");
+         Assert.Equal("KUMAR F1", ((DataGridView)ITaxClient.Field(lFrm, "dgvSpf"))["dgvcDescrptn", 0].Value);
          Assert.True(ITaxClient.Save(lFrm));
          lFrm.Close();
 

@@ -421,7 +421,7 @@ namespace BrileNex.ITax0910.Forms
                     mSpfData.Add(mSpfmn);
                     // Rows are added to the list underneath the BindingList, so the grid needs a
                     // manual refresh.
-                    mblSpf.ResetBindings();
+                    Utils_Gui.ResetDgvBindings(dgvSpf, mblSpf.ResetBindings);
                     ControlsChanged = true;
                 }
                 CalculateProfitDedn();
@@ -475,7 +475,7 @@ namespace BrileNex.ITax0910.Forms
                 if (!mDedn.Contains(mOthr))
                     mDedn.Add(mOthr);
 
-                mblDedn.ResetBindings();
+                Utils_Gui.ResetDgvBindings(dgvSpfDed, mblDedn.ResetBindings);
             }
         }
 
@@ -510,7 +510,7 @@ namespace BrileNex.ITax0910.Forms
 
         private void CllVldtgDgvSpf(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            string mFormattedValue = (string)e.FormattedValue;
+            string mFormattedValue = Convert.ToString(e.FormattedValue);
 
             DataGridView mDgv = (DataGridView)sender;
             DataGridViewRow mRow = mDgv.Rows[e.RowIndex];

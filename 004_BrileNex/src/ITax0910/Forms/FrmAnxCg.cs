@@ -110,6 +110,7 @@ namespace BrileNex.ITax0910.Forms
             dgvComnExp.AutoGenerateColumns = false;
             dgvDmdGainST.AutoGenerateColumns = false;
             dgvDmdGainLT.AutoGenerateColumns = false;
+            Utils_Gui.HandleAfterCommitOnMono(dgvCgMain, CllVldtdDgvCgMain);
 
             // - - -
 
@@ -657,7 +658,7 @@ namespace BrileNex.ITax0910.Forms
         private void CllVldtgDgvCgMain(object sender, DataGridViewCellValidatingEventArgs e)
         {
             // CELL VALIDATE AND DISPLAY.
-            String fNewCellContent = (String)e.FormattedValue;
+            String fNewCellContent = Convert.ToString(e.FormattedValue);
 
             DataGridViewRow fChangedRow = dgvCgMain.Rows[e.RowIndex];
             DataGridViewColumn fChangedCol = dgvCgMain.Columns[e.ColumnIndex];
@@ -686,7 +687,7 @@ namespace BrileNex.ITax0910.Forms
                 }
                 else if (dgvcDiv_Strpd == fChangedCol)
                 {
-                    if (UtilsString.IsDouble((String)e.FormattedValue))
+                    if (UtilsString.IsDouble(fNewCellContent))
                     {
                         double fDivStrpd = Convert.ToDouble(e.FormattedValue);
                         // Dividend stripping applies to short term entries only
@@ -756,7 +757,7 @@ namespace BrileNex.ITax0910.Forms
                     // refresh values so the changes are shown
                     try
                     {
-                        mblCgMain.ResetBindings();
+                        Utils_Gui.ResetDgvBindings(dgvCgMain, mblCgMain.ResetBindings);
                     }
                     catch
                     {
@@ -1165,7 +1166,7 @@ namespace BrileNex.ITax0910.Forms
                         // import and refresh data persistent
                         ControlsChangedHandler(sender, e);
                         mCgMain.AddRange(fRows2add);
-                        mblCgMain.ResetBindings();
+                        Utils_Gui.ResetDgvBindings(dgvCgMain, mblCgMain.ResetBindings);
                     }
                     else
                     {
@@ -1437,7 +1438,7 @@ namespace BrileNex.ITax0910.Forms
                     // Imported rows were added to the list behind the binding list, so the grid
                     // only shows them after this reset. The reset runs even if the import stopped
                     // partway.
-                    mblCgMain.ResetBindings();
+                    Utils_Gui.ResetDgvBindings(dgvCgMain, mblCgMain.ResetBindings);
                 }
                 catch
                 {

@@ -27,7 +27,12 @@ namespace BrileNex.Tests.ITax
       public void AGroupAndAClientAreCreatedOnTheMasterScreens()
       {
          FrmMstGroup lGrp = ITaxClient.Open(new FrmMstGroup(mCl.Ci));
-         ((BindingList<Mst_Cly_Group>)ITaxClient.Field(lGrp, "mblGroups")).Add(new Mst_Cly_Group { Grp_Code = "grp2", Grp_Name = "SECOND" });
+         DataGridView lDgv = (DataGridView)ITaxClient.Field(lGrp, "dgvGroups");
+         int lRow = lDgv.Rows.Count - 1;
+         // typed into the grid's new row, its last cell left by Tab for the next new row
+         Billg.ScreenClient.TypeCell(lDgv, 0, lRow, "grp2");
+         Billg.ScreenClient.TypeCell(lDgv, 1, lRow, "SECOND");
+         Billg.ScreenClient.TypeCell(lDgv, 2, lRow, "Pune");
          Assert.True(ITaxClient.Save(lGrp));
          long lGrpId = mCl.Gui.GroupsRetrieve().Groups.Single(g => g.Grp_Code == "GRP2").Grp_Id;
          lGrp.Close();

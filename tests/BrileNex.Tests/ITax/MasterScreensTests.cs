@@ -20,10 +20,10 @@ namespace BrileNex.Tests.ITax
 
       public void Dispose() { mCl.Dispose(); }
 
-      /// <summary>The row's cell of the bound property, given a value as typing does.</summary>
-      private static void Type(DataGridView pDgv, int pRow, string pProperty, object pValue)
+      /// <summary>Types into the row's cell of the bound property, as the user does.</summary>
+      private static void Type(DataGridView pDgv, int pRow, string pProperty, string pText)
       {
-         pDgv.Rows[pRow].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == pProperty).Value = pValue;
+         Billg.ScreenClient.TypeCell(pDgv, pDgv.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == pProperty).Index, pRow, pText);
       }
 
       [Fact]
@@ -34,8 +34,6 @@ namespace BrileNex.Tests.ITax
          ListBox lCateg = (ListBox)ITaxClient.Field(lFrm, "lbxMstGi");
          lCateg.SelectedIndex = lCateg.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "Bank Accounts");
          DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvClyGi");
-         lDgv.AllowUserToAddRows = false;
-         ((BindingList<Mst_Cly_Gi>)ITaxClient.Field(lFrm, "mblClientGiList")).Add(new Mst_Cly_Gi());
          Type(lDgv, 0, "Str1", "STATE BANK OF INDIA");
          Type(lDgv, 0, "Str4", "30012345678");
          Assert.True((bool)ITaxClient.Call(lFrm, "DoSave"));
@@ -49,15 +47,29 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
+      public void AfterTheLastGroupIsDeletedANewOneIsTypedAndSaved()
+      {
+         mCl.Gui.GroupSave(new ReqGroup { Groups = new[] { new Mst_Cly_Group { Grp_Code = "ZZ", Grp_Name = "LAST" } } });
+         FrmMstGroup lFrm = ITaxClient.Open(new FrmMstGroup(mCl.Ci));
+         DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvGroups");
+         lDgv.CurrentCell = lDgv[1, lDgv.Rows.Count - 2];
+         ITaxClient.Handler(lFrm, "ClickBtnDelete");
+         Type(lDgv, lDgv.Rows.Count - 1, "Grp_Code", "yy");
+         Type(lDgv, lDgv.Rows.Count - 2, "Grp_Name", "NEXT");
+         Assert.True(ITaxClient.Save(lFrm));
+
+         Assert.Equal(new[] { "TST", "YY" }, mCl.Gui.GroupsRetrieve().Groups.Select(g => g.Grp_Code).OrderBy(c => c));
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
       public void AStandardParticularIsSavedToTheMasterList()
       {
          FrmMstPartic lFrm = ITaxClient.Open(new FrmMstPartic(mCl.Ci));
          DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvMstPartic");
-         lDgv.AllowUserToAddRows = false;
-         BindingList<Mst_Partic> lList = (BindingList<Mst_Partic>)ITaxClient.Field(lFrm, "mListItems");
-         lList.Add(new Mst_Partic());
-         Type(lDgv, lList.Count - 1, "Modul_Categ", 2);
-         Type(lDgv, lList.Count - 1, "Partic_Desc", "Conveyance Allowance");
+         int lRow = lDgv.Rows.Count - 1;
+         Type(lDgv, lRow, "Modul_Categ", "Salary");
+         Type(lDgv, lRow, "Partic_Desc", "Conveyance Allowance");
          Assert.True((bool)ITaxClient.Call(lFrm, "DoSave", true));
 
          Mst_Partic lRead = mCl.Gui.MstParticRetrieve(new MstParticInfo()).MstPartic_Data.Single(p => p.Partic_Desc == "Conveyance Allowance");
@@ -71,11 +83,9 @@ namespace BrileNex.Tests.ITax
       {
          FrmMstAnxNotes lFrm = ITaxClient.Open(new FrmMstAnxNotes(mCl.Ci));
          DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvMstAnxNotes");
-         lDgv.AllowUserToAddRows = false;
-         BindingList<Mst_Anx_Notes> lList = (BindingList<Mst_Anx_Notes>)ITaxClient.Field(lFrm, "mListItems");
-         lList.Add(new Mst_Anx_Notes());
-         Type(lDgv, lList.Count - 1, "Anx_Module", 3);
-         Type(lDgv, lList.Count - 1, "Anx_Note", "Interest on the housing loan is taken as certified by the bank.");
+         int lRow = lDgv.Rows.Count - 1;
+         Type(lDgv, lRow, "Anx_Module", "House Property");
+         Type(lDgv, lRow, "Anx_Note", "Interest on the housing loan is taken as certified by the bank.");
          Assert.True((bool)ITaxClient.Call(lFrm, "DoSave", true));
 
          Mst_Anx_Notes lRead = mCl.Gui.MstAnxNotesRetrieve().MstAN_Data.Single(n => n.Anx_Note.StartsWith("Interest on the housing loan"));

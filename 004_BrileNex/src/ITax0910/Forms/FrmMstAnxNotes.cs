@@ -115,6 +115,7 @@ namespace BrileNex.ITax0910.Forms
                 MstAnxNoteInfo info = this.mDataMngr.MstAnxNotesRetrieve();
                 this.mListItems = new BindingList<Mst_Anx_Notes>(new List<Mst_Anx_Notes>(info.MstAN_Data));
                 this.dgvMstAnxNotes.DataSource = this.mListItems;
+                Utils_Gui.KeepDgvNewRow(this.dgvMstAnxNotes, this.mListItems);
                 // A second subscriber beside CvcDgvMstAnxNotes, added once the rows are bound. An
                 // edit both queues the row and marks the form as changed.
                 this.dgvMstAnxNotes.CellValueChanged += new DataGridViewCellEventHandler(this.ControlsChangedHandler);

@@ -70,6 +70,7 @@ namespace BrileNex.ITax0910.Forms
             Utils_Gui.SetButtonProperties(btnClear, Messages.Gui_ToolTip_BtnClear, false, ConstBttn.KlrClear, "btnClear", Cursors.Hand);
 
             mblClientGiList = new BindingList<Mst_Cly_Gi>(mCurrentGiList);
+            Utils_Gui.KeepDgvNewRow(dgvClyGi, mblClientGiList);
 
             // Columns are built for each category in LoadCurrentGi.
             dgvClyGi.AutoGenerateColumns = false;

@@ -51,7 +51,13 @@ namespace BrileNex.ITax0910.Forms
             mLoading = true;
             mlGroups.Clear();
             mlGroups.AddRange(mDataMngr.GroupsRetrieve().Groups);
-            mblGroups = new BindingList<Mst_Cly_Group>(mlGroups);
+            if (mblGroups == null)
+            {
+                // one list over mlGroups, so that the grid's new row is kept (under Mono) by one hook
+                mblGroups = new BindingList<Mst_Cly_Group>(mlGroups);
+                Utils_Gui.KeepDgvNewRow(dgvGroups, mblGroups);
+            }
+            dgvGroups.DataSource = null;
             dgvGroups.DataSource = mblGroups;
             mClients = mDataMngr.ClientsRetrieve();
             clbCategClients.Items.Clear();
@@ -112,6 +118,14 @@ namespace BrileNex.ITax0910.Forms
             try
             {
                 dgvGroups.EndEdit();
+                // Mono's grid makes an item of its new row once the row is entered: one left untyped
+                // is no group (the grid leaves it first, or it would go into a new row again)
+                if (Utils_Gui.OnMono)
+                {
+                    dgvGroups.CurrentCell = null;
+                    foreach (Mst_Cly_Group lGrp in mlGroups.FindAll(x => x.Grp_Id == -1 && !UtilsString.HasContent(x.Grp_Code + x.Grp_Name + x.Grp_Addrs)))
+                        mblGroups.Remove(lGrp);
+                }
                 if (!ValidateGroups()) return false;
                 ReqGroup lReq = new ReqGroup();
                 lReq.Groups = mlGroups.ToArray();
@@ -174,6 +188,8 @@ namespace BrileNex.ITax0910.Forms
                     mDataMngr.GroupDelete(lReq);
                 }
                 bool lChanged = ControlsChanged;
+                // Mono's grid losing its current last row takes its new row for a group
+                if (Utils_Gui.OnMono) dgvGroups.CurrentCell = null;
                 mblGroups.Remove(lGrp);
                 ControlsChanged = lChanged;
             }

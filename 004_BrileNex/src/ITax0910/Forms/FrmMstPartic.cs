@@ -96,6 +96,7 @@ namespace BrileNex.ITax0910.Forms
 				//2> Set data source for datagrid
 				mListItems = new BindingList<Mst_Partic>(mList);
 				dgvMstPartic.DataSource = mListItems;
+				Utils_Gui.KeepDgvNewRow(dgvMstPartic, mListItems);
 				
 				//3> Set the first row of the sinle added items to highlight from others
 				foreach (DataGridViewRow r in dgvMstPartic.Rows)

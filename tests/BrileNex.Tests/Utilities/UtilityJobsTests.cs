@@ -124,9 +124,10 @@ namespace BrileNex.Tests.Utilities
          {
             Mst_Cly_Off lCly = Current(lClient, "I");
             FrmUtlInOut lFrm = lClient.Menu<FrmUtlInOut>("ClickMniUtlInOut");
-            // Mono's grid fails on a reset list that gained a row while it shows the new-row line
-            ((DataGridView)Field(lFrm, "dgvInw")).AllowUserToAddRows = false;
-            ((List<Anx_InOut>)Field(lFrm, "mInData")).Add(new Anx_InOut { Ref_No = "ITO/42", Doc_Type = "Notice", Doc_Dt = new DateTime(2009, 6, 1), Doc_Source = "ITO Ward 3" });
+            DataGridView lDgv = (DataGridView)Field(lFrm, "dgvInw");
+            int lRow = lDgv.Rows.Count - 1;
+            foreach (string[] c in new[] { new[] { "dgvcIRef_No", "ITO/42" }, new[] { "dgvcIDoc_Type", "Notice" }, new[] { "dgvcIDoc_Dt_Str", "01/06/2008" } })
+               BrileNex.Tests.Billg.ScreenClient.TypeCell(lDgv, lDgv.Columns[c[0]].Index, lRow, c[1]);
 
             Assert.True(Save(lFrm), string.Join(" | ", lClient.Messages));
 
@@ -178,11 +179,15 @@ namespace BrileNex.Tests.Utilities
          {
             string lCd = "B" + DateTime.Now.Ticks % 100000;
             FrmUtlLibrary lFrm = lClient.Menu<FrmUtlLibrary>("ClickMniUtlLibrry");
-            ((List<Misc_Library>)Field(lFrm, "mlLibrry")).Add(new Misc_Library { Book_Cd = lCd, Published_Yr = 2009, Book_Title = "Income Tax Act" });
+            DataGridView lDgv = (DataGridView)Field(lFrm, "dgvLibrry");
+            int lRow = lDgv.Rows.Count - 1;
+            // code and category are typed in small letters: the screen capitalises them
+            foreach (string[] c in new[] { new[] { "dgvcBook_Cd", lCd.ToLower() }, new[] { "dgvcBook_Title", "Income Tax Act" }, new[] { "dgvcCategory", "law" } })
+               BrileNex.Tests.Billg.ScreenClient.TypeCell(lDgv, lDgv.Columns[c[0]].Index, lRow, c[1]);
 
             Assert.True(Save(lFrm), string.Join(" | ", lClient.Messages));
 
-            Assert.Contains(lClient.Mgr.ITax.LibrryRetrieve().Librry, b => b.Book_Cd == lCd && b.Book_Title == "Income Tax Act");
+            Assert.Contains(lClient.Mgr.ITax.LibrryRetrieve().Librry, b => b.Book_Cd == lCd && b.Book_Title == "Income Tax Act" && b.Category == "LAW");
             lClient.Logout();
          }
       }

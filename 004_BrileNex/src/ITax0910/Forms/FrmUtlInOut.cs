@@ -101,10 +101,12 @@ namespace BrileNex.ITax0910.Forms {
                 // deletions all land in mInData, which is what DoSave reads.
                 mblInData            = new BindingList<AppData.Anx_InOut> (mInData);
                 dgvInw.DataSource    = mblInData;
+                Library.Utils_Gui.KeepDgvNewRow(dgvInw, mblInData);
 
                 mOutData.AddRange(  info.OutMn);
                 mblOutData           = new BindingList<AppData.Anx_InOut>(mOutData);
                 dgvOutw.DataSource   = mblOutData;
+                Library.Utils_Gui.KeepDgvNewRow(dgvOutw, mblOutData);
 
                 // The handlers are attached only after DataSource is set, so binding the loaded
                 // rows does not mark the form as changed. RetrieveData runs once, from Shown. A

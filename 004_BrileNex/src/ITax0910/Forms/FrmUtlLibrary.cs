@@ -77,6 +77,7 @@ namespace BrileNex.ITax0910.Forms
                 mblLibrry = new BindingList<Data.Misc_Library>(mlLibrry);
 
                 dgvLibrry.DataSource = mblLibrry;
+                Apps0910.Library.Utils_Gui.KeepDgvNewRow(dgvLibrry, mblLibrry);
 
                 // Change handlers are attached only after the data source is set, so loading the
                 // rows is not taken as a user edit.
@@ -86,6 +87,9 @@ namespace BrileNex.ITax0910.Forms
                 dgvLibrry.UserDeletedRow += new 
                     System.Windows.Forms.DataGridViewRowEventHandler(
                     this.ControlsChangedHandler);
+                // Mono raises CellValidated before it sets the typed value: the code and category
+                // are upper-cased as they are set.
+                if (Apps0910.Library.Utils_Gui.OnMono) dgvLibrry.CellValueChanged += CllVldtdDgvLibrry;
             }
             catch (Exception e)
             {
@@ -227,13 +231,14 @@ namespace BrileNex.ITax0910.Forms
                 if (vColumn == dgvcBook_Cd)
                 {
                     vLibrry.Book_Cd = vLibrry.Book_Cd.ToUpper();
-                    // Makes the grid re-read the items so the upper-cased value is shown.
-                    mblLibrry.ResetBindings();
+                    // Makes the grid re-read the items so the upper-cased value is shown. Mono's
+                    // grid shows the item's value as it is, and a reset inside its commit commits again.
+                    if (!Apps0910.Library.Utils_Gui.OnMono) mblLibrry.ResetBindings();
                 }
                 else if (vColumn == dgvcCategory)
                 {
                     vLibrry.Category = vLibrry.Category.ToUpper();
-                    mblLibrry.ResetBindings();
+                    if (!Apps0910.Library.Utils_Gui.OnMono) mblLibrry.ResetBindings();
                 }
             }
         }

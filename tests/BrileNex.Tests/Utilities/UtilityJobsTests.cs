@@ -54,8 +54,16 @@ namespace BrileNex.Tests.Utilities
             Mst_Cly_Off lCly = lClient.NewClient("S", "SINGH");
             string lFile = TempFile(), lNew = "R" + DateTime.Now.Ticks % 100000;
             lClient.Menu<FrmFileBackup>("Click_MniSingleFileBackup").Backup(lCly.Cust_Id, lFile);
+            int lShown = lClient.Messages.Count;
 
-            lClient.Menu<FrmFileRestore>("Click_MniSingleFileRestore").Restore(lFile, lNew, null);
+            // the menu closes the backup screen first, and this screen is closed after Overwrite is
+            // ticked (which empties its File #): neither opens the File # list
+            FrmFileRestore lFrm = lClient.Menu<FrmFileRestore>("Click_MniSingleFileRestore");
+            lFrm.Restore(lFile, lNew, null);
+            ((CheckBox)Field(lFrm, "cbxOverwrite")).Checked = true;
+            lFrm.Close();
+            Pump();
+            Assert.Equal(lShown, lClient.Messages.Count);
 
             Mst_Cly_Off lRestored = lClient.Mgr.ITax.ClientRetrieve(lNew);
             Assert.Equal("SINGH", lRestored.Cust_Nm);
@@ -80,6 +88,11 @@ namespace BrileNex.Tests.Utilities
 
             Assert.Contains(lClient.Messages, m => m.Contains("FILE # was Successfully Copied"));
             Assert.Equal("CHOPRA", lClient.Mgr.ITax.ClientRetrieve(lCly.Cust_Cd + "R").Cust_Nm);
+            int lShown = lClient.Messages.Count;
+            lFrm.Close(); // as its X does: the New File #, now taken by the copy, is not checked again
+            Pump();
+            Assert.True(lFrm.IsDisposed);
+            Assert.Equal(lShown, lClient.Messages.Count);
             lClient.Logout();
          }
       }

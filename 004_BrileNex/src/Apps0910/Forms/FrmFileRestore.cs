@@ -61,12 +61,20 @@ namespace BrileNex.Apps0910.Forms {
 		}
 
 		/// <summary>
-		/// Mono validates the boxes when a screen closes (and again once it is closed): the File # boxes
-		/// are not checked from then on, so closing neither opens the File # list nor is refused.
+		/// Once the screen is closing the File # box is not checked, so closing neither opens the
+		/// File # list nor is refused.
 		/// </summary>
 		private void FrmClosing(object sender, FormClosingEventArgs e) {
 			mClosing = true;
 			e.Cancel = false;
+		}
+
+		/// <summary>
+		/// Mono validates every box as the screen closes, before FormClosing; .NET only the one with
+		/// the focus. Under Mono none is checked then.
+		/// </summary>
+		public override bool ValidateChildren() {
+			return Utils_Gui.OnMono || base.ValidateChildren();
 		}
 
 		private void CheckedChangedOverwrite(object sender, EventArgs e) {

@@ -134,13 +134,33 @@ namespace BrileNex.Tests.eTds
       public static void Set(Form pForm, string pName, string pText) { Find(pForm, pName).Text = pText; }
       public static void Click(Form pForm, string pName) { ((Button)Find(pForm, pName)).PerformClick(); Application.DoEvents(); }
 
+      /// <summary>Types pText into a cell as a user does (in a combo cell, picks the item whose text starts so):
+      /// the cell made current, its editor's text, the edit ended (or, refused, given up).</summary>
+      public static void Type(DataGridView pDgv, int pRow, string pCol, string pText)
+      {
+         pDgv.CurrentCell = pDgv.Rows[pRow].Cells[pCol];
+         pDgv.BeginEdit(true);
+         ComboBox lCmb = pDgv.EditingControl as ComboBox;
+         if (lCmb != null) lCmb.SelectedIndex = lCmb.Items.Cast<object>().ToList().FindIndex(i => lCmb.GetItemText(i).StartsWith(pText));
+         else pDgv.EditingControl.Text = pText;
+         if (!pDgv.EndEdit()) pDgv.CancelEdit(); // a value refused is given up (Esc)
+         Application.DoEvents();
+      }
+
+      /// <summary>Types the texts of each of pRows into the columns pCols, row after row.</summary>
+      public static void TypeRows(DataGridView pDgv, string[] pCols, params string[][] pRows)
+      {
+         for (int r = 0; r < pRows.Length; r++)
+            for (int i = 0; i < pCols.Length; i++) Type(pDgv, r, pCols[i], pRows[r][i]);
+      }
+
       /// <summary>Runs pJob answering each message box with its default button, each report options
       /// window with Ok, each other dialog of type D with pDialog, and closing each report window shown;
       /// gives the text of those reports.</summary>
       public static List<string> AnsweringBoxes<D>(Action pJob, Action<D> pDialog) where D : Form
       {
          List<string> lShown = new List<string>();
-         HashSet<Form> lDone = new HashSet<Form>();
+         HashSet<Form> lDone = new HashSet<Form>(), lClosed = new HashSet<Form>();
          Timer lTimer = new Timer { Interval = 100 };
          lTimer.Tick += delegate
          {
@@ -148,10 +168,11 @@ namespace BrileNex.Tests.eTds
             {
                if (f is D && f.Modal && pDialog != null)
                {
-                  if (lDone.Add(f)) { pDialog((D)f); f.Close(); }
-                  else f.Dispose(); // it refused to close
+                  // run after the tick, so that the boxes the dialog raises are answered
+                  if (lDone.Add(f)) f.BeginInvoke(new Action(() => { pDialog((D)f); f.Close(); lClosed.Add(f); }));
+                  else if (lClosed.Contains(f)) f.Dispose(); // it refused to close
                }
-               if (f is FrmRepOptsGrid) ((Button)Find(f, "btnOk")).PerformClick();
+               else if (f is FrmRepOptsGrid) ((Button)Find(f, "btnOk")).PerformClick();
                if (f is FrmRepoDisplay) lShown.Add(((FrmRepoDisplay)f).Document.Text);
                if (f is FrmRepoDisplay || f.GetType().Name.Contains("MessageBox")) f.Close();
             }
@@ -257,19 +278,27 @@ namespace BrileNex.Tests.eTds
       }
 
       [Fact]
-      public void BillsPaymentsAreSavedForTheReturnOfTheMenu()
+      public void BillsTypedWithPickedSectionsAreTaxedAtTheirSectionsRates()
       {
-         Tds_MstDdctee[] lDds = Seed(false);
-         FrmTds_BPentry f = TdsClient.Open(new FrmTds_BPentry(c.Services, (int)eTdsReport.ETCS_27EQ));
+         Seed(false);
+         FrmTds_BPentry f = TdsClient.Open(new FrmTds_BPentry(c.Services, 1));
          DataGridView g = (DataGridView)TdsClient.Find(f, "dgvNtrys");
-         g.AllowUserToAddRows = false;
-         var bl = (System.ComponentModel.BindingList<Tds_DataNtry>)g.DataSource;
-         Tds_DataNtry n = bl.AddNew(); n.Ddee_Id = lDds[0].Ddee_Id; n.Tds_SectnCd = "6CE"; n.Cr_Pay_Date = new DateTime(2009, 7, 1); n.Cr_Pay_Amt = 1000;
-         bl.EndNew(0);
-         TdsClient.Click(f, "btnSave");
-         Tds_DataNtry lSaved = Assert.Single(c.Services.Tds.TdsDataNtryRetrieve(new Tds_DataNtryInfo { DE_Module = TdsDeMode.Data27EQ, Ddctee_Of = TdsDdctee_Of.Tds }).TdsNtrys);
-         Assert.Equal(2, lSaved.Quartr);
+         TdsClient.TypeRows(g, new[] { "dgvcDdee_Cd", "dgvcTds_SectnCd", "dgvcCr_Pay_Date_Str", "dgvcCr_Pay_Amt" },
+            new[] { "P1", "194J", "10/05/2009", "30000" }, new[] { "P2", "194C", "12/05/2009", "20000" });
+         TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnSave"));
+         Compute(3);
+         Assert.Equal(new[] { "194C 400", "194J 3000" }, Entries().Select(e => e.Tds_SectnCd + " " + e.Amt_Tds).OrderBy(x => x).ToArray());
          Assert.Empty(c.Errors);
+      }
+
+      [Fact]
+      public void EntriesShowTheirSectionAndTypeByName()
+      {
+         Seed(true);
+         FrmTds_BPentry f = TdsClient.Open(new FrmTds_BPentry(c.Services, 1));
+         DataGridViewRow r = ((DataGridView)TdsClient.Find(f, "dgvNtrys")).Rows[0];
+         Assert.Equal("194C - Payments to contractors and sub-contractors", r.Cells["dgvcTds_SectnCd"].FormattedValue);
+         Assert.Equal("Credit", r.Cells["dgvcNtry_Type"].FormattedValue);
       }
 
       [Fact]
@@ -284,7 +313,7 @@ namespace BrileNex.Tests.eTds
          var bl = (System.ComponentModel.BindingList<Tds_Challan>)g.DataSource;
          Tds_Challan lChln = bl.AddNew(); lChln.Tds_SectnCd = "194C"; lChln.Bnk_BSR_Cd = lBsr; lChln.Chln_SrlNo = "00042"; lChln.TaxPd_toCG_Dt = new DateTime(2009, 5, 7);
          bl.EndNew(0);
-         g.Rows[0].Cells["dgvcAmt_Tax"].Value = 1000.0;
+         TdsClient.AnsweringBoxes(() => TdsClient.Type(g, 0, "dgvcAmt_Tax", "1000"));
          // the challan's Deductees button opens its deductee entries
          TdsClient.AnsweringBoxes<FrmTds_ChllnDdctees>(
             () => typeof(DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(g, new object[] { new DataGridViewCellEventArgs(g.Columns["dgvcBtnDdctees"].Index, 0) }),
@@ -293,14 +322,17 @@ namespace BrileNex.Tests.eTds
                DataGridView gd = (DataGridView)TdsClient.Find(d, "dgvDdctees");
                gd.AllowUserToAddRows = false;
                var bd = (System.ComponentModel.BindingList<Tds_DataNtry>)gd.DataSource;
-               Tds_DataNtry n = bd.AddNew(); n.Ddee_Id = lDd.Ddee_Id; n.Tds_SectnCd = "194C"; n.Chln_SrlNo_Csv = "00042"; n.Cr_Pay_Date = new DateTime(2009, 4, 20); n.Cr_Pay_Amt = 50000; n.Pc_TotTds = 2; n.Amt_Tds = 1000;
+               Tds_DataNtry n = bd.AddNew(); n.Ddee_Id = lDd.Ddee_Id; n.Tds_SectnCd = "194C"; n.Chln_SrlNo_Csv = "00042"; n.Cr_Pay_Date = new DateTime(2009, 4, 20); n.Pc_TotTds = 2;
                bd.EndNew(0);
+               TdsClient.Type(gd, 0, "dgvcCr_Pay_Amt", "50000");
+               TdsClient.Type(gd, 0, "dgvcAmt_Tds", "1000");
             });
          TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnSave"));
          Assert.Empty(c.Errors);
          Tds_Challan lRead = Assert.Single(c.Services.Tds.TdsChllnsDeRetrieve(new Tds_ChllnDeInfo { FormNo = TdsFormNo.F26Q, Chln_Qrtr = 1, Chln_Module = TdsChllnMode.Raw26Q, De_Module = TdsDeMode.Raw26Q, Ddctee_Of = TdsDdctee_Of.Tds }).TdsChlns_Qrtr);
          Assert.Equal("State Bank", lRead.Rcvg_Bank);
-         Assert.Equal(1000, Assert.Single(lRead.Ddctees).Amt_Tds);
+         Assert.Equal(1000, lRead.Amt_Tax);
+         Assert.Equal("50000 1000", string.Join(" ", lRead.Ddctees.Select(d => d.Cr_Pay_Amt + " " + d.Amt_Tds)));
       }
 
       [Fact]

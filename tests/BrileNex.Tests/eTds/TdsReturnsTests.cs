@@ -102,27 +102,27 @@ namespace BrileNex.Tests.eTds
       }
 
       [Fact]
-      public void InterestEntryIsSavedAndItsInterestReported()
+      public void InterestEntriesTypedAreSavedAndTheirInterestReported()
       {
-         Tds_MstDdctee lDd = Seed();
+         Seed();
          FrmTds_IntCalcu f = TdsClient.Open(new FrmTds_IntCalcu(c.Services));
          DataGridView g = (DataGridView)TdsClient.Find(f, "dgvIntNtry");
-         g.AllowUserToAddRows = false;
-         var bl = (System.ComponentModel.BindingList<Tds_Data_Int>)g.DataSource;
-         Tds_Data_Int n = bl.AddNew(); n.Ddee_Id = lDd.Ddee_Id; n.Ddee_Cd = "P1"; n.De_Name = "Payee One"; n.Tds_SectnCd = "194C"; n.Ntry_Type = TdsNtryType.Credit; n.Cr_Pay_Date = new DateTime(2009, 5, 1);
-         bl.EndNew(0);
-         g.Rows[0].Cells["dgvcCr_Pay_Amt"].Value = 10000.0;
+         TdsClient.TypeRows(g, new[] { "dgvcCr_Pay_Date_Str", "dgvcDdee_Cd", "dgvcNtry_Type", "dgvcCr_Pay_Amt" },
+            new[] { "12/06/2009", "P1", "Credit", "30000" }, new[] { "11/07/2009", "P1", "Payment", "30000" });
          TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnSave"));
-         Assert.Equal(10000, Assert.Single(c.Services.Tds.TdsIntNtryRetrieve(new Tds_DataIntInfo { CustId = c.CustId }).Tds_IntNtrys).Cr_Pay_Amt);
+         f.Dispose();
+         f = TdsClient.Open(new FrmTds_IntCalcu(c.Services));
+         g = (DataGridView)TdsClient.Find(f, "dgvIntNtry");
+         Assert.Equal(new[] { "1 30000 P1", "2 30000 P1" }, g.Rows.Cast<DataGridViewRow>().Take(2).Select(r => (Tds_Data_Int)r.DataBoundItem).Select(n => n.Ntry_Type + " " + n.Cr_Pay_Amt + " " + n.Ddee_Cd).ToArray());
          List<string> lShown = TdsClient.AnsweringBoxes<FrmRepOptsGrid>(() => TdsClient.Click(f, "btnReport"), d =>
          {
             RoTdsIntCalRep lOpts = (RoTdsIntCalRep)((PropertyGrid)d.Controls.OfType<PropertyGrid>().First()).SelectedObject;
-            lOpts.Int_Rate = 12; lOpts.DateTo = new DateTime(2009, 5, 31);
+            lOpts.Int_Rate = 12; lOpts.DateTo = new DateTime(2009, 7, 31);
             d.Proceed();
          });
          Assert.Empty(c.Errors);
-         // 12% a year on 10000 for the 31 days of May, rounded up to the rupee
-         Assert.Contains("31\t102.00", Assert.Single(lShown));
+         // 12% a year on the 30000 credited for the 30 days up to its payment, rounded to the rupee
+         Assert.Contains("12/06/2009\t\tCr\t30,000\t30,000\t30\t296.00", Assert.Single(lShown));
       }
 
       [Fact]

@@ -48,7 +48,8 @@ namespace BrileNex.eTds0910.Forms
             this.SuspendLayout();
             bool lTcs = TdsFrmUtils.IsTcs(mFormNo);
             dgvNtrys = TdsFrmUtils.Grid(this, "dgvNtrys");
-            dgvNtrys.AllowUserToAddRows = true;
+            // Mono's grid adds two entries for its new-row line and loses what is typed there
+            dgvNtrys.AllowUserToAddRows = !Utils_Gui.OnMono;
             TdsFrmUtils.AddCol(dgvNtrys, "Ddee_Cd", lTcs ? "Buyer" : "Deductee", 80, false);
             TdsFrmUtils.AddCol(dgvNtrys, "De_Name", "N a m e", 190, true);
             TdsFrmUtils.AddCmbCol(dgvNtrys, "Tds_SectnCd", "Section", 170, TdsUtils.MasterSectionsCmbAssign(mFormNo));
@@ -59,8 +60,8 @@ namespace BrileNex.eTds0910.Forms
             TdsFrmUtils.AddCol(dgvNtrys, "Nrrtn", "Narration", 200, false);
             TdsFrmUtils.AddCol(dgvNtrys, "Amt_Tds", lTcs ? "TCS" : "TDS", 80, true);
             TdsFrmUtils.AddCol(dgvNtrys, "Chlln_Link", "Challan", 60, true);
-            dgvNtrys.CellValidated += new DataGridViewCellEventHandler(CvDgvNtrys);
-            dgvNtrys.CellValueChanged += delegate { mControlsChanged = true; };
+            dgvNtrys.CellValueChanged += new DataGridViewCellEventHandler(CvDgvNtrys);
+            dgvNtrys.CellValueChanged += delegate(object s, DataGridViewCellEventArgs e) { mControlsChanged = true; if (e.RowIndex == mblNtrys.Count - 1) AddBlankRow(); };
             dgvNtrys.UserDeletingRow += new DataGridViewRowCancelEventHandler(UdrNtrys);
             TdsFrmUtils.Buttons(this,
                 TdsFrmUtils.Btn("btnClose", "&Close", delegate { Close(); }),
@@ -100,7 +101,16 @@ namespace BrileNex.eTds0910.Forms
             mblNtrys.AllowNew = true;
             mblNtrys.AddingNew += new AddingNewEventHandler(AnNtrys);
             dgvNtrys.DataSource = mblNtrys;
+            AddBlankRow();
             mControlsChanged = false;
+        }
+
+        /// <summary>Without the grid's new-row line (under Mono) a blank row stands last; Save drops it.</summary>
+        private void AddBlankRow()
+        {
+            if (dgvNtrys.AllowUserToAddRows) return;
+            mblNtrys.AddNew();
+            mblNtrys.EndNew(mblNtrys.Count - 1);
         }
 
         private void StoreDedcteeCds(Tds_MstDdctee[] pDdctees)
@@ -133,7 +143,8 @@ namespace BrileNex.eTds0910.Forms
             else mControlsChanged = true;
         }
 
-        /// <summary>A deductee code typed in is looked up in the master, or added to it.</summary>
+        /// <summary>A deductee code typed in is looked up in the master, or added to it (once the
+        /// code is in the row: Mono's grid raises CellValidated before it stores the value).</summary>
         private void CvDgvNtrys(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0 || dgvNtrys.Columns[e.ColumnIndex].DataPropertyName != "Ddee_Cd") return;

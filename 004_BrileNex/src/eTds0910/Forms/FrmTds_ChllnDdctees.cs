@@ -181,8 +181,9 @@ namespace BrileNex.eTds0910.Forms {
 
         private void FrmClsgFrm_RawDdctees(object sender, FormClosingEventArgs e) {
             // Commit a pending cell edit first so its value is part of the check. A failed check
-            // cancels the close and leaves the rows as entered.
-            dgvDdctees.CommitEdit(DataGridViewDataErrorContexts.LeaveControl);
+            // cancels the close and leaves the rows as entered. (Mono's grid would parse a cell not
+            // in edit, whose shown "60,000" it cannot read.)
+            if (dgvDdctees.IsCurrentCellInEditMode) dgvDdctees.CommitEdit(DataGridViewDataErrorContexts.LeaveControl);
             e.Cancel = !Validate(mWrkgNtrys.ToArray());
         }
 
@@ -219,7 +220,8 @@ namespace BrileNex.eTds0910.Forms {
         //  ..................................................................  CllVldtg_Dgv
 
         private void CllVldtg_Dgv(object sender, DataGridViewCellValidatingEventArgs e) {
-            string val = (string)e.FormattedValue;
+            // Mono's grid hands the parsed value (a number for the amounts) as FormattedValue
+            string val = e.FormattedValue as string;
             //
             DataGridView dgv = (DataGridView)sender;
             DataGridViewRow dgvr = dgv.Rows[e.RowIndex];
@@ -269,7 +271,8 @@ namespace BrileNex.eTds0910.Forms {
                 //
                 if (dgvc == dgvcAmt_Tds || dgvc == dgvcAmt_Surchrg || dgvc == dgvcAmt_ECss) {
                     ShowTxtBoxTotals();
-                    dgv.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                    // Mono's grid has stored the value already, and its CommitEdit would raise this again
+                    if (!BrileNex.Apps0910.Library.Utils_Gui.OnMono) dgv.CommitEdit(DataGridViewDataErrorContexts.Commit);
                     dgv.InvalidateRow(e.RowIndex);
                 } else if (dgvc == dgvcDdee_Cd) {
                     // GetDdctee opens the master list even when the code is found. If the user

@@ -50,6 +50,9 @@ namespace BrileNex.eTds0910.Forms
         {
             this.SuspendLayout();
             this.dgvIntNtry.AutoGenerateColumns = false;
+            // Mono's grid adds two entries for its new-row line and loses what is typed there:
+            // under Mono a blank row stands last instead (RetrieveData, CvcDgv; DoSave leaves it out)
+            this.dgvIntNtry.AllowUserToAddRows = !Utils_Gui.OnMono;
             Utils_Gui.SetFormProperties(this, ConstantsGui.KlrForm, null, null);
             Utils_Gui.SetButtonProperties(this.btnSave, Messages.Gui_ToolTip_BtnSave, false,
                                           ConstBttn.KlrSave, "btnSave", Cursors.Hand);
@@ -104,6 +107,7 @@ namespace BrileNex.eTds0910.Forms
                     this.mblIntNtry = new BindingList<Tds_Data_Int>(this.mLstIntNtry);
                     this.mblIntNtry.ListChanged += mBpBindList_ListChanged;
                     this.dgvIntNtry.DataSource = this.mblIntNtry;
+                    if (!this.dgvIntNtry.AllowUserToAddRows) this.mblIntNtry.Add(new Tds_Data_Int());
                     this.dgvIntNtry.CellValueChanged += this.ControlsChangedHandler;
 
                     // The ControlsChanged setter only ever enables Save, so Save has to be
@@ -217,7 +221,8 @@ namespace BrileNex.eTds0910.Forms
             {
                 try
                 {
-                    if (ValidateForm(this.mLstIntNtry))
+                    // Under Mono the blank last row is no entry: rows without an amount are left out below
+                    if (ValidateForm(this.mLstIntNtry.FindAll(n => this.dgvIntNtry.AllowUserToAddRows || n.Cr_Pay_Amt != 0)))
                     {
                         Tds_DataIntInfo lDataEntry = new Tds_DataIntInfo();
                         lDataEntry.CustId = this.mClientInterface.ITax.CurrentClient.Cust_Id;
@@ -646,6 +651,7 @@ namespace BrileNex.eTds0910.Forms
             {
                 DataGridViewRow lCurrRow = this.dgvIntNtry.Rows[lRowIdx];
                 Tds_Data_Int lCurrEntry = (Tds_Data_Int)lCurrRow.DataBoundItem;
+                if (!this.dgvIntNtry.AllowUserToAddRows && lRowIdx == this.mblIntNtry.Count - 1) this.mblIntNtry.Add(new Tds_Data_Int());
 
                 DataGridViewColumn lCurrColumn = this.dgvIntNtry.Columns[lColIdx];
 
@@ -698,7 +704,8 @@ namespace BrileNex.eTds0910.Forms
 
         private void CllVldtgDgvBp(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            String lFrmtDataVal = (String)e.FormattedValue;
+            // Mono's grid hands the parsed value (a number for the amount and type) as FormattedValue
+            String lFrmtDataVal = e.FormattedValue as String;
 
             DataGridViewRow lCurrRow = this.dgvIntNtry.Rows[e.RowIndex];
             DataGridViewColumn lCurrColumn = this.dgvIntNtry.Columns[e.ColumnIndex];

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -181,6 +182,38 @@ namespace BrileNex.Tests.Utilities
             MdiClient.Type(lFrm, "tbTo", "31/07/2008", "ValidatingDate");
             Handler(lFrm, "ClickBtnFilter");
             Assert.Equal(new[] { "20/07/2008 " + lB.Cust_Cd + " Audit" }, Appointments(lFrm, lA, lB));
+            lClient.Logout();
+         }
+      }
+
+      [Fact]
+      public void AParticularDeletedWithTheDeleteKeyIsDeletedOnSave()
+      {
+         using (MdiClient lClient = new MdiClient())
+         {
+            string lDesc = "ALLOWANCE " + DateTime.Now.Ticks % 100000;
+            FrmMstPartic lFrm = lClient.Menu<FrmMstPartic>("ClickMniMstPartic");
+            DataGridView lDgv = (DataGridView)Field(lFrm, "dgvMstPartic");
+            BrileNex.Tests.Billg.ScreenClient.TypeCell(lDgv, lDgv.Columns["dgvcModul_Categ"].Index, lDgv.Rows.Count - 1, "Salary");
+            BrileNex.Tests.Billg.ScreenClient.TypeCell(lDgv, lDgv.Columns["dgvcPartic_Desc"].Index, lDgv.Rows.Count - 2, lDesc);
+            Assert.True((bool)Call(lFrm, "DoSave", true), string.Join(" | ", lClient.Messages));
+            lFrm = lClient.Menu<FrmMstPartic>("ClickMniMstPartic");
+            lDgv = (DataGridView)Field(lFrm, "dgvMstPartic");
+            DataGridViewRow lRow = lDgv.Rows.Cast<DataGridViewRow>().Single(r => lDesc.Equals(r.Cells["dgvcPartic_Desc"].Value));
+            // the row picked, then the Delete key
+            lDgv.Focus();
+            lDgv.CurrentCell = lRow.Cells["dgvcPartic_Desc"];
+            lDgv.ClearSelection();
+            lRow.Selected = true;
+            // the key as the X server hands it to the grid (Mono's own queue: no window manager gives the focus here)
+            System.Reflection.Assembly lSwf = typeof(Control).Assembly;
+            lSwf.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.NonPublic | BindingFlags.Static, null,
+               new[] { typeof(IntPtr), lSwf.GetType("System.Windows.Forms.Msg"), typeof(IntPtr), typeof(IntPtr) }, null)
+               .Invoke(null, new object[] { lDgv.Handle, Enum.ToObject(lSwf.GetType("System.Windows.Forms.Msg"), 0x100), (IntPtr)(int)Keys.Delete, IntPtr.Zero });
+            Pump();
+            Assert.True((bool)Call(lFrm, "DoSave", true), string.Join(" | ", lClient.Messages));
+
+            Assert.DoesNotContain(lClient.Mgr.ITax.MstParticRetrieve(new MstParticInfo()).MstPartic_Data, p => p.Partic_Desc == lDesc);
             lClient.Logout();
          }
       }

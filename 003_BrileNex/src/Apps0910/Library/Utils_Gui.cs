@@ -169,6 +169,56 @@ namespace BrileNex.Apps0910.Library
 		}
 
 		/// <summary>
+		/// Mono's grid deletes its selected rows on the Delete key without raising UserDeletingRow and
+		/// UserDeletedRow, with which the screens ask before a row goes and count it as a change. Under
+		/// Mono the client raises them for every grid, as .NET does; called once at the client's start.
+		/// </summary>
+		public static void RaiseDgvDeleteEventsOnMono()
+		{
+			if (OnMono && !sDeleteKeyMended)
+			{
+				sDeleteKeyMended = true;
+				Application.AddMessageFilter(new DgvDeleteKey());
+			}
+		}
+
+		private static bool sDeleteKeyMended = false;
+
+		private class DgvDeleteKey : IMessageFilter
+		{
+			private const int WM_KEYDOWN = 0x100;
+
+			public bool PreFilterMessage(ref Message m)
+			{
+				DataGridView lDgv = (m.Msg == WM_KEYDOWN && (Keys)m.WParam.ToInt32() == Keys.Delete) ? Control.FromHandle(m.HWnd) as DataGridView : null;
+				if (lDgv == null || !lDgv.AllowUserToDeleteRows || lDgv.IsCurrentCellInEditMode)
+					return false;
+				System.Collections.Generic.List<DataGridViewRow> lRows = new System.Collections.Generic.List<DataGridViewRow>();
+				foreach (DataGridViewRow lRow in lDgv.SelectedRows)
+				{
+					if (lRow.IsNewRow)
+						continue;
+					DataGridViewRowCancelEventArgs e = new DataGridViewRowCancelEventArgs(lRow);
+					Raise(lDgv, "OnUserDeletingRow", e);
+					if (e.Cancel)
+						return true;	// the key goes no further: no row is deleted
+					lRows.Add(lRow);
+				}
+				lDgv.BeginInvoke((MethodInvoker)delegate
+				{
+					foreach (DataGridViewRow lRow in lRows)
+						Raise(lDgv, "OnUserDeletedRow", new DataGridViewRowEventArgs(lRow));
+				});
+				return false;
+			}
+
+			private static void Raise(DataGridView pDgv, string pOn, EventArgs pArgs)
+			{
+				typeof(DataGridView).GetMethod(pOn, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(pDgv, new object[] { pArgs });
+			}
+		}
+
+		/// <summary>
 		/// Under Mono a grid raises CellValidated, and CellValueChanged for a typed value, while it
 		/// still commits the edit: CellValidated before the value reaches the row, and a list reset
 		/// in either re-enters the commit until the stack overflows. There pHandler (given for one

@@ -59,6 +59,7 @@ namespace BrileNex.Apps0910.Forms
             mTds            = new GuiTds(this);              //Instantiate the object
             //Create Folders if they do not exist (the report manager below writes to them).
             UtilsApp.CreatePathsClient();
+            Utils_Gui.RaiseDgvDeleteEventsOnMono();
             mRepMgr         = new GeneralReportManager(
                                     new DirectoryInfo(ConstantsPath.PathTemp), 
                                     new DirectoryInfo(ConstantsPath.PathReports), 

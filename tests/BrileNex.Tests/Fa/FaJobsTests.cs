@@ -101,12 +101,17 @@ namespace BrileNex.Tests.Fa
       }
 
       [Fact]
-      public void AMasterGroupAddedOnItsScreenIsGivenToANewClient()
+      public void MasterGroupsTypedOnTheirScreenAreGivenToANewClient()
       {
          FrmFaMstGrp lMst = mCl.Open(new FrmFaMstGrp(mCl.Ci));
-         Ctl<DataGridView>(lMst, "dgvMstGrp").AllowUserToAddRows = false;
-         ((BindingList<Fa_Mst_Group>)Field(lMst, "mblGroups")).Add(new Fa_Mst_Group(-1, "Provisions", 1));
-         Handler(lMst, "ControlsChangedHandler");
+         DataGridView lDgv = Ctl<DataGridView>(lMst, "dgvMstGrp");
+         int lNew = lDgv.Rows.Count - 1;
+         TypeCell(lDgv, 0, lNew, "Provisions");
+         TypeCell(lDgv, 1, lNew, "Balance Sheet     - Liabilities");
+         Handler(lMst, "ClickBtnSave");
+         // the screen reloaded with the saved group: the next one typed into its new row again
+         TypeCell(lDgv, 0, lNew + 1, "Deposits");
+         TypeCell(lDgv, 1, lNew + 1, "Balance Sheet     - Assets");
          Handler(lMst, "ClickBtnSave");
          lMst.Close();
          FrmFaClyGrp lGrp = mCl.Open(new FrmFaClyGrp(mCl.Ci));
@@ -114,19 +119,21 @@ namespace BrileNex.Tests.Fa
          lGrp.Close();
 
          Assert.Empty(mCl.Errors);
-         Assert.Contains(mCl.Fa.FaMstGrpRetrieve(new FaMstGrpInfo()).MstGrpMn, g => g.Grp_Name == "Provisions");
+         Assert.Equal(new[] { "Provisions:1", "Deposits:2" }, mCl.Fa.FaMstGrpRetrieve(new FaMstGrpInfo()).MstGrpMn
+            .Skip(Fa_Mst_Group.InitialMstData.Length).Select(g => g.Grp_Name + ":" + g.Grp_Catgory));
          Fa_Cly_Group lOwn = Assert.Single(mCl.Fa.FaClyGrpRetrieve(new FaClyGrpInfo(1) { CustId = 11 }).MstClyGrpMn, g => g.Grp_Name == "Provisions");
          Assert.Equal(1, lOwn.Grp_Catgory);
       }
 
       [Fact]
-      public void AMasterAccountAddedOnItsScreenIsGivenToANewClient()
+      public void AMasterAccountTypedOnItsScreenIsGivenToANewClient()
       {
          FrmFaMstAccs lMst = mCl.Open(new FrmFaMstAccs(mCl.Ci));
-         Ctl<DataGridView>(lMst, "dgvMstAcc").AllowUserToAddRows = false;
-         long lIndirect = mCl.Fa.FaMstGrpRetrieve(new FaMstGrpInfo()).MstGrpMn.Single(g => g.Grp_Name == "Indirect Expenses").Fa_Grp_Id;
-         ((BindingList<Fa_Mst_Acc>)Field(lMst, "mblAccs")).Add(new Fa_Mst_Acc { Acc_Name = "Audit Fees", Fa_Grp_Id = lIndirect });
-         Handler(lMst, "ControlsChangedHandler");
+         DataGridView lDgv = Ctl<DataGridView>(lMst, "dgvMstAcc");
+         int lNew = lDgv.Rows.Count - 1;
+         TypeCell(lDgv, 0, lNew, "Audit Fees");
+         TypeCell(lDgv, 1, lNew, "Indirect Expenses");
+         TypeCell(lDgv, 2, lNew, "Other Accounts");
          Handler(lMst, "ClickBtnSave");
          lMst.Close();
          FrmFaClyAcc lAcc = mCl.Open(new FrmFaClyAcc(mCl.Ci));
@@ -140,12 +147,11 @@ namespace BrileNex.Tests.Fa
       }
 
       [Fact]
-      public void AStandardNarrationIsSavedAndOfferedToTheVouchers()
+      public void AStandardNarrationTypedIsSavedAndOfferedToTheVouchers()
       {
          FrmFaMstNrrtn lMst = mCl.Open(new FrmFaMstNrrtn(mCl.Ci));
-         Ctl<DataGridView>(lMst, "dgvMstNrrtn").AllowUserToAddRows = false;
-         ((BindingList<Fa_Mst_Nrrtn>)Field(lMst, "mblMstNItems")).Add(new Fa_Mst_Nrrtn(0, "Audit fees paid by cheque"));
-         Handler(lMst, "ControlsChangedHandler");
+         DataGridView lDgv = Ctl<DataGridView>(lMst, "dgvMstNrrtn");
+         TypeCell(lDgv, 0, lDgv.Rows.Count - 1, "Audit fees paid by cheque");
          Handler(lMst, "ClickBtnSave");
 
          Assert.Empty(mCl.Errors);

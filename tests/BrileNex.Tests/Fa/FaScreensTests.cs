@@ -24,19 +24,33 @@ namespace BrileNex.Tests.Fa
       public void Dispose() { mCl.Dispose(); }
 
       [Fact]
-      public void TheClientsGroupsAndAccountsComeFromTheMasters()
+      public void TheClientsGroupsAndAccountsComeFromTheMastersAndTakeTheOnesTyped()
       {
          FrmFaClyGrp lGrp = mCl.Open(new FrmFaClyGrp(mCl.Ci));
          Handler(lGrp, "ClickBtnTemplate");
+         DataGridView lDgv = Ctl<DataGridView>(lGrp, "dgvClyGrp");
+         int lNew = lDgv.Rows.Count - 1;
+         TypeCell(lDgv, 0, lNew, "Deposits");
+         TypeCell(lDgv, 1, lNew, "Balance Sheet     - Assets");
+         Handler(lGrp, "ClickBtnSave");
          lGrp.Close();
          FrmFaClyAcc lAcc = mCl.Open(new FrmFaClyAcc(mCl.Ci));
          Handler(lAcc, "ClickBtnTemplate");
+         lDgv = Ctl<DataGridView>(lAcc, "dgvClyAcc");
+         lNew = lDgv.Rows.Count - 1;
+         TypeCell(lDgv, 0, lNew, "Telephone");
+         TypeCell(lDgv, 1, lNew, "Indirect Expenses");
+         TypeCell(lDgv, 2, lNew, "Other Accounts");
+         Handler(lAcc, "ClickBtnSave");
          lAcc.Close();
 
          Assert.Empty(mCl.Errors);
-         Assert.Equal(Fa_Mst_Group.InitialMstData.Length, mCl.Fa.FaClyGrpRetrieve(new FaClyGrpInfo(1) { CustId = 11 }).MstClyGrpMn.Length);
+         Fa_Cly_Group[] lGroups = mCl.Fa.FaClyGrpRetrieve(new FaClyGrpInfo(1) { CustId = 11 }).MstClyGrpMn;
+         Assert.Equal(Fa_Mst_Group.InitialMstData.Length + 1, lGroups.Length);
+         Assert.Equal(2, Assert.Single(lGroups, g => g.Grp_Name == "Deposits").Grp_Catgory);
          Fa_Cly_Acc[] lAccs = mCl.Fa.FaClyAccRetrieve(new FaClyAccInfo(1) { CustId = 11 }).MstClyAccMn;
-         Assert.Equal(Fa_Mst_Acc.InitialMstData.Select(a => a.Acc_Name), lAccs.Select(a => a.Acc_Name));
+         Assert.Equal(Fa_Mst_Acc.InitialMstData.Select(a => a.Acc_Name).Concat(new[] { "Telephone" }), lAccs.Select(a => a.Acc_Name));
+         Assert.Equal("Indirect Expenses", lGroups.Single(g => g.Fa_Grp_Id == lAccs.Last().Fa_Grp_Id).Grp_Name);
       }
 
       [Fact]

@@ -137,7 +137,8 @@ namespace BrileNex.Apps0910.Library
 		/// left there moves on to yet another new row and cancels the item typed, and the client ends.
 		/// Under Mono the grid here steps off its new row before Mono removes it, and the item added becomes
 		/// a row of its own with the new row below it, as .NET shows a new row once typed into (a row left
-		/// untyped stays as an empty item, which the screens drop at save). Call it once pList is bound.
+		/// untyped stays as an empty item, which the screens drop at save). Call it once pList is bound;
+		/// a list bound later in its place (a screen reloaded) is followed.
 		/// </summary>
 		public static void KeepDgvNewRow<T>(DataGridView pDgv, System.ComponentModel.BindingList<T> pList)
 		{
@@ -152,6 +153,7 @@ namespace BrileNex.Apps0910.Library
 			};
 			pDgv.UserAddedRow += delegate
 			{
+				pList = pDgv.DataSource as System.ComponentModel.BindingList<T> ?? pList;
 				pDgv.BindingContext[pList].EndCurrentEdit();
 				lEnding = true;
 				pDgv.CancelEdit(); // ends Mono's new-row edit: a new row comes below, and the grid moves to it
@@ -162,6 +164,7 @@ namespace BrileNex.Apps0910.Library
 			{
 				if (e.RowIndex != pDgv.NewRowIndex || pDgv.Rows[e.RowIndex].DataBoundItem != null)
 					return;
+				pList = pDgv.DataSource as System.ComponentModel.BindingList<T> ?? pList;
 				if (lEnding)
 					lAllowNew(false); // that move adds no item, and goes back to the row added
 				pDgv.CurrentCell = (pList.Count == 0) ? null : pDgv[e.ColumnIndex, pList.Count - 1];

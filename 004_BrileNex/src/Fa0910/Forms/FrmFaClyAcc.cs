@@ -96,6 +96,7 @@ namespace BrileNex.Fa0910.Forms
                 dgvClyAcc.DataSource = mblAccs;
                 // Hooked after the first binding, so loading the rows is not an edit.
                 if (lFirst) dgvClyAcc.CellValueChanged += ControlsChangedHandler;
+                if (lFirst) Utils_Gui.KeepDgvNewRow(dgvClyAcc, mblAccs);
             }
             catch (Exception lEx)
             {

@@ -79,6 +79,7 @@ namespace BrileNex.Fa0910.Forms
                 dgvClyGrp.DataSource = mblGroups;
                 // Hooked after the first binding, so loading the rows is not an edit.
                 if (lFirst) dgvClyGrp.CellValueChanged += ControlsChangedHandler;
+                if (lFirst) Utils_Gui.KeepDgvNewRow(dgvClyGrp, mblGroups);
             }
             catch (Exception lEx)
             {

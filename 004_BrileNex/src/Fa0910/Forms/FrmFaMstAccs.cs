@@ -88,6 +88,7 @@ namespace BrileNex.Fa0910.Forms
                 dgvMstAcc.DataSource = mblAccs;
                 // Hooked after the first binding, so loading the rows is not an edit.
                 if (lFirst) dgvMstAcc.CellValueChanged += ControlsChangedHandler;
+                if (lFirst) Utils_Gui.KeepDgvNewRow(dgvMstAcc, mblAccs);
             }
             catch (Exception lEx)
             {

@@ -74,6 +74,7 @@ namespace BrileNex.Fa0910.Forms
                 dgvMstGrp.DataSource = mblGroups;
                 // Hooked after the first binding, so loading the rows is not an edit.
                 if (lFirst) dgvMstGrp.CellValueChanged += ControlsChangedHandler;
+                if (lFirst) Utils_Gui.KeepDgvNewRow(dgvMstGrp, mblGroups);
             }
             catch (Exception lEx)
             {

@@ -73,6 +73,7 @@ namespace BrileNex.Fa0910.Forms
                 mblMstNItems = new BindingList<Fa_Mst_Nrrtn>(mMstNItems);
 
                 dgvMstNrrtn.DataSource = mblMstNItems;
+                Utils_Gui.KeepDgvNewRow(dgvMstNrrtn, mblMstNItems);
 
                 // mark the form as changed when a cell value changes or a row is deleted
                 dgvMstNrrtn.CellValueChanged += ControlsChangedHandler;

@@ -77,6 +77,7 @@ namespace BrileNex.Tests.Billg
                case "GroupsRetrieve": return new ResGroup();
                case "UserParamRetrieve": return c.Args[0];
                case "RetrieveAllData": return Array.CreateInstance((Type)c.Args[0], 0);
+               case "AddNewParticItem": return false; // notes typed are not offered again
             }
             throw new NotSupportedException(c.MethodName);
          });
@@ -189,15 +190,15 @@ namespace BrileNex.Tests.Billg
 
       /// <summary>
       /// Types into a cell as a user does: the cell is made current, edited through the grid's editing
-      /// control (in a combo-box cell the item of that text is picked), and left for the next cell, as
-      /// Tab leaves it.
+      /// control (in a combo-box cell the item of that text is picked, or the text typed where the box
+      /// takes text), and left for the next cell, as Tab leaves it.
       /// </summary>
       public static void TypeCell(DataGridView pDgv, int pCol, int pRow, string pText)
       {
          pDgv.CurrentCell = pDgv[pCol, pRow];
          pDgv.BeginEdit(true);
          ComboBox lCombo = pDgv.EditingControl as ComboBox;
-         if (lCombo != null) lCombo.SelectedIndex = lCombo.FindStringExact(pText);
+         if (lCombo != null && (lCombo.FindStringExact(pText) >= 0 || lCombo.DropDownStyle == ComboBoxStyle.DropDownList)) lCombo.SelectedIndex = lCombo.FindStringExact(pText);
          else pDgv.EditingControl.Text = pText;
          pDgv.NotifyCurrentCellDirty(true);
          pDgv.CurrentCell = (pCol + 1 < pDgv.ColumnCount) ? pDgv[pCol + 1, pRow] : pDgv[0, pRow + 1];
@@ -258,17 +259,27 @@ namespace BrileNex.Tests.Billg
          return Fa.FaClyAccTemplate(lOpts).MstClyAccMn.ToDictionary(a => a.Acc_Name);
       }
 
-      /// <summary>One voucher on the voucher screen: the first line debits, the second credits (with its cost centre and notes).</summary>
+      /// <summary>One voucher typed on the voucher screen: the first line debits, the second credits (with its cost centre and notes).</summary>
       public static void Voucher(FrmFaClyTrans pForm, string pDate, Fa_Cly_Acc pDr, Fa_Cly_Acc pCr, double pAmt, Fa_Cly_Acc pCrCentre = null, string pCrNotes = null)
       {
          Ctl<TextBox>(pForm, "tbVchr_Date_Str").Text = pDate;
-         List<Fa_Cly_Tran_Othr> lLines = (List<Fa_Cly_Tran_Othr>)Field(pForm, "mTransOthrColl");
-         lLines[0].Acc_Code = pDr.Acc_Code; lLines[0].Amount = pAmt;
-         lLines[1].Acc_Code = pCr.Acc_Code; lLines[1].Amount = pAmt;
-         if (pCrCentre != null) lLines[1].Smry_Code = pCrCentre.Acc_Code;
-         if (pCrNotes != null) lLines[1].It_Notes = pCrNotes;
-         Handler(pForm, "ControlsChangedHandler");
+         Lines(pForm, pDr, pAmt, pCr, pAmt, pCrCentre, pCrNotes);
          Handler(pForm, "ClickBtnSave");
+      }
+
+      /// <summary>
+      /// Types a new voucher's first two lines (the first debits, the second credits): the amount, then the
+      /// account picked by the name the list shows; on the second its cost centre and IT notes.
+      /// </summary>
+      public static void Lines(FrmFaClyTrans pForm, Fa_Cly_Acc pDr, double pDrAmt, Fa_Cly_Acc pCr, double pCrAmt, Fa_Cly_Acc pCrCentre = null, string pCrNotes = null)
+      {
+         DataGridView lDgv = Ctl<DataGridView>(pForm, "dgvTranOthr");
+         Func<Fa_Cly_Acc, string> lShown = a => ((System.Collections.IList)((DataGridViewComboBoxColumn)lDgv.Columns["dgvcAcc_Code"]).DataSource)
+            .Cast<BrileNex.Apps0910.Data.ListControlItem>().First(i => (long)i.ListValue == a.Acc_Code).ListDisplay;
+         TypeCell(lDgv, 1, 0, pDrAmt.ToString()); TypeCell(lDgv, 2, 0, lShown(pDr));
+         TypeCell(lDgv, 1, 1, pCrAmt.ToString()); TypeCell(lDgv, 2, 1, lShown(pCr));
+         if (pCrCentre != null) TypeCell(lDgv, 3, 1, lShown(pCrCentre));
+         if (pCrNotes != null) TypeCell(lDgv, 5, 1, pCrNotes);
       }
 
       /// <summary>Capital 50,000 brought in cash; fees 30,000 into the bank; rent 12,000 paid in cash.</summary>

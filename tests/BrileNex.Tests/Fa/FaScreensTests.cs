@@ -54,12 +54,16 @@ namespace BrileNex.Tests.Fa
       }
 
       [Fact]
-      public void AVoucherIsEnteredOnTheVoucherScreen()
+      public void AVoucherIsTypedOnTheVoucherScreen()
       {
          Dictionary<string, Fa_Cly_Acc> lAccs = mCl.Accounts();
          FrmFaClyTrans lTrans = mCl.Open(new FrmFaClyTrans(mCl.Ci));
          Ctl<TextBox>(lTrans, "tbVchr_Date_Str").Text = "10/06/2008";
-         Lines(lTrans, lAccs["Bank Account"], 30000, lAccs["Professional Fees"], 30000);
+         DataGridView lDgv = Ctl<DataGridView>(lTrans, "dgvTranOthr");
+         TypeCell(lDgv, 1, 0, "30000");
+         TypeCell(lDgv, 2, 0, "Bank Account - BA"); // picked from the list
+         TypeCell(lDgv, 1, 1, "30000");
+         TypeCell(lDgv, 2, 1, "Professional Fees"); // typed: the screen looks the name up
          Handler(lTrans, "ClickBtnSave");
 
          Assert.Empty(mCl.Errors);
@@ -133,15 +137,6 @@ namespace BrileNex.Tests.Fa
          Assert.Equal(2, mCl.Reports.Count);
          Assert.Matches(@"Capital Account +50,000\.00\s+Net Profit b/d \(P&L A/c\) +18,000\.00", mCl.Reports[0]);
          Assert.Matches(@"Capital Account +50,000\.00\s+Share of Profit \(P&L A/c\) @ 100% +18,000\.00", mCl.Reports[1]);
-      }
-
-      /// <summary>The first line debits, the second credits (as a new voucher's lines stand).</summary>
-      private static void Lines(FrmFaClyTrans pForm, Fa_Cly_Acc pDr, double pDrAmt, Fa_Cly_Acc pCr, double pCrAmt)
-      {
-         List<Fa_Cly_Tran_Othr> lLines = (List<Fa_Cly_Tran_Othr>)Field(pForm, "mTransOthrColl");
-         lLines[0].Acc_Code = pDr.Acc_Code; lLines[0].Amount = pDrAmt;
-         lLines[1].Acc_Code = pCr.Acc_Code; lLines[1].Amount = pCrAmt;
-         Handler(pForm, "ControlsChangedHandler");
       }
    }
 }

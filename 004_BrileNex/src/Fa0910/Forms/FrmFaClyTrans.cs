@@ -932,6 +932,15 @@ namespace BrileNex.Fa0910.Forms
 				// Account and cost-centre columns pass -1, the same value used for the blank "--"
 				// entry.
 				UtilsErrors.DgvDataErrorEvent(dg, e, -1);
+				// Mono parses a typed name before CellValidating (which looks it up, or makes its
+				// account) and fails on a name not in the list: here the name is looked up and set.
+				if (Utils_Gui.OnMono && dg.IsCurrentCellInEditMode)
+				{
+					DataGridViewCellEventArgs lCell = new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex);
+					this.VlgAccCell(lCell);
+					dg.CancelEdit();
+					this.CllVldDgvTranOthr(dg, lCell);
+				}
 			}
 			else
 			{
@@ -946,6 +955,15 @@ namespace BrileNex.Fa0910.Forms
 
 		private void CllVlgDgvTranOthr(object sender, DataGridViewCellValidatingEventArgs e)
 		{
+			this.VlgAccCell(new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
+		}
+
+		/// <summary>
+		/// Looks up the account of the name in an account or cost-centre cell, offering to create it
+		/// when there is none.
+		/// </summary>
+		private void VlgAccCell(DataGridViewCellEventArgs e)
+		{
 			DataGridViewColumn dgvCol = this.dgvTranOthr.Columns[e.ColumnIndex];
 
 			if (dgvCol == this.dgvcAcc_Code || dgvCol == this.dgvcSmry_Code)
@@ -956,7 +974,8 @@ namespace BrileNex.Fa0910.Forms
 					if (this.dgvTranOthr.Rows[e.RowIndex].DataBoundItem != null)
 					{
 						DataGridViewCell cell = this.dgvTranOthr[e.ColumnIndex, e.RowIndex];
-						string sValue = (string)(e.FormattedValue);
+						// The text in the cell (Mono hands the value parsed from it as FormattedValue).
+						string sValue = (string)(cell.EditedFormattedValue);
 
 						if (!sValue.Equals(cBlankFaStr))
 						{

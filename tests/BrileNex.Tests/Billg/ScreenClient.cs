@@ -188,19 +188,25 @@ namespace BrileNex.Tests.Billg
       }
 
       /// <summary>
-      /// Types into a cell as a user does: the cell is made current, edited through the grid's editing
-      /// control (in a combo-box cell the item of that text is picked), and left for the next cell, as
-      /// Tab leaves it.
+      /// Types into a cell as a user does: the cell is clicked (the grid takes the focus), edited through
+      /// the grid's editing control (in a combo-box cell the item of that text is picked), and left for
+      /// the next cell as Tab leaves it (the next row's first cell after the last; committed in place
+      /// where no cell follows).
       /// </summary>
       public static void TypeCell(DataGridView pDgv, int pCol, int pRow, string pText)
       {
+         pDgv.Focus();
          pDgv.CurrentCell = pDgv[pCol, pRow];
          pDgv.BeginEdit(true);
          ComboBox lCombo = pDgv.EditingControl as ComboBox;
          if (lCombo != null) lCombo.SelectedIndex = lCombo.FindStringExact(pText);
          else pDgv.EditingControl.Text = pText;
          pDgv.NotifyCurrentCellDirty(true);
-         pDgv.CurrentCell = (pCol + 1 < pDgv.ColumnCount) ? pDgv[pCol + 1, pRow] : pDgv[0, pRow + 1];
+         DataGridViewColumn[] lCols = pDgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToArray();
+         int lNext = Array.IndexOf(lCols, pDgv.Columns[pCol]) + 1;
+         if (lNext < lCols.Length) pDgv.CurrentCell = pDgv[lCols[lNext].Index, pRow];
+         else if (pRow + 1 < pDgv.RowCount) pDgv.CurrentCell = pDgv[lCols[0].Index, pRow + 1];
+         else pDgv.EndEdit();
          Pump();
       }
 

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using BrileNex.ITax0910.Data;
@@ -25,6 +24,9 @@ namespace BrileNex.Tests.ITax
          mCl.NewClient("S1", "I");
          FrmAnxBpSpecI lFrm = ITaxClient.Open(new FrmAnxBpSpecI(mCl.Ci, 1));
          DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvCgMain");
+         // the grid and the csv import lie on their page, where a user reaches them
+         TabPage lPage = (TabPage)ITaxClient.Field(lFrm, "tpCgMain");
+         Assert.All(new Control[] { lDgv, (Control)ITaxClient.Field(lFrm, "btnImportCsv") }, c => Assert.True(lPage.ClientRectangle.Contains(c.Bounds), c.Name));
          ITaxClient.Type(lDgv, 0, "dgvcCg_Name", "INTRADAY SHARES", "dgvcQty", "100");
          // the sale value is worked out from the rate as soon as the rate is typed
          ITaxClient.Type(lDgv, 0, "dgvcSale_Rate", "1750");
@@ -81,14 +83,11 @@ namespace BrileNex.Tests.ITax
       {
          mCl.NewClient("U1", "I");
          FrmAnxUnAbsLoss lFrm = ITaxClient.Open(new FrmAnxUnAbsLoss(mCl.Ci));
-         BindingList<Anx_UAL_Mn> lYears = (BindingList<Anx_UAL_Mn>)ITaxClient.Field(lFrm, "mblUnaLoss");
+         DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvUnAbsLoss");
          // the grid offers the eight earlier assessment years, 2001-02 to last year's 2008-09
-         Assert.Equal(new[] { 2001, 2008 }, new[] { lYears.First().Ass_Yr, lYears.Last().Ass_Yr });
-         Anx_UAL_Mn lYear = lYears.Single(y => y.Ass_Yr == 2008);
-         lYear.Busns_L = 95000;
-         lYear.Rtrn_Due_Dt_Str = "30/09/2008";
-         lYear.Rtrn_Filed_Dt_Str = "29/09/2008";
-         Assert.True(ITaxClient.Save(lFrm));
+         Assert.Equal(new object[] { "2001-2002", "2008-2009" }, new[] { lDgv["dgvcAss_Yr2", 0].Value, lDgv["dgvcAss_Yr2", 7].Value });
+         ITaxClient.Type(lDgv, 7, "Rtrn_Filed_Dt_Str", "29/09/2008", "Busns_L", "95000", "Rtrn_Due_Dt_Str", "30/09/2008");
+         ITaxClient.Press(lFrm, "btnSave");
          lFrm.Close();
 
          Anx_UAL_Mn lRead = mCl.Gui.UnaLossRetrieve(new UalInfo()).UalMn.Single();

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using BrileNex.ITax0910.Data;
@@ -25,9 +24,10 @@ namespace BrileNex.Tests.ITax
       {
          mCl.NewClient("D1", "I");
          FrmAnxCgDeemdI lFrm = ITaxClient.Open(new FrmAnxCgDeemdI(mCl.Ci));
-         ((DataGridView)ITaxClient.Field(lFrm, "dgvDeemdIncm")).AllowUserToAddRows = false;
-         ((BindingList<Anx_CG_Deem>)ITaxClient.Field(lFrm, "mblDiData")).Add(new Anx_CG_Deem { Di_Desc = "PLANT BLOCK", Di_SV_Amt = 500000, Di_WDV_Amt = 320000, Di_Purchase = 40000, Di_Expense = 5000 });
-         Assert.True(ITaxClient.Save(lFrm));
+         // typed into the grid's new row, cell after cell, on to the next new row
+         ITaxClient.Type((DataGridView)ITaxClient.Field(lFrm, "dgvDeemdIncm"), 0, "Di_Desc", "PLANT BLOCK", "Di_SV_Amt", "500000", "Di_WDV_Amt", "320000",
+            "Di_Purchase", "40000", "Di_Expense", "5000");
+         ITaxClient.Press(lFrm, "btnSave");
          lFrm.Close();
 
          Assert.Equal(320000, mCl.Gui.CgDiRetrieve().DiMn.Single().Di_WDV_Amt);
@@ -65,10 +65,16 @@ namespace BrileNex.Tests.ITax
       {
          mCl.NewClient("L1", "I");
          FrmAnxCg lFrm = ITaxClient.Open(new FrmAnxCg(mCl.Ci, 1));
-         ((DataGridView)ITaxClient.Field(lFrm, "dgvCgMain")).AllowUserToAddRows = false;
-         ((BindingList<Anx_Cg_Mn>)ITaxClient.Field(lFrm, "mblCgMain")).Add(new Anx_Cg_Mn { Cg_Module = iCGMode.LongTerm, Cg_Spd = CgSPDCode.Others, Cg_Name = "LAND AT PUNE",
-            Sale_Value = 2500000, Sale_Date = new DateTime(2009, 1, 20), Cost_Value = 500000, Cost_Date = new DateTime(1995, 7, 15) });
-         Assert.True(ITaxClient.Save(lFrm));
+         // the Error Tracer and the csv import under the grid lie on its page, where a user reaches them
+         TabPage lPage = (TabPage)ITaxClient.Field(lFrm, "tpCgMain");
+         Assert.All(new[] { "btnTracer", "btnImportCsv" }, c => Assert.True(lPage.ClientRectangle.Contains(((Control)ITaxClient.Field(lFrm, c)).Bounds), c));
+         DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvCgMain");
+         ITaxClient.Type(lDgv, 0, "dgvcCg_Module", "Long Term", "dgvcCg_Name", "LAND AT PUNE", "dgvcCg_Spd", "Land / Building / Others", "dgvcSale_Value", "2500000",
+            "dgvcSale_Date", "20/01/2009", "dgvcCost_Value", "500000", "dgvcCost_Date", "15/07/1995");
+         // on to the grid's new row, as Tab from the row's last cell goes, then Save
+         ITaxClient.Enter(lDgv, lDgv.Columns["dgvcCg_Name"].Index, lDgv.NewRowIndex);
+         ITaxClient.Press(lFrm, "btnSave");
+         Assert.Equal("LAND AT PUNE", mCl.Gui.CgRetrieve(1).MainItems.Single().Cg_Name);
          lFrm.Close();
 
          mCl.Rep.Cg(true, 1);

@@ -49,10 +49,11 @@ namespace BrileNex.Tests.ITax
          mCl.NewClient("R1", "I");
          FrmAnxSpclIncm lFrm = ITaxClient.Open(new FrmAnxSpclIncm(mCl.Ci));
          DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvSpclIncm");
-         ITaxClient.NewRow(lDgv, "M_Desc", "LOTTERY WINNINGS", "P_Sections", "115BB", "M_Amt1", "50000", "M_Amt2", "30");
-         ITaxClient.NewRow(lDgv, "M_Desc", "PUZZLE PRIZE", "M_Amt1", "20000", "M_Amt2", "30");
+         // typed row after row, Tab from each row's last cell going on to the next
+         ITaxClient.Type(lDgv, 0, "M_Desc", "LOTTERY WINNINGS", "P_Sections", "115BB", "M_Amt1", "50000", "M_Amt2", "30");
+         ITaxClient.Type(lDgv, 1, "M_Desc", "PUZZLE PRIZE", "M_Amt1", "20000", "M_Amt2", "30");
          // a row without a rate is dropped on saving
-         ITaxClient.NewRow(lDgv, "M_Desc", "NO RATE", "M_Amt1", "7000");
+         ITaxClient.Type(lDgv, 2, "M_Desc", "NO RATE", "M_Amt1", "7000");
          // on to the grid's new row, as Tab from the last cell goes, then the note and Save
          ITaxClient.Enter(lDgv, 0, lDgv.NewRowIndex);
          ((TextBox)FormsUtils.FindControl("tbAnx_Note", lFrm)).Text = "Prize won in March";
@@ -105,13 +106,14 @@ namespace BrileNex.Tests.ITax
       {
          mCl.NewClient("A1", "I");
          FrmAnxAdvTxCal lFrm = ITaxClient.Open(new FrmAnxAdvTxCal(mCl.Ci));
-         Anx_AdvTx_Cal lSal = ((List<Anx_AdvTx_Cal>)ITaxClient.Field(lFrm, "mAtcData")).Single(a => a.P_Fix_Cd == "ATC_SAL");
-         lSal.C_Q2Amt = lSal.C_Q3Amt = lSal.C_Q4Amt = 600000;
-         Assert.True(ITaxClient.Save(lFrm));
+         DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvAdvTxCal");
+         ITaxClient.Type(lDgv, lDgv.Rows.Cast<DataGridViewRow>().Single(r => ((Anx_AdvTx_Cal)r.DataBoundItem).P_Fix_Cd == "ATC_SAL").Index,
+            "C_Q2Amt", "600000", "C_Q3Amt", "600000", "C_Q4Amt", "600000");
+         ITaxClient.Press(lFrm, "btnSave");
 
-         Anx_AdvTx_Cal lRead = mCl.Gui.AdvTxCalRetrieve(new AdvTxCalInfo()).AtcMn.Single();
-         Assert.Equal("ATC_SAL", lRead.P_Fix_Cd);
-         Assert.Equal(600000, lRead.C_Q4Amt);
+         // the salary and the total of the incomes the grid works out
+         Assert.Equal(new object[] { "ATC_EI", 600000d, "ATC_SAL", 600000d },
+            mCl.Gui.AdvTxCalRetrieve(new AdvTxCalInfo()).AtcMn.OrderBy(a => a.P_Fix_Cd).SelectMany(a => new object[] { a.P_Fix_Cd, a.C_Q4Amt }));
          ITaxClient.Handler(lFrm, "ClickBtnReport");
          string lText = mCl.Reports.Single();
          Assert.Contains("Advance Tax to be Paid", lText);

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using BrileNex.Fa0910.Data;
@@ -28,9 +27,9 @@ namespace BrileNex.Tests.ITax
          NewPrmCtrl lNpc = (NewPrmCtrl)ITaxClient.Field(lFrm, "npcIfos");
          // the user clicks an item, types its details in the grid below, then does so for the next
          ITaxClient.Item(lNpc, "051BnkInt");
-         ITaxClient.NewRow(lNpc.DgvData, "Os_Desc", "SBI SAVINGS", "Os_Amt", "12345");
+         ITaxClient.Type(lNpc.DgvData, lNpc.DgvData.NewRowIndex, "Os_Desc", "SBI SAVINGS", "Os_Amt", "12345");
          ITaxClient.Item(lNpc, "051FDInt");
-         ITaxClient.NewRow(lNpc.DgvData, "Os_Desc", "HDFC FD", "Os_Amt", "20000");
+         ITaxClient.Type(lNpc.DgvData, lNpc.DgvData.NewRowIndex, "Os_Desc", "HDFC FD", "Os_Amt", "20000");
          ITaxClient.Press(lFrm, "btnSave");
          lFrm.Close();
 
@@ -77,11 +76,11 @@ namespace BrileNex.Tests.ITax
          FrmAnxDuc6A lFrm = ITaxClient.Open(new FrmAnxDuc6A(mCl.Ci));
          NewPrmCtrl lNpc = (NewPrmCtrl)ITaxClient.Field(lFrm, "npc80C");
          ITaxClient.Item(lNpc, "061_80cPPF");
-         ITaxClient.NewRow(lNpc.DgvData, "D_Desc1", "PPF SBI", "D_Amt1", "45000");
+         ITaxClient.Type(lNpc.DgvData, lNpc.DgvData.NewRowIndex, "D_Desc1", "PPF SBI", "D_Amt1", "45000");
          ITaxClient.Press(lFrm, "btnSave");
          // after the save the next item's grid has its row to type into
          ITaxClient.Item(lNpc, "061_80cLIP");
-         ITaxClient.NewRow(lNpc.DgvData, "D_Desc1", "LIC POLICY", "Lic_Prem", "20000");
+         ITaxClient.Type(lNpc.DgvData, lNpc.DgvData.NewRowIndex, "D_Desc1", "LIC POLICY", "Lic_Prem", "20000");
          ITaxClient.Press(lFrm, "btnSave");
          lFrm.Close();
 
@@ -98,9 +97,13 @@ namespace BrileNex.Tests.ITax
       {
          mCl.NewClient("D2", "I");
          FrmAnxDuc6A lFrm = ITaxClient.Open(new FrmAnxDuc6A(mCl.Ci));
-         AddRow(lFrm, "dgv89", new Anx_D6a_Mn { D_Desc1 = "ARREARS OF SALARY", D_Amt1 = 4200 });
-         AddRow(lFrm, "dgv90", new Anx_D6a_Mn { D_Desc1 = "TAX PAID IN UK", D_Amt1 = 9100 });
-         Assert.True(ITaxClient.Save(lFrm));
+         foreach (string[] r in new[] { new[] { "dgv89", "ARREARS OF SALARY", "4200" }, new[] { "dgv90", "TAX PAID IN UK", "9100" } })
+         {
+            DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, r[0]);
+            ITaxClient.ShowTab(lDgv);
+            ITaxClient.Type(lDgv, 0, "D_Desc1", r[1], "D_Amt1", r[2]);
+         }
+         ITaxClient.Press(lFrm, "btnSave");
          lFrm.Close();
 
          lFrm = ITaxClient.Open(new FrmAnxDuc6A(mCl.Ci));
@@ -123,7 +126,8 @@ namespace BrileNex.Tests.ITax
          // the screen opens with the TDS of the salary as its first TDS row
          FrmAnxTaxPd_AST lFrm = ITaxClient.Open(new FrmAnxTaxPd_AST(mCl.Ci));
          Assert.Equal(5000d, ((DataGridView)ITaxClient.Field(lFrm, "dgvTds"))["dgvcTds_Amt", 0].Value);
-         DataGridView lDgv = PickRow(lFrm, "dgvSaTax");
+         DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvSaTax");
+         ITaxClient.ShowTab(lDgv);
          ITaxClient.Type(lDgv, 0, "dgvcSaChln_Dt", "15/07/2009", "dgvcSaRs_Tax", "25000", "dgvcSaRs_EduCss", "750", "dgvcSaDrawn_On", "SBI PUNE", "dgvcSaChq_No", "123456");
          Assert.True(ITaxClient.Save(lFrm));
 
@@ -150,7 +154,7 @@ namespace BrileNex.Tests.ITax
          FrmAnxChllnNtry lFrm = ITaxClient.Open(new FrmAnxChllnNtry(mCl.Ci, 2));
          DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvChallan");
          // the tax corrected, then on to the grid's new row (as Tab from the row's last cell goes) and Save
-         ITaxClient.Type(lDgv, "Rs_Tax", 0, "45000");
+         ITaxClient.Type(lDgv, 0, "Rs_Tax", "45000");
          ITaxClient.Enter(lDgv, lDgv.Columns["dgvcRs_Tax"].Index, lDgv.NewRowIndex);
          ITaxClient.Press(lFrm, "btnSave");
 
@@ -163,21 +167,11 @@ namespace BrileNex.Tests.ITax
          Assert.Empty(mCl.Errors);
       }
 
-      private static void AddRow(Form pFrm, string pGrid, object pRow)
-      {
-         DataGridView lDgv = (DataGridView)ITaxClient.Field(pFrm, pGrid);
-         lDgv.AllowUserToAddRows = false;
-         ((IBindingList)lDgv.DataSource).Add(pRow);
-      }
-
       /// <summary>Shows the grid's tab and picks its first row, as a user clicks them.</summary>
       private static DataGridView PickRow(Form pFrm, string pGrid)
       {
          DataGridView lDgv = (DataGridView)ITaxClient.Field(pFrm, pGrid);
-         Control lPage = lDgv.Parent;
-         while (!(lPage is TabPage)) lPage = lPage.Parent;
-         ((TabControl)lPage.Parent).SelectedTab = (TabPage)lPage;
-         ITaxClient.Pump();
+         ITaxClient.ShowTab(lDgv);
          lDgv.CurrentCell = lDgv.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
          return lDgv;
       }

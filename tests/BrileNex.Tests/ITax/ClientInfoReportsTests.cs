@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using BrileNex.Apps0910.Data;
@@ -148,10 +147,10 @@ namespace BrileNex.Tests.ITax
          mCl.NewClient("F1", "C");
          FrmAnxChllnNtry lFrm = ITaxClient.Open(new FrmAnxChllnNtry(mCl.Ci, (int)eModules.IT_CHLLN_FBT));
          Assert.Contains("FBT", lFrm.Text);
+         // typed in the grid's new row, its type picked in the list
          DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvChallan");
-         lDgv.AllowUserToAddRows = false;
-         ((IBindingList)lDgv.DataSource).Add(new Anx_Tax_Pd_Ast { P_Fix_Cd = "FbtChln_FbtCur", Rs_Tax = 18000, Rs_EduCss = 540, Drawn_On = "HDFC PUNE" });
-         Assert.True(ITaxClient.Save(lFrm));
+         ITaxClient.Type(lDgv, 0, "dgvcP_Fix_Cd", "FBT Advance Tax (current year)", "dgvcDrawn_On", "HDFC PUNE", "dgvcRs_Tax", "18000", "dgvcRs_EduCss", "540");
+         ITaxClient.Press(lFrm, "btnSave");
 
          Anx_Tax_Pd_Ast lRead = mCl.Gui.ChllnRetrieve(new ChllnInfo((int)eModules.IT_CHLLN_FBT)).TxChln.Single();
          Assert.Equal("FbtChln_FbtCur", lRead.P_Fix_Cd);

@@ -26,7 +26,7 @@ namespace BrileNex.Tests.ITax
    /// The income-tax client as its screens and menus see it: GuiITax talks to SrvITaxDb over a new
    /// database (ADMIN session), the GeneralReportManager runs the reports. A timer answers modal
    /// dialogs: message boxes with Yes/OK (their text is kept), report options through OnOptions then
-   /// Ok, and a shown report is read into Reports and closed.
+   /// Ok, a sub-form through OnDialog, and a shown report is read into Reports and closed.
    /// </summary>
    internal sealed class ITaxClient : IDisposable
    {
@@ -41,6 +41,8 @@ namespace BrileNex.Tests.ITax
       public readonly List<string> Messages = new List<string>();
       public readonly List<string> Reports = new List<string>();
       public Action<Form> OnOptions;
+      /// <summary>Fills and closes a screen shown as a dialog (an annexure's sub-form).</summary>
+      public Action<Form> OnDialog;
       /// <summary>The client's settings (ClientProps.xml), as the window keeps them.</summary>
       public ClientProps Props = new ClientProps();
       private readonly HashSet<Form> mAnswered = new HashSet<Form>();
@@ -128,6 +130,7 @@ namespace BrileNex.Tests.ITax
                if (OnOptions != null) OnOptions(f);
                Handler(f, "ClickBtnOk");
             }
+            else if (OnDialog != null && f.GetType().Name.StartsWith("FrmAnx")) OnDialog(f);
             else
             {
                string lText = f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(x => x.FieldType == typeof(string))
@@ -172,6 +175,14 @@ namespace BrileNex.Tests.ITax
          Pump();
       }
 
+      /// <summary>Turns to the tab page that holds the control, as a user clicks its tab.</summary>
+      public static void ShowTab(Control pCtl)
+      {
+         for (Control c = pCtl; c.Parent != null; c = c.Parent)
+            if (c is TabPage) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+         Pump();
+      }
+
       /// <summary>Types into a cell (by its property) through the grid's editing control and commits it.</summary>
       public static void Type(DataGridView pDgv, string pProperty, int pRow, string pText)
       {
@@ -210,22 +221,14 @@ namespace BrileNex.Tests.ITax
       }
 
       /// <summary>
-      /// Types into the cells of row pRow as a user does, column after column (pairs of column name
-      /// and text): clicks each (twice: Mono moves a click on the row for new entries to its first
-      /// cell), edits it through the grid's editing control and leaves it.
+      /// Types into the cells of row pRow (the grid's NewRowIndex for a new row) as a user does, cell
+      /// after cell (pairs of a column's name or property and the text): ScreenClient.TypeCell.
       /// </summary>
-      public static void Type(DataGridView pDgv, int pRow, params string[] pColsAndTexts)
+      public static void Type(DataGridView pDgv, int pRow, params string[] pCellsAndTexts)
       {
-         for (int i = 0; i < pColsAndTexts.Length; i += 2)
-         {
-            pDgv.CurrentCell = pDgv[pColsAndTexts[i], pRow];
-            pDgv.CurrentCell = pDgv[pColsAndTexts[i], pRow];
-            pDgv.BeginEdit(true);
-            pDgv.EditingControl.Text = pColsAndTexts[i + 1];
-            pDgv.NotifyCurrentCellDirty(true);
-            pDgv.EndEdit();
-            Pump();
-         }
+         for (int i = 0; i < pCellsAndTexts.Length; i += 2)
+            ScreenClient.TypeCell(pDgv, pDgv.Columns.Cast<DataGridViewColumn>().First(c => c.Name == pCellsAndTexts[i] || c.DataPropertyName == pCellsAndTexts[i]).Index,
+               pRow, pCellsAndTexts[i + 1]);
       }
 
       /// <summary>Marks the screen changed, as typing does, and saves it as its Save button does.</summary>

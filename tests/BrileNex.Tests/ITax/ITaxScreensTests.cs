@@ -61,15 +61,20 @@ namespace BrileNex.Tests.ITax
          mCl.NewClient("S1", "I");
          FrmAnxSalary lFrm = ITaxClient.Open(new FrmAnxSalary(mCl.Ci));
          Assert.Contains(((TabControl)ITaxClient.Field(lFrm, "tabControl")).TabPages.Cast<TabPage>(), p => p.Text.StartsWith("Allowances"));
-         // HRA 60,000 in a metro city, salary 3,00,000, rent 72,000: exempt is the least of 60,000,
-         // 50 % of salary and rent less 10 % of salary (42,000).
-         Anx_Sal_Othr lHra = new Anx_Sal_Othr { P_Fix_Cd = "01_Mn_HRA", P_Ctr = 1, Amt1 = 60000, Amt2 = 300000, Amt3 = 72000, Int_1 = 1, Int_2 = 1 };
-         ((List<Anx_Sal_Mn>)ITaxClient.Field(lFrm, "mlSalMn")).Add(new Anx_Sal_Mn { Co_Name = "ACME", Sal_Amt = 300000, Prof_Tax = 2500, OthersAllc = new[] { lHra } });
-         Assert.True(ITaxClient.Save(lFrm));
+         // the employer typed in the grid's new row, then on the next page its HRA of 60,000 in a
+         // metro city, salary 3,00,000, rent 72,000: exempt is the least of 60,000, 50 % of salary
+         // and rent less 10 % of salary (42,000).
+         ITaxClient.Type((DataGridView)ITaxClient.Field(lFrm, "dgvSalMn"), 0, "Co_Name", "ACME", "Co_State", "Maharashtra", "Sal_Amt", "300000", "Prof_Tax", "2500");
+         NewPrmCtrl lNpc = (NewPrmCtrl)ITaxClient.Field(lFrm, "npcSalOthr");
+         ITaxClient.ShowTab(lNpc);
+         ITaxClient.Item(lNpc, "01_Mn_HRA");
+         ITaxClient.Type(lNpc.DgvData, 0, "Amt1", "60000", "Int_2", "Metro City", "Amt2", "300000", "Amt3", "72000", "Int_1", "No");
+         ITaxClient.Press(lFrm, "btnSave");
          lFrm.Close();
 
          Anx_Sal_Mn lRead = mCl.Gui.SalaryRetrieve(new SalaryInfo()).SalariesMn.Single();
-         Assert.Equal(60000, lRead.OthersAllc.Single(o => o.P_Fix_Cd == "01_Mn_HRA").Amt1);
+         Assert.Equal(19, lRead.Co_State);
+         Assert.Equal(new[] { 60000d, 1 }, new[] { lRead.OthersAllc.Single(o => o.P_Fix_Cd == "01_Mn_HRA").Amt1, lRead.OthersAllc.Single().Int_2 });
          mCl.Rep.Salary(true);
          string lText = mCl.Reports.Single();
          Assert.Contains("HRA (Metro City)", lText);
@@ -106,10 +111,14 @@ namespace BrileNex.Tests.ITax
       {
          mCl.NewClient("H1", "I");
          FrmAnxHp lFrm = ITaxClient.Open(new FrmAnxHp(mCl.Ci, eModules.OHP));
-         // gross 1,20,000 less municipal taxes 10,000: the screen stores 1,10,000
-         ((List<Anx_Hp_Mn>)ITaxClient.Field(lFrm, "mlHpMn")).Add(new Anx_Hp_Mn { Hp_Addrs = "1 Road", Hp_NRV = 120000, Hp_MuncplTax = 10000, Annual_Val = 110000,
-            OthersDedn = new[] { new Anx_Hp_Othr { O_Amt1 = 50000 } } });
-         Assert.True(ITaxClient.Save(lFrm));
+         // gross 1,20,000 less municipal taxes 10,000: the screen works out 1,10,000; a second
+         // property typed, then the first one picked again and its interest typed on its deductions
+         DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvHpMn");
+         ITaxClient.Type(lDgv, 0, "Hp_Addrs", "1 Road", "Hp_State", "Maharashtra", "Hp_NRV", "120000", "Hp_MuncplTax", "10000");
+         ITaxClient.Type(lDgv, 1, "Hp_Addrs", "2 Road");
+         ITaxClient.Enter(lDgv, 0, 0);
+         ITaxClient.Type((DataGridView)ITaxClient.Field(lFrm, "dgvHpDedn"), 0, "O_Amt1", "50000");
+         ITaxClient.Press(lFrm, "btnSave");
          lFrm.Close();
 
          mCl.Rep.Hp(true, eModules.OHP);
@@ -136,11 +145,17 @@ namespace BrileNex.Tests.ITax
          ((TabControl)ITaxClient.Field(lFrm, "tabControl")).SelectedTab = (TabPage)lNpc.Parent;
          ITaxClient.Item(lNpc, "0301_NetCnsldtd", "250000");
          ITaxClient.Item(lNpc, "0301_Dprctn", "30000");
+         // an asset of its depreciation block typed on the next page
+         DataGridView lDpr = (DataGridView)ITaxClient.Field(lFrm, "dgvDpr");
+         ITaxClient.ShowTab(lDpr);
+         ITaxClient.Type(lDpr, 0, "Block_No", "Furniture & Fittings", "Itm_Desc", "CHAIRS", "Opng_Wdv", "20000");
          ITaxClient.Press(lFrm, "btnSave");
          lFrm.Close();
 
          BpInfo lRead = mCl.Gui.BpRetrieve(new BpInfo());
          Assert.Equal(250000, lRead.BpsMn.Single().Buk_Profit);
+         Anx_Bp_Dpr_Mn lAsset = lRead.BpsMn.Single().DprMn.Single();
+         Assert.Equal(new object[] { 300, "CHAIRS", 20000d }, new object[] { lAsset.Block_No, lAsset.Itm_Desc, lAsset.Opng_Wdv });
          Assert.Equal(new object[] { "0301_Dprctn", 30000d, "0301_NetCnsldtd", 250000d }, lRead.BpOthrsFull.OrderBy(o => o.P_Fix_Cd).SelectMany(o => new object[] { o.P_Fix_Cd, o.O_Amt1 }));
          mCl.Rep.Bp(true);
          Assert.Contains("2,50,000", mCl.Reports.Single());
@@ -161,13 +176,20 @@ namespace BrileNex.Tests.ITax
          // the sources and applications of funds follow the amounts typed
          Assert.Equal("100,000.00", ((TextBox)ITaxClient.Field(lFrm, "tbLiab")).Text);
          Assert.Equal("60,000.00", ((TextBox)ITaxClient.Field(lFrm, "tbAsset")).Text);
-         ((List<Anx_ItFa>)ITaxClient.Field(lFrm, "mFaOi")).First().Fa_Amt = 1;
+         // the method of accounting on the other information, an item of the trading quantities in its new row
+         foreach (string[] g in new[] { new[] { "dgvFaOi", "Fa_Amt", "1" }, new[] { "dgvQdTrdg", "Itm_Name", "STEEL RODS" } })
+         {
+            DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, g[0]);
+            ITaxClient.ShowTab(lDgv);
+            ITaxClient.Type(lDgv, 0, g[1], g[2]);
+         }
          ITaxClient.Press(lFrm, "btnSave");
          lFrm.Close();
 
          ItFaInfo lRead = mCl.Gui.ItFaRetrieve(1);
          Assert.Equal(new object[] { "ItBsBalCash", 60000d, "ItBsCptl", 100000d }, lRead.FaBs.OrderBy(f => f.P_Fix_Cd).SelectMany(f => new object[] { f.P_Fix_Cd, f.Fa_Amt }));
          Assert.Equal("ItOi", lRead.FaOi.Single().P_Fix_Cd.Substring(0, 4));
+         Assert.Equal("STEEL RODS", lRead.FaQdTrdg.Single().Itm_Name);
          Assert.Empty(mCl.Errors);
       }
 
@@ -188,19 +210,24 @@ namespace BrileNex.Tests.ITax
       {
          mCl.NewClient("P1", "I");
          FrmAnxBpPi lPi = ITaxClient.Open(new FrmAnxBpPi(mCl.Ci));
-         ((List<Anx_Bp_Pi_Mn>)ITaxClient.Field(lPi, "mlPiMn")).Add(new Anx_Bp_Pi_Mn { PI_Modu = 1, Co_Name = "BUILD", Gross_Amt = 1000000, Deemd_Incm = 80000,
-            IndividualDedns = new[] { new Anx_Bp_Pi_Othr { O_Name = "x", O_Amt = 5000 } } });
-         Assert.True(ITaxClient.Save(lPi));
+         // u/s 44AD 8 % of the gross 10,00,000 is worked out; a deduction of 5,000 typed on its sub-form
+         DataGridView lDgv = (DataGridView)ITaxClient.Field(lPi, "dgvPiMn");
+         ITaxClient.Type(lDgv, 0, "PI_Modu", "44AD", "Co_Name", "BUILD", "Gross_Amt", "1000000");
+         mCl.OnDialog = f => { ITaxClient.Type((DataGridView)ITaxClient.Field(f, "dgvOthr"), 0, "O_Name", "INTEREST", "O_Amt", "5000"); f.Close(); };
+         ITaxClient.Call(lPi, "CccDgvPiMn", lDgv, new DataGridViewCellEventArgs(lDgv.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Deductions").Index, 0));
+         ITaxClient.Press(lPi, "btnSave");
          lPi.Close();
          Assert.Equal(75000, mCl.Gui.PiRetrieve(new PiInfo()).PiMn.Single().NetValue);
          mCl.Rep.BpPi(true);
          Assert.Contains("75,000", mCl.Reports.Single());
 
          FrmAnxCoDstrbtdProfit lDp = ITaxClient.Open(new FrmAnxCoDstrbtdProfit(mCl.Ci));
-         ((List<Anx_Tax_Pd_Ast>)ITaxClient.Field(lDp, "mlDp")).Add(new Anx_Tax_Pd_Ast { Rs_Tax = 100000, Rs_Pnlty = 15, Amt_Allwd_Cr = 15000, Dedctr_State = 2 });
-         Assert.True(ITaxClient.Save(lDp));
+         ITaxClient.Type((DataGridView)ITaxClient.Field(lDp, "dgvCoDp"), 0, "Dedctr_State", "Interim", "Rs_Tax", "100000");
+         ITaxClient.Press(lDp, "btnSave");
          lDp.Close();
-         Assert.Equal(100000, mCl.Gui.CoDstrbtdProfRetrieve(new DstrbtProfInfo()).TxDP.Single().Rs_Tax);
+         Anx_Tax_Pd_Ast lRead = mCl.Gui.CoDstrbtdProfRetrieve(new DstrbtProfInfo()).TxDP.Single();
+         // the additional tax at 15 % is worked out
+         Assert.Equal(new[] { 100000d, 15000d, 1 }, new[] { lRead.Rs_Tax, lRead.Amt_Allwd_Cr, lRead.Dedctr_State });
          Assert.Empty(mCl.Errors);
       }
 
@@ -268,8 +295,10 @@ namespace BrileNex.Tests.ITax
          ITaxClient.Type(lDgv, lEnt, "dgvcF_GrossAmt", "100000");
          ITaxClient.Type(lDgv, lHsp, "dgvcF_GrossAmt", "50000");
          Assert.Equal(new object[] { 20000d, 10000d }, new[] { lDgv["dgvcF_TaxblAmt", lEnt].Value, lDgv["dgvcF_TaxblAmt", lHsp].Value });
-         foreach (Fbt_Anex m in (List<Fbt_Anex>)ITaxClient.Field(lFrm, "mFbtMisc"))
-            if (m.P_Fix_Cd.StartsWith("FbtM_Emplyee")) m.F_TaxblAmt = m.P_Fix_Cd == "FbtM_Emplyee" ? 2 : 12;
+         DataGridView lMisc = (DataGridView)ITaxClient.Field(lFrm, "dgvMisc");
+         ITaxClient.ShowTab(lMisc);
+         foreach (DataGridViewRow r in lMisc.Rows)
+            if (((Fbt_Anex)r.DataBoundItem).P_Fix_Cd.StartsWith("FbtM_Emplyee")) ITaxClient.Type(lMisc, r.Index, "F_TaxblAmt", ((Fbt_Anex)r.DataBoundItem).P_Fix_Cd == "FbtM_Emplyee" ? "2" : "12");
          Assert.True(ITaxClient.Save(lFrm));
          lFrm.Close();
 

@@ -179,16 +179,15 @@ namespace BrileNex.Tests.Utilities
             Pick(lClient, lClient.NewClient("C", "CHAWLA"));
             FrmAnxChllnNtry lFrm = lClient.Menu<FrmAnxChllnNtry>("ClickMniAnxChllnNtry");
             Assert.DoesNotContain("FBT", lFrm.Text);
-            // an advance tax of the next year (Mono's grid cannot commit a typed new row: the row is
-            // added to the grid's list)
+            // an advance tax of the next year typed in the grid's new row; its type, picked first as a
+            // TDS with its code, is picked again, which takes the code off
             DataGridView lDgv = (DataGridView)Field(lFrm, "dgvChallan");
-            lDgv.AllowUserToAddRows = false;
-            ((System.ComponentModel.IBindingList)lDgv.DataSource).Add(new Anx_Tax_Pd_Ast { P_Fix_Cd = "009Chln_AdvNxt", Rs_Tax = 40000, Drawn_On = "SBI PUNE" });
-            Assert.True(Save(lFrm));
+            Type(lDgv, 0, "dgvcP_Fix_Cd", "TDS / TCS (current year)", "dgvcTds_Code", "Dividends", "dgvcP_Fix_Cd", "Advance Tax (next year)", "dgvcRs_Tax", "40000");
+            Press(lFrm, "btnSave");
 
             // kept as the income-tax challans, which the file's backup also reads
             Anx_Tax_Pd_Ast lRead = lClient.Mgr.ITax.ChllnRetrieve(new ChllnInfo((int)eModules.IT_CHLLN)).TxChln.Single();
-            Assert.Equal(new object[] { "009Chln_AdvNxt", 40000d }, new object[] { lRead.P_Fix_Cd, lRead.Rs_Tax });
+            Assert.Equal(new object[] { "009Chln_AdvNxt", 40000d, "" }, new object[] { lRead.P_Fix_Cd, lRead.Rs_Tax, lRead.Tds_Code });
             lDgv.CurrentCell = lDgv["dgvcDrawn_On", 0];
             Handler(lFrm, "ClickBtnPrint");
             Pump();

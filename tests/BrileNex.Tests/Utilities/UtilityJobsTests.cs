@@ -139,13 +139,13 @@ namespace BrileNex.Tests.Utilities
             FrmUtlInOut lFrm = lClient.Menu<FrmUtlInOut>("ClickMniUtlInOut");
             DataGridView lDgv = (DataGridView)Field(lFrm, "dgvInw");
             int lRow = lDgv.Rows.Count - 1;
-            foreach (string[] c in new[] { new[] { "dgvcIRef_No", "ITO/42" }, new[] { "dgvcIDoc_Type", "Notice" }, new[] { "dgvcIDoc_Dt_Str", "01/06/2008" } })
-               BrileNex.Tests.Billg.ScreenClient.TypeCell(lDgv, lDgv.Columns[c[0]].Index, lRow, c[1]);
+            // answered: Yes picked in its list
+            BrileNex.Tests.ITax.ITaxClient.Type(lDgv, lRow, "dgvcIRef_No", "ITO/42", "dgvcIDoc_Type", "Notice", "dgvcIDoc_Dt_Str", "01/06/2008", "dgvcIRsponded_YN", "Yes");
 
             Assert.True(Save(lFrm), string.Join(" | ", lClient.Messages));
 
             Anx_InOut lIn = Assert.Single(lClient.Mgr.ITax.InOutRetrieve(new InOutInfo()).InMn.Where(i => i.Cust_Id == lCly.Cust_Id));
-            Assert.Equal("ITO/42", lIn.Ref_No);
+            Assert.Equal(new object[] { "ITO/42", 2 }, new object[] { lIn.Ref_No, lIn.Rsponded_YN });
             lClient.Logout();
          }
       }

@@ -137,13 +137,15 @@ namespace BrileNex.Apps0910.Library
 		/// left there moves on to yet another new row and cancels the item typed, and the client ends.
 		/// Under Mono the grid here steps off its new row before Mono removes it, and the item added becomes
 		/// a row of its own with the new row below it, as .NET shows a new row once typed into (a row left
-		/// untyped stays as an empty item, which the screens drop at save). Call it once pList is bound.
+		/// untyped stays as an empty item, which the screens drop at save). Call it once pList is bound
+		/// (again for each new list bound to the grid: only the list bound is served).
 		/// </summary>
 		public static void KeepDgvNewRow<T>(DataGridView pDgv, System.ComponentModel.BindingList<T> pList)
 		{
 			if (!OnMono)
 				return;
 			bool lEnding = false;
+			int lColumn = 0; // the column entered on the new row
 			Action<bool> lAllowNew = delegate(bool pAllow)
 			{
 				pList.RaiseListChangedEvents = false; // AllowNew resets the grid otherwise
@@ -152,18 +154,25 @@ namespace BrileNex.Apps0910.Library
 			};
 			pDgv.UserAddedRow += delegate
 			{
+				if (pDgv.DataSource != pList)
+					return;
 				pDgv.BindingContext[pList].EndCurrentEdit();
 				lEnding = true;
 				pDgv.CancelEdit(); // ends Mono's new-row edit: a new row comes below, and the grid moves to it
 				lEnding = false;
 				lAllowNew(true);
+				// back to the column entered, where Mono leaves the first cell (the grid had no rows)
+				if (pDgv.CurrentCell != null && pDgv.CurrentCell.ColumnIndex != lColumn)
+					pDgv.CurrentCell = pDgv[lColumn, pDgv.CurrentCell.RowIndex];
 			};
 			pDgv.RowEnter += delegate(object pSender, DataGridViewCellEventArgs e)
 			{
-				if (e.RowIndex != pDgv.NewRowIndex || pDgv.Rows[e.RowIndex].DataBoundItem != null)
+				if (pDgv.DataSource != pList || e.RowIndex != pDgv.NewRowIndex || pDgv.Rows[e.RowIndex].DataBoundItem != null)
 					return;
 				if (lEnding)
 					lAllowNew(false); // that move adds no item, and goes back to the row added
+				else
+					lColumn = e.ColumnIndex;
 				pDgv.CurrentCell = (pList.Count == 0) ? null : pDgv[e.ColumnIndex, pList.Count - 1];
 			};
 		}

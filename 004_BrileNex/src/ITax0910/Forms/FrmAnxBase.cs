@@ -158,9 +158,7 @@ namespace BrileNex.ITax0910.Forms
             lCol.Name = "dgvc" + pProperty;
             lCol.HeaderText = pHeader;
             lCol.Width = pWidth;
-            lCol.DataSource = pItems;
-            lCol.ValueMember = "ListValue";
-            lCol.DisplayMember = "ListDisplay";
+            lCol.AssignListToDgvcCombo(pItems);
             return lCol;
         }
 

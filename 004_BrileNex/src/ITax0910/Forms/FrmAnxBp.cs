@@ -141,6 +141,7 @@ namespace BrileNex.ITax0910.Forms
             mblDpr = new BindingList<Anx_Bp_Dpr_Mn>(mlDpr);
             mblDpr.AddingNew += delegate(object s, AddingNewEventArgs e) { e.NewObject = new Anx_Bp_Dpr_Mn { Block_No = DprctnCateg.Machinery, Dpr_Rate = 15 }; };
             dgvDpr.DataSource = mblDpr;
+            Apps0910.Library.Utils_Gui.KeepDgvNewRow(dgvDpr, mblDpr);
             mShowing = false;
         }
 

@@ -64,6 +64,7 @@ namespace BrileNex.ITax0910.Forms
             // The BindingList wraps mlDprOthr, so grid edits land in the caller's list and later
             // edits to that list need a reset.
             dgvDprOthr.DataSource = mblDprOthr;
+            UG.KeepDgvNewRow(dgvDprOthr, mblDprOthr);
 
             dgvDprOthr.CellValueChanged += mCvcDgv;
 

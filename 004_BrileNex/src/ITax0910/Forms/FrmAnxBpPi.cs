@@ -41,6 +41,7 @@ namespace BrileNex.ITax0910.Forms
             mblPiMn = new BindingList<Anx_Bp_Pi_Mn>(mlPiMn);
             mblPiMn.AddingNew += delegate(object s, AddingNewEventArgs e) { e.NewObject = new Anx_Bp_Pi_Mn { PI_Modu = Anx_Bp_Pi_Mn.Modu44AD }; };
             dgvPiMn.DataSource = mblPiMn;
+            Apps0910.Library.Utils_Gui.KeepDgvNewRow(dgvPiMn, mblPiMn);
             BindNotes(lInfo);
         }
 

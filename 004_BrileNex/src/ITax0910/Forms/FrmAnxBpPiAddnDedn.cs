@@ -52,6 +52,7 @@ namespace BrileNex.ITax0910.Forms
             dgvOthr.AutoGenerateColumns = false;
             // Grid edits go straight into the caller's list.
             dgvOthr.DataSource = mOthr;
+            Utils_Gui.KeepDgvNewRow(dgvOthr, mOthr);
             // Added after the designer's own CvcDgv handler, so the handlers run in that order:
             // the suggestion list is updated before the calling screen learns of the change.
             dgvOthr.CellValueChanged += mCvcDgv;

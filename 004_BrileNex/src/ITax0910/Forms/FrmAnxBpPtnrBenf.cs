@@ -193,6 +193,7 @@ namespace BrileNex.ITax0910.Forms
             mblPbdData = new BindingList<Anx_Ptnr_Benf_Mn>(mPbdData);
             //
             dgvPDetails.DataSource = mblPbdData;
+            Utils_Gui.KeepDgvNewRow(dgvPDetails, mblPbdData);
             ControlsChanged = false;
             //
             dgvPDetails.CellValueChanged +=

@@ -284,6 +284,9 @@ namespace BrileNex.ITax0910.Forms
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.tabControl.Appearance = System.Windows.Forms.TabAppearance.Buttons;
+			// Sized before its pages are added: under Mono, sizing it shrinks the pages it holds
+			// to its old display area, and their anchored controls lie outside them once they grow.
+			this.tabControl.Size = new System.Drawing.Size(773, 395);
 			this.tabControl.Controls.Add(this.tpCgMain);
 			this.tabControl.Controls.Add(this.tpComnExp);
 			this.tabControl.Controls.Add(this.tpAnxNote);
@@ -293,7 +296,6 @@ namespace BrileNex.ITax0910.Forms
 			this.tabControl.Name = "tabControl";
 			this.tabControl.SelectedIndex = 0;
 			this.tabControl.ShowToolTips = true;
-			this.tabControl.Size = new System.Drawing.Size(773, 395);
 			this.tabControl.TabIndex = 0;
 			this.tabControl.TabStop = false;
 			// 

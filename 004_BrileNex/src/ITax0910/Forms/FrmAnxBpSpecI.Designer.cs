@@ -160,11 +160,13 @@ namespace BrileNex.ITax0910.Forms
                 mblSiMain = new System.ComponentModel.BindingList<BrileNex.ITax0910.Data.Anx_Cg_Mn>(mSiMain);
                 mblSiMain.ListChanged += new System.ComponentModel.ListChangedEventHandler(mSiMainBindList_ListChanged);
                 dgvCgMain.DataSource = mblSiMain;
+                BrileNex.Apps0910.Library.Utils_Gui.KeepDgvNewRow(dgvCgMain, mblSiMain);
 
                 // Common Expenses
                 mSiCmnExps.AddRange(anSpecInfo.CommonExp);
                 mblSiCmnExps = new System.ComponentModel.BindingList<BrileNex.ITax0910.Data.Anx_Cg_Othr>(mSiCmnExps);
                 dgvComnExp.DataSource = mblSiCmnExps;
+                BrileNex.Apps0910.Library.Utils_Gui.KeepDgvNewRow(dgvComnExp, mblSiCmnExps);
 
                 dgvCgMain.CellValueChanged    += new DataGridViewCellEventHandler(ControlsChangedHandler);
                 dgvComnExp.CellValueChanged   += new DataGridViewCellEventHandler(ControlsChangedHandler);

@@ -138,9 +138,11 @@ namespace BrileNex.ITax0910.Forms
             // land directly in mSpfData and mDedn.
             mblSpf = new BindingList<Anx_Spf_Urf_Mn>(mSpfData);
             dgvSpf.DataSource = mblSpf;
+            Utils_Gui.KeepDgvNewRow(dgvSpf, mblSpf);
 
             mblDedn = new BindingList<Anx_Spf_Urf_Othr>(mDedn);
             dgvSpfDed.DataSource = mblDedn;
+            Utils_Gui.KeepDgvNewRow(dgvSpfDed, mblDedn);
 
             ControlsChanged = false;
             dgvSpf.Focus();

@@ -31,6 +31,7 @@ namespace BrileNex.ITax0910.Forms
             Text = mMain.Cg_Name;
             dgvCgOthr.AutoGenerateColumns = false;
             dgvCgOthr.DataSource = mblOthr;
+            Utils_Gui.KeepDgvNewRow(dgvCgOthr, mblOthr);
             // Fixed rows (deductions) keep their texts; only the amounts are typed.
             dgvcCg_Desc.ReadOnly = !mblOthr.AllowNew;
             dgvcCg_Sectn.ReadOnly = !mblOthr.AllowNew;

@@ -558,6 +558,9 @@ namespace BrileNex.ITax0910.Forms
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.tabControl.Appearance = System.Windows.Forms.TabAppearance.Buttons;
+            // Sized before its pages are added: under Mono, sizing it shrinks the pages it holds
+            // to its old display area, and their anchored controls lie outside them once they grow.
+            this.tabControl.Size = new System.Drawing.Size(773, 391);
             this.tabControl.Controls.Add(this.tpCgMain);
             this.tabControl.Controls.Add(this.tpComnExp);
             this.tabControl.Controls.Add(this.tpDmdGain);
@@ -568,7 +571,6 @@ namespace BrileNex.ITax0910.Forms
             this.tabControl.Name = "tabControl";
             this.tabControl.SelectedIndex = 0;
             this.tabControl.ShowToolTips = true;
-            this.tabControl.Size = new System.Drawing.Size(773, 391);
             this.tabControl.TabIndex = 0;
             this.tabControl.TabStop = false;
             // 

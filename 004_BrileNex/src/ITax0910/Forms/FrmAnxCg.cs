@@ -206,12 +206,14 @@ namespace BrileNex.ITax0910.Forms
                 mblCgMain = new BindingList<Anx_Cg_Mn>(mCgMain);
                 mblCgMain.ListChanged += new ListChangedEventHandler(mCgMainBindList_ListChanged);
                 dgvCgMain.DataSource = mblCgMain;
+                Utils_Gui.KeepDgvNewRow(dgvCgMain, mblCgMain);
 
                 // - - -
 
                 mCgCmnExps.AddRange(fCgInfo.CommonExp);
                 mblCgCmnExps = new BindingList<Anx_Cg_Othr>(mCgCmnExps);
                 dgvComnExp.DataSource = mblCgCmnExps;
+                Utils_Gui.KeepDgvNewRow(dgvComnExp, mblCgCmnExps);
 
                 // - - -
                 String[] fCg_Cs = {"", "04STDg_50B", "04STDg_54", "04STDg_54B", "04STDg_54D", "04STDg_54EC", "04STDg_54ED", "04STDg_54F", "04STDg_54G", "04STDg_54GA"};
@@ -1357,6 +1359,9 @@ namespace BrileNex.ITax0910.Forms
             {
                 for (fCount = 0; fCount < mCgMain.Count; fCount++)
                 {
+                    // Under Mono the grid's new row, once entered, stays an empty item: the save
+                    // drops it unchecked.
+                    if (Utils_Gui.OnMono && !UtilsString.HasContent(mCgMain[fCount].Cg_Name)) continue;
                     if (!EntryIsValid(mCgMain[fCount], true))
                     {
                         dgvCgMain.CurrentCell = dgvCgMain[0, fCount];

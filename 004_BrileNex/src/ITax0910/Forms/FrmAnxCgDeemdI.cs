@@ -94,6 +94,7 @@ namespace BrileNex.ITax0910.Forms
     private void BindCgDi()
     { mblDiData = new BindingList<Anx_CG_Deem>(mDiData);
       dgvDeemdIncm.DataSource = mblDiData;
+      Utils_Gui.KeepDgvNewRow(dgvDeemdIncm, mblDiData);
       ControlsChanged = false;
       tabControl.SelectedTab = tpDeemdIncm;
       // Subscribed only after the data source is set, so filling the grid does not mark the form

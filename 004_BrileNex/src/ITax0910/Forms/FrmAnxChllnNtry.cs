@@ -198,6 +198,8 @@ namespace BrileNex.ITax0910.Forms
             mblChllnItems = new BindingList<Anx_Tax_Pd_Ast>(mChllnItems);
 
             this.dgvChallan.DataSource = mblChllnItems;
+            Utils_Gui.KeepDgvNewRow(dgvChallan, mblChllnItems);
+            Utils_Gui.HandleAfterCommitOnMono(dgvChallan, CllVldtdDgv);
 
             ControlsChanged = false;
 
@@ -275,7 +277,7 @@ namespace BrileNex.ITax0910.Forms
         private void CllVldtgDgv(object sender, DataGridViewCellValidatingEventArgs e)
         {
             // Mono hands the parsed value (a Double for an amount), not the text typed.
-            String pProposedValue = e.FormattedValue as String;
+            String pProposedValue = Convert.ToString(e.FormattedValue);
 
             DataGridViewRow drNewValue = dgvChallan.Rows[e.RowIndex];
             DataGridViewColumn dcNewValue = dgvChallan.Columns[e.ColumnIndex];
@@ -358,7 +360,7 @@ namespace BrileNex.ITax0910.Forms
                             if (UtilsString.HasContent(pTaxPdAst.Tds_Code))
                             {
                                 pTaxPdAst.Tds_Code = String.Empty;
-                                mblChllnItems.ResetBindings();
+                                Utils_Gui.ResetDgvBindings(dgvChallan, mblChllnItems.ResetBindings);
                             }
                         }
                     }
@@ -453,8 +455,8 @@ namespace BrileNex.ITax0910.Forms
             // Every Column must have value
             foreach (Anx_Tax_Pd_Ast ast in mChllnItems)
             {
-                // Under Mono the grid makes items of its new row once it is entered (the row and the
-                // new row below it). Left empty, they are dropped on saving: no challan to check.
+                // Under Mono the grid's new row, once entered, stays an empty item (Utils_Gui.KeepDgvNewRow).
+                // Left empty, it is dropped on saving: no challan to check.
                 if (Utils_Gui.OnMono && !UtilsString.HasContent(ast.Drawn_On) && ast.Tot_Amt <= 0) continue;
                 if (ast.P_Fix_Cd.Equals(String.Empty))
                 {
@@ -491,13 +493,9 @@ namespace BrileNex.ITax0910.Forms
                 pList.Remove(rowList);
             }
 
-            // The rows are taken before the grid refreshes: refreshed on its new row, Mono's grid
-            // makes that row an item of the list.
-            Anx_Tax_Pd_Ast[] lKept = pList.ToArray();
-
             mblChllnItems.ResetBindings();
 
-            return lKept;
+            return pList.ToArray();
         }
 
         /// <summary>

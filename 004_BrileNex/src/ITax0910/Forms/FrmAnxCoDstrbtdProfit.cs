@@ -38,6 +38,7 @@ namespace BrileNex.ITax0910.Forms
             mblDp = new BindingList<Anx_Tax_Pd_Ast>(mlDp);
             mblDp.AddingNew += delegate(object s, AddingNewEventArgs e) { e.NewObject = new Anx_Tax_Pd_Ast { Dedctr_State = cFinal, Rs_Pnlty = cRate }; };
             dgvCoDp.DataSource = mblDp;
+            Apps0910.Library.Utils_Gui.KeepDgvNewRow(dgvCoDp, mblDp);
         }
 
         protected override void SaveData()

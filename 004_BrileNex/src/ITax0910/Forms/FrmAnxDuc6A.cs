@@ -174,9 +174,11 @@ namespace BrileNex.ITax0910.Forms
             // the grid land in mRlf89, which DoSave reads.
             mblRlf89 = new BindingList<Anx_D6a_Mn>(mRlf89);
             dgv89.DataSource = mblRlf89;
+            Utils_Gui.KeepDgvNewRow(dgv89, mblRlf89);
 
             mblRlf90 = new BindingList<Anx_D6a_Mn>(mRlf90);
             dgv90.DataSource = mblRlf90;
+            Utils_Gui.KeepDgvNewRow(dgv90, mblRlf90);
 
             npc80C.Bind<Anx_D6a_Mn>(mClientInterface, pInfo.D80cMn, MasterParams.Instance["061", 5]);
             npc6a.Bind<Anx_D6a_Mn>(mClientInterface, pInfo.D6aMn, MasterParams.Instance["062", 5]); 

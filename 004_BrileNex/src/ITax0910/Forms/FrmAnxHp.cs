@@ -43,6 +43,7 @@ namespace BrileNex.ITax0910.Forms
             mlHpMn.AddRange(lInfo.HpsMn);
             mblHpMn = new BindingList<Anx_Hp_Mn>(mlHpMn);
             dgvHpMn.DataSource = mblHpMn;
+            Apps0910.Library.Utils_Gui.KeepDgvNewRow(dgvHpMn, mblHpMn);
             BindNotes(lInfo);
             ShowDedn();
         }
@@ -106,6 +107,7 @@ namespace BrileNex.ITax0910.Forms
                 mblDedn.AddingNew += delegate(object s, AddingNewEventArgs e) { e.NewObject = new Anx_Hp_Othr { P_Fix_Cd = mDednCd, O_Desc = "Interest on Borrowed Capital u/s 24(b)" }; };
             }
             dgvHpDedn.DataSource = mblDedn;
+            if (mblDedn != null) Apps0910.Library.Utils_Gui.KeepDgvNewRow(dgvHpDedn, mblDedn);
             dgvHpDedn.Enabled = mCurrHp != null;
         }
 

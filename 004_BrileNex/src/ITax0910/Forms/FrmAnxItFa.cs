@@ -214,14 +214,17 @@ namespace BrileNex.ITax0910.Forms
         mQdTrdg.AddRange(info.FaQdTrdg);
         mBlQdTrdg = new BindingList<Data.Anx_ItFa_Qd>(mQdTrdg);
         dgvQdTrdg.DataSource = mBlQdTrdg;
+        Utils_Gui.KeepDgvNewRow(dgvQdTrdg, mBlQdTrdg);
 
         mQdRm.AddRange(info.FaQdRm);
         mBlQdRm = new BindingList<Data.Anx_ItFa_Qd>(mQdRm);
         dgvQdRm.DataSource = mBlQdRm;
+        Utils_Gui.KeepDgvNewRow(dgvQdRm, mBlQdRm);
 
         mQdFg.AddRange(info.FaQdFg);
         mBlQdFg = new BindingList<Data.Anx_ItFa_Qd>(mQdFg);
         dgvQdFg.DataSource = mBlQdFg;
+        Utils_Gui.KeepDgvNewRow(dgvQdFg, mBlQdFg);
 
         BindBsPl(info);
 

@@ -47,6 +47,7 @@ namespace BrileNex.ITax0910.Forms
             mlSalMn.AddRange(lInfo.SalariesMn);
             mblSalMn = new BindingList<Anx_Sal_Mn>(mlSalMn);
             dgvSalMn.DataSource = mblSalMn;
+            Apps0910.Library.Utils_Gui.KeepDgvNewRow(dgvSalMn, mblSalMn);
             BindNotes(lInfo);
             ShowOthr();
         }

@@ -82,6 +82,7 @@ namespace BrileNex.ITax0910.Forms {
             // and deletions land in the list DoSave sends.
             mblSpclIncm = new BindingList<Anx_Misc_Prm>(mlSpclIncm);
             dgvSpclIncm.DataSource = mblSpclIncm;
+            Utils_Gui.KeepDgvNewRow(dgvSpclIncm, mblSpclIncm);
             ControlsChanged = false;
             tabControl.SelectedTab = tpSpclIncm;
             dgvSpclIncm.CellValueChanged += new DataGridViewCellEventHandler(ControlsChangedHandler);
@@ -187,13 +188,10 @@ namespace BrileNex.ITax0910.Forms {
                 // the save then fails.
                 pList.Remove(mTmpData);
             }
-            // The rows are taken before the grid refreshes: refreshed on its new row, Mono's grid
-            // makes that row an item of the list.
-            Anx_Misc_Prm[] mKept = pList.ToArray();
             // The list is changed behind the BindingList, which raises no notifications for that,
             // so the grid must be told to refresh.
             mblSpclIncm.ResetBindings();
-            return mKept;
+            return pList.ToArray();
         }
         // when quitting forms - saves changes, discards changes or cancel
         private void FrmClosing(object sender, FormClosingEventArgs e) {

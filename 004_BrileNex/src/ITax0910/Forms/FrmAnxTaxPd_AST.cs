@@ -212,18 +212,23 @@ namespace BrileNex.ITax0910.Forms
         {
             this.mCurrTdsBindList = new BindingList<Anx_Tax_Pd_Ast>(mCurrTds);
             dgvTds.DataSource = mCurrTdsBindList;
+            Utils_Gui.KeepDgvNewRow(dgvTds, mCurrTdsBindList);
      
             this.mCurrAdvBindList = new BindingList<Anx_Tax_Pd_Ast>(mCurrAdv);
             dgvAdvTax.DataSource = mCurrAdvBindList;
+            Utils_Gui.KeepDgvNewRow(dgvAdvTax, mCurrAdvBindList);
 
             this.mCurrSaBindList = new BindingList<Anx_Tax_Pd_Ast>(mCurrSa);
             dgvSaTax.DataSource = mCurrSaBindList;
+            Utils_Gui.KeepDgvNewRow(dgvSaTax, mCurrSaBindList);
 
             this.mCurrTcsBindList = new BindingList<Anx_Tax_Pd_Ast>(mCurrTcs);
             dgvTcs.DataSource = mCurrTcsBindList;
+            Utils_Gui.KeepDgvNewRow(dgvTcs, mCurrTcsBindList);
 
             this.mblCurrTdsS = new BindingList<Anx_Tax_Pd_Ast>(mCurrTdsS);
             dgvTdsS.DataSource = mblCurrTdsS;
+            Utils_Gui.KeepDgvNewRow(dgvTdsS, mblCurrTdsS);
 
             ControlsChanged = false;
             this.tabControl.SelectedTab = tpTds;

@@ -240,7 +240,7 @@ namespace BrileNex.ITax0910.Forms {
 
 
 		private void CllVldtgDgvInDate(object sender, DataGridViewCellValidatingEventArgs e) {
-			string                        valStr        = (string) e.FormattedValue;
+			string                        valStr        = Convert.ToString(e.FormattedValue);
 			
 			DataGridViewRow               row           = dgvInw.Rows[e.RowIndex];			
 			DataGridViewColumn            col           = dgvInw.Columns[e.ColumnIndex];  
@@ -255,7 +255,7 @@ namespace BrileNex.ITax0910.Forms {
 		}
 
 		private void CllVldtgDgvOutDate(object sender, DataGridViewCellValidatingEventArgs e) {
-			string                        valStr        = (string) e.FormattedValue;
+			string                        valStr        = Convert.ToString(e.FormattedValue);
 			
 			DataGridViewRow               row           = dgvOutw.Rows[e.RowIndex];			
 			DataGridViewColumn            col           = dgvOutw.Columns[e.ColumnIndex];  

@@ -133,6 +133,7 @@ namespace BrileNex.ITax0910.Forms
             mBindType = typeof(T);            
             BindingList<T> lTempBindingList = new BindingList<T>();
             mblLstCurrData = lTempBindingList;
+            Utils_Gui.KeepDgvNewRow(dgvData, lTempBindingList);
             mCurrDataFinal = new List<T>();
             mNpcCols = new NpcCols(typeof(T));
             foreach (T tempT in pData)
@@ -253,9 +254,6 @@ namespace BrileNex.ITax0910.Forms
                     // The lower grid is detached before the lists are cleared, so it does not
                     // react to each removal.
                     dgvData.DataSource = null;
-                    // Mono's grid keeps its mark of a new row being added once that row was
-                    // entered, and then gives the next list bound no new row to type into.
-                    if (Utils_Gui.OnMono) typeof(DataGridView).GetField("new_row_editing", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dgvData, false);
                     sLogger.Debug("cleared mblLstCurrData");
                     mblLstCurrData.Clear();
                     mCurrDataFinal.Clear();

@@ -148,19 +148,20 @@ namespace BrileNex.Tests.ITax
       public void AnAdvanceTaxChallanCorrectedOnItsRowIsSavedWhileTheNewRowIsCurrentAndPrinted()
       {
          long lCustId = mCl.NewClient("C1", "I").Cust_Id;
-         ChllnInfo lStored = new ChllnInfo(2) { CustId = lCustId, TxChln = new[] { new Anx_Tax_Pd_Ast { P_Fix_Cd = "009Chln_AdvNxt", Rs_Tax = 40000, Drawn_On = "SBI PUNE" } } };
-         lStored.SetCustId_Ctr(lCustId, 2);
+         int lMode = (int)BrileNex.Apps0910.Data.eModules.IT_CHLLN;
+         ChllnInfo lStored = new ChllnInfo(lMode) { CustId = lCustId, TxChln = new[] { new Anx_Tax_Pd_Ast { P_Fix_Cd = "009Chln_AdvNxt", Rs_Tax = 40000, Drawn_On = "SBI PUNE" } } };
+         lStored.SetCustId_Ctr(lCustId, lMode);
          mCl.Gui.ChllnSave(lStored);
-         FrmAnxChllnNtry lFrm = ITaxClient.Open(new FrmAnxChllnNtry(mCl.Ci, 2));
+         FrmAnxChllnNtry lFrm = ITaxClient.Open(new FrmAnxChllnNtry(mCl.Ci, lMode));
          DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvChallan");
-         // the tax corrected, then on to the grid's new row (as Tab from the row's last cell goes) and Save
-         ITaxClient.Type(lDgv, 0, "Rs_Tax", "45000");
+         // its date in the year it is paid for (2009-10) and the tax corrected, then on to the grid's
+         // new row (as Tab from the row's last cell goes) and Save
+         ITaxClient.Type(lDgv, 0, "Chln_Dt_Str", "15/09/2009", "Rs_Tax", "45000");
          ITaxClient.Enter(lDgv, lDgv.Columns["dgvcRs_Tax"].Index, lDgv.NewRowIndex);
          ITaxClient.Press(lFrm, "btnSave");
 
-         Anx_Tax_Pd_Ast lRead = mCl.Gui.ChllnRetrieve(new ChllnInfo(2)).TxChln.Single();
-         Assert.Equal("009Chln_AdvNxt", lRead.P_Fix_Cd);
-         Assert.Equal(45000, lRead.Rs_Tax);
+         Anx_Tax_Pd_Ast lRead = mCl.Gui.ChllnRetrieve(new ChllnInfo(lMode)).TxChln.Single();
+         Assert.Equal(new object[] { "009Chln_AdvNxt", "15/09/2009", 45000d }, new object[] { lRead.P_Fix_Cd, lRead.Chln_Dt_Str, lRead.Rs_Tax });
          PickRow(lFrm, "dgvChallan");
          ITaxClient.Handler(lFrm, "ClickBtnPrint");
          Assert.Contains("45,000", mCl.Reports.Single());

@@ -120,8 +120,8 @@ namespace BrileNex.Apps0910.Library
 		/// <summary>Years of the income tax act, as DateInFinYearRange takes them</summary>
 		public static class ItAct
 		{
-			/// <summary>The financial year of the income (Year_CN 1)</summary>
-			public const int Income_IT = 1;
+			/// <summary>The financial year in which the next year's advance tax is paid (Year_CN 2)</summary>
+			public const int Income_IT = 2;
 		}
 	}
 }

@@ -90,8 +90,8 @@ namespace BrileNex.Billg0910.Forms
                 dgvMstBylCatgory.UserDeletedRow   += ControlsChangedHandler;
                 Utils_Gui.KeepDgvNewRow(dgvMstBylCatgory, mblMstCItems);
                 // Mono raises CellValidated before it sets the typed value: the code is upper-cased
-                // as the value is set.
-                if (Utils_Gui.OnMono) dgvMstBylCatgory.CellValueChanged += CllVldtdDgv;
+                // once it is set.
+                Utils_Gui.HandleAfterCommitOnMono(dgvMstBylCatgory, CllVldtdDgv);
             }
             catch (Exception pException)
             {
@@ -225,9 +225,8 @@ namespace BrileNex.Billg0910.Forms
                 if ((pCl == dgvcCatgory_Code) && (pMc.Catgory_Code != null))
                 {
                     pMc.Catgory_Code = pMc.Catgory_Code.ToUpper();
-                    // The grid is refreshed so that the upper-cased code shows in the cell. Mono's grid
-                    // shows the item's value as it is, and a reset inside its commit commits again.
-                    if (!Utils_Gui.OnMono) mblMstCItems.ResetBindings();
+                    // The grid is refreshed so that the upper-cased code shows in the cell.
+                    Utils_Gui.ResetDgvBindings(dgvMstBylCatgory, mblMstCItems.ResetBindings);
                 }
             }
         }

@@ -309,15 +309,12 @@ namespace BrileNex.ITax0910.Forms
 			this.dgv_6A.CellValueChanged += new DataGridViewCellEventHandler ( ControlsChangedHandler );
 			this.dgv_6B.CellValueChanged += new DataGridViewCellEventHandler ( ControlsChangedHandler );
 			// Mono raises CellValidated before it sets the typed value: the sums of a row follow
-			// the value as it is set.
-			if ( Utils_Gui.OnMono )
-				{
-				this.dgv_3F1.CellValueChanged += new DataGridViewCellEventHandler ( CllVldtdDgv_3F1 );
-				this.dgv_3F2.CellValueChanged += new DataGridViewCellEventHandler ( CllVldtdDgv_3F2 );
-				this.dgv_5AA.CellValueChanged += new DataGridViewCellEventHandler ( CllVldtdDgv_5AA );
-				this.dgv_5B1.CellValueChanged += new DataGridViewCellEventHandler ( CllVldtdDgv_5B1 );
-				this.dgv_5B2.CellValueChanged += new DataGridViewCellEventHandler ( CllVldtdDgv_5B2 );
-				}
+			// the value once it is set.
+			Utils_Gui.HandleAfterCommitOnMono ( this.dgv_3F1, CllVldtdDgv_3F1 );
+			Utils_Gui.HandleAfterCommitOnMono ( this.dgv_3F2, CllVldtdDgv_3F2 );
+			Utils_Gui.HandleAfterCommitOnMono ( this.dgv_5AA, CllVldtdDgv_5AA );
+			Utils_Gui.HandleAfterCommitOnMono ( this.dgv_5B1, CllVldtdDgv_5B1 );
+			Utils_Gui.HandleAfterCommitOnMono ( this.dgv_5B2, CllVldtdDgv_5B2 );
 
 
 

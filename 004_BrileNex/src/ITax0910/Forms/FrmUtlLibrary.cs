@@ -88,8 +88,8 @@ namespace BrileNex.ITax0910.Forms
                     System.Windows.Forms.DataGridViewRowEventHandler(
                     this.ControlsChangedHandler);
                 // Mono raises CellValidated before it sets the typed value: the code and category
-                // are upper-cased as they are set.
-                if (Apps0910.Library.Utils_Gui.OnMono) dgvLibrry.CellValueChanged += CllVldtdDgvLibrry;
+                // are upper-cased once they are set.
+                Apps0910.Library.Utils_Gui.HandleAfterCommitOnMono(dgvLibrry, CllVldtdDgvLibrry);
             }
             catch (Exception e)
             {
@@ -231,14 +231,13 @@ namespace BrileNex.ITax0910.Forms
                 if (vColumn == dgvcBook_Cd)
                 {
                     vLibrry.Book_Cd = vLibrry.Book_Cd.ToUpper();
-                    // Makes the grid re-read the items so the upper-cased value is shown. Mono's
-                    // grid shows the item's value as it is, and a reset inside its commit commits again.
-                    if (!Apps0910.Library.Utils_Gui.OnMono) mblLibrry.ResetBindings();
+                    // Makes the grid re-read the items so the upper-cased value is shown.
+                    Apps0910.Library.Utils_Gui.ResetDgvBindings(dgvLibrry, mblLibrry.ResetBindings);
                 }
                 else if (vColumn == dgvcCategory)
                 {
                     vLibrry.Category = vLibrry.Category.ToUpper();
-                    if (!Apps0910.Library.Utils_Gui.OnMono) mblLibrry.ResetBindings();
+                    Apps0910.Library.Utils_Gui.ResetDgvBindings(dgvLibrry, mblLibrry.ResetBindings);
                 }
             }
         }

@@ -183,31 +183,12 @@ namespace BrileNex.Tests.ITax
          Pump();
       }
 
-      /// <summary>Types into a cell (by its property) through the grid's editing control and commits it.</summary>
-      public static void Type(DataGridView pDgv, string pProperty, int pRow, string pText)
-      {
-         Enter(pDgv, pDgv.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == pProperty).Index, pRow);
-         pDgv.BeginEdit(true);
-         pDgv.EditingControl.Text = pText;
-         pDgv.NotifyCurrentCellDirty(true);
-         pDgv.EndEdit();
-         Pump();
-      }
-
       /// <summary>Clicks an item of the list above a detail grid, then types its amount on its row when given.</summary>
       public static void Item(NewPrmCtrl pNpc, string pFixCd, string pAmount = null)
       {
          int lRow = pNpc.DgvParam.Rows.Cast<DataGridViewRow>().First(r => ((Parameter)r.DataBoundItem).P_Fix_Cd == pFixCd).Index;
          Enter(pNpc.DgvParam, pNpc.ParamDescCol.Index, lRow);
-         if (pAmount != null) Type(pNpc.DgvParam, "P_Amount", lRow, pAmount);
-      }
-
-      /// <summary>Types a new row of a grid: the user clicks its new row, then types the cells (property, text ...).</summary>
-      public static void NewRow(DataGridView pDgv, params string[] pCells)
-      {
-         int lRow = pDgv.NewRowIndex;
-         Enter(pDgv, pDgv.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, lRow);
-         for (int i = 0; i < pCells.Length; i += 2) Type(pDgv, pCells[i], lRow, pCells[i + 1]);
+         if (pAmount != null) Type(pNpc.DgvParam, lRow, "P_Amount", pAmount);
       }
 
       /// <summary>Clicks a button as a user does: it takes the focus (the controls left validate) and is pressed.</summary>

@@ -20,12 +20,6 @@ namespace BrileNex.Tests.ITax
 
       public void Dispose() { mCl.Dispose(); }
 
-      /// <summary>Types into the row's cell of the bound property, as the user does.</summary>
-      private static void Type(DataGridView pDgv, int pRow, string pProperty, string pText)
-      {
-         Billg.ScreenClient.TypeCell(pDgv, pDgv.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == pProperty).Index, pRow, pText);
-      }
-
       [Fact]
       public void ABankAccountIsSavedInTheClientsGeneralInformation()
       {
@@ -34,8 +28,8 @@ namespace BrileNex.Tests.ITax
          ListBox lCateg = (ListBox)ITaxClient.Field(lFrm, "lbxMstGi");
          lCateg.SelectedIndex = lCateg.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "Bank Accounts");
          DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvClyGi");
-         Type(lDgv, 0, "Str1", "STATE BANK OF INDIA");
-         Type(lDgv, 0, "Str4", "30012345678");
+         ITaxClient.Type(lDgv, 0, "Str1", "STATE BANK OF INDIA");
+         ITaxClient.Type(lDgv, 0, "Str4", "30012345678");
          Assert.True((bool)ITaxClient.Call(lFrm, "DoSave"));
 
          Mst_Cly_Gi lRead = mCl.Gui.GenInfoRetrieve(new GiClyInfo()).GiMn.Single(g => g.Gi_Code == "BK");
@@ -54,8 +48,8 @@ namespace BrileNex.Tests.ITax
          DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvGroups");
          lDgv.CurrentCell = lDgv[1, lDgv.Rows.Count - 2];
          ITaxClient.Handler(lFrm, "ClickBtnDelete");
-         Type(lDgv, lDgv.Rows.Count - 1, "Grp_Code", "yy");
-         Type(lDgv, lDgv.Rows.Count - 2, "Grp_Name", "NEXT");
+         ITaxClient.Type(lDgv, lDgv.Rows.Count - 1, "Grp_Code", "yy");
+         ITaxClient.Type(lDgv, lDgv.Rows.Count - 2, "Grp_Name", "NEXT");
          Assert.True(ITaxClient.Save(lFrm));
 
          Assert.Equal(new[] { "TST", "YY" }, mCl.Gui.GroupsRetrieve().Groups.Select(g => g.Grp_Code).OrderBy(c => c));
@@ -68,8 +62,8 @@ namespace BrileNex.Tests.ITax
          FrmMstPartic lFrm = ITaxClient.Open(new FrmMstPartic(mCl.Ci));
          DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvMstPartic");
          int lRow = lDgv.Rows.Count - 1;
-         Type(lDgv, lRow, "Modul_Categ", "Salary");
-         Type(lDgv, lRow, "Partic_Desc", "Conveyance Allowance");
+         ITaxClient.Type(lDgv, lRow, "Modul_Categ", "Salary");
+         ITaxClient.Type(lDgv, lRow, "Partic_Desc", "Conveyance Allowance");
          Assert.True((bool)ITaxClient.Call(lFrm, "DoSave", true));
 
          Mst_Partic lRead = mCl.Gui.MstParticRetrieve(new MstParticInfo()).MstPartic_Data.Single(p => p.Partic_Desc == "Conveyance Allowance");
@@ -84,8 +78,8 @@ namespace BrileNex.Tests.ITax
          FrmMstAnxNotes lFrm = ITaxClient.Open(new FrmMstAnxNotes(mCl.Ci));
          DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvMstAnxNotes");
          int lRow = lDgv.Rows.Count - 1;
-         Type(lDgv, lRow, "Anx_Module", "House Property");
-         Type(lDgv, lRow, "Anx_Note", "Interest on the housing loan is taken as certified by the bank.");
+         ITaxClient.Type(lDgv, lRow, "Anx_Module", "House Property");
+         ITaxClient.Type(lDgv, lRow, "Anx_Note", "Interest on the housing loan is taken as certified by the bank.");
          Assert.True((bool)ITaxClient.Call(lFrm, "DoSave", true));
 
          Mst_Anx_Notes lRead = mCl.Gui.MstAnxNotesRetrieve().MstAN_Data.Single(n => n.Anx_Note.StartsWith("Interest on the housing loan"));

@@ -140,7 +140,7 @@ namespace BrileNex.Tests.Utilities
             DataGridView lDgv = (DataGridView)Field(lFrm, "dgvInw");
             int lRow = lDgv.Rows.Count - 1;
             // answered: Yes picked in its list
-            BrileNex.Tests.ITax.ITaxClient.Type(lDgv, lRow, "dgvcIRef_No", "ITO/42", "dgvcIDoc_Type", "Notice", "dgvcIDoc_Dt_Str", "01/06/2008", "dgvcIRsponded_YN", "Yes");
+            Type(lDgv, lRow, "dgvcIRef_No", "ITO/42", "dgvcIDoc_Type", "Notice", "dgvcIDoc_Dt_Str", "01/06/2008", "dgvcIRsponded_YN", "Yes");
 
             Assert.True(Save(lFrm), string.Join(" | ", lClient.Messages));
 
@@ -166,12 +166,7 @@ namespace BrileNex.Tests.Utilities
             FrmUtlAppntmt lFrm = lClient.Menu<FrmUtlAppntmt>("ClickMniUtlAppntmt");
             DataGridView lDgv = (DataGridView)Field(lFrm, "dgvAppntmnt");
             foreach (string[] a in new[] { new[] { "10/06/2008", lA.Cust_Cd, "Sign return" }, new[] { "20/07/2008", lB.Cust_Cd, "Audit" }, new[] { "05/08/2008", lA.Cust_Cd, "Notice" } })
-            {
-               int lRow = lDgv.Rows.Count - 1;
-               BrileNex.Tests.Billg.ScreenClient.TypeCell(lDgv, lDgv.Columns["dgvcA_Date_Str"].Index, lRow, a[0]);
-               BrileNex.Tests.Billg.ScreenClient.TypeCell(lDgv, lDgv.Columns["dgvcCust_Cd"].Index, lRow, a[1]);
-               BrileNex.Tests.Billg.ScreenClient.TypeCell(lDgv, lDgv.Columns["dgvcA_Purpose"].Index, lRow, a[2]);
-            }
+               Type(lDgv, lDgv.Rows.Count - 1, "dgvcA_Date_Str", a[0], "dgvcCust_Cd", a[1], "dgvcA_Purpose", a[2]);
             Handler(lFrm, "ClickBtnSave");
             Assert.True(lFrm.IsDisposed, string.Join(" | ", lClient.Messages));
 
@@ -195,8 +190,7 @@ namespace BrileNex.Tests.Utilities
             DataGridView lDgv = (DataGridView)Field(lFrm, "dgvLibrry");
             int lRow = lDgv.Rows.Count - 1;
             // code and category are typed in small letters: the screen capitalises them
-            foreach (string[] c in new[] { new[] { "dgvcBook_Cd", lCd.ToLower() }, new[] { "dgvcBook_Title", "Income Tax Act" }, new[] { "dgvcCategory", "law" } })
-               BrileNex.Tests.Billg.ScreenClient.TypeCell(lDgv, lDgv.Columns[c[0]].Index, lRow, c[1]);
+            Type(lDgv, lRow, "dgvcBook_Cd", lCd.ToLower(), "dgvcBook_Title", "Income Tax Act", "dgvcCategory", "law");
 
             Assert.True(Save(lFrm), string.Join(" | ", lClient.Messages));
 

@@ -147,11 +147,15 @@ namespace BrileNex.Tests.eTds
          Application.DoEvents();
       }
 
-      /// <summary>Types the texts of each of pRows into the columns pCols, row after row.</summary>
+      /// <summary>Types each of pRows into the grid's new row as a user does (ScreenClient.TypeCell), its texts
+      /// into the columns pCols (in a combo cell, the item of that text is picked).</summary>
       public static void TypeRows(DataGridView pDgv, string[] pCols, params string[][] pRows)
       {
-         for (int r = 0; r < pRows.Length; r++)
-            for (int i = 0; i < pCols.Length; i++) Type(pDgv, r, pCols[i], pRows[r][i]);
+         foreach (string[] lRow in pRows)
+         {
+            int lNew = pDgv.NewRowIndex;
+            for (int i = 0; i < pCols.Length; i++) BrileNex.Tests.Billg.ScreenClient.TypeCell(pDgv, pDgv.Columns[pCols[i]].Index, lNew, lRow[i]);
+         }
       }
 
       /// <summary>Runs pJob answering each message box with its default button, each report options
@@ -284,7 +288,8 @@ namespace BrileNex.Tests.eTds
          FrmTds_BPentry f = TdsClient.Open(new FrmTds_BPentry(c.Services, 1));
          DataGridView g = (DataGridView)TdsClient.Find(f, "dgvNtrys");
          TdsClient.TypeRows(g, new[] { "dgvcDdee_Cd", "dgvcTds_SectnCd", "dgvcCr_Pay_Date_Str", "dgvcCr_Pay_Amt" },
-            new[] { "P1", "194J", "10/05/2009", "30000" }, new[] { "P2", "194C", "12/05/2009", "20000" });
+            new[] { "P1", "194J - Fees for professional or technical services", "10/05/2009", "30000" },
+            new[] { "P2", "194C - Payments to contractors and sub-contractors", "12/05/2009", "20000" });
          TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnSave"));
          Compute(3);
          Assert.Equal(new[] { "194C 400", "194J 3000" }, Entries().Select(e => e.Tds_SectnCd + " " + e.Amt_Tds).OrderBy(x => x).ToArray());

@@ -144,6 +144,7 @@ namespace BrileNex.Apps0910.Library
 			if (!OnMono)
 				return;
 			bool lEnding = false;
+			int lColumn = 0; // the column the new row was entered at (Mono's grid takes the first one when the list is empty)
 			Action<bool> lAllowNew = delegate(bool pAllow)
 			{
 				pList.RaiseListChangedEvents = false; // AllowNew resets the grid otherwise
@@ -164,7 +165,9 @@ namespace BrileNex.Apps0910.Library
 					return;
 				if (lEnding)
 					lAllowNew(false); // that move adds no item, and goes back to the row added
-				pDgv.CurrentCell = (pList.Count == 0) ? null : pDgv[e.ColumnIndex, pList.Count - 1];
+				else
+					lColumn = e.ColumnIndex;
+				pDgv.CurrentCell = (pList.Count == 0) ? null : pDgv[lColumn, pList.Count - 1];
 			};
 		}
 

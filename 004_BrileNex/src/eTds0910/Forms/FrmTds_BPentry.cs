@@ -29,7 +29,8 @@ namespace BrileNex.eTds0910.Forms
         private bool mControlsChanged = false;
 
         private Dictionary<string, Tds_MstDdctee> mDicMstDdcteeCds = new Dictionary<string, Tds_MstDdctee>();
-        private BindingList<Tds_DataNtry> mblNtrys = new BindingList<Tds_DataNtry>();
+        private List<Tds_DataNtry> mNtrys = new List<Tds_DataNtry>();
+        private BindingList<Tds_DataNtry> mblNtrys = null;
         private FrmTds_DdcteeList mFrmFileNoList = null;
         private DataGridView dgvNtrys;
 
@@ -48,8 +49,7 @@ namespace BrileNex.eTds0910.Forms
             this.SuspendLayout();
             bool lTcs = TdsFrmUtils.IsTcs(mFormNo);
             dgvNtrys = TdsFrmUtils.Grid(this, "dgvNtrys");
-            // Mono's grid adds two entries for its new-row line and loses what is typed there
-            dgvNtrys.AllowUserToAddRows = !Utils_Gui.OnMono;
+            dgvNtrys.AllowUserToAddRows = true;
             TdsFrmUtils.AddCol(dgvNtrys, "Ddee_Cd", lTcs ? "Buyer" : "Deductee", 80, false);
             TdsFrmUtils.AddCol(dgvNtrys, "De_Name", "N a m e", 190, true);
             TdsFrmUtils.AddCmbCol(dgvNtrys, "Tds_SectnCd", "Section", 170, TdsUtils.MasterSectionsCmbAssign(mFormNo));
@@ -61,7 +61,7 @@ namespace BrileNex.eTds0910.Forms
             TdsFrmUtils.AddCol(dgvNtrys, "Amt_Tds", lTcs ? "TCS" : "TDS", 80, true);
             TdsFrmUtils.AddCol(dgvNtrys, "Chlln_Link", "Challan", 60, true);
             dgvNtrys.CellValueChanged += new DataGridViewCellEventHandler(CvDgvNtrys);
-            dgvNtrys.CellValueChanged += delegate(object s, DataGridViewCellEventArgs e) { mControlsChanged = true; if (e.RowIndex == mblNtrys.Count - 1) AddBlankRow(); };
+            dgvNtrys.CellValueChanged += delegate { mControlsChanged = true; };
             dgvNtrys.UserDeletingRow += new DataGridViewRowCancelEventHandler(UdrNtrys);
             TdsFrmUtils.Buttons(this,
                 TdsFrmUtils.Btn("btnClose", "&Close", delegate { Close(); }),
@@ -95,22 +95,20 @@ namespace BrileNex.eTds0910.Forms
             lInfo = mTdsDataMngr.TdsDataNtryRetrieve(lInfo);
             mLastDeCtr = lInfo.LastDe_Ctr;
             StoreDedcteeCds(lInfo.Mst_Ddctees);
-            List<Tds_DataNtry> lNtrys = new List<Tds_DataNtry>(lInfo.TdsNtrys);
-            lNtrys.Sort(delegate(Tds_DataNtry a, Tds_DataNtry b) { return a.Cr_Pay_Date.CompareTo(b.Cr_Pay_Date); });
-            mblNtrys = new BindingList<Tds_DataNtry>(lNtrys);
-            mblNtrys.AllowNew = true;
-            mblNtrys.AddingNew += new AddingNewEventHandler(AnNtrys);
-            dgvNtrys.DataSource = mblNtrys;
-            AddBlankRow();
+            mNtrys.Clear();
+            mNtrys.AddRange(lInfo.TdsNtrys);
+            mNtrys.Sort(delegate(Tds_DataNtry a, Tds_DataNtry b) { return a.Cr_Pay_Date.CompareTo(b.Cr_Pay_Date); });
+            if (mblNtrys == null)
+            {
+                // one list over mNtrys, so that the grid's new row is kept (under Mono) by one hook
+                mblNtrys = new BindingList<Tds_DataNtry>(mNtrys);
+                mblNtrys.AllowNew = true;
+                mblNtrys.AddingNew += new AddingNewEventHandler(AnNtrys);
+                dgvNtrys.DataSource = mblNtrys;
+                Utils_Gui.KeepDgvNewRow(dgvNtrys, mblNtrys);
+            }
+            else Utils_Gui.ResetDgvBindings(dgvNtrys, mblNtrys.ResetBindings);
             mControlsChanged = false;
-        }
-
-        /// <summary>Without the grid's new-row line (under Mono) a blank row stands last; Save drops it.</summary>
-        private void AddBlankRow()
-        {
-            if (dgvNtrys.AllowUserToAddRows) return;
-            mblNtrys.AddNew();
-            mblNtrys.EndNew(mblNtrys.Count - 1);
         }
 
         private void StoreDedcteeCds(Tds_MstDdctee[] pDdctees)

@@ -220,8 +220,7 @@ namespace BrileNex.eTds0910.Forms {
         //  ..................................................................  CllVldtg_Dgv
 
         private void CllVldtg_Dgv(object sender, DataGridViewCellValidatingEventArgs e) {
-            // Mono's grid hands the parsed value (a number for the amounts) as FormattedValue
-            string val = e.FormattedValue as string;
+            string val = Convert.ToString(e.FormattedValue);
             //
             DataGridView dgv = (DataGridView)sender;
             DataGridViewRow dgvr = dgv.Rows[e.RowIndex];

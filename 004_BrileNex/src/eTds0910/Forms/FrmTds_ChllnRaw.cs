@@ -415,8 +415,7 @@ namespace BrileNex.eTds0910.Forms
 
         private void CllVldtgDgv(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            // Mono's grid hands the parsed value (a number for the amounts) as FormattedValue
-            string str = e.FormattedValue as string;
+            string str = Convert.ToString(e.FormattedValue);
             DataGridViewRow dgvr = dgvTdsChallan.Rows[e.RowIndex];
             DataGridViewColumn dgvc = dgvTdsChallan.Columns[e.ColumnIndex];
             if ((dgvr != null) && (dgvr.DataBoundItem != null))
@@ -476,7 +475,7 @@ namespace BrileNex.eTds0910.Forms
 
         private void CllVldtg_DgvALL(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            string str = e.FormattedValue as string;
+            string str = Convert.ToString(e.FormattedValue);
             DataGridView dgv = (DataGridView)sender;
             DataGridViewRow dgvr = dgv.Rows[e.RowIndex];
             DataGridViewColumn dgvc = dgv.Columns[e.ColumnIndex];

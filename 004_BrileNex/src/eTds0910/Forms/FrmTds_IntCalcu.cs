@@ -50,9 +50,6 @@ namespace BrileNex.eTds0910.Forms
         {
             this.SuspendLayout();
             this.dgvIntNtry.AutoGenerateColumns = false;
-            // Mono's grid adds two entries for its new-row line and loses what is typed there:
-            // under Mono a blank row stands last instead (RetrieveData, CvcDgv; DoSave leaves it out)
-            this.dgvIntNtry.AllowUserToAddRows = !Utils_Gui.OnMono;
             Utils_Gui.SetFormProperties(this, ConstantsGui.KlrForm, null, null);
             Utils_Gui.SetButtonProperties(this.btnSave, Messages.Gui_ToolTip_BtnSave, false,
                                           ConstBttn.KlrSave, "btnSave", Cursors.Hand);
@@ -83,8 +80,8 @@ namespace BrileNex.eTds0910.Forms
             try
             {
                 // The change handler is detached while the grid is refilled, so loading saved
-                // entries does not count as a user edit. It is attached again only after the new
-                // DataSource is set.
+                // entries does not count as a user edit. It is attached again only after the grid
+                // shows the list.
                 this.dgvIntNtry.CellValueChanged -= this.ControlsChangedHandler;
 
                 this.mLstIntNtry.Clear();
@@ -104,10 +101,15 @@ namespace BrileNex.eTds0910.Forms
                     this.mRtrvd_DeInfo = lDataEntry;
                     StoreDedcteeCds(lDataEntry.Mst_Ddctees);
 
-                    this.mblIntNtry = new BindingList<Tds_Data_Int>(this.mLstIntNtry);
-                    this.mblIntNtry.ListChanged += mBpBindList_ListChanged;
-                    this.dgvIntNtry.DataSource = this.mblIntNtry;
-                    if (!this.dgvIntNtry.AllowUserToAddRows) this.mblIntNtry.Add(new Tds_Data_Int());
+                    if (this.mblIntNtry == null)
+                    {
+                        // one list over mLstIntNtry, so that the grid's new row is kept (under Mono) by one hook
+                        this.mblIntNtry = new BindingList<Tds_Data_Int>(this.mLstIntNtry);
+                        this.mblIntNtry.ListChanged += mBpBindList_ListChanged;
+                        this.dgvIntNtry.DataSource = this.mblIntNtry;
+                        Utils_Gui.KeepDgvNewRow(this.dgvIntNtry, this.mblIntNtry);
+                    }
+                    else Utils_Gui.ResetDgvBindings(this.dgvIntNtry, this.mblIntNtry.ResetBindings);
                     this.dgvIntNtry.CellValueChanged += this.ControlsChangedHandler;
 
                     // The ControlsChanged setter only ever enables Save, so Save has to be
@@ -221,8 +223,7 @@ namespace BrileNex.eTds0910.Forms
             {
                 try
                 {
-                    // Under Mono the blank last row is no entry: rows without an amount are left out below
-                    if (ValidateForm(this.mLstIntNtry.FindAll(n => this.dgvIntNtry.AllowUserToAddRows || n.Cr_Pay_Amt != 0)))
+                    if (ValidateForm(this.mLstIntNtry))
                     {
                         Tds_DataIntInfo lDataEntry = new Tds_DataIntInfo();
                         lDataEntry.CustId = this.mClientInterface.ITax.CurrentClient.Cust_Id;
@@ -239,7 +240,7 @@ namespace BrileNex.eTds0910.Forms
                           Messages.Gen_HdgModuleSaved, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                         // After a save, the CSV deductee box is emptied. The entries are reloaded,
-                        // rebuilding the binding list and the serial counter from the store.
+                        // showing the list again and rebuilding the serial counter from the store.
                         this.tbDdcteeCd.Text = string.Empty;
                         this.ControlsChanged = false;
                         RetrieveData();
@@ -651,7 +652,6 @@ namespace BrileNex.eTds0910.Forms
             {
                 DataGridViewRow lCurrRow = this.dgvIntNtry.Rows[lRowIdx];
                 Tds_Data_Int lCurrEntry = (Tds_Data_Int)lCurrRow.DataBoundItem;
-                if (!this.dgvIntNtry.AllowUserToAddRows && lRowIdx == this.mblIntNtry.Count - 1) this.mblIntNtry.Add(new Tds_Data_Int());
 
                 DataGridViewColumn lCurrColumn = this.dgvIntNtry.Columns[lColIdx];
 
@@ -704,8 +704,7 @@ namespace BrileNex.eTds0910.Forms
 
         private void CllVldtgDgvBp(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            // Mono's grid hands the parsed value (a number for the amount and type) as FormattedValue
-            String lFrmtDataVal = e.FormattedValue as String;
+            String lFrmtDataVal = Convert.ToString(e.FormattedValue);
 
             DataGridViewRow lCurrRow = this.dgvIntNtry.Rows[e.RowIndex];
             DataGridViewColumn lCurrColumn = this.dgvIntNtry.Columns[e.ColumnIndex];

@@ -107,7 +107,7 @@ namespace BrileNex.Tests.eTds
       {
          int lChlnMode = TdsUtils.GetRawChllnModeByFormNo(pFormNo), lDeMode = TdsUtils.GetDeModeByFormNo(pFormNo);
          Tds_Challan lChln = new Tds_Challan { Tds_SectnCd = pSectn, Amt_Tax = 1000, Bnk_BSR_Cd = "0510001", Chln_SrlNo = "00042", Chln_Dt = new DateTime(2009, 5, 7), TaxPd_toCG_Dt = new DateTime(2009, 5, 7) };
-         lChln.Ddctees = new Tds_DataNtry[] { new Tds_DataNtry { Ddee_Id = pDdctee.Ddee_Id, Tds_SectnCd = pSectn, Cr_Pay_Date = new DateTime(2009, 4, 20), Ddctn_Date = new DateTime(2009, 4, 20), Cr_Pay_Amt = 50000, Pc_Tds = 2, Amt_Tds = 1000, Crtfct_No = pCrtfctNo, Crtfct_FrnshgDt = new DateTime(2009, 7, 15) } };
+         lChln.Ddctees = new Tds_DataNtry[] { new Tds_DataNtry { Ddee_Id = pDdctee.Ddee_Id, Tds_SectnCd = pSectn, Cr_Pay_Date = new DateTime(2009, 4, 20), Ddctn_Date = new DateTime(2009, 4, 20), Cr_Pay_Amt = 50000, Pc_Tds = 2, Pc_TotTds = 2, Amt_Tds = 1000, Chln_SrlNo_Csv = "00042", Crtfct_No = pCrtfctNo, Crtfct_FrnshgDt = new DateTime(2009, 7, 15) } };
          Tds_ChllnDeInfo lSave = new Tds_ChllnDeInfo { FormNo = pFormNo, Chln_Qrtr = 1, Chln_Module = lChlnMode, De_Module = lDeMode, TdsChlns_Qrtr = new[] { lChln } };
          lSave.SetCustId_Ctr(CustId, lChlnMode, 1, 1, 1, lDeMode);
          Services.Tds.TdsChllnsDeSave(lSave);
@@ -134,19 +134,6 @@ namespace BrileNex.Tests.eTds
       public static void Set(Form pForm, string pName, string pText) { Find(pForm, pName).Text = pText; }
       public static void Click(Form pForm, string pName) { ((Button)Find(pForm, pName)).PerformClick(); Application.DoEvents(); }
 
-      /// <summary>Types pText into a cell as a user does (in a combo cell, picks the item whose text starts so):
-      /// the cell made current, its editor's text, the edit ended (or, refused, given up).</summary>
-      public static void Type(DataGridView pDgv, int pRow, string pCol, string pText)
-      {
-         pDgv.CurrentCell = pDgv.Rows[pRow].Cells[pCol];
-         pDgv.BeginEdit(true);
-         ComboBox lCmb = pDgv.EditingControl as ComboBox;
-         if (lCmb != null) lCmb.SelectedIndex = lCmb.Items.Cast<object>().ToList().FindIndex(i => lCmb.GetItemText(i).StartsWith(pText));
-         else pDgv.EditingControl.Text = pText;
-         if (!pDgv.EndEdit()) pDgv.CancelEdit(); // a value refused is given up (Esc)
-         Application.DoEvents();
-      }
-
       /// <summary>Types each of pRows into the grid's new row as a user does (ScreenClient.TypeCell), its texts
       /// into the columns pCols (in a combo cell, the item of that text is picked).</summary>
       public static void TypeRows(DataGridView pDgv, string[] pCols, params string[][] pRows)
@@ -156,6 +143,12 @@ namespace BrileNex.Tests.eTds
             int lNew = pDgv.NewRowIndex;
             for (int i = 0; i < pCols.Length; i++) BrileNex.Tests.Billg.ScreenClient.TypeCell(pDgv, pDgv.Columns[pCols[i]].Index, lNew, lRow[i]);
          }
+      }
+
+      /// <summary>Clicks the content of a row's cell (its button, its check box), as the grid raises the click.</summary>
+      public static void ClickCell(DataGridView pDgv, string pCol, int pRow)
+      {
+         typeof(DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(pDgv, new object[] { new DataGridViewCellEventArgs(pDgv.Columns[pCol].Index, pRow) });
       }
 
       /// <summary>Runs pJob answering each message box with its default button, each report options
@@ -265,16 +258,21 @@ namespace BrileNex.Tests.eTds
       }
 
       [Fact]
-      public void BankAddedQuicklyIsInTheMasterAndPicked()
+      public void BanksAddedQuicklyOrTypedInTheMasterAreKeptAndPicked()
       {
          string lBsr = (c.CustId % 10000000).ToString("0000000");
          FrmTds_MstBnkQuick f = TdsClient.Open(new FrmTds_MstBnkQuick(c.Services, lBsr));
          TdsClient.Set(f, "tbBnk_Name", "State Bank");
          TdsClient.Click(f, "btnSave");
          Assert.True(f.SavedAndClosed);
+         // a second bank typed into the master's grid
+         string lBsr2 = ((c.CustId + 1) % 10000000).ToString("0000000");
          FrmTds_MstBank fMst = TdsClient.Open(new FrmTds_MstBank(c.Services));
-         Assert.Contains(lBsr, Array.ConvertAll(c.Services.Tds.TdsMstBankRetrieve(new Tds_MstBankInfo()).MstBnk_Data, b => b.Bnk_BSR_Cd));
-         TdsClient.Click(fMst, "btnSave");
+         TdsClient.TypeRows((DataGridView)TdsClient.Find(fMst, "dgvBanks"), new[] { "dgvcBnk_BSR_Cd", "dgvcBnk_Name", "dgvcBnk_Branch" }, new[] { lBsr2, "Union Bank", "Fort" });
+         TdsClient.AnsweringBoxes(() => TdsClient.Click(fMst, "btnSave"));
+         Tds_MstBank[] lBanks = c.Services.Tds.TdsMstBankRetrieve(new Tds_MstBankInfo()).MstBnk_Data;
+         Assert.Contains(lBsr, Array.ConvertAll(lBanks, b => b.Bnk_BSR_Cd));
+         Assert.Equal("Union Bank Fort", Assert.Single(lBanks, b => b.Bnk_BSR_Cd == lBsr2).Bnk_Name + " " + lBanks.Single(b => b.Bnk_BSR_Cd == lBsr2).Bnk_Branch);
          FrmTds_BankList lList = new FrmTds_BankList(c.Services);
          lList.ShowDialog(lBsr);
          Assert.Equal("State Bank", lList.SelectedBank.Bnk_Name);
@@ -307,37 +305,48 @@ namespace BrileNex.Tests.eTds
       }
 
       [Fact]
-      public void QuartersChallanAndItsDeducteesAreFilledAndSaved()
+      public void ChallanAndItsDeducteesTypedIntoTheRawGridsAreSavedAndReopened()
       {
-         Tds_MstDdctee lDd = Seed(false)[0];
+         Seed(false);
          string lBsr = (c.CustId % 10000000).ToString("0000000");
          c.Services.Tds.TdsMstBankSave(new Tds_MstBankInfo { MstBnk_Data = new[] { new Tds_MstBank { Bnk_BSR_Cd = lBsr, Bnk_Name = "State Bank" } } });
          FrmTds_ChllnRaw f = TdsClient.Open(new FrmTds_ChllnRaw(c.Services, TdsFormNo.F26Q, 1, TdsChllnMode.Raw26Q, TdsDeMode.Raw26Q));
          DataGridView g = (DataGridView)TdsClient.Find(f, "dgvTdsChallan");
-         g.AllowUserToAddRows = false;
-         var bl = (System.ComponentModel.BindingList<Tds_Challan>)g.DataSource;
-         Tds_Challan lChln = bl.AddNew(); lChln.Tds_SectnCd = "194C"; lChln.Bnk_BSR_Cd = lBsr; lChln.Chln_SrlNo = "00042"; lChln.TaxPd_toCG_Dt = new DateTime(2009, 5, 7);
-         bl.EndNew(0);
-         TdsClient.AnsweringBoxes(() => TdsClient.Type(g, 0, "dgvcAmt_Tax", "1000"));
+         TdsClient.AnsweringBoxes(() => TdsClient.TypeRows(g, new[] { "dgvcTds_Sectn", "dgvcBnk_BSR_Cd", "dgvcChln_SrlNo", "dgvcTaxPd_toCG_Dt_Str", "dgvcAmt_Tax" },
+            new[] { "194C - Payments to contractors and sub-contractors", lBsr, "00042", "07/05/2009", "1000" }));
          // the challan's Deductees button opens its deductee entries
-         TdsClient.AnsweringBoxes<FrmTds_ChllnDdctees>(
-            () => typeof(DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(g, new object[] { new DataGridViewCellEventArgs(g.Columns["dgvcBtnDdctees"].Index, 0) }),
-            d =>
-            {
-               DataGridView gd = (DataGridView)TdsClient.Find(d, "dgvDdctees");
-               gd.AllowUserToAddRows = false;
-               var bd = (System.ComponentModel.BindingList<Tds_DataNtry>)gd.DataSource;
-               Tds_DataNtry n = bd.AddNew(); n.Ddee_Id = lDd.Ddee_Id; n.Tds_SectnCd = "194C"; n.Chln_SrlNo_Csv = "00042"; n.Cr_Pay_Date = new DateTime(2009, 4, 20); n.Pc_TotTds = 2;
-               bd.EndNew(0);
-               TdsClient.Type(gd, 0, "dgvcCr_Pay_Amt", "50000");
-               TdsClient.Type(gd, 0, "dgvcAmt_Tds", "1000");
-            });
+         TdsClient.AnsweringBoxes<FrmTds_ChllnDdctees>(() => TdsClient.ClickCell(g, "dgvcBtnDdctees", 0),
+            d => TdsClient.TypeRows((DataGridView)TdsClient.Find(d, "dgvDdctees"), new[] { "dgvcDdee_Cd", "dgvcCr_Pay_Date_Str", "dgvcCr_Pay_Amt", "dgvcPc_TotTds", "dgvcAmt_Tds" },
+               new[] { "P1", "20/04/2009", "50000", "2", "1000" }));
          TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnSave"));
          Assert.Empty(c.Errors);
          Tds_Challan lRead = Assert.Single(c.Services.Tds.TdsChllnsDeRetrieve(new Tds_ChllnDeInfo { FormNo = TdsFormNo.F26Q, Chln_Qrtr = 1, Chln_Module = TdsChllnMode.Raw26Q, De_Module = TdsDeMode.Raw26Q, Ddctee_Of = TdsDdctee_Of.Tds }).TdsChlns_Qrtr);
-         Assert.Equal("State Bank", lRead.Rcvg_Bank);
-         Assert.Equal(1000, lRead.Amt_Tax);
+         Assert.Equal("194C 00042 State Bank 1000", lRead.Tds_SectnCd + " " + lRead.Chln_SrlNo + " " + lRead.Rcvg_Bank + " " + lRead.Amt_Tax);
          Assert.Equal("50000 1000", string.Join(" ", lRead.Ddctees.Select(d => d.Cr_Pay_Amt + " " + d.Amt_Tds)));
+         // the saved challan's deductees are opened again and closed
+         bool lClosed = false;
+         TdsClient.AnsweringBoxes<FrmTds_ChllnDdctees>(() => TdsClient.ClickCell(g, "dgvcBtnDdctees", 0), d => { d.Close(); lClosed = !d.Visible; });
+         Assert.True(lClosed);
+      }
+
+      [Fact]
+      public void DeducteesOfTheQuarterTypedForItsChallanAreSaved()
+      {
+         Seed(false);
+         Tds_Challan lChln = new Tds_Challan { Tds_SectnCd = "194C", Amt_Tax = 3000, Bnk_BSR_Cd = "0510001", Chln_SrlNo = "00042", Chln_Dt = new DateTime(2009, 5, 7), TaxPd_toCG_Dt = new DateTime(2009, 5, 7) };
+         Tds_ChllnDeInfo lSave = new Tds_ChllnDeInfo { FormNo = TdsFormNo.F26Q, Chln_Qrtr = 1, Chln_Module = TdsChllnMode.Raw26Q, De_Module = TdsDeMode.Raw26Q, TdsChlns_Qrtr = new[] { lChln } };
+         lSave.SetCustId_Ctr(c.CustId, TdsChllnMode.Raw26Q, 1, 1, 1, TdsDeMode.Raw26Q);
+         c.Services.Tds.TdsChllnsDeSave(lSave);
+         FrmTds_ChllnRaw f = TdsClient.Open(new FrmTds_ChllnRaw(c.Services, TdsFormNo.F26Q, 1, TdsChllnMode.Raw26Q, TdsDeMode.Raw26Q));
+         // the tab of all the quarter's deductees
+         ((TabControl)TdsClient.Find(f, "tabControl")).SelectedIndex = 1;
+         TdsClient.AnsweringBoxes(() => TdsClient.TypeRows((DataGridView)TdsClient.Find(f, "dgvDdctees"),
+            new[] { "dgvcD_Ddee_Cd", "dgvcD_Chln_SrlNo_Csv", "dgvcD_Cr_Pay_Date_Str", "dgvcD_Cr_Pay_Amt", "dgvcD_Amt_Tds", "dgvcD_Pc_TotTds" },
+            new[] { "P1", "00042", "20/04/2009", "10000", "200", "2" }, new[] { "P2", "00042", "22/04/2009", "20000", "400", "2" }));
+         TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnSaveALL"));
+         Assert.Empty(c.Errors);
+         Tds_Challan lRead = Assert.Single(c.Services.Tds.TdsChllnsDeRetrieve(new Tds_ChllnDeInfo { FormNo = TdsFormNo.F26Q, Chln_Qrtr = 1, Chln_Module = TdsChllnMode.Raw26Q, De_Module = TdsDeMode.Raw26Q, Ddctee_Of = TdsDdctee_Of.Tds }).TdsChlns_Qrtr);
+         Assert.Equal("P1 10000 200 | P2 20000 400", string.Join(" | ", lRead.Ddctees.Select(d => d.Ddee_Cd + " " + d.Cr_Pay_Amt + " " + d.Amt_Tds)));
       }
 
       [Fact]
@@ -356,35 +365,46 @@ namespace BrileNex.Tests.eTds
       {
          Seed(true);
          Compute(5);
+         string lBsr = (c.CustId % 10000000).ToString("0000000");
+         c.Services.Tds.TdsMstBankSave(new Tds_MstBankInfo { MstBnk_Data = new[] { new Tds_MstBank { Bnk_BSR_Cd = lBsr, Bnk_Name = "State Bank" } } });
          FrmTds_ChllnWrkg f = TdsClient.Open(new FrmTds_ChllnWrkg(c.Services, 1));
          ((ComboBox)TdsClient.Find(f, "cmbSelctdMnth")).SelectedValue = 5;
          TdsClient.Click(f, "btnGenerate");
+         // the bank's BSR code, the date paid and the challan's serial typed into the challan generated
+         DataGridView g = (DataGridView)TdsClient.Find(f, "dgvChllns");
+         TdsClient.AnsweringBoxes(() =>
+         {
+            foreach (string[] lCell in new[] { new[] { "dgvcBnk_BSR_Cd", lBsr }, new[] { "dgvcChln_Dt_Str", "07/06/2009" }, new[] { "dgvcChln_SrlNo", "00077" } })
+               BrileNex.Tests.Billg.ScreenClient.TypeCell(g, g.Columns[lCell[0]].Index, 0, lCell[1]);
+         });
          TdsClient.Click(f, "btnSave");
          TdsClient.Click(f, "btnPrint");
          Tds_Challan lChln = Assert.Single(c.Services.Tds.TdsDataNtryRetrieve(new Tds_DataNtryInfo { DE_Module = TdsDeMode.Data26Q, Chln_Module = TdsChllnMode.Calcu26Q }).TdsChlns);
-         Assert.Equal(2000, lChln.Amt_Tax);
+         Assert.Equal("2000 State Bank 00077 07/06/2009", lChln.Amt_Tax + " " + lChln.Rcvg_Bank + " " + lChln.Chln_SrlNo + " " + lChln.Chln_Dt_Str);
          Assert.All(Entries(), e => Assert.Equal(lChln.Ctr, e.Chlln_Link));
          Assert.Equal(new[] { "TdsChallan" }, c.Reports.ToArray());
       }
 
       [Fact]
-      public void AdvanceChallanIsAdjustedAgainstAnEntry()
+      public void AdvanceChallanTypedIsAdjustedAgainstAnEntry()
       {
          Seed(true);
          Compute(5);
+         string lBsr = (c.CustId % 10000000).ToString("0000000");
+         c.Services.Tds.TdsMstBankSave(new Tds_MstBankInfo { MstBnk_Data = new[] { new Tds_MstBank { Bnk_BSR_Cd = lBsr, Bnk_Name = "State Bank" } } });
          FrmTds_ChllnAdv f = TdsClient.Open(new FrmTds_ChllnAdv(c.Services, 1, 4));
-         DataGridView g = (DataGridView)TdsClient.Find(f, "dgvChllns");
-         g.AllowUserToAddRows = false;
-         var bl = (System.ComponentModel.BindingList<Tds_Challan>)g.DataSource;
-         Tds_Challan lAdv = bl.AddNew(); lAdv.Tds_SectnCd = "194C"; lAdv.Amt_Tax = 1000; lAdv.Bnk_BSR_Cd = "0510001"; lAdv.Chln_Dt = new DateTime(2009, 6, 7);
-         bl.EndNew(0);
-         TdsClient.Click(f, "btnSave");
+         TdsClient.TypeRows((DataGridView)TdsClient.Find(f, "dgvChllns"), new[] { "dgvcTds_SectnCd", "dgvcAmt_Tax", "dgvcBnk_BSR_Cd", "dgvcChln_Dt_Str" },
+            new[] { "194C - Payments to contractors and sub-contractors", "1000", lBsr, "07/06/2009" });
+         TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnSave"));
+         Tds_Challan lAdv = Assert.Single(c.Services.Tds.TdsChllnsRetrieve(new Tds_ChllnInfo { Chln_Module = TdsChllnMode.Adv26Q }).TdsChlnsAll4Modu);
+         Assert.Equal("194C 1000 State Bank", lAdv.Tds_SectnCd + " " + lAdv.Amt_Tax + " " + lAdv.Rcvg_Bank);
 
+         // the first entry ticked under the advance challan
          FrmTds_BpChllnAdj fAdj = TdsClient.Open(new FrmTds_BpChllnAdj(c.Services, 1));
          DataGridView gn = (DataGridView)TdsClient.Find(fAdj, "dgvNtrys");
          Assert.Equal(2, gn.Rows.Count);
-         gn.Rows[0].Cells["dgvcToPay"].Value = true;
-         Application.DoEvents();
+         gn.CurrentCell = gn.Rows[0].Cells["dgvcToPay"];
+         TdsClient.ClickCell(gn, "dgvcToPay", 0);
          TdsClient.Click(fAdj, "btnSave");
          Assert.Single(Entries(), e => e.Chlln_Link == lAdv.Ctr);
          Assert.Empty(c.Errors);
@@ -458,38 +478,82 @@ namespace BrileNex.Tests.eTds
          Assert.Equal("ABCDE1230F", lFh.Fvu_BH[0].Fvu_CD[0].Fvu_DD[0].Ddctee_PAN);
       }
 
-      [Fact]
-      public void Return24QOfTheLastQuarterCarriesTheEmployeesChapterVIADeductions()
+      /// <summary>Employees E1 and E2, the bank 0510001, and the last quarter's salary challan of E1's tax (with E1's
+      /// salary row when given), as the 24Q raw screen saves them; with pFiled, the quarter's return is filed (Txt &amp; FVU).</summary>
+      private void Save24QQuarter4(Tds_Sal_Mn pSal, bool pFiled)
       {
-         c = new TdsClient(true);
-         Seed(false);
+         if (!c.Services.Tds.TdsMstBankRetrieve(new Tds_MstBankInfo()).MstBnk_Data.Any(b => b.Bnk_BSR_Cd == "0510001"))
+            c.Services.Tds.TdsMstBankSave(new Tds_MstBankInfo { MstBnk_Data = new[] { new Tds_MstBank { Bnk_BSR_Cd = "0510001", Bnk_Name = "State Bank" } } });
          Tds_MstDdctee lEmp = c.Services.Tds.TdsMstDdcteeSave(new Tds_MstDdctee { Cust_Id = c.CustId, Ddee_Of = TdsDdctee_Of.Sal, Ddee_Cd = "E1", De_Name = "Emp One", De_PAN = "ABCDE1111F" });
-         Tds_Sal_Mn lSal = new Tds_Sal_Mn { Ddee_Id = lEmp.Ddee_Id, Sal_Amt = 400000, Amt_TaxOnTI = 20000, Amt_TxPdEmplyr = 20000 };
-         // the salary row's Chapter VI-A button: its section list, and a PPF deposit picked from it
-         var lOthrs = new System.ComponentModel.BindingList<Tds_Sal_Othr>();
-         FrmTds_Sal_6A f6 = TdsClient.Open(new FrmTds_Sal_6A(lSal, lOthrs, delegate { }));
-         DataGridView g = (DataGridView)TdsClient.Find(f6, "dgvSalOthrs");
-         g.AllowUserToAddRows = false;
-         DataGridViewComboBoxColumn lSectns = (DataGridViewComboBoxColumn)g.Columns["dgvcSO_Ded_Sectn"];
-         Assert.Contains(((System.Collections.IList)lSectns.DataSource).Cast<ListControlItem>(), i => i.ListValue as string == "e:061_80cPPF");
-         lOthrs.Add(new Tds_Sal_Othr { P_Fix_Cd = "e:061_80cPPF", O_Amt = 50000 });
-         f6.Close();
-         lSal.Individual_6A = lOthrs.ToArray();
+         c.Services.Tds.TdsMstDdcteeSave(new Tds_MstDdctee { Cust_Id = c.CustId, Ddee_Of = TdsDdctee_Of.Sal, Ddee_Cd = "E2", De_Name = "Emp Two", De_PAN = "ABCDE2222F" });
          // the section the raw screen gives the salary challan and its entries, by the deductor's type
          string lSectn = DdctrType.GetSectn24Q(c.Services.Tds.TdsMstDdctrRetrieve(new Tds_MstDdctrInfo()).MstDedctr.Ddctr_Type);
          Tds_Challan lChln = new Tds_Challan { Tds_SectnCd = lSectn, Amt_Tax = 20000, Bnk_BSR_Cd = "0510001", Chln_SrlNo = "00009", Chln_Dt = new DateTime(2010, 1, 7), TaxPd_toCG_Dt = new DateTime(2010, 1, 7) };
-         lChln.Ddctees = new Tds_DataNtry[] { new Tds_DataNtry { Ddee_Id = lEmp.Ddee_Id, Tds_SectnCd = lSectn, Ntry_Type = TdsNtryType.Payment, Cr_Pay_Date = new DateTime(2009, 12, 31), Ddctn_Date = new DateTime(2009, 12, 31), Cr_Pay_Amt = 400000, Amt_Tds = 20000 } };
-         Tds_ChllnDeInfo lSave = new Tds_ChllnDeInfo { FormNo = TdsFormNo.F24Q, Chln_Qrtr = 4, Chln_Module = TdsChllnMode.Raw24Q, De_Module = TdsDeMode.Raw24Q, TdsChlns_Qrtr = new[] { lChln }, TdsSalNtrys = new[] { lSal } };
+         lChln.Ddctees = new Tds_DataNtry[] { new Tds_DataNtry { Ddee_Id = lEmp.Ddee_Id, Tds_SectnCd = lSectn, Ntry_Type = TdsNtryType.Payment, Cr_Pay_Date = new DateTime(2009, 12, 31), Ddctn_Date = new DateTime(2009, 12, 31), Cr_Pay_Amt = 400000, Amt_Tds = 20000, Chln_SrlNo_Csv = "00009" } };
+         Tds_ChllnDeInfo lSave = new Tds_ChllnDeInfo { FormNo = TdsFormNo.F24Q, Chln_Qrtr = 4, Chln_Module = TdsChllnMode.Raw24Q, De_Module = TdsDeMode.Raw24Q, TdsChlns_Qrtr = new[] { lChln } };
+         if (pSal != null) { pSal.Ddee_Id = lEmp.Ddee_Id; lSave.TdsSalNtrys = new[] { pSal }; }
          lSave.SetCustId_Ctr(c.CustId, TdsChllnMode.Raw24Q, 4, 1, 1, TdsDeMode.Raw24Q);
          c.Services.Tds.TdsChllnsDeSave(lSave);
-         TdsClient.InstallFvu();
+         if (pFiled) File24QQuarter4();
+      }
 
+      private void File24QQuarter4()
+      {
+         TdsClient.InstallFvu();
          FrmTds_TxtFvu f = TdsClient.Open(new FrmTds_TxtFvu(c.Services, TdsFormNo.F24Q, 4, false));
          TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnGenTxtFvu"));
+         f.Dispose();
+      }
+
+      /// <summary>The item of the Chapter VI-A section list (of the salary rows' button) for a PPF deposit.</summary>
+      private static string PpfItem(DataGridView pSalOthrs)
+      {
+         return ((System.Collections.IList)((DataGridViewComboBoxColumn)pSalOthrs.Columns["dgvcSO_Ded_Sectn"]).DataSource).Cast<ListControlItem>().Single(i => i.ListValue as string == "e:061_80cPPF").ListDisplay;
+      }
+
+      [Fact]
+      public void SalaryAndChapterVIATypedInTheRawScreenReachThe24QReturnOfTheLastQuarter()
+      {
+         c = new TdsClient(true);
+         Seed(false);
+         Save24QQuarter4(null, false);
+         FrmTds_ChllnRaw f = TdsClient.Open(new FrmTds_ChllnRaw(c.Services, TdsFormNo.F24Q, 4, TdsChllnMode.Raw24Q, TdsDeMode.Raw24Q));
+         ((TabControl)TdsClient.Find(f, "tabControl")).SelectedIndex = 2;
+         DataGridView g = (DataGridView)TdsClient.Find(f, "dgvSal");
+         TdsClient.AnsweringBoxes(() => TdsClient.TypeRows(g, new[] { "dgvcSDdee_Cd", "dgvcSSal_Amt", "dgvcSAmt_TaxOnTI" }, new[] { "E1", "400000", "20000" }));
+         // the salary row's Chapter VI-A button: a PPF deposit picked from its section list
+         TdsClient.AnsweringBoxes<FrmTds_Sal_6A>(() => TdsClient.ClickCell(g, "dgvcSBtn_6A", 0), d =>
+         {
+            DataGridView g6 = (DataGridView)TdsClient.Find(d, "dgvSalOthrs");
+            TdsClient.TypeRows(g6, new[] { "dgvcSO_O_Desc", "dgvcSO_Ded_Sectn", "dgvcSO_O_Amt" }, new[] { "PPF", PpfItem(g6), "50000" });
+         });
+         TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnSave"));
+         File24QQuarter4();
          Assert.Empty(c.Errors);
          Tds_Fvu_SD lSd = Assert.Single(Assert.Single(c.Services.Tds.Tds_FvuRetrieve(new Tds_FvuInfo { FormNo = TdsFormNo.F24Q, QuarterNo = 4 }).Fvu_FH).Fvu_BH[0].Fvu_SD);
          Assert.Equal("ABCDE1111F", lSd.Emplyee_PAN);
          Assert.Contains(lSd.Fvu_D6A, d => d.D6ASec_Id == "80CCE" && double.Parse(d.DednD6A_Amt) == 50000);
+      }
+
+      [Fact]
+      public void EmployeeTypedInTheRevised24QIsSavedWithItsChapterVIA()
+      {
+         c = new TdsClient(true);
+         Seed(false);
+         Save24QQuarter4(new Tds_Sal_Mn { Sal_Amt = 400000, Amt_TaxOnTI = 20000, Amt_TxPdEmplyr = 20000 }, true);
+         FrmTds_ChllnRev f = TdsClient.Open(new FrmTds_ChllnRev(c.Services, TdsFormNo.F24Q, 4));
+         ((TabControl)TdsClient.Find(f, "tabControl")).SelectedIndex = 1;
+         DataGridView g = (DataGridView)TdsClient.Find(f, "dgvSal");
+         TdsClient.AnsweringBoxes(() => TdsClient.TypeRows(g, new[] { "dgvcSDdee_Cd", "dgvcSSal_Amt", "dgvcSAmt_TaxOnTI" }, new[] { "E2", "300000", "10000" }));
+         TdsClient.AnsweringBoxes<FrmTds_Sal_6A_Rev>(() => TdsClient.ClickCell(g, "dgvcSBtn_6A", 1), d =>
+         {
+            DataGridView g6 = (DataGridView)TdsClient.Find(d, "dgvSalOthrs");
+            TdsClient.TypeRows(g6, new[] { "dgvcSO_O_Desc", "dgvcSO_Ded_Sectn", "dgvcSO_O_Amt" }, new[] { "PPF", PpfItem(g6), "50000" });
+         });
+         TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnSave"));
+         Assert.Empty(c.Errors);
+         Tds_Sal_Mn lNew = Assert.Single(c.Services.Tds.TdsRevChllnRetrieve(new Tds_ChllnRevInfo { FormNo = TdsFormNo.F24Q, Chln_Qrtr = 4 }).RevisedReturn_Sal, s => s.Ddee_Cd == "E2");
+         Assert.Equal("300000 e:061_80cPPF 50000", lNew.Sal_Amt + " " + string.Join(" ", lNew.Individual_6A.Select(o => o.P_Fix_Cd + " " + o.O_Amt)));
       }
 
       [Fact]

@@ -128,19 +128,36 @@ namespace BrileNex.Tests.eTds
       }
 
       [Fact]
-      public void RevisedChallanOfAFiledQuarterIsSaved()
+      public void ChallansAndDeducteesTypedInTheRevisionOfAFiledQuarterAreSaved()
       {
          c.SaveQuarter1(TdsFormNo.F26Q, "194C", Seed());
+         c.Services.Tds.TdsMstDdcteeSave(new Tds_MstDdctee { Cust_Id = c.CustId, Ddee_Cd = "P2", De_Name = "Payee Two", De_PAN = "ABCDE1231F" });
          FileQuarter1(TdsFormNo.F26Q);
          FrmTds_ChllnRev f = TdsClient.Open(new FrmTds_ChllnRev(c.Services, TdsFormNo.F26Q, 1));
          DataGridView g = (DataGridView)TdsClient.Find(f, "dgvTdsChallan");
-         g.AllowUserToAddRows = false;
-         Assert.Equal(1, g.Rows.Count);
-         g.Rows[0].Cells["dgvcAmt_Tax"].Value = 1200.0;
+         TdsClient.AnsweringBoxes(() =>
+         {
+            // the filed challan's tax, and a new challan
+            BrileNex.Tests.Billg.ScreenClient.TypeCell(g, g.Columns["dgvcAmt_Tax"].Index, 0, "1500");
+            TdsClient.TypeRows(g, new[] { "dgvcTds_Sectn", "dgvcChln_SrlNo", "dgvcTaxPd_toCG_Dt_Str", "dgvcAmt_Tax" },
+               new[] { "194C - Payments to contractors and sub-contractors", "00050", "08/06/2009", "700" });
+         });
+         // its bank picked from the list of the banks for the start of its BSR code
+         TdsClient.AnsweringBoxes<FrmTds_BankList>(() => BrileNex.Tests.Billg.ScreenClient.TypeCell(g, g.Columns["dgvcBnk_BSR_Cd"].Index, 1, "0510"),
+            d => ((Button)TdsClient.Find(d, "btnOk")).PerformClick());
+         // the filed challan's deductee changed, and a deductee added
+         TdsClient.AnsweringBoxes<FrmTds_ChllnDdcteesRev>(() => TdsClient.ClickCell(g, "dgvcBtnDdctees", 0), d =>
+         {
+            DataGridView gd = (DataGridView)TdsClient.Find(d, "dgvDdctees");
+            BrileNex.Tests.Billg.ScreenClient.TypeCell(gd, gd.Columns["dgvcCr_Pay_Amt"].Index, 0, "60000");
+            BrileNex.Tests.Billg.ScreenClient.TypeCell(gd, gd.Columns["dgvcAmt_Tds"].Index, 0, "1200");
+            TdsClient.TypeRows(gd, new[] { "dgvcDdee_Cd", "dgvcCr_Pay_Date_Str", "dgvcCr_Pay_Amt", "dgvcPc_TotTds", "dgvcAmt_Tds" }, new[] { "P2", "21/04/2009", "15000", "2", "300" });
+         });
          TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnSave"));
          Assert.Empty(c.Errors);
          Tds_ChllnRevInfo lRev = c.Services.Tds.TdsRevChllnRetrieve(new Tds_ChllnRevInfo { FormNo = TdsFormNo.F26Q, Chln_Qrtr = 1 });
-         Assert.Equal(1200, Assert.Single(lRev.RevisedReturn).Amt_Tax);
+         Assert.Equal(new[] { "1500 0510001 60000/1200 15000/300", "700 0510001 " },
+            lRev.RevisedReturn.Select(x => x.Amt_Tax + " " + x.Bnk_BSR_Cd + " " + string.Join(" ", x.Ddctees.Select(d => d.Cr_Pay_Amt + "/" + d.Amt_Tds))).ToArray());
       }
 
       [Fact]

@@ -515,8 +515,11 @@ namespace BrileNex.eTds0910.Data {
     public int PrevFvu_LineNo { get { return mPrevFvu_LineNo; } set { mPrevFvu_LineNo = value; } }
 
     /// <summary>
-    /// Challan serial no. an imported entry belongs to (links CSV rows to their challan).
+    /// Challan serial no. an entry belongs to (links CSV rows to their challan); stored, as the
+    /// challan screens check it when its deductees are opened again.
     /// </summary>
+    [Data(10, NullValue = "")]
+    [Column(NotNull = false)]
     [CsvValue(12, Set = CsvRaw)]
     [CsvValue(12, Set = CsvRawS)]
     public string Chln_SrlNo_Csv { get { return mChln_SrlNo_Csv; } set { mChln_SrlNo_Csv = value; } }

@@ -28,7 +28,8 @@ namespace BrileNex.eTds0910.Forms
         private int mLastChllnCtr = 0;
         private bool mControlsChanged = false;
 
-        private BindingList<Tds_Challan> mblChllns = new BindingList<Tds_Challan>();
+        private List<Tds_Challan> mChllns = new List<Tds_Challan>();
+        private BindingList<Tds_Challan> mblChllns = null;
         private TdsBankLookup mBanks = null;
         private DataGridView dgvChllns;
 
@@ -64,7 +65,7 @@ namespace BrileNex.eTds0910.Forms
             TdsFrmUtils.AddCol(dgvChllns, "Chln_Dt_Str", "Paid On", 80, false);
             TdsFrmUtils.AddCol(dgvChllns, "Chln_SrlNo", "Challan Srl #", 80, false).MaxInputLength = 5;
             TdsFrmUtils.AddCol(dgvChllns, "ChqDD_No", "Chq / DD #", 80, false);
-            dgvChllns.CellValidated += new DataGridViewCellEventHandler(CvDgvChllns);
+            dgvChllns.CellValueChanged += new DataGridViewCellEventHandler(CvDgvChllns);
             dgvChllns.CellValueChanged += delegate { mControlsChanged = true; };
             dgvChllns.UserDeletingRow += delegate { mControlsChanged = true; };
             TdsFrmUtils.Buttons(this,
@@ -97,10 +98,18 @@ namespace BrileNex.eTds0910.Forms
             lInfo = mTdsDataMngr.TdsChllnsRetrieve(lInfo);
             mLastChllnCtr = lInfo.LastChllnCtr;
             mBanks = new TdsBankLookup(mClientInterface, lInfo.TdsBanks);
-            mblChllns = new BindingList<Tds_Challan>(new List<Tds_Challan>(lInfo.TdsChlnsAll4Modu));
-            mblChllns.AllowNew = true;
-            mblChllns.AddingNew += new AddingNewEventHandler(AnChllns);
-            dgvChllns.DataSource = mblChllns;
+            mChllns.Clear();
+            mChllns.AddRange(lInfo.TdsChlnsAll4Modu);
+            if (mblChllns == null)
+            {
+                // one list over mChllns, so that the grid's new row is kept (under Mono) by one hook
+                mblChllns = new BindingList<Tds_Challan>(mChllns);
+                mblChllns.AllowNew = true;
+                mblChllns.AddingNew += new AddingNewEventHandler(AnChllns);
+                dgvChllns.DataSource = mblChllns;
+                Utils_Gui.KeepDgvNewRow(dgvChllns, mblChllns);
+            }
+            else Utils_Gui.ResetDgvBindings(dgvChllns, mblChllns.ResetBindings);
             mControlsChanged = false;
         }
 
@@ -115,6 +124,8 @@ namespace BrileNex.eTds0910.Forms
             e.NewObject = lChln;
         }
 
+        /// <summary>A BSR code typed in fills the bank (once the code is in the row: Mono's grid raises
+        /// CellValidated before it stores the value).</summary>
         private void CvDgvChllns(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0 || dgvChllns.Columns[e.ColumnIndex].DataPropertyName != "Bnk_BSR_Cd") return;

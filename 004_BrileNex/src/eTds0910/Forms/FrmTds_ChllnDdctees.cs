@@ -73,6 +73,7 @@ namespace BrileNex.eTds0910.Forms {
             dgvDdctees.AutoGenerateColumns = false;
             //
             dgvDdctees.DataSource = mblWrkgNtrys;
+            Utils_Gui.KeepDgvNewRow(dgvDdctees, mblWrkgNtrys);
             //
             tbChlln_Tax.Text = mMnChlln.Amt_Tax.ToString();
             tbChlln_Surchrg.Text = mMnChlln.Amt_Surchrg.ToString();

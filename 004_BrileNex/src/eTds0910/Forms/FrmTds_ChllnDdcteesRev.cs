@@ -93,6 +93,7 @@ namespace BrileNex.eTds0910.Forms
       // Only the designer columns, bound by DataPropertyName, are shown.
       dgvDdctees.AutoGenerateColumns = false;
       dgvDdctees.DataSource = mblWrkgNtrys;
+      Utils_Gui.KeepDgvNewRow(dgvDdctees, mblWrkgNtrys);
 
       tbChlln_Tax.Text = mMnChlln.Amt_Tax.ToString();
       tbChlln_Surchrg.Text = mMnChlln.Amt_Surchrg.ToString();
@@ -457,7 +458,7 @@ namespace BrileNex.eTds0910.Forms
     /// </summary>
     private void dgv_CllVldtg(object sender, DataGridViewCellValidatingEventArgs e)
     {
-      String mT_Input = (String)e.FormattedValue;
+      String mT_Input = Convert.ToString(e.FormattedValue);
       DataGridView mDgv = (DataGridView)sender;
       DataGridViewRow mRw = mDgv.Rows[e.RowIndex];
       DataGridViewColumn mClm = mDgv.Columns[e.ColumnIndex];
@@ -548,7 +549,8 @@ namespace BrileNex.eTds0910.Forms
         if (mClmn == dgvcAmt_Tds || mClmn == dgvcAmt_Surchrg || mClmn == dgvcAmt_ECss)
         {
           ShowTxtBoxTotals();
-          dgv.CommitEdit(DataGridViewDataErrorContexts.Commit); //so that , DATAACCEESING calcs Total !!
+          // Mono's grid has stored the value already, and its CommitEdit would raise this again
+          if (!Utils_Gui.OnMono) dgv.CommitEdit(DataGridViewDataErrorContexts.Commit); //so that , DATAACCEESING calcs Total !!
           dgv.InvalidateRow(e.RowIndex);
         }
         else if (mClmn == dgvcDdee_Cd) // fetch Values of Deductee Master on Chnging Code Manually

@@ -198,6 +198,8 @@ namespace BrileNex.eTds0910.Forms {
 
             // Section Combo
             dgvcTds_Sectn.DropDownWidth = 300;
+            // the bank picked for a BSR code is written once Mono's grid has set the code typed
+            Utils_Gui.HandleAfterCommitOnMono(dgvTdsChallan, dgvChlln_CllVldtd);
 
             #endregion Initialize Challan
 
@@ -205,6 +207,7 @@ namespace BrileNex.eTds0910.Forms {
 
             dgvSal.AutoGenerateColumns = false;
             dgvSal.DataSource = mblWrkgSal;
+            if (mblWrkgSal != null) Utils_Gui.KeepDgvNewRow(dgvSal, mblWrkgSal);
 
             #endregion Initialize Salary
             
@@ -417,9 +420,15 @@ namespace BrileNex.eTds0910.Forms {
             mLstChllnItemsQ1.AddRange(pChallans);
 
             // To Bind Lock purpose also
-            mblChllnItemsQ1 = new BindingList<Tds_Challan>(mLstChllnItemsQ1);
-            mblChllnItemsQ1.ListChanged += new ListChangedEventHandler(mblChllnItemsQ1_ListChanged);  // Row Add <- Only through dgvTdsChallan
-            dgvTdsChallan.DataSource = mblChllnItemsQ1;
+            if (mblChllnItemsQ1 == null) {
+                // one list over mLstChllnItemsQ1, so that the grid's new row is kept (under Mono) by one hook
+                mblChllnItemsQ1 = new BindingList<Tds_Challan>(mLstChllnItemsQ1);
+                dgvTdsChallan.DataSource = mblChllnItemsQ1;
+                // after the grid's own handler: Mono's grid has the row of an item added only then
+                mblChllnItemsQ1.ListChanged += new ListChangedEventHandler(mblChllnItemsQ1_ListChanged);  // Row Add <- Only through dgvTdsChallan
+                Utils_Gui.KeepDgvNewRow(dgvTdsChallan, mblChllnItemsQ1);
+            }
+            else Utils_Gui.ResetDgvBindings(dgvTdsChallan, mblChllnItemsQ1.ResetBindings);
 
             // Cleared before ShowCurrList, because promoting a row from its deductees raises the
             // flag again.
@@ -481,9 +490,11 @@ namespace BrileNex.eTds0910.Forms {
             mLstWrkgSal.Clear();
             mLstWrkgSal.AddRange(pSals);
 
-            mblWrkgSal = new BindingList<Tds_Sal_Mn>(mLstWrkgSal);
+            // the list made with the form, so that the grid's new row is kept (under Mono) by one hook; the
+            // handler follows the grid's own (Mono's grid has the row of an item added only then)
+            Utils_Gui.ResetDgvBindings(dgvSal, mblWrkgSal.ResetBindings);
+            mblWrkgSal.ListChanged -= new ListChangedEventHandler(mblWrkgSal_ListChanged);
             mblWrkgSal.ListChanged += new ListChangedEventHandler(mblWrkgSal_ListChanged);
-            dgvSal.DataSource = mblWrkgSal;
 
             this.ControlsChanged = false;
             ShowCurrSalList();  // color-wise display
@@ -650,7 +661,7 @@ namespace BrileNex.eTds0910.Forms {
         #region Challan Events
 
         private void dgvChlln_CllVldtg(object sender, DataGridViewCellValidatingEventArgs e) {
-            string lVal = (string)e.FormattedValue;
+            string lVal = Convert.ToString(e.FormattedValue);
             DataGridViewRow lCurrRow = dgvTdsChallan.Rows[e.RowIndex];
             DataGridViewColumn lDgvc = dgvTdsChallan.Columns[e.ColumnIndex];
             if (lCurrRow != null && lCurrRow.DataBoundItem != null) {

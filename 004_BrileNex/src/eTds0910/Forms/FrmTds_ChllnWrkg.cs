@@ -53,7 +53,7 @@ namespace BrileNex.eTds0910.Forms
             this.SuspendLayout();
             dgvChllns = TdsFrmUtils.Grid(this, "dgvChllns");
             AddChllnCols(dgvChllns);
-            dgvChllns.CellValidated += new DataGridViewCellEventHandler(CvDgvChllns);
+            dgvChllns.CellValueChanged += new DataGridViewCellEventHandler(CvDgvChllns);
             dgvChllns.CellValueChanged += delegate { mControlsChanged = true; };
             dgvChllns.UserDeletingRow += new DataGridViewRowCancelEventHandler(UdrChllns);
             FlowLayoutPanel lBar = TdsFrmUtils.TopBar(this);
@@ -176,6 +176,8 @@ namespace BrileNex.eTds0910.Forms
             mControlsChanged = true;
         }
 
+        /// <summary>A BSR code typed in fills the bank (once the code is in the row: Mono's grid raises
+        /// CellValidated before it stores the value).</summary>
         private void CvDgvChllns(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0 || dgvChllns.Columns[e.ColumnIndex].DataPropertyName != "Bnk_BSR_Cd") return;

@@ -78,10 +78,12 @@ namespace BrileNex.eTds0910.Forms
 			this.Text = this.mMain.De_Name + " : (VIA entries)";
 			this.dgvSalOthrs.AutoGenerateColumns = false;
 
-			// Subscribed before DataSource is set, so every row later added through the grid gets
-			// the Create state.
-			this.mblWrkgNtrys.ListChanged += new ListChangedEventHandler(mblWrkgNtrys_ListChanged);
 			this.dgvSalOthrs.DataSource = this.mblWrkgNtrys;
+			Utils_Gui.KeepDgvNewRow(this.dgvSalOthrs, this.mblWrkgNtrys);
+			// Every row later added through the grid gets the Create state. Subscribed after the grid
+			// is bound, so it follows the grid's own handler (Mono's grid has the row of an item added
+			// only then).
+			this.mblWrkgNtrys.ListChanged += new ListChangedEventHandler(mblWrkgNtrys_ListChanged);
 
 			var alLstIds = new List<String>();
 			var alLstDesc = new List<String>();

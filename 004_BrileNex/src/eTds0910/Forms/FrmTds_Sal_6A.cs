@@ -52,6 +52,7 @@ namespace BrileNex.eTds0910.Forms
 			this.Text = this.mMain.De_Name + " : (VIA entries)";
 			this.dgvSalOthrs.AutoGenerateColumns = false;
 			this.dgvSalOthrs.DataSource = this.mblSalOthr;
+			Utils_Gui.KeepDgvNewRow(this.dgvSalOthrs, this.mblSalOthr);
 
 			var alLstIds = new List<String>();
 			var alLstDesc = new List<String>();

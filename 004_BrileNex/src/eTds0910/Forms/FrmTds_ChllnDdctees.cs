@@ -73,6 +73,7 @@ namespace BrileNex.eTds0910.Forms {
             dgvDdctees.AutoGenerateColumns = false;
             //
             dgvDdctees.DataSource = mblWrkgNtrys;
+            Utils_Gui.KeepDgvNewRow(dgvDdctees, mblWrkgNtrys);
             //
             tbChlln_Tax.Text = mMnChlln.Amt_Tax.ToString();
             tbChlln_Surchrg.Text = mMnChlln.Amt_Surchrg.ToString();
@@ -220,8 +221,7 @@ namespace BrileNex.eTds0910.Forms {
         //  ..................................................................  CllVldtg_Dgv
 
         private void CllVldtg_Dgv(object sender, DataGridViewCellValidatingEventArgs e) {
-            // Mono's grid hands the parsed value (a number for the amounts) as FormattedValue
-            string val = e.FormattedValue as string;
+            string val = Convert.ToString(e.FormattedValue);
             //
             DataGridView dgv = (DataGridView)sender;
             DataGridViewRow dgvr = dgv.Rows[e.RowIndex];

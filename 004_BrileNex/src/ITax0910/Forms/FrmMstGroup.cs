@@ -51,14 +51,9 @@ namespace BrileNex.ITax0910.Forms
             mLoading = true;
             mlGroups.Clear();
             mlGroups.AddRange(mDataMngr.GroupsRetrieve().Groups);
-            if (mblGroups == null)
-            {
-                // one list over mlGroups, so that the grid's new row is kept (under Mono) by one hook
-                mblGroups = new BindingList<Mst_Cly_Group>(mlGroups);
-                Utils_Gui.KeepDgvNewRow(dgvGroups, mblGroups);
-            }
-            dgvGroups.DataSource = null;
+            mblGroups = new BindingList<Mst_Cly_Group>(mlGroups);
             dgvGroups.DataSource = mblGroups;
+            Utils_Gui.KeepDgvNewRow(dgvGroups, mblGroups);
             mClients = mDataMngr.ClientsRetrieve();
             clbCategClients.Items.Clear();
             foreach (Mst_Cly_Off lCly in mClients) clbCategClients.Items.Add(lCly.CodeName);

@@ -29,8 +29,7 @@ namespace BrileNex.eTds0910.Forms
         private bool mControlsChanged = false;
 
         private Dictionary<string, Tds_MstDdctee> mDicMstDdcteeCds = new Dictionary<string, Tds_MstDdctee>();
-        private List<Tds_DataNtry> mNtrys = new List<Tds_DataNtry>();
-        private BindingList<Tds_DataNtry> mblNtrys = null;
+        private BindingList<Tds_DataNtry> mblNtrys = new BindingList<Tds_DataNtry>();
         private FrmTds_DdcteeList mFrmFileNoList = null;
         private DataGridView dgvNtrys;
 
@@ -95,19 +94,13 @@ namespace BrileNex.eTds0910.Forms
             lInfo = mTdsDataMngr.TdsDataNtryRetrieve(lInfo);
             mLastDeCtr = lInfo.LastDe_Ctr;
             StoreDedcteeCds(lInfo.Mst_Ddctees);
-            mNtrys.Clear();
-            mNtrys.AddRange(lInfo.TdsNtrys);
-            mNtrys.Sort(delegate(Tds_DataNtry a, Tds_DataNtry b) { return a.Cr_Pay_Date.CompareTo(b.Cr_Pay_Date); });
-            if (mblNtrys == null)
-            {
-                // one list over mNtrys, so that the grid's new row is kept (under Mono) by one hook
-                mblNtrys = new BindingList<Tds_DataNtry>(mNtrys);
-                mblNtrys.AllowNew = true;
-                mblNtrys.AddingNew += new AddingNewEventHandler(AnNtrys);
-                dgvNtrys.DataSource = mblNtrys;
-                Utils_Gui.KeepDgvNewRow(dgvNtrys, mblNtrys);
-            }
-            else Utils_Gui.ResetDgvBindings(dgvNtrys, mblNtrys.ResetBindings);
+            List<Tds_DataNtry> lNtrys = new List<Tds_DataNtry>(lInfo.TdsNtrys);
+            lNtrys.Sort(delegate(Tds_DataNtry a, Tds_DataNtry b) { return a.Cr_Pay_Date.CompareTo(b.Cr_Pay_Date); });
+            mblNtrys = new BindingList<Tds_DataNtry>(lNtrys);
+            mblNtrys.AllowNew = true;
+            mblNtrys.AddingNew += new AddingNewEventHandler(AnNtrys);
+            dgvNtrys.DataSource = mblNtrys;
+            Utils_Gui.KeepDgvNewRow(dgvNtrys, mblNtrys);
             mControlsChanged = false;
         }
 

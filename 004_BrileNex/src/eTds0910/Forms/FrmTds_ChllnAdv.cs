@@ -28,8 +28,7 @@ namespace BrileNex.eTds0910.Forms
         private int mLastChllnCtr = 0;
         private bool mControlsChanged = false;
 
-        private List<Tds_Challan> mChllns = new List<Tds_Challan>();
-        private BindingList<Tds_Challan> mblChllns = null;
+        private BindingList<Tds_Challan> mblChllns = new BindingList<Tds_Challan>();
         private TdsBankLookup mBanks = null;
         private DataGridView dgvChllns;
 
@@ -98,18 +97,11 @@ namespace BrileNex.eTds0910.Forms
             lInfo = mTdsDataMngr.TdsChllnsRetrieve(lInfo);
             mLastChllnCtr = lInfo.LastChllnCtr;
             mBanks = new TdsBankLookup(mClientInterface, lInfo.TdsBanks);
-            mChllns.Clear();
-            mChllns.AddRange(lInfo.TdsChlnsAll4Modu);
-            if (mblChllns == null)
-            {
-                // one list over mChllns, so that the grid's new row is kept (under Mono) by one hook
-                mblChllns = new BindingList<Tds_Challan>(mChllns);
-                mblChllns.AllowNew = true;
-                mblChllns.AddingNew += new AddingNewEventHandler(AnChllns);
-                dgvChllns.DataSource = mblChllns;
-                Utils_Gui.KeepDgvNewRow(dgvChllns, mblChllns);
-            }
-            else Utils_Gui.ResetDgvBindings(dgvChllns, mblChllns.ResetBindings);
+            mblChllns = new BindingList<Tds_Challan>(new List<Tds_Challan>(lInfo.TdsChlnsAll4Modu));
+            mblChllns.AllowNew = true;
+            mblChllns.AddingNew += new AddingNewEventHandler(AnChllns);
+            dgvChllns.DataSource = mblChllns;
+            Utils_Gui.KeepDgvNewRow(dgvChllns, mblChllns);
             mControlsChanged = false;
         }
 

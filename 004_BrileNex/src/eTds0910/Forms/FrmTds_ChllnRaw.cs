@@ -311,27 +311,17 @@ namespace BrileNex.eTds0910.Forms
         }
 
         /// <summary>
-        /// Binds both grids to binding lists over the lists (made on the first call; later calls
-        /// show the lists again). The edit handlers are attached after ControlsChanged is reset.
+        /// Wraps the lists in new binding lists and rebinds both grids. The edit handlers are
+        /// attached after ControlsChanged is reset.
         /// </summary>
         private void BindChlln()
         {
-            if (mblChllnItemsQ1 == null)
-            {
-                // one list over each of mLstChllnItemsQ1 and mLstWrkgSal, so that the grids' new rows are
-                // kept (under Mono) by one hook each
-                mblChllnItemsQ1 = new BindingList<Tds_Challan>(mLstChllnItemsQ1);
-                dgvTdsChallan.DataSource = mblChllnItemsQ1;
-                Utils_Gui.KeepDgvNewRow(dgvTdsChallan, mblChllnItemsQ1);
-                mblWrkgSal = new BindingList<Tds_Sal_Mn>(mLstWrkgSal);
-                dgvSal.DataSource = mblWrkgSal;
-                Utils_Gui.KeepDgvNewRow(dgvSal, mblWrkgSal);
-            }
-            else
-            {
-                Utils_Gui.ResetDgvBindings(dgvTdsChallan, mblChllnItemsQ1.ResetBindings);
-                Utils_Gui.ResetDgvBindings(dgvSal, mblWrkgSal.ResetBindings);
-            }
+            mblChllnItemsQ1 = new BindingList<Tds_Challan>(mLstChllnItemsQ1);
+            dgvTdsChallan.DataSource = mblChllnItemsQ1;
+            Utils_Gui.KeepDgvNewRow(dgvTdsChallan, mblChllnItemsQ1);
+            mblWrkgSal = new BindingList<Tds_Sal_Mn>(mLstWrkgSal);
+            dgvSal.DataSource = mblWrkgSal;
+            Utils_Gui.KeepDgvNewRow(dgvSal, mblWrkgSal);
             ControlsChanged = false;
             dgvTdsChallan.CellValueChanged += new DataGridViewCellEventHandler(ControlsChangedHandler);
             dgvSal.CellValueChanged += new DataGridViewCellEventHandler(ControlsChangedHandler);
@@ -362,14 +352,9 @@ namespace BrileNex.eTds0910.Forms
                     // mLastDeCtr + 1. Whichever retrieve ran last decides what mLastDeCtr holds.
                     mLastDeCtr = result.LastDe_Ctr;
                     StoreDedcteeCds(result.Mst_Ddctees);
-                    if (mblWrkgNtrys == null)
-                    {
-                        // one list over mWrkgNtrys, so that the grid's new row is kept (under Mono) by one hook
-                        mblWrkgNtrys = new BindingList<Tds_DataNtry>(mWrkgNtrys);
-                        dgvDdctees.DataSource = mblWrkgNtrys;
-                        Utils_Gui.KeepDgvNewRow(dgvDdctees, mblWrkgNtrys);
-                    }
-                    else Utils_Gui.ResetDgvBindings(dgvDdctees, mblWrkgNtrys.ResetBindings);
+                    mblWrkgNtrys = new BindingList<Tds_DataNtry>(mWrkgNtrys);
+                    dgvDdctees.DataSource = mblWrkgNtrys;
+                    Utils_Gui.KeepDgvNewRow(dgvDdctees, mblWrkgNtrys);
                     dgvDdctees.CellValueChanged += new DataGridViewCellEventHandler(ControlsChangedHandler);
                 }
                 else

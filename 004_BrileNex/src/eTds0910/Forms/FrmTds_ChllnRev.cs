@@ -207,7 +207,6 @@ namespace BrileNex.eTds0910.Forms {
 
             dgvSal.AutoGenerateColumns = false;
             dgvSal.DataSource = mblWrkgSal;
-            if (mblWrkgSal != null) Utils_Gui.KeepDgvNewRow(dgvSal, mblWrkgSal);
 
             #endregion Initialize Salary
             
@@ -420,15 +419,11 @@ namespace BrileNex.eTds0910.Forms {
             mLstChllnItemsQ1.AddRange(pChallans);
 
             // To Bind Lock purpose also
-            if (mblChllnItemsQ1 == null) {
-                // one list over mLstChllnItemsQ1, so that the grid's new row is kept (under Mono) by one hook
-                mblChllnItemsQ1 = new BindingList<Tds_Challan>(mLstChllnItemsQ1);
-                dgvTdsChallan.DataSource = mblChllnItemsQ1;
-                // after the grid's own handler: Mono's grid has the row of an item added only then
-                mblChllnItemsQ1.ListChanged += new ListChangedEventHandler(mblChllnItemsQ1_ListChanged);  // Row Add <- Only through dgvTdsChallan
-                Utils_Gui.KeepDgvNewRow(dgvTdsChallan, mblChllnItemsQ1);
-            }
-            else Utils_Gui.ResetDgvBindings(dgvTdsChallan, mblChllnItemsQ1.ResetBindings);
+            mblChllnItemsQ1 = new BindingList<Tds_Challan>(mLstChllnItemsQ1);
+            dgvTdsChallan.DataSource = mblChllnItemsQ1;
+            // after the grid's own handler: Mono's grid has the row of an item added only then
+            mblChllnItemsQ1.ListChanged += new ListChangedEventHandler(mblChllnItemsQ1_ListChanged);  // Row Add <- Only through dgvTdsChallan
+            Utils_Gui.KeepDgvNewRow(dgvTdsChallan, mblChllnItemsQ1);
 
             // Cleared before ShowCurrList, because promoting a row from its deductees raises the
             // flag again.
@@ -490,11 +485,11 @@ namespace BrileNex.eTds0910.Forms {
             mLstWrkgSal.Clear();
             mLstWrkgSal.AddRange(pSals);
 
-            // the list made with the form, so that the grid's new row is kept (under Mono) by one hook; the
-            // handler follows the grid's own (Mono's grid has the row of an item added only then)
-            Utils_Gui.ResetDgvBindings(dgvSal, mblWrkgSal.ResetBindings);
-            mblWrkgSal.ListChanged -= new ListChangedEventHandler(mblWrkgSal_ListChanged);
+            mblWrkgSal = new BindingList<Tds_Sal_Mn>(mLstWrkgSal);
+            dgvSal.DataSource = mblWrkgSal;
+            // after the grid's own handler: Mono's grid has the row of an item added only then
             mblWrkgSal.ListChanged += new ListChangedEventHandler(mblWrkgSal_ListChanged);
+            Utils_Gui.KeepDgvNewRow(dgvSal, mblWrkgSal);
 
             this.ControlsChanged = false;
             ShowCurrSalList();  // color-wise display

@@ -80,8 +80,8 @@ namespace BrileNex.eTds0910.Forms
             try
             {
                 // The change handler is detached while the grid is refilled, so loading saved
-                // entries does not count as a user edit. It is attached again only after the grid
-                // shows the list.
+                // entries does not count as a user edit. It is attached again only after the new
+                // DataSource is set.
                 this.dgvIntNtry.CellValueChanged -= this.ControlsChangedHandler;
 
                 this.mLstIntNtry.Clear();
@@ -101,15 +101,10 @@ namespace BrileNex.eTds0910.Forms
                     this.mRtrvd_DeInfo = lDataEntry;
                     StoreDedcteeCds(lDataEntry.Mst_Ddctees);
 
-                    if (this.mblIntNtry == null)
-                    {
-                        // one list over mLstIntNtry, so that the grid's new row is kept (under Mono) by one hook
-                        this.mblIntNtry = new BindingList<Tds_Data_Int>(this.mLstIntNtry);
-                        this.mblIntNtry.ListChanged += mBpBindList_ListChanged;
-                        this.dgvIntNtry.DataSource = this.mblIntNtry;
-                        Utils_Gui.KeepDgvNewRow(this.dgvIntNtry, this.mblIntNtry);
-                    }
-                    else Utils_Gui.ResetDgvBindings(this.dgvIntNtry, this.mblIntNtry.ResetBindings);
+                    this.mblIntNtry = new BindingList<Tds_Data_Int>(this.mLstIntNtry);
+                    this.mblIntNtry.ListChanged += mBpBindList_ListChanged;
+                    this.dgvIntNtry.DataSource = this.mblIntNtry;
+                    Utils_Gui.KeepDgvNewRow(this.dgvIntNtry, this.mblIntNtry);
                     this.dgvIntNtry.CellValueChanged += this.ControlsChangedHandler;
 
                     // The ControlsChanged setter only ever enables Save, so Save has to be
@@ -240,7 +235,7 @@ namespace BrileNex.eTds0910.Forms
                           Messages.Gen_HdgModuleSaved, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                         // After a save, the CSV deductee box is emptied. The entries are reloaded,
-                        // showing the list again and rebuilding the serial counter from the store.
+                        // rebuilding the binding list and the serial counter from the store.
                         this.tbDdcteeCd.Text = string.Empty;
                         this.ControlsChanged = false;
                         RetrieveData();

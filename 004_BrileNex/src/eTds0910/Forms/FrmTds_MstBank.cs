@@ -21,8 +21,7 @@ namespace BrileNex.eTds0910.Forms
 
         private iClientInterface mClientInterface = null;
         private iGuiTds mTdsDataMngr = null;
-        private List<Tds_MstBank> mBanks = new List<Tds_MstBank>();
-        private BindingList<Tds_MstBank> mblBanks = null;
+        private BindingList<Tds_MstBank> mblBanks = new BindingList<Tds_MstBank>();
         private List<Tds_MstBank> mDeleted = new List<Tds_MstBank>();
         private bool mControlsChanged = false;
         private DataGridView dgvBanks;
@@ -71,17 +70,10 @@ namespace BrileNex.eTds0910.Forms
         private void RetrieveData()
         {
             Tds_MstBankInfo lInfo = mTdsDataMngr.TdsMstBankRetrieve(new Tds_MstBankInfo());
-            mBanks.Clear();
-            mBanks.AddRange(lInfo.MstBnk_Data);
-            if (mblBanks == null)
-            {
-                // one list over mBanks, so that the grid's new row is kept (under Mono) by one hook
-                mblBanks = new BindingList<Tds_MstBank>(mBanks);
-                mblBanks.AllowNew = true;
-                dgvBanks.DataSource = mblBanks;
-                Utils_Gui.KeepDgvNewRow(dgvBanks, mblBanks);
-            }
-            else Utils_Gui.ResetDgvBindings(dgvBanks, mblBanks.ResetBindings);
+            mblBanks = new BindingList<Tds_MstBank>(new List<Tds_MstBank>(lInfo.MstBnk_Data));
+            mblBanks.AllowNew = true;
+            dgvBanks.DataSource = mblBanks;
+            Utils_Gui.KeepDgvNewRow(dgvBanks, mblBanks);
             mDeleted.Clear();
             mControlsChanged = false;
         }

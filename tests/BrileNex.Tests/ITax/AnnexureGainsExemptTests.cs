@@ -82,6 +82,9 @@ namespace BrileNex.Tests.ITax
          // cost indexed by 582 (2008-09) / 281 (1995-96): 10,35,587; gain 25,00,000 - 10,35,587
          Assert.Contains("10,35,587", lText);
          Assert.Contains("14,64,413", lText);
+         // the statement of income taxes the indexed gain at 20 % beyond the exemption limit: (14,64,413 - 1,50,000) x 20 %
+         mCl.Rep.StmntOfIncome();
+         Assert.Equal(262883, mCl.FnlVals()["SI_TaxLt20"]);
          Assert.Empty(mCl.Errors);
       }
 

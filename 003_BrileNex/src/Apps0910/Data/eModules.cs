@@ -65,8 +65,8 @@ namespace BrileNex.Apps0910.Data
 		Capitallstcg,
 		Capitalstcg,
 		CgDi,
-		CgLzdLt,
-		CgLzdLt_Xi,
+		CgLzdLt = CGain_112,	// the statement of income's long-term sheet is the sec. 112 working that gain.cs indexes
+		CgLzdLt_Xi = CgDi + 2,	// the number it had before CgLzdLt became an alias
 		Cg_Deemed,
 		Cg_Exempt,
 		ChallanList,

@@ -100,8 +100,7 @@ namespace BrileNex.ITax0910.Data
             {
                 case eModules.Capitallstcg:
                 case eModules.IT_RetCgLT:
-                case eModules.IT_RetCgLT_Py:
-                case eModules.CgLzdLt: return LongTerm;
+                case eModules.IT_RetCgLT_Py: return LongTerm;	// CgLzdLt is IT_RetCgLT
                 case eModules.CapitalXfrUs115ac:
                 case eModules.IT_RetCgXi:
                 case eModules.IT_RetCgXi_Py:

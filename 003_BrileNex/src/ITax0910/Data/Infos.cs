@@ -872,7 +872,7 @@ namespace BrileNex.ITax0910.Data
                 case eModules.SpecInco: case eModules.SpecI: case eModules.IT_RetSpecI: return "071_SI";
                 case eModules.Capitalstcg: case eModules.IT_RetCgST: case eModules.IT_RetCgST_Py: case eModules.CapitalGainLzdInPrnt_ST: return "071_STG";
                 case eModules.Capitallstcg: case eModules.IT_RetCgLT: case eModules.IT_RetCgLT_Py: case eModules.IT_RetCgXi: case eModules.IT_RetCgXi_Py:
-                case eModules.CgLzdLt: case eModules.CgLzdLt_Xi: return "071_LTG";
+                case eModules.CgLzdLt_Xi: return "071_LTG";	// CgLzdLt is IT_RetCgLT
                 default: return "071_";
             }
         }

@@ -189,8 +189,7 @@ namespace BrileNex.Tests.Utilities
             string lDesc = "ALLOWANCE " + DateTime.Now.Ticks % 100000;
             FrmMstPartic lFrm = lClient.Menu<FrmMstPartic>("ClickMniMstPartic");
             DataGridView lDgv = (DataGridView)Field(lFrm, "dgvMstPartic");
-            BrileNex.Tests.Billg.ScreenClient.TypeCell(lDgv, lDgv.Columns["dgvcModul_Categ"].Index, lDgv.Rows.Count - 1, "Salary");
-            BrileNex.Tests.Billg.ScreenClient.TypeCell(lDgv, lDgv.Columns["dgvcPartic_Desc"].Index, lDgv.Rows.Count - 2, lDesc);
+            Type(lDgv, lDgv.Rows.Count - 1, "dgvcModul_Categ", "Salary", "dgvcPartic_Desc", lDesc);
             Assert.True((bool)Call(lFrm, "DoSave", true), string.Join(" | ", lClient.Messages));
             lFrm = lClient.Menu<FrmMstPartic>("ClickMniMstPartic");
             lDgv = (DataGridView)Field(lFrm, "dgvMstPartic");

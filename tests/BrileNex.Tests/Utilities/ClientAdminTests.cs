@@ -290,6 +290,28 @@ namespace BrileNex.Tests.Utilities
       }
 
       [Fact]
+      public void ChangeFileNumberRenamesTheClientOfTheOldBoxNotTheLastPickOfTheLockTab()
+      {
+         using (MdiClient lClient = new MdiClient())
+         {
+            Mst_Cly_Off lC = lClient.NewClient("C", "NAIR"), lA = lClient.NewClient("A", "KUMAR");
+            FrmAdminUtils lFrm = lClient.Menu<FrmAdminUtils>("ClickMniAdmUtils");
+            string lNew = "E" + DateTime.Now.Ticks % 100000;
+
+            MdiClient.Type(lFrm, "tbChangeFileNoOld", lC.Cust_Cd, "VldtgCustCd");
+            MdiClient.Type(lFrm, "tbLockFileNo", lA.Cust_Cd, "VldtgCustCd");
+            MdiClient.Type(lFrm, "tbChangeFileNoNew", lNew, "VlgTbChangeFileNoNew");
+            Handler(lFrm, "ClickBtnChangeFileNo");
+            Assert.Equal(lC.Cust_Id, lClient.Mgr.ITax.ClientRetrieve(lNew).Cust_Id);
+            Assert.Equal(lA.Cust_Cd, lClient.Mgr.ITax.ClientRetrieve(lA.Cust_Id).Cust_Cd);
+
+            Handler(lFrm, "ClickBtnChangeFileNo"); // again, the Old box still holding the File # changed
+            Assert.Contains("No FILE # Selected for Modification", lClient.Messages.Last());
+            lClient.Logout();
+         }
+      }
+
+      [Fact]
       public void SessionMonitoringShowsTheSessionsAndTheTimeSheetOfAFileNumber()
       {
          using (MdiClient lClient = new MdiClient())

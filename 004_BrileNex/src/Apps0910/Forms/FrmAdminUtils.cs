@@ -111,11 +111,12 @@ namespace BrileNex.Apps0910.Forms {
             return Library.Utils_Gui.OnMono || base.ValidateChildren();
         }
         private void ClickBtnChangeFileNo(object sender, EventArgs e) {
-            if (Library.UtilsString.HasContent(tbChangeFileNoOld.Text)) {
+            // The client to change is looked up by the Old File # text, as Deletion does. An unknown
+            // or empty File # gives null and falls to the error message.
+            ITax0910.Data.Mst_Cly_Off client = mFrmFileNo[tbChangeFileNoOld.Text];
+            if (client != null) {
                 if (Library.UtilsString.HasContent(tbChangeFileNoNew.Text)) {
-                    // The client to change comes from the list's current selection by Cust_Id, not
-                    // from a lookup of the Old File # text.
-                    bool updated = mDataMngr.ChangeFileNo(mFrmFileNo.SelectedClient.Cust_Id, tbChangeFileNoNew.Text);
+                    bool updated = mDataMngr.ChangeFileNo(client.Cust_Id, tbChangeFileNoNew.Text);
                     if (updated) {
                         System.Windows.Forms.MessageBox.Show("FILE # was Successfully Modified !!", "Successfully Updated !!",
                              MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

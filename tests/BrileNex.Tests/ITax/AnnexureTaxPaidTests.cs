@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BrileNex.Fa0910.Data;
@@ -39,6 +40,34 @@ namespace BrileNex.Tests.ITax
          Assert.Contains("SBI SAVINGS", mCl.Reports.Single());
          Assert.Contains("12,345", mCl.Reports.Single());
          Assert.Contains("HDFC FD", mCl.Reports.Single());
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
+      public void EntriesImportedFromACsvFileAreKeptByASaveStraightAfter()
+      {
+         mCl.NewClient("I3", "I");
+         string lFile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".csv");
+         File.WriteAllText(lFile, "HDFC FD,15000,0,0\r\nSBI FD,8000,0,800\r\n");
+         FrmAnxIfos lFrm = ITaxClient.Open(new FrmAnxIfos(mCl.Ci));
+         NewPrmCtrl lNpc = (NewPrmCtrl)ITaxClient.Field(lFrm, "npcIfos");
+         ITaxClient.Item(lNpc, "051FDInt");
+         // the file's name typed in the open-file dialog and Open pressed, then Save straight after
+         mCl.OnDialog = f =>
+         {
+            List<Control> lAll = f.Controls.Cast<Control>().ToList();
+            for (int i = 0; i < lAll.Count; i++) lAll.AddRange(lAll[i].Controls.Cast<Control>());
+            lAll.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = lFile;
+            lAll.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+         };
+         ITaxClient.Press(lFrm, "btnImportCsvTds");
+         Assert.Equal(2, lNpc.CurrData().Count);
+         ITaxClient.Press(lFrm, "btnSave");
+         lFrm.Close();
+         File.Delete(lFile);
+
+         Anx_Ifos_Mn[] lRead = mCl.Gui.IfosRetrieve().IfosMn;
+         Assert.Equal(new object[] { "HDFC FD", 15000d, 0d, "SBI FD", 8000d, 800d }, lRead.SelectMany(m => new object[] { m.Os_Desc, m.Os_Amt, m.Os_Tds }));
          Assert.Empty(mCl.Errors);
       }
 

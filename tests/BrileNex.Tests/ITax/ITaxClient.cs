@@ -41,7 +41,7 @@ namespace BrileNex.Tests.ITax
       public readonly List<string> Messages = new List<string>();
       public readonly List<string> Reports = new List<string>();
       public Action<Form> OnOptions;
-      /// <summary>Fills and closes a screen shown as a dialog (an annexure's sub-form).</summary>
+      /// <summary>Fills and closes a screen shown as a dialog (an annexure's sub-form, the open-file dialog).</summary>
       public Action<Form> OnDialog;
       /// <summary>The client's settings (ClientProps.xml), as the window keeps them.</summary>
       public ClientProps Props = new ClientProps();
@@ -130,7 +130,7 @@ namespace BrileNex.Tests.ITax
                if (OnOptions != null) OnOptions(f);
                Handler(f, "ClickBtnOk");
             }
-            else if (OnDialog != null && f.GetType().Name.StartsWith("FrmAnx")) OnDialog(f);
+            else if (OnDialog != null && (f.GetType().Name.StartsWith("FrmAnx") || f.GetType().Name == "DialogForm")) OnDialog(f);
             else
             {
                string lText = f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(x => x.FieldType == typeof(string))

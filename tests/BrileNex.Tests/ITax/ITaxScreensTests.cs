@@ -89,17 +89,12 @@ namespace BrileNex.Tests.ITax
       {
          mCl.NewClient("S2", "I");
          FrmAnxSalary lFrm = ITaxClient.Open(new FrmAnxSalary(mCl.Ci));
-         List<Anx_Sal_Mn> lSal = (List<Anx_Sal_Mn>)ITaxClient.Field(lFrm, "mlSalMn");
-         lSal.Add(new Anx_Sal_Mn { Co_Name = "ACME", Sal_Amt = 300000, Prof_Tax = 2500, TDS = 5000 });
-         lSal.Add(new Anx_Sal_Mn { Co_Name = "BETA", Sal_Amt = 100000, TDS = 2000 });
-         // "UPDATE the TDS amount ... with TDS Module" is answered Yes
-         Assert.True(ITaxClient.Save(lFrm));
+         DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvSalMn");
+         ITaxClient.Type(lDgv, 0, "Co_Name", "ALPHA LTD", "Sal_Amt", "300000", "Prof_Tax", "2500", "TDS", "5000");
+         ITaxClient.Type(lDgv, 1, "Co_Name", "BETA LTD", "Sal_Amt", "100004", "TDS", "2000");
+         // "UPDATE the TDS amount ... with TDS Module" is answered Yes; the statement follows at once
+         ITaxClient.Press(lFrm, "btnSave");
          lFrm.Close();
-
-         // the tax-paid screen lists it among the TDS and its save keeps the total for the statement
-         FrmAnxTaxPd_AST lTaxPd = ITaxClient.Open(new FrmAnxTaxPd_AST(mCl.Ci));
-         Assert.True(ITaxClient.Save(lTaxPd));
-         lTaxPd.Close();
          mCl.Rep.StmntOfIncome();
          // tax on 3,97,500: 34,500 + 3 % cess 1,035 - TDS 7,000, rounded to tens
          Assert.Equal(28540, mCl.FnlVals()["SI_FnlTaxPybl"]);

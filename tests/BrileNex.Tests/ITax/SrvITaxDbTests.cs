@@ -122,6 +122,23 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
+      public void OtherSourcesSavedTwiceWithoutUpdatingTheTdsModuleKeepOneTdsRowAndOneNscRow()
+      {
+         IfosInfo lInfo = Req(new IfosInfo());
+         lInfo.IfosMn = new[] { new Anx_Ifos_Mn { P_Fix_Cd = "051FDInt", Os_Amt = 10000, Os_Tds = 1000 },
+            new Anx_Ifos_Mn { P_Fix_Cd = "051NscAcc", Os_Qty = 20000, Os_Amt = 1800, Os_Date = new DateTime(2005, 6, 1) } };
+         lInfo.SetCustId_Ctr(mCustId);
+         // "UPDATE the TDS amount ... with TDS Module" answered No at both saves
+         mITax.IfosSave(lInfo);
+         mITax.IfosSave(lInfo);
+
+         Anx_Tax_Pd_Ast lTds = Assert.Single(mITax.AstPdRetrieve(Req(new AstPdInfo())).TxTds);
+         Assert.Equal(new object[] { "051FDInt", 1000d }, new object[] { lTds.P_Fix_Cd, lTds.Rs_Tax });
+         Anx_D6a_Mn lNsc = Assert.Single(mITax.D6aRetrieve(Req(new D6aInfo())).D80cMn);
+         Assert.Equal(new object[] { "061_80cANSC", 1800d }, new object[] { lNsc.P_Fix_Cd, lNsc.D_Amt1 });
+      }
+
+      [Fact]
       public void DeductionsAreSplitInto80CAndTheOtherSections()
       {
          D6aInfo lInfo = Req(new D6aInfo());

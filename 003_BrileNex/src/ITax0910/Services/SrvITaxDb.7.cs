@@ -75,7 +75,7 @@ namespace BrileNex.ITax0910.Services
             // we have to first check -- if rows for this prm already exist or not.
             // if exist... they have already been inserted... no need to create new txx row again
 
-            Anx_Tax_Pd_Ast[] lanx8 = TdsRetrievalByPfixcd(exe, pCustId, pPrmPFxCd, Compare.GreaterThan);
+            Anx_Tax_Pd_Ast[] lanx8 = TdsRetrievalByPfixcd(exe, pCustId, pPrmPFxCd, Compare.Equal);
             // A row is inserted only when the lookup returns nothing, so repeated saves do not add
             // duplicate rows.
             if (lanx8.Length == 0) {
@@ -97,7 +97,7 @@ namespace BrileNex.ITax0910.Services
         /// </summary>
         private void ProcessNscAccrd(iExecutor exe, long pCustId, double pNscInt, string pPrmRet) {
             if (pNscInt == 0) { return; }
-            Anx_D6a_Mn[] ld6a = NscRetrievalByPfixcd(exe, pCustId, pPrmRet, Compare.GreaterThan);
+            Anx_D6a_Mn[] ld6a = NscRetrievalByPfixcd(exe, pCustId, pPrmRet, Compare.Equal);
             if (ld6a.Length == 0) {
                 Anx_D6a_Mn id6a = new Anx_D6a_Mn();
                 id6a.Cust_Id = pCustId;

@@ -72,6 +72,8 @@ namespace BrileNex.ITax0910.Forms
         protected override void RunReport(bool pDisplay)
         {
             mClientInterface.RepManager.Salary(pDisplay);
+            // After a save the TDS final value follows the TDS module, as the Other Sources save does.
+            if (!pDisplay) mClientInterface.RepManager.Tds(false);
         }
 
         protected override void ClearData()

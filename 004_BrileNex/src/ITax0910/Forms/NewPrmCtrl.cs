@@ -183,7 +183,8 @@ namespace BrileNex.ITax0910.Forms
 
         /// <summary>
         /// T must be the type used in Bind, or the cast to BindingList&lt;T&gt; fails.
-        /// ResetBindings redraws the grid, and validation then refreshes mCurrDataFinal.
+        /// ResetBindings redraws the grid, validation then refreshes mCurrDataFinal, and the entries
+        /// are filed in lstData as typed ones are, so a save straight after keeps them.
         /// </summary>
         public void AddToCurrData<T>(IEnumerable<T> pItems)
         {
@@ -197,6 +198,7 @@ namespace BrileNex.ITax0910.Forms
                 lList.ResetBindings();
             });
             InvokeValidateData();
+            OverwriteOldDataWithNew();
         }
 
         /// <summary>

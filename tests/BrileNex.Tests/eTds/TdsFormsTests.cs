@@ -415,7 +415,7 @@ namespace BrileNex.Tests.eTds
       {
          c = new TdsClient(true);
          Seed(false);
-         Tds_MstDdctee lEmp = c.Services.Tds.TdsMstDdcteeSave(new Tds_MstDdctee { Cust_Id = c.CustId, Ddee_Of = TdsDdctee_Of.Sal, Ddee_Cd = "E1", De_Name = "Emp One" });
+         Tds_MstDdctee lEmp = c.Services.Tds.TdsMstDdcteeSave(new Tds_MstDdctee { Cust_Id = c.CustId, Ddee_Of = TdsDdctee_Of.Sal, Ddee_Cd = "E1", De_Name = "Emp One", De_PAN = "ABCDE5678F" });
          Tds_Challan lChln = new Tds_Challan { Tds_SectnCd = "192", Amt_Tax = 3000, Bnk_BSR_Cd = "0510001", Chln_SrlNo = "00007", TaxPd_toCG_Dt = new DateTime(2010, 1, 7) };
          lChln.Ddctees = new Tds_DataNtry[] { new Tds_DataNtry { Ddee_Id = lEmp.Ddee_Id, Tds_SectnCd = "192", Ntry_Type = TdsNtryType.Payment, Cr_Pay_Date = new DateTime(2009, 12, 31), Cr_Pay_Amt = 30000, Amt_Tds = 3000 } };
          Tds_ChllnDeInfo lSave = new Tds_ChllnDeInfo { FormNo = TdsFormNo.F24Q, Chln_Qrtr = 4, Chln_Module = TdsChllnMode.Raw24Q, De_Module = TdsDeMode.Raw24Q, TdsChlns_Qrtr = new Tds_Challan[] { lChln } };
@@ -430,6 +430,13 @@ namespace BrileNex.Tests.eTds
          string lForm16 = Assert.Single(TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnGenerate16")));
          Assert.Contains("Tot_80C: 50,000", lForm16);
          Assert.Contains("TdsAmtWords: Three Thousand", lForm16);
+         // the employee, his TDS row with its challan, the totals and the employer's PAN and TAN
+         Assert.Contains("Tds_MstDdctee.De_Name: Emp One", lForm16);
+         Assert.Contains("Tds_MstDdctee.De_PAN: ABCDE5678F", lForm16);
+         Assert.Contains("1\t3,000\t0\t0\t3,000\t\t0510001\t07/01/2010\t00007", lForm16);
+         Assert.Contains("FigTotTdsDpstd: 3,000", lForm16);
+         Assert.Contains("Mst_Cly_Off.Pan_No: ABCDE9999F", lForm16);
+         Assert.Contains("Mst_Cly_Off.Tds_No: ABCD12345E", lForm16);
          Assert.Empty(c.Errors);
       }
 

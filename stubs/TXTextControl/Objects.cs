@@ -49,12 +49,12 @@ namespace TXTextControl {
         }
         private static string RtfText(string s) {
             s = Regex.Replace(s, @"\{\\(\*|fonttbl|colortbl|stylesheet|info|header|footer)([^{}]|\{[^{}]*\})*\}", "");
-            s = Regex.Replace(s, @"\\(par|row)\b ?|\r?\n(?=\\par)", m => m.Value.StartsWith("\\") ? "\n" : "");
+            s = Regex.Replace(s, @"\\(par|row)\b ?|\r?\n", m => m.Value.StartsWith("\\") ? "\n" : "");
             s = Regex.Replace(s, @"\\(cell|tab)\b ?", "\t");
             s = Regex.Replace(s, @"\\(page|sect)\b ?", "\f");
             s = Regex.Replace(s, @"\\u(-?\d+)\??", m => ((char) (short) int.Parse(m.Groups[1].Value)).ToString());
             s = Regex.Replace(s, @"\\'([0-9a-fA-F]{2})", m => Encoding.Default.GetString(new[] { Convert.ToByte(m.Groups[1].Value, 16) }));
-            s = Regex.Replace(s, @"\\([{}\\])|\\[a-z]+-?\d* ?|[{}\r\n]", m => m.Groups[1].Success ? m.Groups[1].Value : "");
+            s = Regex.Replace(s, @"\\([{}\\])|\\[a-z]+-?\d* ?|[{}]", m => m.Groups[1].Success ? m.Groups[1].Value : "");
             return s.TrimEnd('\n', '\f');
         }
     }

@@ -454,6 +454,8 @@ namespace BrileNex.Tests.eTds
          string lCertificate = Assert.Single(lShown);
          Assert.Contains("Acme Traders", lCertificate);
          Assert.Contains("Tds_MstDdctee.De_Name: Payee 1", lCertificate);
+         // its lines as its template writes them, read back into the report that combines the certificates
+         Assert.Contains("\r\nTds_MstDdctee.De_Name: Payee 1\r\nTds_MstDdctee.De_PAN: ABCDE1230F\r\n", lCertificate);
          Assert.Contains("1\t50,000\t20/04/2009\t1,000\t0\t0\t1,000\t\t0510001\t07/05/2009\t00042", lCertificate);
          Assert.Contains("One Thousand", lCertificate);
       }

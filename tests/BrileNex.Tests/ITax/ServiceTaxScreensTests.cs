@@ -94,5 +94,27 @@ namespace BrileNex.Tests.ITax
          Assert.Contains("CHLN_Words: Ten Thousand Three Hundred", lChallan);
          Assert.Empty(mCl.Errors);
       }
+
+      [Fact]
+      public void ChallanWithoutAnAccountHeadPrintsTheHeadBlank()
+      {
+         mCl.NewClient("ST4", "F");
+         mCl.Gui.STaxMstSave(new STaxMstInfo { STxMstMn = new[] { new SrvcTax_Mst { Cust_Id = mCl.Gui.CurrentClient.Cust_Id, Assee_Name = "ACME CONSULTANTS", RegNo_Premise = "AAACA1234FST001", Bank_Name = "STATE BANK" } } });
+         FrmSrvcTxChlln lFrm = ITaxClient.Open(new FrmSrvcTxChlln(mCl.Ci));
+         DataGridView lGrid = (DataGridView)FormsUtils.FindControl("dgvChallan", lFrm);
+         // date, the account " -- " (none), period, paid by, then the tax
+         string[] lCells = { "05/07/2009", " -- ", "01/04/2009", "30/06/2009", "Cheque" };
+         for (int c = 0; c < lCells.Length; c++) ScreenClient.TypeCell(lGrid, c, 0, lCells[c]);
+         ScreenClient.TypeCell(lGrid, lGrid.Columns["dgvcRs_Tax"].Index, 0, "10000");
+         ITaxClient.Handler(lFrm, "ClickBtnSave");
+         Assert.Equal(":10000", mCl.Gui.STaxChllnRetrieve(new STaxChllnInfo()).STxChln.Select(c => c.Acc_Srl + ":" + c.Rs_Tax).Single());
+         lGrid.CurrentCell = lGrid[0, 0];
+         ITaxClient.Handler(lFrm, "ClickBtnPrint");
+         ITaxClient.Pump();
+         string lChallan = mCl.Reports.Single();
+         Assert.Contains("ACC_Head: \r\nACC_Cd_Tax: \r\n", lChallan);
+         Assert.Contains("CHLN_Words: Ten Thousand", lChallan);
+         Assert.Empty(mCl.Errors);
+      }
    }
 }

@@ -90,7 +90,7 @@ namespace BrileNex.ITax0910.Reports
 
             chekWord = NumberInWordsChlln.Figures2WordsIndian(tAmnt).ToString();
             {
-                aPrs = MasterParams.Instance.GetByPFixCd(aChlln.Acc_Srl);
+                aPrs = MasterParams.Instance.GetByPFixCd(aChlln.Acc_Srl) ?? new Parameter();
                 dicReplacements["ACC_Head"] = aPrs.P_Items;
                 dicReplacements["ACC_Cd_Tax"] = aPrs.P_Sections;
 

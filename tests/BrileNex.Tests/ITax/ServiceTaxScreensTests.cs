@@ -61,6 +61,26 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
+      public void ReturnOptionsOfferOnlyThePremisesWithAReturn()
+      {
+         mCl.NewClient("ST3", "F");
+         long lCustId = mCl.Gui.CurrentClient.Cust_Id;
+         mCl.Gui.STaxMstSave(new STaxMstInfo { STxMstMn = new[] { new SrvcTax_Mst { Cust_Id = lCustId, Assee_Name = "ACME CONSULTANTS", RegNo_Premise = "AAACA1234FST001" },
+            new SrvcTax_Mst { Cust_Id = lCustId, Assee_Name = "ACME BRANCH", RegNo_Premise = "AAACA1234FST002" } } });
+         // the return of the first premise (shown as the screen opens) saved, the second premise's never made
+         FrmSrvcTxRet lRet = ITaxClient.Open(new FrmSrvcTxRet(mCl.Ci));
+         ITaxClient.Handler(lRet, "ClickBtnSaveModule");
+         string[] lOffered = null;
+         mCl.OnOptions = f => { ComboBox c = FormsUtils.FindControl("cmbSelectedPremise", f) as ComboBox; if (c != null) lOffered = c.Items.Cast<object>().Select(i => i.ToString()).ToArray(); };
+         ITaxClient.Handler(lRet, "ClickBtnReport");
+         ITaxClient.Pump();
+         Assert.Equal(new[] { "1 : AAACA1234FST001  ACME CONSULTANTS" }, lOffered);
+         Assert.Contains("SrvcTax_Mst.RegNo_Premise: AAACA1234FST001", mCl.Reports.Single());
+         lRet.Close();
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
       public void ChallansTypedIntoTheNewRowAreSavedUnderTheirServiceAccountAndPrinted()
       {
          mCl.NewClient("ST2", "F");

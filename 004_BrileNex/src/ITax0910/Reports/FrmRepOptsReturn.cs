@@ -126,7 +126,7 @@ namespace BrileNex.ITax0910.Reports
                     mEnumCombos[lProp] = lCmb;
                 }
             }
-            // The service-tax return prints one premise of the client: the user picks it.
+            // The service-tax return prints one premise of the client that has a return saved: the user picks it.
             RoSrvcTxRet lSTxRet = mRepOptions as RoSrvcTxRet;
             if (lSTxRet != null && lSTxRet.STaxRetInfo != null)
             {
@@ -138,7 +138,8 @@ namespace BrileNex.ITax0910.Reports
                 cmbSelectedPremise.DropDownStyle = ComboBoxStyle.DropDownList;
                 cmbSelectedPremise.Width = 300;
                 foreach (SrvcTax_Mst lPrem in lSTxRet.STaxRetInfo.Premises)
-                    cmbSelectedPremise.Items.Add(new ListControlItem(lPrem.Premise_Ctr + " : " + lPrem.RegNo_Premise + "  " + lPrem.Assee_Name, lPrem.Premise_Ctr));
+                    if (lPrem.BlankCategory != null)
+                        cmbSelectedPremise.Items.Add(new ListControlItem(lPrem.Premise_Ctr + " : " + lPrem.RegNo_Premise + "  " + lPrem.Assee_Name, lPrem.Premise_Ctr));
                 if (cmbSelectedPremise.Items.Count > 0) cmbSelectedPremise.SelectedIndex = 0;
                 pnlOptions.Controls.Add(lLbl);
                 pnlOptions.Controls.Add(cmbSelectedPremise);

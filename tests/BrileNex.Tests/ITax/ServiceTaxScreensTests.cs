@@ -61,6 +61,26 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
+      public void ReturnOptionsOfferOnlyThePremisesWithAReturn()
+      {
+         mCl.NewClient("ST3", "F");
+         long lCustId = mCl.Gui.CurrentClient.Cust_Id;
+         mCl.Gui.STaxMstSave(new STaxMstInfo { STxMstMn = new[] { new SrvcTax_Mst { Cust_Id = lCustId, Assee_Name = "ACME CONSULTANTS", RegNo_Premise = "AAACA1234FST001" },
+            new SrvcTax_Mst { Cust_Id = lCustId, Assee_Name = "ACME BRANCH", RegNo_Premise = "AAACA1234FST002" } } });
+         // the return of the first premise (shown as the screen opens) saved, the second premise's never made
+         FrmSrvcTxRet lRet = ITaxClient.Open(new FrmSrvcTxRet(mCl.Ci));
+         ITaxClient.Handler(lRet, "ClickBtnSaveModule");
+         string[] lOffered = null;
+         mCl.OnOptions = f => { ComboBox c = FormsUtils.FindControl("cmbSelectedPremise", f) as ComboBox; if (c != null) lOffered = c.Items.Cast<object>().Select(i => i.ToString()).ToArray(); };
+         ITaxClient.Handler(lRet, "ClickBtnReport");
+         ITaxClient.Pump();
+         Assert.Equal(new[] { "1 : AAACA1234FST001  ACME CONSULTANTS" }, lOffered);
+         Assert.Contains("SrvcTax_Mst.RegNo_Premise: AAACA1234FST001", mCl.Reports.Single());
+         lRet.Close();
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
       public void ChallansTypedIntoTheNewRowAreSavedUnderTheirServiceAccountAndPrinted()
       {
          mCl.NewClient("ST2", "F");
@@ -92,6 +112,28 @@ namespace BrileNex.Tests.ITax
          Assert.Contains("ACC_Head: Advertising Agency", lChallan);
          Assert.Contains("SrvcTax_Mst.Bank_Name: STATE BANK", lChallan);
          Assert.Contains("CHLN_Words: Ten Thousand Three Hundred", lChallan);
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
+      public void ChallanWithoutAnAccountHeadPrintsTheHeadBlank()
+      {
+         mCl.NewClient("ST4", "F");
+         mCl.Gui.STaxMstSave(new STaxMstInfo { STxMstMn = new[] { new SrvcTax_Mst { Cust_Id = mCl.Gui.CurrentClient.Cust_Id, Assee_Name = "ACME CONSULTANTS", RegNo_Premise = "AAACA1234FST001", Bank_Name = "STATE BANK" } } });
+         FrmSrvcTxChlln lFrm = ITaxClient.Open(new FrmSrvcTxChlln(mCl.Ci));
+         DataGridView lGrid = (DataGridView)FormsUtils.FindControl("dgvChallan", lFrm);
+         // date, the account " -- " (none), period, paid by, then the tax
+         string[] lCells = { "05/07/2009", " -- ", "01/04/2009", "30/06/2009", "Cheque" };
+         for (int c = 0; c < lCells.Length; c++) ScreenClient.TypeCell(lGrid, c, 0, lCells[c]);
+         ScreenClient.TypeCell(lGrid, lGrid.Columns["dgvcRs_Tax"].Index, 0, "10000");
+         ITaxClient.Handler(lFrm, "ClickBtnSave");
+         Assert.Equal(":10000", mCl.Gui.STaxChllnRetrieve(new STaxChllnInfo()).STxChln.Select(c => c.Acc_Srl + ":" + c.Rs_Tax).Single());
+         lGrid.CurrentCell = lGrid[0, 0];
+         ITaxClient.Handler(lFrm, "ClickBtnPrint");
+         ITaxClient.Pump();
+         string lChallan = mCl.Reports.Single();
+         Assert.Contains("ACC_Head: \r\nACC_Cd_Tax: \r\n", lChallan);
+         Assert.Contains("CHLN_Words: Ten Thousand", lChallan);
          Assert.Empty(mCl.Errors);
       }
    }

@@ -168,6 +168,22 @@ namespace BrileNex.Tests.ITax
          Assert.Empty(mCl.Errors);
       }
 
+      [Fact]
+      public void BothMatAnswersOfACompanyComeBackOnReopeningTheTaxPaid()
+      {
+         mCl.NewClient("M1", "T");
+         FrmAnxTaxPd_AST lFrm = ITaxClient.Open(new FrmAnxTaxPd_AST(mCl.Ci));
+         string[] lMat = { "cmbCopy_Rcvd_YN", "cmbCombo1" };
+         ITaxClient.ShowTab((Control)ITaxClient.Field(lFrm, lMat[0]));
+         foreach (string lCmb in lMat) ((ComboBox)ITaxClient.Field(lFrm, lCmb)).SelectedIndex = 2;
+         Assert.True(ITaxClient.Save(lFrm));
+         lFrm.Close();
+
+         lFrm = ITaxClient.Open(new FrmAnxTaxPd_AST(mCl.Ci));
+         Assert.Equal(new[] { "Yes", "Yes" }, lMat.Select(c => ((ComboBox)ITaxClient.Field(lFrm, c)).Text));
+         Assert.Empty(mCl.Errors);
+      }
+
       /// <summary>Shows the grid's tab and picks its first row, as a user clicks them.</summary>
       private static DataGridView PickRow(Form pFrm, string pGrid)
       {

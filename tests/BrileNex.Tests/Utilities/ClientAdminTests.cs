@@ -197,6 +197,35 @@ namespace BrileNex.Tests.Utilities
       }
 
       [Fact]
+      public void AnAdvanceTaxChallanFromChallanEntryIsPaidInTheAdvanceTaxCalculation()
+      {
+         using (MdiClient lClient = new MdiClient())
+         {
+            Pick(lClient, lClient.NewClient("A", "AGARWAL"));
+            FrmAnxChllnNtry lChln = lClient.Menu<FrmAnxChllnNtry>("ClickMniAnxChllnNtry");
+            Type((DataGridView)Field(lChln, "dgvChallan"), 0, "dgvcP_Fix_Cd", "Advance Tax (next year)", "Chln_Dt_Str", "15/09/2009", "Rs_Tax", "25000", "Rs_EduCss", "750");
+            Press(lChln, "btnSave");
+            lChln.Close();
+
+            FrmAnxAdvTxCal lFrm = lClient.Menu<FrmAnxAdvTxCal>("ClickMniAnxAdvTxCal");
+            DataGridView lDgv = (DataGridView)Field(lFrm, "dgvAdvTxCal");
+            foreach (string[] r in new[] { new[] { "ATC_BP", "1000000" }, new[] { "ATC_OS", "100000" } })
+               Type(lDgv, lDgv.Rows.Cast<DataGridViewRow>().Single(w => ((Anx_AdvTx_Cal)w.DataBoundItem).P_Fix_Cd == r[0]).Index, "C_Q2Amt", r[1], "C_Q3Amt", r[1], "C_Q4Amt", r[1]);
+            Press(lFrm, "btnSave");
+            Handler(lFrm, "ClickBtnReport");
+            Pump();
+
+            // 72,306 / 1,44,612 / 2,41,020 due, less the 25,750 paid by 15/09
+            string lText = lClient.Reports.Last();
+            Assert.Contains("25,750.00", lText);
+            Assert.Contains("46,556.00", lText);
+            Assert.Contains("1,18,862.00", lText);
+            Assert.Contains("2,15,270.00", lText);
+            lClient.Logout();
+         }
+      }
+
+      [Fact]
       public void AReturnFormFromTheReportsMenuIsFilledForThePickedClientOnANewClientFolder()
       {
          // a new copy of the client's folder: none of the folders the server made at its start

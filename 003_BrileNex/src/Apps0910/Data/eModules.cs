@@ -12,8 +12,8 @@ namespace BrileNex.Apps0910.Data
 	{
 		None = 0,
 		NONE,
-		NotDefined,
-		AGTI,
+		IT_CHLLN,	// 2: the income-tax challans, as the menu opens Challan Entry and the Advance Tax Calculation reads them
+		IT_CHLLN_FBT,	// 3: the FBT challans, as the menu opens Fbt Challans
 		AST_PRSNL,
 		AdvTaxCal,
 		AdvTaxFinalVals,
@@ -139,8 +139,8 @@ namespace BrileNex.Apps0910.Data
 		ITR7,
 		ITR8,
 		ITR9,
-		IT_CHLLN,
-		IT_CHLLN_FBT,
+		NotDefined,	// this and AGTI have the numbers of IT_CHLLN and IT_CHLLN_FBT before these took 2 and 3
+		AGTI,
 		IT_COMPANY,
 		IT_RetAgrAop,
 		IT_RetBp,

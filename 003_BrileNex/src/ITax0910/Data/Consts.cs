@@ -29,11 +29,11 @@ namespace BrileNex.ITax0910.Data
         public static readonly string[] sDesc = { "15-06-2008", "15-09-2008", "15-12-2008", "15-03-2009" };
     }
 
-    /// <summary>Kinds of challan entered in the challan screen.</summary>
+    /// <summary>Company or non-company challan (Co_NonCo): 1 ticks the company box of the printed challan.</summary>
     public static class ChllnType
     {
         public static readonly int[] iValue = { 1, 2 };
-        public static readonly string[] sDesc = { "Income Tax", "Fringe Benefit Tax" };
+        public static readonly string[] sDesc = { "Company", "Non Co." };
     }
 
     /// <summary>Challan heads (parameter codes) of the income-tax and FBT challans.</summary>

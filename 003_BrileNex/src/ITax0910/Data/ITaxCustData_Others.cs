@@ -250,7 +250,9 @@ namespace BrileNex.ITax0910.Data
 		private string mUTN = "";
 
 		/// <summary>Second yes/no choice of the section 234 entry (2 = yes).</summary>
-		[DataAttribute(1, NullValue = 0), Column(NotNull = false)]
+		[DataAttribute(1, NullValue = 0),
+		 ComboBoxAttribute(DataUpdate = System.Windows.Forms.DataSourceUpdateMode.Never, HelpFile = "csHelp0809.chm"),
+		 Column(NotNull = false)]
 		public int Combo1
 		{
 			get { return mCombo1; }

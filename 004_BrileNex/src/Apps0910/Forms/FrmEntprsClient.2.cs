@@ -244,14 +244,14 @@ namespace BrileNex.Apps0910.Forms
 		}
 
 		/// <summary>
-		/// FrmAnxChllnNtry is also opened from ClickMniFbtChllns in the FBT mode under FBT_Chln; this
-		/// menu opens it in the TDS / advance-tax mode and checks ChllnEntry.
+		/// FrmAnxChllnNtry is also opened from ClickMniFbtChllns with 3 under FBT_Chln; this menu
+		/// passes 2 and checks ChllnEntry.
 		/// </summary>
 		private void ClickMniAnxChllnNtry(object sender, System.EventArgs e)
 		{
 			if (this.OpenForm(eAccessMngmnt.Entry,true,eModules.ChllnEntry))
 			{
-				Form mFormObj = new ITax0910.Forms.FrmAnxChllnNtry(mServices,(int)Library.ConstType.Mode.ForTdsAdvanceTax);
+				Form mFormObj = new ITax0910.Forms.FrmAnxChllnNtry(mServices,2);
 				mServices.LoadAForm(mFormObj);
 					
 			}		
@@ -339,7 +339,7 @@ namespace BrileNex.Apps0910.Forms
 		{
 			if (this.OpenForm(eAccessMngmnt.Entry,true,eModules.FBT_Chln))
 			{
-				Form mFormObj = new ITax0910.Forms.FrmAnxChllnNtry(mServices,(int)Library.ConstType.Mode.ForFbt);
+				Form mFormObj = new ITax0910.Forms.FrmAnxChllnNtry(mServices,3);
 				mServices.LoadAForm(mFormObj);
 			}		
 		}

@@ -37,6 +37,9 @@ namespace BrileNex.ITax0910.Forms
             {
                 dgvParam.RowLeave += delegate { ValidateParamRow(); };
                 dgvParam.Validating += delegate { ValidateParamRow(); };
+                // Without column headers Mono draws the first item's row a pixel short under the
+                // grid's border, too short for its text: that row gets the pixel back.
+                dgvParam.DataBindingComplete += delegate { if (dgvParam.RowCount > 0) dgvParam.Rows[0].Height = dgvParam.RowTemplate.Height + 1; };
             }
         }
 

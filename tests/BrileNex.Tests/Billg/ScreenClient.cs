@@ -137,6 +137,11 @@ namespace BrileNex.Tests.Billg
                Reports.Add(File.ReadAllText(lOptions.ReportFile));
                f.Close();
             }
+            else if (f is FrmFaMstAccQuick)
+            {
+               // a new account typed on a voucher: saved as the dialog offers it
+               f.BeginInvoke((Action)delegate { Handler(f, "ClickBtnSave"); });
+            }
             else if (f.GetType().Name.StartsWith("FrmRepOpts"))
             {
                // posted, so that boxes the Ok raises are answered by later ticks
@@ -204,6 +209,32 @@ namespace BrileNex.Tests.Billg
          if (lCombo != null && (lCombo.FindStringExact(pText) >= 0 || lCombo.DropDownStyle == ComboBoxStyle.DropDownList)) lCombo.SelectedIndex = lCombo.FindStringExact(pText);
          else pDgv.EditingControl.Text = pText;
          pDgv.NotifyCurrentCellDirty(true);
+         LeaveCell(pDgv, pCol, pRow);
+      }
+
+      /// <summary>
+      /// Types into a cell as the keyboard does: the cell is clicked, and each key comes to the grid as the
+      /// window system sends it (key down, its character, key up), so that the grid begins the edit on the
+      /// first key; the cell is then left as TypeCell leaves it.
+      /// </summary>
+      public static void KeyCell(DataGridView pDgv, int pCol, int pRow, string pText)
+      {
+         pDgv.Focus();
+         pDgv.CurrentCell = pDgv[pCol, pRow];
+         MethodInfo lWndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+         foreach (char c in pText)
+         {
+            Keys lKey = char.IsLetterOrDigit(c) ? (Keys)char.ToUpperInvariant(c) : c == '-' ? Keys.OemMinus : Keys.Space;
+            lWndProc.Invoke(pDgv, new object[] { Message.Create(pDgv.Handle, 0x100, (IntPtr)lKey, IntPtr.Zero) }); // WM_KEYDOWN
+            lWndProc.Invoke(pDgv, new object[] { Message.Create(pDgv.Handle, 0x102, (IntPtr)c, IntPtr.Zero) }); // WM_CHAR
+            lWndProc.Invoke(pDgv, new object[] { Message.Create(pDgv.Handle, 0x101, (IntPtr)lKey, IntPtr.Zero) }); // WM_KEYUP
+         }
+         LeaveCell(pDgv, pCol, pRow);
+      }
+
+      /// <summary>Leaves the cell for the next one as Tab does (commits in place where no cell follows).</summary>
+      private static void LeaveCell(DataGridView pDgv, int pCol, int pRow)
+      {
          DataGridViewColumn[] lCols = pDgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToArray();
          int lNext = Array.IndexOf(lCols, pDgv.Columns[pCol]) + 1;
          if (lNext < lCols.Length) pDgv.CurrentCell = pDgv[lCols[lNext].Index, pRow];

@@ -74,6 +74,26 @@ namespace BrileNex.Tests.Fa
       }
 
       [Fact]
+      public void AVouchersAccountsTypedOnTheKeyboardAreTaken()
+      {
+         Dictionary<string, Fa_Cly_Acc> lAccs = mCl.Accounts();
+         FrmFaClyTrans lTrans = mCl.Open(new FrmFaClyTrans(mCl.Ci));
+         Ctl<TextBox>(lTrans, "tbVchr_Date_Str").Text = "10/06/2008";
+         DataGridView lDgv = Ctl<DataGridView>(lTrans, "dgvTranOthr");
+         TypeCell(lDgv, 1, 0, "5000");
+         KeyCell(lDgv, 2, 0, "Printing FAQ"); // a new name: the quick account opens with it
+         TypeCell(lDgv, 1, 1, "5000");
+         KeyCell(lDgv, 2, 1, "Cash-in-Hand"); // a known name
+         Handler(lTrans, "ClickBtnSave");
+
+         Assert.Empty(mCl.Errors);
+         Fa_Cly_Acc lNew = Assert.Single(mCl.Fa.FaClyAccRetrieve(new FaClyAccInfo(1) { CustId = 11 }).MstClyAccMn, a => a.Acc_Name.StartsWith("Printing"));
+         Assert.Equal("Printing FAQ", lNew.Acc_Name);
+         Fa_Cly_Tran_Mn lVchr = Assert.Single(mCl.Fa.FaTranRetrieve(new TranInfo(1) { CustId = 11 }).TranMns);
+         Assert.Equal(new[] { lNew.Acc_Code, lAccs["Cash-in-Hand"].Acc_Code }, lVchr.OtherItems.Select(o => o.Acc_Code));
+      }
+
+      [Fact]
       public void AVoucherWhoseDebitsAndCreditsDifferIsRefused()
       {
          Dictionary<string, Fa_Cly_Acc> lAccs = mCl.Accounts();

@@ -912,6 +912,12 @@ namespace BrileNex.Fa0910.Forms
 					// DropDown style lets the user type a name that is not in the list, which
 					// CellValidating then resolves or offers to create.
 					cb.DropDownStyle = ComboBoxStyle.DropDown;
+					// Mono's edit begun by a key selects nothing, and the name typed would go before the
+					// blank entry's "--": the text is selected, as .NET selects it.
+					if (Utils_Gui.OnMono)
+					{
+						cb.SelectAll();
+					}
 				}
 			}
 

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BrileNex.Apps0910.Data;
 using BrileNex.ITax0910.Data;
+using tattva2.forms;
 using Xunit;
 
 namespace BrileNex.Tests.ITax
@@ -22,15 +24,22 @@ namespace BrileNex.Tests.ITax
       [Fact]
       public void Itr2CarriesTheLetOutHousePropertyOfAnIndividual()
       {
-         Mst_Cly_Off lCly = mCl.NewClient("H2", "I");
-         HpInfo lHp = new HpInfo(2) { HpsMn = new[] { new Anx_Hp_Mn { Hp_Addrs = "FLAT 4, MG ROAD", Hp_NRV = 120000, Annual_Val = 120000 } } };
-         lHp.SetNumbering(lCly.Cust_Id);
-         mCl.Gui.HpOhp_Save(lHp);
-         mCl.Rep.Hp(false, eModules.OHP);
+         LetOutHouse("H2");
          string lForm = PrintedForm(eModules.IT_RetForm_2);
          // 1,20,000 less 30 % for repairs
          Assert.Contains("Print_GTincome: 84,000", lForm);
          Assert.Contains("HpSz: 1", lForm);
+      }
+
+      [Fact]
+      public void Itr2XmlHoldsTheLetOutHousePropertyOfAnIndividual()
+      {
+         LetOutHouse("X2");
+         string lXml = XmlForm(eModules.IT_RetForm_2);
+         Assert.Contains("<ITRForm:SurNameOrOrgName>KUMAR X2</ITRForm:SurNameOrOrgName>", lXml);
+         Assert.Contains("<ITRForm:PAN>ABCDE1234F</ITRForm:PAN>", lXml);
+         Assert.Contains("<ITRForm:GrossTotalIncome>84000</ITRForm:GrossTotalIncome>", lXml);
+         Assert.Contains("<ITRForm:AnnualLetableValue>120000</ITRForm:AnnualLetableValue>", lXml);
       }
 
       [Fact]
@@ -57,6 +66,19 @@ namespace BrileNex.Tests.ITax
          Assert.Contains("Print_BP: 2,50,000", lForm);
          Assert.Contains("TotBs_ShrCptl: 1,00,000", lForm);
          Assert.Contains("AggrgtTaxLiab: 10,300", lForm);	// 10 % of 1,00,000 and 3 % cess
+      }
+
+      [Fact]
+      public void Itr4XmlHoldsTheBusinessOfAProprietor()
+      {
+         mCl.NewClient("X4", "I");
+         Business(250000, pMachine: 100000);
+         string lXml = XmlForm(eModules.IT_RetForm_4);
+         Assert.Contains("<ITRForm:SurNameOrOrgName>KUMAR X4</ITRForm:SurNameOrOrgName>", lXml);
+         Assert.Contains("<ITRForm:PAN>ABCDE1234F</ITRForm:PAN>", lXml);
+         // 2,50,000 less 15 % depreciation of the machine
+         Assert.Contains("<ITRForm:GrossTotalIncome>235000</ITRForm:GrossTotalIncome>", lXml);
+         Assert.Contains("<ITRForm:WDVFirstDay>100000</ITRForm:WDVFirstDay>", lXml);
       }
 
       [Fact]
@@ -89,6 +111,30 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
+      public void Itr5XmlHoldsTheBusinessOfAFirm()
+      {
+         mCl.NewClient("X5", "B");
+         Business(400000);
+         string lXml = XmlForm(eModules.IT_RetForm_5);
+         Assert.Contains("<ITRForm:SurNameOrOrgName>KUMAR X5</ITRForm:SurNameOrOrgName>", lXml);
+         Assert.Contains("<ITRForm:PAN>ABCDE1234F</ITRForm:PAN>", lXml);
+         Assert.Contains("<ITRForm:GrossTotalIncome>400000</ITRForm:GrossTotalIncome>", lXml);
+         Assert.Contains("<ITRForm:ProfBfrTaxPL>400000</ITRForm:ProfBfrTaxPL>", lXml);
+      }
+
+      [Fact]
+      public void Itr6XmlHoldsTheBusinessOfACompany()
+      {
+         mCl.NewClient("X6", "L");
+         Business(900000);
+         string lXml = XmlForm(eModules.IT_RetForm_6);
+         Assert.Contains("<ITRForm:SurNameOrOrgName>KUMAR X6</ITRForm:SurNameOrOrgName>", lXml);
+         Assert.Contains("<ITRForm:PAN>ABCDE1234F</ITRForm:PAN>", lXml);
+         Assert.Contains("<ITRForm:GrossTotalIncome>900000</ITRForm:GrossTotalIncome>", lXml);
+         Assert.Contains("<ITRForm:ProfBfrTaxPL>900000</ITRForm:ProfBfrTaxPL>", lXml);
+      }
+
+      [Fact]
       public void Itr7CarriesTheIncomeOfACharitableTrust()
       {
          mCl.NewClient("T7", "E");
@@ -116,11 +162,25 @@ namespace BrileNex.Tests.ITax
          Assert.Empty(mCl.Errors);
       }
 
-      /// <summary>A business with its net profit as per its accounts, and its capital in the balance sheet [IT format].</summary>
-      private void Business(double pProfit, double pCapital = 0)
+      /// <summary>An individual's let-out house of 1,20,000 a year.</summary>
+      private void LetOutHouse(string pCd)
+      {
+         Mst_Cly_Off lCly = mCl.NewClient(pCd, "I");
+         HpInfo lHp = new HpInfo(2) { HpsMn = new[] { new Anx_Hp_Mn { Hp_Addrs = "FLAT 4, MG ROAD", Hp_NRV = 120000, Annual_Val = 120000 } } };
+         lHp.SetNumbering(lCly.Cust_Id);
+         mCl.Gui.HpOhp_Save(lHp);
+         mCl.Rep.Hp(false, eModules.OHP);
+      }
+
+      /// <summary>
+      /// A business with its net profit as per its accounts, a machine of the 15 % block at its
+      /// opening written-down value, and its capital in the balance sheet [IT format].
+      /// </summary>
+      private void Business(double pProfit, double pCapital = 0, double pMachine = 0)
       {
          long lCustId = mCl.Gui.CurrentClient.Cust_Id;
-         BpInfo lBp = new BpInfo { BpsMn = new[] { new Anx_BP_Mn { Co_Ctr = 1, Co_Name = "KUMAR TRADERS", Buk_Profit = pProfit } } };
+         BpInfo lBp = new BpInfo { BpsMn = new[] { new Anx_BP_Mn { Co_Ctr = 1, Co_Name = "KUMAR TRADERS", Buk_Profit = pProfit,
+            DprMn = pMachine == 0 ? new Anx_Bp_Dpr_Mn[0] : new[] { new Anx_Bp_Dpr_Mn { Block_No = 500, Dpr_Rate = 15, Itm_Desc = "LATHE", Opng_Wdv = pMachine } } } } };
          lBp.AddBpOthers(new[] { new Anx_BP_Othr { Co_Ctr = 1, P_Fix_Cd = "0301_NetCnsldtd", P_Ctr = 1, O_Amt1 = pProfit } });
          lBp.SetNumbering(lCustId);
          mCl.Gui.BpSave(lBp);
@@ -145,6 +205,16 @@ namespace BrileNex.Tests.ITax
          Assert.DoesNotContain("<<", lForm);
          Assert.Empty(mCl.Errors);
          return lForm;
+      }
+
+      /// <summary>Runs the Statement of Income, then stores the form as XML with the server: &lt;File #&gt;-Form&lt;N&gt;.xml.</summary>
+      private string XmlForm(eModules pForm)
+      {
+         mCl.Rep.StmntOfIncome();
+         mCl.OnOptions = f => ((RadioButton)FormsUtils.FindControl("rbOutputFormatXML", f)).Checked = true;
+         mCl.Rep.RetForms(pForm);
+         Assert.Empty(mCl.Errors);
+         return File.ReadAllText(Path.Combine(mCl.ReportDir, "Xml_" + mCl.Gui.CurrentClient.Cust_Cd + "-Form" + pForm.ToString().Last() + ".xml"));
       }
 
       private static IEnumerable<Control> All(Control pCtl)

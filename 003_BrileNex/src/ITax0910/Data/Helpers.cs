@@ -501,7 +501,11 @@ namespace BrileNex.ITax0910.Data
         public const int Building = 100, Furniture = 300, Machinery = 500, Intangible = 700;
         public static readonly int[] iValue = { Building, Furniture, Machinery, Intangible };
         public static readonly string[] sDesc = { "Building", "Furniture & Fittings", "Plant & Machinery", "Intangible Assets" };
-        public static readonly string[] sForm = { "Building", "Furniture", "Plant and machinery", "Intangible assets" };
+        /// <summary>
+        /// By form row (1 building, 2 furniture, 3 plant and machinery, 4 intangible assets): the
+        /// prefix of the block's saved final values, e.g. "Mchn.TDpr.0" as the return forms read them.
+        /// </summary>
+        public static readonly string[] sForm = { "", "Bldg.", "Furn.", "Mchn.", "Iast." };
 
         public static string GetDesc(int pBlockNo)
         {

@@ -46,8 +46,8 @@ namespace BrileNex.Apps0910.Reports {
     }
 
     /// <summary>
-    /// The "XML" engine: writes the return of the report's module (ITR-1 or ITR-8) into the output
-    /// file with the extension .xml.
+    /// The "XML" engine: writes the return of the report's module (ITR-1 to ITR-6 or ITR-8) into the
+    /// output file with the extension .xml.
     /// </summary>
     internal class XmlReportEngine : ReportEngine {
 
@@ -68,6 +68,11 @@ namespace BrileNex.Apps0910.Reports {
                 aXmlReport lXml;
                 switch (lOptions.ReportModule) {
                     case eModules.IT_RetForm_1: lXml = new XmlRet1(lOptions, lWriter, lLogic); break;
+                    case eModules.IT_RetForm_2: lXml = new XmlRet2(lOptions, lWriter, lLogic); break;
+                    case eModules.IT_RetForm_3: lXml = new XmlRet3(lOptions, lWriter, lLogic); break;
+                    case eModules.IT_RetForm_4: lXml = new XmlRet4(lOptions, lWriter, lLogic); break;
+                    case eModules.IT_RetForm_5: lXml = new XmlRet5(lOptions, lWriter, lLogic); break;
+                    case eModules.IT_RetForm_6: lXml = new XmlRet6(lOptions, lWriter, lLogic); break;
                     case eModules.IT_RetForm_8: lXml = new XmlRet8(lOptions, lWriter, lLogic); break;
                     default: throw new NotSupportedException("No XML layout for " + lOptions.ReportModule + ".");
                 }

@@ -15,14 +15,28 @@ namespace BrileNex.ITax0910.Reports
 	/// <summary>
 	/// ITR-4, the return of an individual or HUF with a proprietary business or profession: the
 	/// general part, the schedules of the base for M065_ITR4_Retn_Frms, Part B-TI and Part B-TTI.
+	/// ITR-2 and ITR-3 (XmlRet2, XmlRet3) are this return without the business and its depreciation.
 	/// </summary>
 	internal class XmlRet4 : XmlRetBase, iXmlReport
 	{
+		// The form's number and description, and the module the base's schedules branch on.
+		protected readonly int mFormNo;
+		protected readonly string mFormDesc;
+		protected readonly eModules mFormModu;
+
 		// ========== c o n s t r u c t o r ==========
 		public XmlRet4(RoRetForms pOptions, System.Xml.XmlWriter pWriter, iTaxRLogic pLogic)
-			: base(pOptions, pWriter, pLogic)
+			: this(pOptions, pWriter, pLogic, 4, eModules.M065_ITR4_Retn_Frms, "For Indls and HUFs having income from a proprietary business or profession")
 		{
 		}   // .ctor () ~~
+
+		protected XmlRet4(RoRetForms pOptions, System.Xml.XmlWriter pWriter, iTaxRLogic pLogic, int pFormNo, eModules pFormModu, string pFormDesc)
+			: base(pOptions, pWriter, pLogic)
+		{
+			mFormNo = pFormNo;
+			mFormModu = pFormModu;
+			mFormDesc = pFormDesc;
+		}   // .ctor (..) ~~
 
 
 		// ========== p u b l i c    i n t e r f a c e ==========
@@ -40,13 +54,13 @@ namespace BrileNex.ITax0910.Reports
 		{
 			mWriter.WriteStartDocument(true);
 			mWriter.WriteStartElement("ITRETURN:ITR");
-			mWriter.WriteAttributeString("xmlns", "ITR4FORM", null, "http://incometaxindiaefiling.gov.in/ITR4");
+			mWriter.WriteAttributeString("xmlns", "ITR" + mFormNo + "FORM", null, "http://incometaxindiaefiling.gov.in/ITR" + mFormNo);
 			mWriter.WriteAttributeString("xmlns", "ITRETURN", null, "http://incometaxindiaefiling.gov.in/main");
 			mWriter.WriteAttributeString("xmlns", "ITRForm", null, "http://incometaxindiaefiling.gov.in/master");
 			mWriter.WriteAttributeString("xmlns", "xsi", null, "http://www.w3.org/2001/XMLSchema-instance");
 			mWriter.WriteAttributeString("xsi", "schemaLocation", null, "http://incometaxindiaefiling.gov.in/main ITRMain08.xsd");
 			// Left open for the contents; CloseRootNode ends it.
-			mWriter.WriteStartElement("ITR4FORM:ITR4");
+			mWriter.WriteStartElement("ITR" + mFormNo + "FORM:ITR" + mFormNo);
 			Create_Info();
 		}   // CreateRootNode (..) ~~
 
@@ -69,20 +83,25 @@ namespace BrileNex.ITax0910.Reports
 			PersnlInfo();
 			FilingStatus();
 			mWriter.WriteEndElement();
-			Sch_QD();
+			bool lBusiness = (mFormNo == 4);
+			if (lBusiness)
+				Sch_QD();
 			Sch_Sal();
 			Sch_HP();
-			Sch_BP(eModules.M065_ITR4_Retn_Frms);
-			Sch_Dpr_PM(eModules.M065_ITR4_Retn_Frms);
-			Sch_Dpr_Othr(eModules.M065_ITR4_Retn_Frms);
-			Sch_Dpr_Smry();
-			Sch_Dpr_SmryOthr("");
-			Sch_ESR();
-			Sch_CG_4_5(eModules.M065_ITR4_Retn_Frms);
+			if (lBusiness)
+			{
+				Sch_BP(mFormModu);
+				Sch_Dpr_PM(mFormModu);
+				Sch_Dpr_Othr(mFormModu);
+				Sch_Dpr_Smry();
+				Sch_Dpr_SmryOthr("");
+				Sch_ESR();
+			}
+			Sch_CG_4_5(mFormModu);
 			// The statement of income marks the heads and schedules without figures "No_XML".
 			if (GetSafeDicValue(mDicReplacements, "XML_OS") != "No_XML")
-				Sch_Os(eModules.M065_ITR4_Retn_Frms);
-			Sch_CYLA(eModules.M065_ITR4_Retn_Frms);
+				Sch_Os(mFormModu);
+			Sch_CYLA(mFormModu);
 			Sch_BFLA();
 			if (GetSafeDicValue(mDicReplacements, "XML_CFL") != "No_XML")
 			{
@@ -93,29 +112,31 @@ namespace BrileNex.ITax0910.Reports
 			if (GetSafeDicValue(mDicReplacements, "XML_6A") != "No_XML")
 			{
 				Sch_80G();
-				Sch_80I();
+				if (lBusiness)
+					Sch_80I();
 			}
 			Sch_SPI();
 			Sch_SI();
 			if (GetSafeDicValue(mDicReplacements, "XML_XI") != "No_XML")
 				Sch_EI();
-			Sch_STTR(eModules.M065_ITR4_Retn_Frms, "STTR", "NonSpecBusInc", "SpecBusInc");
+			if (lBusiness)
+				Sch_STTR(mFormModu, "STTR", "NonSpecBusInc", "SpecBusInc");
 			PartB_TI();
 			PartB_TTI();
-			Verify(eModules.M065_ITR4_Retn_Frms);
+			Verify(mFormModu);
 			TaxRetPrprr();
-			Tax_ItSa(eModules.M065_ITR4_Retn_Frms);
-			Tds1(eModules.M065_ITR4_Retn_Frms);
-			Tds2(eModules.M065_ITR4_Retn_Frms);
-			Tcs(eModules.M065_ITR4_Retn_Frms);
-			Sch_Air(eModules.M065_ITR4_Retn_Frms);
+			Tax_ItSa(mFormModu);
+			Tds1(mFormModu);
+			Tds2(mFormModu);
+			Tcs(mFormModu);
+			Sch_Air(mFormModu);
 		}   //  CreateContents (..) ~~
 
 		private void Form_Name()
 		{
-			mWriter.WriteStartElement("ITRForm:Form_ITR4");
-			mWriter.WriteElementString("ITRForm:FormName", "ITR-4");
-			mWriter.WriteElementString("ITRForm:Description", "For Indls and HUFs having income from a proprietary business or profession");
+			mWriter.WriteStartElement("ITRForm:Form_ITR" + mFormNo);
+			mWriter.WriteElementString("ITRForm:FormName", "ITR-" + mFormNo);
+			mWriter.WriteElementString("ITRForm:Description", mFormDesc);
 			mWriter.WriteElementString("ITRForm:AssessmentYear", ConstXml.AssYr);
 			mWriter.WriteElementString("ITRForm:SchemaVer", "Ver1.0");
 			mWriter.WriteElementString("ITRForm:FormVer", "Ver1.0");
@@ -125,7 +146,7 @@ namespace BrileNex.ITax0910.Reports
 		private void PersnlInfo()
 		{
 			mWriter.WriteStartElement("ITRForm:PersonalInfo");
-			ASSEE_Name(eModules.M065_ITR4_Retn_Frms);
+			ASSEE_Name(mFormModu);
 			mWriter.WriteElementString("ITRForm:PAN", GetSafeDicValue(mDicReplacements, "Mst_Cly_Off.Pan_No"));
 			mWriter.WriteStartElement("ITRForm:Address");
 			ASSEE_Addrs();
@@ -171,11 +192,19 @@ namespace BrileNex.ITax0910.Reports
 			mWriter.WriteStartElement("ITRForm:PartB-TI");
 			mWriter.WriteElementString("ITRForm:Salaries", GetSomeDicValue(mDicReplacements, "Fv.FnlOrg_Sal.0"));
 			mWriter.WriteElementString("ITRForm:IncomeFromHP", GetSomeDicValue(mDicReplacements, "Fv.s71_CI_Hp_I.0"));
-			mWriter.WriteStartElement("ITRForm:ProfBusGain");
-			mWriter.WriteElementString("ITRForm:ProfGainNoSpecBus", GetSomeDicValue(mDicReplacements, "Print_BP.0"));
-			mWriter.WriteElementString("ITRForm:ProfGainSpecBus", GetSomeDicValue(mDicReplacements, "Print_Spc.0"));
-			mWriter.WriteElementString("ITRForm:TotProfBusGain", GetSomeDicValue(mDicReplacements, "Fv.s71_CI_Bp_I.0"));
-			mWriter.WriteEndElement();
+			if (mFormNo == 4)
+			{
+				mWriter.WriteStartElement("ITRForm:ProfBusGain");
+				mWriter.WriteElementString("ITRForm:ProfGainNoSpecBus", GetSomeDicValue(mDicReplacements, "Print_BP.0"));
+				mWriter.WriteElementString("ITRForm:ProfGainSpecBus", GetSomeDicValue(mDicReplacements, "Print_Spc.0"));
+				mWriter.WriteElementString("ITRForm:TotProfBusGain", GetSomeDicValue(mDicReplacements, "Fv.s71_CI_Bp_I.0"));
+				mWriter.WriteEndElement();
+			}
+			else if (mFormNo == 3)
+			{
+				// The partner's share from the firm; the share of its profit is exempt (Schedule EI).
+				mWriter.WriteElementString("ITRForm:ProfBusGain", GetSomeDicValue(mDicReplacements, "Print_BpSpf.0"));
+			}
 			mWriter.WriteStartElement("ITRForm:CapGain");
 			mWriter.WriteElementString("ITRForm:ShortTerm", GetSomeDicValue(mDicReplacements, "Fv.s71_CI_St_I.0"));
 			mWriter.WriteElementString("ITRForm:LongTerm", GetSomeDicValue(mDicReplacements, "Fv.s71_CI_Lt_I.0"));
@@ -207,7 +236,7 @@ namespace BrileNex.ITax0910.Reports
 			mWriter.WriteElementString("ITRForm:Surcharge", GetSomeDicValue(mDicReplacements, "Fv.SI_SurCharge.0"));
 			mWriter.WriteElementString("ITRForm:EducationCess", GetSomeDicValue(mDicReplacements, "Fv.SI_TotEduCs.0"));
 			mWriter.WriteElementString("ITRForm:GrossTaxLiability", GetSomeDicValue(mDicReplacements, "Fv.SI_TaxWthEduC.0"));
-			Relief(eModules.M065_ITR4_Retn_Frms);
+			Relief(mFormModu);
 			mWriter.WriteElementString("ITRForm:NetTaxLiability", GetSomeDicValue(mDicReplacements, "Fv.SI_TaxAfRlf.0"));
 			mWriter.WriteStartElement("ITRForm:IntrstPay");
 			mWriter.WriteElementString("ITRForm:IntrstPayUs234A", GetSomeDicValue(mDicReplacements, "Fv.SI_234A.0"));
@@ -227,7 +256,7 @@ namespace BrileNex.ITax0910.Reports
 			mWriter.WriteEndElement();
 			mWriter.WriteElementString("ITRForm:BalTaxPayable", GetSomeDicValue(mDicReplacements, "Fv.SI_FnlTaxPybl.0"));
 			mWriter.WriteEndElement();
-			Refund(eModules.M065_ITR4_Retn_Frms);
+			Refund(mFormModu);
 			mWriter.WriteEndElement();
 		}   // PartB_TTI (..) ~~
 	}	// class XmlRet4 ~~

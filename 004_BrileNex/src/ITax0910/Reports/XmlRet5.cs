@@ -12,15 +12,29 @@ namespace BrileNex.ITax0910.Reports
 	/// <summary>
 	/// Writes the ITR-5 return of a firm, AOP or BOI as XML: the general part as in ITR-8, the
 	/// schedules of the base for M066_ITR5_Retn_Frms, Part B-TI and Part B-TTI, in the order of the
-	/// calls.
+	/// calls. ITR-6 (XmlRet6) is the same return of a company.
 	/// </summary>
 	internal class XmlRet5 : XmlRetBase, iXmlReport
 	{
+		// The form's number and description, and the module the base's schedules branch on.
+		protected readonly int mFormNo;
+		protected readonly string mFormDesc;
+		protected readonly eModules mFormModu;
+
 		#region Constructors
 		public XmlRet5( RoRetForms pOptions, XmlWriter pWriter, iTaxRLogic pLogic )
 			:
+			this( pOptions, pWriter, pLogic, 5, eModules.M066_ITR5_Retn_Frms, "For Firms, AOPs and BOIs" )
+		{
+		}
+
+		protected XmlRet5( RoRetForms pOptions, XmlWriter pWriter, iTaxRLogic pLogic, int pFormNo, eModules pFormModu, string pFormDesc )
+			:
 			base( pOptions, pWriter, pLogic )
 		{
+			mFormNo = pFormNo;
+			mFormModu = pFormModu;
+			mFormDesc = pFormDesc;
 		}
 
 		public override void GenerateReport( abstraction.reporting.iPage pReportPage )
@@ -40,11 +54,11 @@ namespace BrileNex.ITax0910.Reports
 			mWriter.WriteStartElement( "ITRETURN:ITR" );
 			mWriter.WriteAttributeString( "xmlns", "xsi", null, "http://www.w3.org/2001/XMLSchema-instance" );
 			mWriter.WriteAttributeString( "xsi", "schemaLocation", null, "http://incometaxindiaefiling.gov.in/main CorpITRMain.xsd" );
-			mWriter.WriteAttributeString( "xmlns", "ITR5FORM", null, "http://incometaxindiaefiling.gov.in/ITR5" );
+			mWriter.WriteAttributeString( "xmlns", "ITR" + mFormNo + "FORM", null, "http://incometaxindiaefiling.gov.in/ITR" + mFormNo );
 			mWriter.WriteAttributeString( "xmlns", "ITRETURN", null, "http://incometaxindiaefiling.gov.in/main" );
 			mWriter.WriteAttributeString( "xmlns", "ITRForm", null, "http://incometaxindiaefiling.gov.in/Corpmaster" );
-			// ITR5 is left open for the contents; CloseRootNode ends it.
-			mWriter.WriteStartElement( "ITR5FORM:ITR5" );
+			// The form's element is left open for the contents; CloseRootNode ends it.
+			mWriter.WriteStartElement( "ITR" + mFormNo + "FORM:ITR" + mFormNo );
 			Create_Info();
 		}
 
@@ -68,17 +82,17 @@ namespace BrileNex.ITax0910.Reports
 			mWriter.WriteEndElement();
 			Sch_QD();
 			Sch_HP();
-			Sch_BP( eModules.M066_ITR5_Retn_Frms );
-			Sch_Dpr_PM( eModules.M066_ITR5_Retn_Frms );
-			Sch_Dpr_Othr( eModules.M066_ITR5_Retn_Frms );
+			Sch_BP( mFormModu );
+			Sch_Dpr_PM( mFormModu );
+			Sch_Dpr_Othr( mFormModu );
 			Sch_Dpr_Smry();
 			Sch_Dpr_SmryOthr( "" );
 			Sch_ESR();
-			Sch_CG_4_5( eModules.M066_ITR5_Retn_Frms );
+			Sch_CG_4_5( mFormModu );
 			// The statement of income marks the heads and schedules without figures "No_XML".
 			if( GetSafeDicValue( mDicReplacements, "XML_OS" ) != "No_XML" )
-				Sch_Os( eModules.M066_ITR5_Retn_Frms );
-			Sch_CYLA( eModules.M066_ITR5_Retn_Frms );
+				Sch_Os( mFormModu );
+			Sch_CYLA( mFormModu );
 			Sch_BFLA();
 			if( GetSafeDicValue( mDicReplacements, "XML_CFL" ) != "No_XML" )
 			{
@@ -94,24 +108,24 @@ namespace BrileNex.ITax0910.Reports
 			Sch_SI();
 			if( GetSafeDicValue( mDicReplacements, "XML_XI" ) != "No_XML" )
 				Sch_EI();
-			Sch_STTR( eModules.M066_ITR5_Retn_Frms, "STTR", "NonSpecBusInc", "SpecBusInc" );
+			Sch_STTR( mFormModu, "STTR", "NonSpecBusInc", "SpecBusInc" );
 			PartB_TI();
 			PartB_TTI();
-			Verify( eModules.M066_ITR5_Retn_Frms );
+			Verify( mFormModu );
 			TaxRetPrprr();
-			Tax_ItSa( eModules.M066_ITR5_Retn_Frms );
-			Tds2( eModules.M066_ITR5_Retn_Frms );
-			Tcs( eModules.M066_ITR5_Retn_Frms );
-			Sch_Air( eModules.M066_ITR5_Retn_Frms );
+			Tax_ItSa( mFormModu );
+			Tds2( mFormModu );
+			Tcs( mFormModu );
+			Sch_Air( mFormModu );
 		}
 
 		#region Form_Name
 
 		private void Form_Name()
 		{
-			mWriter.WriteStartElement( "ITRForm:Form_ITR5" );
-			mWriter.WriteElementString( "ITRForm:FormName", "ITR-5" );
-			mWriter.WriteElementString( "ITRForm:Description", "For Firms, AOPs and BOIs" );
+			mWriter.WriteStartElement( "ITRForm:Form_ITR" + mFormNo );
+			mWriter.WriteElementString( "ITRForm:FormName", "ITR-" + mFormNo );
+			mWriter.WriteElementString( "ITRForm:Description", mFormDesc );
 			mWriter.WriteElementString( "ITRForm:AssessmentYear", ConstXml.AssYr );
 			mWriter.WriteElementString( "ITRForm:SchemaVer", "Ver1.0" );
 			mWriter.WriteElementString( "ITRForm:FormVer", "Ver1.0" );
@@ -125,15 +139,24 @@ namespace BrileNex.ITax0910.Reports
 		private void PersnlInfo()
 		{
 			mWriter.WriteStartElement( "ITRForm:OrgFirmInfo" );
-			ASSEE_Name( eModules.M066_ITR5_Retn_Frms );
+			ASSEE_Name( mFormModu );
 			mWriter.WriteElementString( "ITRForm:PAN", GetSafeDicValue( mDicReplacements, "Mst_Cly_Off.Pan_No" ) );
 			mWriter.WriteStartElement( "ITRForm:Address" );
 			ASSEE_Addrs();
 			PhoneEml();
 			mWriter.WriteEndElement(); // Address
 			mWriter.WriteElementString( "ITRForm:DateOFFormOrIncorp", Give_DOB_Incorptn() );
-			// 1 firm, 2 AOP, 3 BOI, 4 others (Status.GetStatusCd_F5).
-			mWriter.WriteElementString( "ITRForm:StatusOrCompanyType", GetSafeDicValue( mDicReplacements, "StatusF5" ) );
+			if( mFormNo == 5 )
+			{
+				// 1 firm, 2 AOP, 3 BOI, 4 others (Status.GetStatusCd_F5).
+				mWriter.WriteElementString( "ITRForm:StatusOrCompanyType", GetSafeDicValue( mDicReplacements, "StatusF5" ) );
+			}
+			else
+			{
+				// 1 domestic company, 2 foreign company (Status.GetStatusCd_F6).
+				mWriter.WriteElementString( "ITRForm:StatusOrCompanyType", GetSafeDicValue( mDicReplacements, "StatusF6" ) );
+				mWriter.WriteElementString( "ITRForm:DomesticCompFlg", GetSafeDicValue( mDicReplacements, "IsDomesticCo" ) );
+			}
 			mWriter.WriteEndElement(); // OrgFirmInfo
 		}
 
@@ -201,7 +224,7 @@ namespace BrileNex.ITax0910.Reports
 			mWriter.WriteElementString( "ITRForm:Surcharge", GetSomeDicValue( mDicReplacements, "Fv.SI_SurCharge.0" ) );
 			mWriter.WriteElementString( "ITRForm:EducationCess", GetSomeDicValue( mDicReplacements, "Fv.SI_TotEduCs.0" ) );
 			mWriter.WriteElementString( "ITRForm:GrossTaxLiability", GetSomeDicValue( mDicReplacements, "Fv.SI_TaxWthEduC.0" ) );
-			Relief( eModules.M066_ITR5_Retn_Frms );
+			Relief( mFormModu );
 			mWriter.WriteElementString( "ITRForm:NetTaxLiability", GetSomeDicValue( mDicReplacements, "Fv.SI_TaxAfRlf.0" ) );
 			mWriter.WriteStartElement( "ITRForm:IntrstPay" );
 			mWriter.WriteElementString( "ITRForm:IntrstPayUs234A", GetSomeDicValue( mDicReplacements, "Fv.SI_234A.0" ) );
@@ -221,7 +244,7 @@ namespace BrileNex.ITax0910.Reports
 			mWriter.WriteEndElement(); // TaxesPaid
 			mWriter.WriteElementString( "ITRForm:BalTaxPayable", GetSomeDicValue( mDicReplacements, "Fv.SI_FnlTaxPybl.0" ) );
 			mWriter.WriteEndElement(); // TaxPaid
-			Refund( eModules.M066_ITR5_Retn_Frms );
+			Refund( mFormModu );
 			mWriter.WriteEndElement(); // PartB_TTI
 		}
 

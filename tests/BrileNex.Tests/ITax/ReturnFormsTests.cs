@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BrileNex.Apps0910.Data;
 using BrileNex.ITax0910.Data;
+using BrileNex.ITax0910.Forms;
 using tattva2.forms;
 using Xunit;
 
@@ -40,6 +42,29 @@ namespace BrileNex.Tests.ITax
          Assert.Contains("<ITRForm:PAN>ABCDE1234F</ITRForm:PAN>", lXml);
          Assert.Contains("<ITRForm:GrossTotalIncome>84000</ITRForm:GrossTotalIncome>", lXml);
          Assert.Contains("<ITRForm:AnnualLetableValue>120000</ITRForm:AnnualLetableValue>", lXml);
+      }
+
+      [Fact]
+      public void Itr2XmlWorksOutTheLinesOfScheduleCg()
+      {
+         mCl.NewClient("G2", "I");
+         FrmAnxCg lFrm = ITaxClient.Open(new FrmAnxCg(mCl.Ci, 1));
+         DataGridView lDgv = (DataGridView)ITaxClient.Field(lFrm, "dgvCgMain");
+         ITaxClient.Type(lDgv, 0, "dgvcCg_Module", "Long Term", "dgvcCg_Name", "LAND AT WAKAD", "dgvcCg_Spd", "Land / Building / Others", "dgvcSale_Value", "2500000",
+            "dgvcSale_Date", "20/01/2009", "dgvcCost_Value", "500000", "dgvcCost_Date", "15/07/1995");
+         ITaxClient.Type(lDgv, 1, "dgvcCg_Module", "Short Term", "dgvcCg_Name", "TATA STEEL SHARES", "dgvcCg_Spd", "Shares sold - STT paid", "dgvcSale_Value", "130000",
+            "dgvcSale_Date", "15/11/2008", "dgvcCost_Value", "100000", "dgvcCost_Date", "10/06/2008");
+         ITaxClient.Press(lFrm, "btnSave");
+         lFrm.Close();
+         string lXml = XmlForm(eModules.IT_RetForm_2);
+         string lSt = Element(lXml, "ShortTermCapGain"), lLt = Element(lXml, "LongTermCapGain");
+         Assert.Contains("<ITRForm:TotalDedn>100000</ITRForm:TotalDedn></ITRForm:DeductSec48><ITRForm:BalanceCG>30000</ITRForm:BalanceCG>", lSt);
+         Assert.Contains("<ITRForm:BalSCG>30000</ITRForm:BalSCG>", lSt);
+         Assert.Contains("<ITRForm:TotalSTCG>30000</ITRForm:TotalSTCG><ITRForm:STCGSec111A>30000</ITRForm:STCGSec111A><ITRForm:STCGNotSec111A>0</ITRForm:STCGNotSec111A>", lSt);
+         // the land's cost indexed to 10,35,587
+         Assert.Contains("<ITRForm:TotalDedn>1035587</ITRForm:TotalDedn></ITRForm:DeductSec48><ITRForm:BalanceCG>1464413</ITRForm:BalanceCG>", lLt);
+         Assert.Contains("<ITRForm:BalLTCGNo112>1464413</ITRForm:BalLTCGNo112>", lLt);
+         Assert.Contains("<ITRForm:TotalLTCG>1464413</ITRForm:TotalLTCG>", lLt);
       }
 
       [Fact]
@@ -79,6 +104,20 @@ namespace BrileNex.Tests.ITax
          // 2,50,000 less 15 % depreciation of the machine
          Assert.Contains("<ITRForm:GrossTotalIncome>235000</ITRForm:GrossTotalIncome>", lXml);
          Assert.Contains("<ITRForm:WDVFirstDay>100000</ITRForm:WDVFirstDay>", lXml);
+      }
+
+      [Fact]
+      public void Itr4XmlCarriesTheExemptShareOfAFirmAndTheDeemedProfitsOfScheduleBp()
+      {
+         mCl.NewClient("D4", "I");
+         Business(250000, 0, 0, new Anx_BP_Othr { Co_Ctr = 1, P_Fix_Cd = "0301_XmptFirmIncm", P_Ctr = 1, O_Amt1 = 50000 },
+            new Anx_BP_Othr { Co_Ctr = 1, P_Fix_Cd = "0316_44AD", P_Ctr = 1, O_Amt1 = 80000 });
+         string lXml = XmlForm(eModules.IT_RetForm_4);
+         Assert.Contains("<ITRForm:FirmShareInc>50000</ITRForm:FirmShareInc>", lXml);
+         Assert.Contains("<ITRForm:Section44AD>80000</ITRForm:Section44AD>", lXml);
+         // 2,50,000 less the exempt share, plus the deemed profit: the head of Part B-TI
+         Assert.Contains("<ITRForm:IncChrgUnHdProftGain>280000</ITRForm:IncChrgUnHdProftGain>", lXml);
+         Assert.Contains("<ITRForm:TotProfBusGain>280000</ITRForm:TotProfBusGain>", lXml);
       }
 
       [Fact]
@@ -176,12 +215,12 @@ namespace BrileNex.Tests.ITax
       /// A business with its net profit as per its accounts, a machine of the 15 % block at its
       /// opening written-down value, and its capital in the balance sheet [IT format].
       /// </summary>
-      private void Business(double pProfit, double pCapital = 0, double pMachine = 0)
+      private void Business(double pProfit, double pCapital = 0, double pMachine = 0, params Anx_BP_Othr[] pRows)
       {
          long lCustId = mCl.Gui.CurrentClient.Cust_Id;
          BpInfo lBp = new BpInfo { BpsMn = new[] { new Anx_BP_Mn { Co_Ctr = 1, Co_Name = "KUMAR TRADERS", Buk_Profit = pProfit,
             DprMn = pMachine == 0 ? new Anx_Bp_Dpr_Mn[0] : new[] { new Anx_Bp_Dpr_Mn { Block_No = 500, Dpr_Rate = 15, Itm_Desc = "LATHE", Opng_Wdv = pMachine } } } } };
-         lBp.AddBpOthers(new[] { new Anx_BP_Othr { Co_Ctr = 1, P_Fix_Cd = "0301_NetCnsldtd", P_Ctr = 1, O_Amt1 = pProfit } });
+         lBp.AddBpOthers(new[] { new Anx_BP_Othr { Co_Ctr = 1, P_Fix_Cd = "0301_NetCnsldtd", P_Ctr = 1, O_Amt1 = pProfit } }.Concat(pRows).ToArray());
          lBp.SetNumbering(lCustId);
          mCl.Gui.BpSave(lBp);
          mCl.Rep.Bp(false);
@@ -215,6 +254,13 @@ namespace BrileNex.Tests.ITax
          mCl.Rep.RetForms(pForm);
          Assert.Empty(mCl.Errors);
          return File.ReadAllText(Path.Combine(mCl.ReportDir, "Xml_" + mCl.Gui.CurrentClient.Cust_Cd + "-Form" + pForm.ToString().Last() + ".xml"));
+      }
+
+      /// <summary>The element of the XML with the name, whole, without the indenting between its tags.</summary>
+      private static string Element(string pXml, string pName)
+      {
+         int lAt = pXml.IndexOf("<ITRForm:" + pName + ">");
+         return Regex.Replace(pXml.Substring(lAt, pXml.IndexOf("</ITRForm:" + pName + ">") - lAt), @">\s+<", "><");
       }
 
       private static IEnumerable<Control> All(Control pCtl)

@@ -428,6 +428,10 @@ namespace BrileNex.Apps0910.EnterpriseService
 			SalaryInfo lSalaryCur = new SalaryInfo ();
 			lSalaryCur.CustId = lCustId;
 			lSingleFileInfo.Sal_Cur = mITax.SalaryRetrieve (exe, lSalaryCur);
+			SalaryInfo lSalaryNxt = new SalaryInfo ();
+			lSalaryNxt.CustId = lCustId;
+			lSalaryNxt.Year_CN = 2;
+			lSingleFileInfo.Sal_Nxt = mITax.SalaryRetrieve (exe, lSalaryNxt);
 
 			HpInfo lHouseProperty = new HpInfo ( 1 );
 			lHouseProperty.CustId = lCustId;
@@ -1089,7 +1093,7 @@ namespace BrileNex.Apps0910.EnterpriseService
 					mFa.FaTranSave (exe, lInfo.FaClyTranCur);
 				}
 				
-				if (lInfo.FaClyTranNxt != null && lInfo.FaClyAccNxt != null && lInfo.FaClyAccNxt.MstClyAccMn.Length > 0)
+				if (lInfo.FaClyTranNxt != null && lInfo.FaClyTranNxt.TranMns != null && lInfo.FaClyAccNxt != null && lInfo.FaClyAccNxt.MstClyAccMn != null && lInfo.FaClyAccNxt.MstClyAccMn.Length > 0)
 				{
 					sLogger.Debug ("restoring transactions next: " + lInfo.FaClyTranNxt.TranMns.Length);
 					lInfo.FaClyTranNxt.SetDefaults (pOptions.CustId , 2);

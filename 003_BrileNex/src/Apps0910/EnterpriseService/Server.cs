@@ -132,6 +132,7 @@ namespace BrileNex.Apps0910.EnterpriseService
 			catch(Exception e)
 			{
 				sLogger.Fatal("... Error setting up Database", e);
+				throw;
 			}			
 		}
 
@@ -193,6 +194,7 @@ namespace BrileNex.Apps0910.EnterpriseService
 			catch(Exception e)
 			{
 				sLogger.Error("... Error while setting up Remoting", e);
+				throw;
 			}
 		}
 

@@ -109,7 +109,7 @@ namespace BrileNex.Apps0910.Services
             Stream fs = null;
             string sFile = ConstantsPath.PathDb + Path.DirectorySeparatorChar + ConstCs.SqlCeDbFileName;
 
-            // A failure is logged and not rethrown, so the archive can end up without the database
+            // A failure is logged and rethrown, so the caller learns the archive lacks the database
             // entry.
             try
             {
@@ -121,6 +121,7 @@ namespace BrileNex.Apps0910.Services
             catch (Exception ex)
             {
                 sLogger.Error("Error Taking Backup of DB file: " + sFile, ex);
+                throw;
             }
             finally
             {

@@ -59,9 +59,12 @@ namespace BrileNex.Fa0910.Library
         public FaHelper (int pYearCN, FaMiscInfo pMiscInfo, TranInfo pTranInfo)
         {
 			mYearCN = pYearCN;
-            // This constructor always uses the range that starts 01/04/2009, whatever pYearCN is.
-            mFromDate = new DateTime(2009, 4, 1);     // 2009/04/01
-            mToDate = new DateTime(ConstantsYears.EYr, 4, 1);
+            // Only year 2 moves the range; any other value keeps the field defaults.
+            if (mYearCN == 2)
+            {
+                mFromDate = new DateTime(2009, 4, 1);     // 2009/04/01
+                mToDate = new DateTime(ConstantsYears.EYr, 4, 1);
+            }
 
             // The arrays must be set before ClassifyIntoCollections, which reads all three.
             SetRetrievedData (pMiscInfo, pTranInfo);

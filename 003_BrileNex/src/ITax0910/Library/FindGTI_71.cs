@@ -703,7 +703,7 @@ namespace BrileNex.ITax0910.Library
                                 dClmdAnyCurLoss[iRw] += dALoss[iCol];
                                 dAHoldIncm[iCol - 1] = dALoss[iCol];
 
-                                if (iRw == 4)
+                                if (iRw == iloLT)
                                 {
                                     //---
                                     //Clmd Loss from S.T is adjusted with the L.T
@@ -733,7 +733,7 @@ namespace BrileNex.ITax0910.Library
                                 //---
                                 //For dGtiWoXmpt11
                                 //---
-                                if (iRw == 4)
+                                if (iRw == iloLT)
                                 {
                                     //---
                                     //Clmd Loss from S.T is adjusted with the L.T
@@ -1164,9 +1164,9 @@ namespace BrileNex.ITax0910.Library
                             {
                                 dRow_2[iJano] = dACurIncm[mLT];
                             }
-                            if (iJano == 0)
+                            if (iJano == 0 || iJano == 1)
                             {
-                                //'meaning: if LT loss is not adjusted fully, Dpr also should be 0.
+                                //'meaning: if LT or ST loss is not adjusted fully, Dpr also should be 0.
                                 dRow_2[2] = 0;
                             }
                             dACurIncm[mLT] = 0;

@@ -177,7 +177,7 @@ namespace BrileNex.ITax0910.Library
             al234Bwrkg = new ArrayList();
             alSaWrkg = new ArrayList();
 
-            if( dRsAftrAdvTx > 0 && InfoAstPd.TxSec234_AB.Chln_Dt.HasDate() && bCalculate )
+            if( dRsAftrAdvTx > 0 && InfoAstPd.TxSec234_AB != null && InfoAstPd.TxSec234_AB.Chln_Dt.HasDate() && bCalculate )
             {
                 Wrkg_Sec234B();
             }

@@ -79,7 +79,7 @@ namespace BrileNex.ITax0910.Library
 
 		public bool HasConfig(string pConfig)
 		{
-			return mAttr.Config.Equals(pConfig);
+			return mAttr.Config == null || mAttr.Config.Equals(pConfig);
 		}
 
 

@@ -99,7 +99,7 @@ namespace BrileNex.ITax0910.Library
             int iChlnCount = 1;
             int count;
 
-            double advancetaxpaid = TaxUtils.Pick1StoredFnlValue(mDicCurrFnlVals, "FBT_TotAdvTxPd");
+            double advancetaxpaid = TaxUtils.Pick1StoredFnlValue(mDicCurrFnlVals, "FBT_TotAdvTxPd" + mYear_CN);
             double interest = 0;
             bool hasadvPd = false;
 

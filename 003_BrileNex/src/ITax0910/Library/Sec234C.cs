@@ -544,7 +544,7 @@ namespace BrileNex.ITax0910.Library
             }else if (dQtrST<=0 && dQtrLT>0 ){
                 // With no short-term gain, both claimed losses come off the long-term gain, and
                 // the result is floored at zero.
-                dLtUnL=dQtrLT-dQtrST-(dClmdUL_Lt+dClmdUL_St);dLtUnL=dLtUnL<=0 ? 0 : dLtUnL;
+                dLtUnL=dQtrLT+dQtrST-(dClmdUL_Lt+dClmdUL_St);dLtUnL=dLtUnL<=0 ? 0 : dLtUnL;
                 dTaxLt = FormatHelper.Rounding(dLtUnL * dLtG/100, 0);
                 sHd1="ST-UnL="+0+", LT-UnL="+dLtUnL+", OI="+dOrgI;   
                 sHd2="a) Tax : LT="+dTaxLt+" @"+dLtG+"%, OI="+dTaxStUnl+", Tot="+(dTaxLt+dTaxStUnl)+strLtxtStr+strAno;

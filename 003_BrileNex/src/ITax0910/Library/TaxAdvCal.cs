@@ -254,9 +254,10 @@ namespace BrileNex.ITax0910.Library {
         /// Gets the tax on 'Long Term Capital Gains' taxable at 20%.
         /// </summary>
         private void Get_TaxLt20(int pQtr) {
-            // The rate is fixed at 20. E.g. 200,000 gives 40,000.
+            // The rate is fixed at 20, after any leftover basic exemption is set off.
+            // E.g. 200,000 with no leftover exemption gives 40,000.
             double dLt20 = this.mdQTotLt20[pQtr];
-            double dItem = dLt20, dPc = 20;
+            double dItem = dLt20 - Math.Min(dBalBasic4LT, Math.Max(dLt20, 0)), dPc = 20;
             this.dTax_LtG20[pQtr] = dItem * dPc / 100;
             this.mdQEstIncm[pQtr] += dLt20;
         }

@@ -57,10 +57,10 @@ namespace BrileNex.ITax0910.Services
             // first, then insert the supplied set.
             iTable tab = exe.TableMgr.Table(typeof(Anx_Fnl_Vals));
             iDelete del = base.GetDeleteByCustIdDeletor<Anx_Fnl_Vals>(exe, pInfo.Cust_Id);
-            Conditions cons = new Conditions(Logic.And);
+            Conditions cons = new Conditions(Logic.Or);
             cons.Add(new Condition(tab.TableColumns["Module"], Compare.Equals, pInfo.Module));
-            // Only the modules listed below get an extra condition on the delete: Module OR Kiy
-            // SI_LATEST, joined with AND to the module match. Every other module deletes all of
+            // Only the modules listed below get an extra condition on the delete: Module Header AND
+            // Kiy SI_LATEST, joined with OR to the module match. Every module deletes all of
             // this customer's rows for that module.
             switch (pInfo.Module)
             {
@@ -82,7 +82,7 @@ namespace BrileNex.ITax0910.Services
                 case eModules.CapGainSummary:
                 case eModules.CapGainComputations:
                 case eModules.Minors:
-                    Conditions raj = new Conditions(Logic.Or);
+                    Conditions raj = new Conditions(Logic.And);
                     raj.Add(new Condition(tab.TableColumns["Module"], Compare.Equals, eModules.Header));
                     raj.Add(new Condition(tab.TableColumns["Kiy"], Compare.Equals, "SI_LATEST"));
                     cons.Add(raj);
@@ -160,11 +160,13 @@ namespace BrileNex.ITax0910.Services
 
             iSelect selAnxFV = exe.RowMgr.Selector<Anx_Fnl_Vals>();
             iTable tabFV = exe.TableMgr.Table<Anx_Fnl_Vals>();
+            bool contFV = true;
             if (clientConds.Count > 0)
             {
                 List<long> clientIds = new List<long>();
                 foreach (Mst_Cly_Off client in tii.RetrievedClients) { clientIds.Add(client.Cust_Id); }
                 if (clientIds.Count > 0) { selAnxFV.Where.Add(new InCondition(tabFV.TableColumns["Cust_Id"], clientIds.ToArray())); }
+                else { contFV = false; }
             }
 
             // The Kiy filter is the combined keys of the requested final values and of the
@@ -175,7 +177,7 @@ namespace BrileNex.ITax0910.Services
             foreach (IncomeItemCondition itemCond in pInfo.Conditions) { kiys.Add(itemCond.IncomeItem.GetValue()); }
             selAnxFV.Where.Add(new InCondition(tabFV.TableColumns["Kiy"], kiys.ToArray()));
 
-            tii.RetrievedFinalValues = exe.RowMgr.Select<Anx_Fnl_Vals>(selAnxFV);
+            if (contFV) { tii.RetrievedFinalValues = exe.RowMgr.Select<Anx_Fnl_Vals>(selAnxFV); }
 
             return tii;
         }

@@ -403,6 +403,7 @@ namespace BrileNex.ITax0910.Services
         {
            //delete SrvcTax_Ret_Mn
            DeleteByCustId<SrvcTax_Ret_Mn>(exe, pInfo.CustId);
+           DeleteByCustId<SrvcTax_Ret_Othr>(exe, pInfo.CustId);
            
            // Get Mn and Others
            List<SrvcTax_Ret_Mn> lMnIns = new List<SrvcTax_Ret_Mn>();

@@ -248,9 +248,16 @@ namespace BrileNex.ITax0910.Services
             iTable cgMn = exe.TableMgr.Table<Anx_Cg_Mn>();
             iDelete del = this.GetDeleteByCustIdDeletor<Anx_Cg_Mn>(exe, pInfo.CustId);
             del.Where.Add(new Condition(cgMn.TableColumns["Year_CN"], Compare.Equals, pInfo.Year_CN));
-            // The delete is limited to this customer and year and to rows with Cg_Module greater
-            // than 4.
-            del.Where.Add(new Condition(cgMn.TableColumns["Cg_Module"], Compare.GreaterThan, 4));
+            // The delete is limited to this customer and year and to rows with Cg_Module 1, 2
+            // or 3.
+            del.Where.Add(new InCondition(cgMn.TableColumns["Cg_Module"], new int[] { 2, 1, 3 }));
+            exe.ExecuteNonQuery(del);
+            // Other rows go with their main rows, but deemed gains saved without common expenses
+            // have none, so this year's other rows of modules 1, 2 and 3 are deleted too.
+            iTable cgOthr = exe.TableMgr.Table<Anx_Cg_Othr>();
+            del = this.GetDeleteByCustIdDeletor<Anx_Cg_Othr>(exe, pInfo.CustId);
+            del.Where.Add(new Condition(cgOthr.TableColumns["Year_CN"], Compare.Equals, pInfo.Year_CN));
+            del.Where.Add(new InCondition(cgOthr.TableColumns["Cg_Module"], new int[] { 2, 1, 3 }));
             exe.ExecuteNonQuery(del);
 
             // Only the three note sets sent in pInfo are removed. They are rebuilt below from the

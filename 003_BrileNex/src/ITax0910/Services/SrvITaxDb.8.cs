@@ -210,7 +210,7 @@ namespace BrileNex.ITax0910.Services
         {
             Data.SpecialIncmInfo lRet = new Data.SpecialIncmInfo();
             lRet.SpclIncmMn = (Data.Anx_Misc_Prm[])FindByCustIdModule<Data.Anx_Misc_Prm>(exe, typeof(Data.Anx_Misc_Prm), pInfo.CustId, eModules.m10E1ED2U.ToString());
-            lRet.AnxNotes = GetAnxNotes(exe, pInfo.CustId, eModules.m10E1ED1EU10E1E.ToString());
+            lRet.AnxNotes = GetAnxNotes(exe, pInfo.CustId, eModules.m10E1ED2U.ToString());
             lRet.MasterAnxNotes = FindMstAnxNotesByModule(exe, (int)eModules.Particulars);
             return lRet;
         }

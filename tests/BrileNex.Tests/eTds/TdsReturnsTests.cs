@@ -123,8 +123,9 @@ namespace BrileNex.Tests.eTds
             d.Proceed();
          });
          Assert.Empty(c.Errors);
-         // 12% a year on the 30000 credited for the 30 days up to its payment, rounded to the rupee
-         Assert.Contains("12/06/2009\t\tCr\t30,000\t30,000\t30\t296.00", Assert.Single(lShown));
+         // 12% a year on the 30000 credited for the 29 days until its payment, whose day runs on
+         // the balance after it, rounded to the rupee
+         Assert.Contains("12/06/2009\t\tCr\t30,000\t30,000\t29\t286.00", Assert.Single(lShown));
       }
 
       [Fact]

@@ -80,7 +80,7 @@ namespace BrileNex.eTds0910.Library
                 if (tmpIntDataPrev != null)
                 {
                     TSpan = tmpn.Cr_Pay_Date.Subtract(tmpIntDataPrev.Cr_Pay_Date.Date);
-                    tmpIntDataPrev.Days = TSpan.Days + 1;
+                    tmpIntDataPrev.Days = TSpan.Days;
 
                     // e.g. 12% on a balance of 36500 over 10 days in a 365-day year gives 120. The
                     // result is kept to 2 places, or 0 with pRoundOff. A negative balance yields

@@ -618,12 +618,13 @@ namespace BrileNex.eTds0910.Services
         {
             DateTime _DtFrom = Data.eUtils.SetQrtrFrom(pInfo.QuarterNo);
             DateTime _DtTo = Data.eUtils.SetQrtrTo(pInfo.QuarterNo);
+            _DtTo = _DtTo.AddDays(1);
 
             iTable _Tntry = exe.TableMgr.Table(typeof(Tds_DataNtry));
             iDelete _DelTdsNtry = base.GetDeleteByCustIdDeletor<Tds_DataNtry>(exe, pInfo.CustId);
             _DelTdsNtry.Where.Add(new Condition(_Tntry.TableColumns["DE_Module"], Compare.Equals, new Literal(pInfo.DE_Module)));
             _DelTdsNtry.Where.Add(new Condition(_Tntry.TableColumns["Cr_Pay_Date"], Compare.GreaterOrEquals, new Literal(_DtFrom)));
-            _DelTdsNtry.Where.Add(new Condition(_Tntry.TableColumns["Cr_Pay_Date"], Compare.LesserOrEquals, new Literal(_DtTo)));
+            _DelTdsNtry.Where.Add(new Condition(_Tntry.TableColumns["Cr_Pay_Date"], Compare.Lesser, new Literal(_DtTo)));
 
             exe.ExecuteNonQuery(_DelTdsNtry);
 
@@ -1772,7 +1773,7 @@ namespace BrileNex.eTds0910.Services
             object _Ret = _Resp.Rows[0][0];
             if(_Ret != System.DBNull.Value)
             {
-                _Info.MaxRawRtCtr = (long)_Ret;
+                _Info.MaxRawRtCtr = Convert.ToInt64(_Ret);
             }
             #endregion
 
@@ -1807,7 +1808,7 @@ namespace BrileNex.eTds0910.Services
             {
                 // The larger of the two maxima wins. For example, challans at 1 and salary at 2
                 // give MaxRawRtCtr 2.
-                _Info.MaxRawRtCtr = Math.Max((long)_Ret, _Info.MaxRawRtCtr);
+                _Info.MaxRawRtCtr = Math.Max(Convert.ToInt64(_Ret), _Info.MaxRawRtCtr);
             }
 
             _sel = exe.RowMgr.EmptySelector();
@@ -1837,7 +1838,7 @@ namespace BrileNex.eTds0910.Services
             _Ret = _Resp.Rows[0][0];
             if (_Ret != System.DBNull.Value)
             {
-                _Info.MaxFvuRtCtr = (long)_Ret;
+                _Info.MaxFvuRtCtr = Convert.ToInt64(_Ret);
             }
             #endregion
             return _Info;

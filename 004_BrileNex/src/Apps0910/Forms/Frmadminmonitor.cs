@@ -145,7 +145,7 @@ namespace BrileNex.Apps0910.Forms
 		/// <summary>
 		/// The date range comes from the sessions now shown, not from the pickers. Sessions with
 		/// Tyme 100, 300 and 200 give From 100 and To 300. When no session is shown, the range is
-		/// DateTime.MinValue to DateTime.MaxValue.
+		/// left empty, from DateTime.MaxValue to DateTime.MinValue.
 		/// </summary>
 		private void StoreFilteringCriteria()
 		{
@@ -162,8 +162,8 @@ namespace BrileNex.Apps0910.Forms
 			}
 			else
 			{
-				mFilterFromDate = DateTime.MinValue.Ticks;
-				mFilterToDate = DateTime.MaxValue.Ticks;
+				mFilterFromDate = DateTime.MaxValue.Ticks;
+				mFilterToDate = DateTime.MinValue.Ticks;
 			}
 
 			// Selections are read here, so they must be set before this call.
@@ -206,22 +206,18 @@ namespace BrileNex.Apps0910.Forms
 
 			lColl = lColl.Filter(dtpSsnFrom.Value, dtpSsnTo.Value);
 
+			// The lines of any selected file and of any selected user are kept. Removing the others
+			// keeps the filtered lines tied to the whole log, whose next lines time them.
 			if (this.lbxFiles.SelectedItems.Count > 0)
 			{
-				foreach (object lLbi in this.lbxFiles.SelectedItems)
-				{
-					ListControlItem lItem = (ListControlItem)lLbi;
-					lColl = lColl.FilterByCustId((long)lItem.ListValue);
-				}
+				long[] lFiles = GetListBoxSelection(lbxFiles);
+				lColl.RemoveAll(delegate(Session s) { return Array.IndexOf(lFiles, s.Cust_Id) < 0; });
 			}
 
 			if (this.lbxUsers.SelectedItems.Count > 0)
 			{
-				foreach (object lLbi in this.lbxUsers.SelectedItems)
-				{
-					ListControlItem lItem = (ListControlItem)lLbi;
-					lColl = lColl.FilterByStaffId((long)lItem.ListValue);
-				}
+				long[] lUsers = GetListBoxSelection(lbxUsers);
+				lColl.RemoveAll(delegate(Session s) { return Array.IndexOf(lUsers, s.Staff_Id) < 0; });
 			}
 			this.ResetSessionHistory(lColl);
 			// Must follow ResetSessionHistory, which sets mCurrentHistory.

@@ -949,7 +949,7 @@ namespace BrileNex.Apps0910.Forms
 
 		private void ClickMni_Tds24q_RvsdChllnDe(object sender, System.EventArgs e)
 		{
-			if (this.OpenForm(eAccessMngmnt.PrintAnxSet2, true, new eModules[] { eModules.TdsTxtFvu24Q_Rev }))
+			if (this.OpenForm(eAccessMngmnt.QtrChllnCmptn, true, new eModules[] { eModules.TdsTxtFvu24Q_Rev }))
 			{
 				Form vFrm = new FrmTds_ChllnRev(this.mServices, (int)eTds_ChllnRptMnu.Rpt24Q, (int)this.mni_eTdsQrtrNo_24Q.SelectedIndex + 1);
 				this.mServices.LoadAForm(vFrm);

@@ -500,7 +500,7 @@ namespace BrileNex.Billg0910.Reports
                     }
                     break;
                 case eModules.MN_RMNDR_LTTR:
-                    if (rbBYR_ClyGrpPartic.Checked)
+                    if (rbBlFRL_OrderClient.Checked || rbBlFRL_OrderGroup.Checked)
                     {
                         if ((rbBlFRL_OrderClient.Checked && !UtilsString.HasContent(tbBlFRL_CustCd.Text)) ||
                            (rbBlFRL_OrderGroup.Checked  && ((long) cmbBlFRL_GrpCd.SelectedValue) == 0))

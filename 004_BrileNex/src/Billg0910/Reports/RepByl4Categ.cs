@@ -68,6 +68,7 @@ namespace BrileNex.Billg0910.Reports
 				if (b.Co_Ctr != key)
 				{
 					DisplayTots(tbl, dicTots, key);
+					dicTots.Clear();
 					key = b.Co_Ctr;
 				}
 				foreach (Bill_Othr i in b.OtherItems)

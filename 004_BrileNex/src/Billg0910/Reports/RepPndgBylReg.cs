@@ -300,6 +300,12 @@ namespace BrileNex.Billg0910.Reports
                     #endregion
                 }
 
+                // A label that was never printed is left for the next client in the run.
+                if (UtilsString.HasContent(grpCodeToDisplay))
+                {
+                    prevGroupCd = string.Empty;
+                }
+
                 // Client totals print only in Client order. In Group order the group subtotal
                 // carries the figures.
                 if (mRepOptions.BlPR_Order == eRepBillOrder.Client)

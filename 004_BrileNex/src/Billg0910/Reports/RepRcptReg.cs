@@ -117,7 +117,7 @@ namespace BrileNex.Billg0910.Reports
             {
                 // Each client's receipts form their own block. A client with no receipts in the
                 // range adds no rows and contributes 0 to the grand total.
-                lClientRcptsColl = this.mRcptsColl
+                lClientRcptsColl = (this.mCoCtr != -1 ? this.mRcptsColl[this.mCoCtr] : this.mRcptsColl)
                                      .FilterByClientId(item.Cust_Id);
 
                 lGrandTot += PrintRcptRow(lClientRcptsColl.ToArray(), iTbl);

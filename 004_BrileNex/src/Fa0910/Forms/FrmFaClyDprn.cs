@@ -302,7 +302,30 @@ namespace BrileNex.Fa0910.Forms
         /// </summary>
         private void ccCbxNextYr(object sender, EventArgs e)
         {
+            if (ControlsChanged)
+            {
+                // Pending edits belong to the year shown, so the box is set back to that year while saving.
+                cbxNextYear.CheckedChanged -= new EventHandler(ccCbxNextYr);
+                cbxNextYear.Checked = !cbxNextYear.Checked;
+                DialogResult lRslt = MessageBox.Show(Messages.Gui_MsgSaveChanges, Messages.Gui_HdgSaveChanges, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                bool lKeep = lRslt.Equals(DialogResult.Yes) && !DoSave();
+                if (!lKeep)
+                {
+                    cbxNextYear.Checked = !cbxNextYear.Checked;
+                }
+                cbxNextYear.CheckedChanged += new EventHandler(ccCbxNextYr);
+                if (lKeep)
+                {
+                    return;
+                }
+                ControlsChanged = false;
+                btnSave.Enabled = false;
+            }
             RetrieveData();
+            if (mCloseThisForm)
+            {
+                Close();
+            }
         }
         #endregion Methods_Operations
         #endregion Methods

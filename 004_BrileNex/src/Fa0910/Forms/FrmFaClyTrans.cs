@@ -499,6 +499,11 @@ namespace BrileNex.Fa0910.Forms
 				{
 					tran = item;
 
+					if (tran.IsBlank)
+					{
+						continue;
+					}
+
 					if (dicAccNo.ContainsKey(tran.Acc_Code))
 					{
 						// iErrOffset makes each heading appear once, however many repeats are

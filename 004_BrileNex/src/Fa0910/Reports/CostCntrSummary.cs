@@ -257,8 +257,8 @@ namespace BrileNex.Fa0910.Reports
                         //
                         lCTbl = lFca.Opng_Bal > 0 ? iTblDr : iTblCr;
                         //
-                        mdFnlCrTot = lFca.Opng_Bal > 0 ? lFca.Opng_Bal : 0;
-                        mdFnlDrTot = lFca.Opng_Bal > 0 ? 0 : Math.Abs(lFca.Opng_Bal);
+                        mdFnlCrTot = lFca.Opng_Bal > 0 ? 0 : Math.Abs(lFca.Opng_Bal);
+                        mdFnlDrTot = lFca.Opng_Bal > 0 ? lFca.Opng_Bal : 0;
                         //
                     }
                     // A zero opening balance prints no B/f row, but the side totals above are

@@ -111,8 +111,8 @@ namespace BrileNex.Fa0910.Reports
                     // and the T-account sides.
                     if (Cat == 1 || Cat == 4 || Cat == 6 || Cat == 8)
                     {
-                        s = ((fAcc.ClosingBalance > 0) ? "To " : "By ") + s;
-                        iTblN = fAcc.ClosingBalance > 0 ? iTblCr : iTblDr;
+                        s = ((fAcc.Opng_Bal > 0) ? "To " : "By ") + s;
+                        iTblN = fAcc.Opng_Bal > 0 ? iTblCr : iTblDr;
                         // The running totals start from the opening balance. For example, an
                         // opening balance of -500 gives a credit total of 500 and a debit total of
                         // 0 here; the else branch gives the reverse.
@@ -121,8 +121,8 @@ namespace BrileNex.Fa0910.Reports
                     }
                     else
                     {
-                        s = ((fAcc.ClosingBalance > 0) ? "To " : "By ") + s;
-                        iTblN = fAcc.ClosingBalance > 0 ? iTblDr : iTblCr;
+                        s = ((fAcc.Opng_Bal > 0) ? "To " : "By ") + s;
+                        iTblN = fAcc.Opng_Bal > 0 ? iTblDr : iTblCr;
                         mdFnlCrTot = fAcc.Opng_Bal > 0 ? fAcc.Opng_Bal : 0;
                         mdFnlDrTot = fAcc.Opng_Bal > 0 ? 0 : Math.Abs(fAcc.Opng_Bal);
                     }

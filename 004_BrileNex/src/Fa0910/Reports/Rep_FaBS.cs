@@ -146,7 +146,7 @@ namespace BrileNex.Fa0910.Reports
             // A profit share is positive, so negating it moves the balance toward credit. A loss
             // share is negative and moves it toward debit.
             double dCur = (-pdShareCur);
-            double dPrv = 0.0;
+            double dPrv = (-pdSharePrv);
             double dPrvs;
 
             bool bGrpHdrAdded = bGrpHdrCurrAdded;
@@ -862,6 +862,8 @@ namespace BrileNex.Fa0910.Reports
                         string stAgNm_Liab = "";
                         double dLclAmntC = 0;
                         double dLclAmntP = 0;
+                        double dGrpLossC = 0;
+                        double dGrpLossP = 0;
                         foreach (Fa_Cly_Acc fca in fcg.FaClyAccColl)
                         {
                             if (!mbIsCompany && fca.Acc_Type == 1)
@@ -875,6 +877,8 @@ namespace BrileNex.Fa0910.Reports
                                 // separate row on the asset side.
                                 dLclAmntC += dCurProft > 0 ? -dCurProft : 0.0;
                                 dLclAmntP += dPrvProft > 0 ? -dPrvProft : 0.0;
+                                dGrpLossC += dCurProft < 0 ? -dCurProft : 0.0;
+                                dGrpLossP += dPrvProft < 0 ? -dPrvProft : 0.0;
                             }
                             else if (mbIsCompany && fca.Acc_Type == 11)
                             {   //11 - Profit & Loss A/c
@@ -883,6 +887,8 @@ namespace BrileNex.Fa0910.Reports
                                 dPrvProft = mRepOptions.FaHelper.PrevYrProfit;
                                 dLclAmntC += dCurProft > 0 ? -dCurProft : 0.0;
                                 dLclAmntP += dPrvProft > 0 ? -dPrvProft : 0.0;
+                                dGrpLossC += dCurProft < 0 ? -dCurProft : 0.0;
+                                dGrpLossP += dPrvProft < 0 ? -dPrvProft : 0.0;
                             }
                             if (i == 0)
                             {        //i = 0, k = 1 - Liabilities  -- Nagative Amounts show in this table are reversed that is why we use (-)
@@ -907,20 +913,20 @@ namespace BrileNex.Fa0910.Reports
                             // -60,000 becomes 60,000 and 2,000 becomes -2,000.
                             dLclAmntC = (dLclAmntC < 0) ? Math.Abs(dLclAmntC) : (-dLclAmntC);
                             dLclAmntP = (dLclAmntP < 0) ? Math.Abs(dLclAmntP) : (-dLclAmntP);
-                            // The loss from the group's last share is added to the asset totals
+                            // The losses from the group's shares are added to the asset totals
                             // now, but its row prints only after all asset groups.
                             if (bCreateLoss)
                             {
                                 bCreateLoss = false;
-                                if (dCurProft < 0)
+                                if (dGrpLossC > 0)
                                 {
-                                    dLossC = Math.Abs(dCurProft);
-                                    mdTotAsstC += Math.Abs(dCurProft);
+                                    dLossC += dGrpLossC;
+                                    mdTotAsstC += dGrpLossC;
                                 }
-                                if (dPrvProft < 0)
+                                if (dGrpLossP > 0)
                                 {
-                                    dLossP = Math.Abs(dPrvProft);
-                                    mdTotAsstP += Math.Abs(dPrvProft);
+                                    dLossP += dGrpLossP;
+                                    mdTotAsstP += dGrpLossP;
                                 }
                             }
                             mdTotLiabC += dLclAmntC;

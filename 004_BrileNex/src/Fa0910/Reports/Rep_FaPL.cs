@@ -200,7 +200,7 @@ namespace BrileNex.Fa0910.Reports
                 // When a later section follows, the result is only carried down. The last section
                 // present transfers the result to capital.
                 sExp = iNgExpTbl.Rows.Count > 0 || iNgIncTbl.Rows.Count > 0 ? "Profit C/d" : "NET PROFIT TRANSFERRED TO CAPITAL A/c";
-                sInc = iNgExpTbl.Rows.Count > 0 || iNgIncTbl.Rows.Count > 0 ? "Profit C/d" : "NET LOSS TRANSFERRED TO CAPITAL A/c";
+                sInc = iNgExpTbl.Rows.Count > 0 || iNgIncTbl.Rows.Count > 0 ? "Loss C/d" : "NET LOSS TRANSFERRED TO CAPITAL A/c";
                 dGrsTots = Totals(true, dNetTots, sExp, sInc, iTblF);
             }
 
@@ -272,8 +272,8 @@ namespace BrileNex.Fa0910.Reports
 
             if (iGExpTbl.Rows.Count > 0 || iGIncTbl.Rows.Count > 0)
             {
-                // Both years share one brought-forward row. Each year's figure is filled in only
-                // when that year shows a profit, or a loss in the branch below.
+                // Profits of both years share one brought-forward row and losses another. Each
+                // year's figure is filled in only when that year shows a profit, or a loss below.
                 if (dGrsTots[0] > 0 || dGrsTots[1] > 0)
                 {
                     iTblF.NewRow();
@@ -286,7 +286,7 @@ namespace BrileNex.Fa0910.Reports
                     dNetTots[1] += dGrsTots[0] > 0 ? dGrsTots[0] : 0;
                     dNetTots[3] += dGrsTots[1] > 0 ? dGrsTots[1] : 0;
                 }
-                else if (dGrsTots[0] < 0 || dGrsTots[1] < 0)
+                if (dGrsTots[0] < 0 || dGrsTots[1] < 0)
                 {
                     iTblF.NewRow();
                     rValues = new String[] { "", "Gross Loss B/f", "", "", "", "" };
@@ -298,7 +298,7 @@ namespace BrileNex.Fa0910.Reports
                 }
                 Add2FnlTbl(iGExpTbl, iGIncTbl, iTblF, 1, 4, true);
                 sExp = iNgExpTbl.Rows.Count > 0 || iNgIncTbl.Rows.Count > 0 ? "Profit C/d" : "NET PROFIT TRANSFERRED TO CAPITAL A/c";
-                sInc = iNgExpTbl.Rows.Count > 0 || iNgIncTbl.Rows.Count > 0 ? "Profit C/d" : "NET LOSS TRANSFERRED TO CAPITAL A/c";
+                sInc = iNgExpTbl.Rows.Count > 0 || iNgIncTbl.Rows.Count > 0 ? "Loss C/d" : "NET LOSS TRANSFERRED TO CAPITAL A/c";
                 dGrsTots = Totals(false, dNetTots, sExp, sInc, iTblF);
             }
 
@@ -313,7 +313,7 @@ namespace BrileNex.Fa0910.Reports
                     dIncTots[1] += dGrsTots[0] > 0 ? dGrsTots[0] : 0;
                     dIncTots[3] += dGrsTots[1] > 0 ? dGrsTots[1] : 0;
                 }
-                else if (dGrsTots[0] < 0 || dGrsTots[1] < 0)
+                if (dGrsTots[0] < 0 || dGrsTots[1] < 0)
                 {
                     iTblF.NewRow();
                     rValues = new String[] { "", "Loss B/f", "", "", "", "" };

@@ -203,7 +203,9 @@ namespace BrileNex.Fa0910.Reports {
                                     iPrtd++;
                                 }
                                 itString = "  (" + lOth.Amount + "/= " + ((lOth.Dr_Cr == 0) ? "Dr" : "Cr") + ")";
-                                rr[2].Text = strMxdOf + itString;
+                                rValues = new string[] { "", "", strMxdOf + itString, "", "" };
+                                rr = AddRowToTable(rValues, oTbl);
+                                rr[2].Para.SetIndent(abstraction.reporting.RIndent.Left, 2);
                             } else {
 
                                 rValues = new string[] { pVchrNoStr, ivchrDtStr, strMxdOf, FormatHelper.Num2Pic(dDrAmt, 2, 2, BrileNex.Apps0910.Library.eZeroStyle.Blank), FormatHelper.Num2Pic(dCrAmt, 2, 2, BrileNex.Apps0910.Library.eZeroStyle.Blank) };

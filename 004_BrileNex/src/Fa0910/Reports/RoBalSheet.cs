@@ -49,7 +49,7 @@ namespace BrileNex.Fa0910.Reports
         public RoBalSheet(iClientInterface pClientInterface, Mst_Cly_Off pClientInfo, bool pDisplayReport)
             : base(pClientInfo, eModules.FixedAsset, pDisplayReport)
         {
-               
+            this.mClientInterface = pClientInterface;
         }
 
         public iClientInterface FaClient

@@ -59,6 +59,7 @@ namespace BrileNex.Fa0910.Reports
 					  FaClyAccInfo		pNextAccInfo )
 		: base ( pClientInfo, eModules.FA_GL_AC, pDisplayReport )
 		{
+			mClientInterface	= pClientInterface;
 			mCurrAccInfo	= pCurrAccInfo;
 			mNextAccInfo	= pNextAccInfo;
 			// upInfo must not be null. Its parameters are appended to any already present.

@@ -347,8 +347,8 @@ namespace BrileNex.ITax0910.Forms
 					}
 				}
 				sLogger.Debug("g");
-				// Refreshes every bound row so the new totals are displayed.
-				mblAtcData.ResetBindings();
+				// Repaints every bound row so the new totals are displayed.
+				dgvAdvTxCal.Invalidate();
 				sLogger.Debug("h");
 			}
 		}

@@ -205,6 +205,7 @@ namespace BrileNex.ITax0910.Forms {
          this.tbChp7Incm.Size = new System.Drawing.Size(100, 21);
          this.tbChp7Incm.TabIndex = 5;
          this.tbChp7Incm.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+         this.tbChp7Incm.Validating += new System.ComponentModel.CancelEventHandler(this.ValidtgInteger);
           // 
          // lblChp7Incm
          // 

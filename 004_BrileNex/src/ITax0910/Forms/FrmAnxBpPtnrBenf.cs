@@ -311,6 +311,10 @@ namespace BrileNex.ITax0910.Forms
                             // afterwards.
                             ControlsChanged = false;
                         }
+                        else
+                        {
+                            lRet = false;
+                        }
                     }
                     catch (Exception gExcptn)
                     {

@@ -342,6 +342,7 @@ namespace BrileNex.ITax0910.Forms
             {
                 mblSiMain.Clear(); 
                 mblSiCmnExps.Clear();
+                ControlsChanged = true;
             }
         }
         private void ClickBtnReport(object sender, EventArgs e)

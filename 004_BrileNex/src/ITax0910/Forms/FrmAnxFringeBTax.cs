@@ -1032,7 +1032,7 @@ namespace BrileNex.ITax0910.Forms {
 				try {
 					// FileMode.Open throws if the file is gone. The exception is displayed, and
 					// the finally block still closes any stream that was opened.
-					xFS = new FileStream( ofdCsvImport.FileName, FileMode.Open );
+					xFS = new FileStream( ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite );
 					CsvSerializer<Fbt_Anex> xCsv = new CsvSerializer<Fbt_Anex>();
 					Fbt_Anex[] xStreamRecs = xCsv.DeSerialize( xFS );
 					MessageBox.Show( "FOUND Entries : " + xStreamRecs.Length, "Imported Entries . . .", MessageBoxButtons.OK, MessageBoxIcon.Asterisk );

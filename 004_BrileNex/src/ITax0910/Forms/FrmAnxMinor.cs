@@ -646,6 +646,7 @@ namespace BrileNex.ITax0910.Forms
                     // The file link is recorded only after every value has loaded without an
                     // exception.
                     CurrentChild.NameItem.MCust_Id = custId;
+                    ControlsChanged = true;
                 }
                 catch (Exception ex)
                 {
@@ -975,6 +976,7 @@ namespace BrileNex.ITax0910.Forms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = " INCOME  TO  BE  CLUBBED";
             this.Shown += new System.EventHandler(this.ShownFrmAnxMinor);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmClosing);
             ((System.ComponentModel.ISupportInitialize)(this.dgvMinor)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -360,8 +360,8 @@ namespace BrileNex.ITax0910.Forms
                 // left without a date.
                 if (!txt.Equals("dd/mm/yyyy") && txt.Length > 0)
                 {
-                    DateTime dt = DateTime.Parse(txt);
-                    if (dt < dtLimit)
+                    DateTime dt = UtilsDate.StringToDate(txt);
+                    if (dt != UtilsDate.DateBad && dt < dtLimit)
                     {
                         string mssg = errMssg + (UtilsDate.CurrFinEnd.AddDays(1)).ToString("dd/MM/yyyy") + "  . . .";
                         MessageBox.Show(mssg, Messages.Gen_HdgInvalidDate, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -853,6 +853,7 @@ namespace BrileNex.ITax0910.Forms
                 this.tbChln_Dt_Str.Text = "dd/mm/yyyy";
                 this.tbChq_Dt_Str.Text = "dd/mm/yyyy";
                 this.tabControl.SelectedIndex = 0;
+                ControlsChanged = true;
             }
         }
 

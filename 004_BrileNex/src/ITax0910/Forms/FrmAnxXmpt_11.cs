@@ -335,7 +335,7 @@ namespace BrileNex.ITax0910.Forms
         private void ClickBtnClear(object sender, EventArgs e)
         {
             npcXI_11.ClearParamAmounts(mParams);
-            npcXI_DmdI.ClearParamAmounts(mParams);
+            npcXI_DmdI.ClearParamAmounts(MasterParams.Instance["074", 6]);
         }
 
 		#endregion

@@ -186,11 +186,15 @@ namespace BrileNex.ITax0910.Forms
 						zFrmInput.Text = "Enter File Password";
 						zFrmInput.TextBox.PasswordChar = '*';
 						zFrmInput.ShowDialog();
-						zAccepted = zFrmInput.Input.Equals(value.RVak);
+						zAccepted = zFrmInput.Input != null && zFrmInput.Input.Equals(value.RVak);
 					}
 					if (zAccepted)
 					{
 						mClientInterface.ITax.CurrentClient = value;
+					}
+					else
+					{
+						mSelectedClient = null;
 					}
 				}
 			}

@@ -177,6 +177,7 @@ namespace BrileNex.ITax0910.Forms
                 if (ControlsChanged)
                 {
                     lcFormValid = UpdateGenInfo(CurrentGenInfo.Gi_Code, mCurrentGiList);
+                    LoadCurrentGi(true);
                 }
                 if (lcFormValid)
                 {
@@ -212,6 +213,7 @@ namespace BrileNex.ITax0910.Forms
                 // Only the selected category's rows are cleared. The other categories are not
                 // affected until a save.
                 mCurrentGiList.Clear();
+                dgvClyGi.Columns.Clear();
                 LoadCurrentGi(false);
                 ControlsChanged = true;
                 FormChanged = true;

@@ -68,6 +68,7 @@ namespace BrileNex.ITax0910.Forms
 
         private Boolean mCloseThisForm = false;
         private Boolean mControlsChanged = false;
+        private Boolean mPremiseChanged = false;
 
         private iClientInterface mClientInterface = null;
         private iGuiITax mDataMngr = null;
@@ -220,8 +221,8 @@ namespace BrileNex.ITax0910.Forms
         private void UnbindPremise()
           {
             // Control values are written back, and a new premise joins the collection, only when
-            // something has changed.
-            if ((CurrentPremise != null) && ControlsChanged)
+            // the current premise has changed.
+            if ((CurrentPremise != null) && mPremiseChanged)
               {
                 mFormSTxMst.WriteValue(CurrentPremise);
 
@@ -232,6 +233,7 @@ namespace BrileNex.ITax0910.Forms
 
                 mFormSTxMst.Changed -= new EventHandler(ControlsChangedHandler);
                 mFormSTxMst.Unbind();
+                mPremiseChanged = false;
               }
           }
 
@@ -251,6 +253,7 @@ namespace BrileNex.ITax0910.Forms
         private void ControlsChangedHandler(object pSender, EventArgs pEvent)
           {
             ControlsChanged = true;
+            mPremiseChanged = true;
             btnSave.Enabled = true;
           }
 
@@ -350,6 +353,11 @@ namespace BrileNex.ITax0910.Forms
                     ControlsChangedHandler(sender, e);
                   }
 
+                // The removed premise is unbound without writing it back, so it is not added again.
+                mFormSTxMst.Changed -= new EventHandler(ControlsChangedHandler);
+                mFormSTxMst.Unbind();
+                mCurrentPremise = null;
+
                 NewPremise();
               }
           }
@@ -368,6 +376,7 @@ namespace BrileNex.ITax0910.Forms
             cmbPremise_Ctr.SelectedIndex = -1;
 
             CurrentPremise = new SrvcTax_Mst();
+            mPremiseChanged = false;
           }
 
         #endregion
@@ -916,6 +925,7 @@ namespace BrileNex.ITax0910.Forms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = " Master Details For Service Tax";
             this.Shown += new System.EventHandler(this.ShownFrmStMst);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmClosing);
             this.tpMstSTxDtls.ResumeLayout(false);
             this.tpMstSTxDtls.PerformLayout();
             this.tabControl.ResumeLayout(false);

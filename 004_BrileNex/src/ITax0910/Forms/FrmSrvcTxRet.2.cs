@@ -351,6 +351,7 @@ namespace BrileNex.ITax0910.Forms
                 catch (Exception ex)
                 {
                     mClientInterface.DisplayException(ex);
+                    lOk = false;
                 }
             }
             else
@@ -397,7 +398,6 @@ namespace BrileNex.ITax0910.Forms
                 // The computed columns are left out so that writing them back does not count as
                 // input to recompute from.
                 if ((lCol != dgvc3F1_R_Amt8)
-                    && (lCol != dgvc3F1_R_Amt15)
                     && (lCol != dgvc3F1_R_Amt16)
                     && (lCol != dgvc3F1_R_Amt17)
                     )

@@ -102,6 +102,7 @@ namespace BrileNex.ITax0910.Forms
                 ListControlItem.AssignListToDgvcCombo(dgvcStaff_Nm, lStLst);
 
                 dgvAppntmnt.CellValueChanged += new DataGridViewCellEventHandler(this.ControlsChangedHandler);
+                dgvAppntmnt.UserDeletedRow += new DataGridViewRowEventHandler(this.ControlsChangedHandler);
 
                 this.ControlsChanged = false;
 
@@ -308,7 +309,7 @@ namespace BrileNex.ITax0910.Forms
 
                         Misc_Appntmnt lMn = (Misc_Appntmnt)lRw.DataBoundItem;
 
-                        mFrmFileNoList.ShowDialog(lMn.Cust_Cd.ToUpper());
+                        mFrmFileNoList.ShowDialog((lMn.Cust_Cd ?? String.Empty).ToUpper());
 
                         if (mFrmFileNoList.SelectedClient != null)
                         {

@@ -105,6 +105,9 @@ namespace BrileNex.ITax0910.Forms
                     MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return;
             }
+            CancelEventArgs lVldtArgs = new CancelEventArgs();
+            this.VldtgTbCopyFileNoNew(this.tbFileNoNew, lVldtArgs);
+            if (lVldtArgs.Cancel) return;
             try
             {
                 FileRestoreOptions lReqVo = new FileRestoreOptions();
@@ -125,6 +128,7 @@ namespace BrileNex.ITax0910.Forms
 
                     // Reloads the list so the duplicate check sees the number just created.
                     this.RetrieveData();
+                    this.tbCopyFileNoOld.Text = string.Empty;
                 }
                 else MessageBox.Show("FILE # could NOT be Copied !!", "Copy Failed !!",
                     MessageBoxButtons.OK, MessageBoxIcon.Hand);

@@ -230,13 +230,13 @@ namespace BrileNex.ITax0910.Forms
                     (Data.Misc_Library)vRow.DataBoundItem;
                 if (vColumn == dgvcBook_Cd)
                 {
-                    vLibrry.Book_Cd = vLibrry.Book_Cd.ToUpper();
+                    if (vLibrry.Book_Cd != null) { vLibrry.Book_Cd = vLibrry.Book_Cd.ToUpper(); }
                     // Makes the grid re-read the items so the upper-cased value is shown.
                     Apps0910.Library.Utils_Gui.ResetDgvBindings(dgvLibrry, mblLibrry.ResetBindings);
                 }
                 else if (vColumn == dgvcCategory)
                 {
-                    vLibrry.Category = vLibrry.Category.ToUpper();
+                    if (vLibrry.Category != null) { vLibrry.Category = vLibrry.Category.ToUpper(); }
                     Apps0910.Library.Utils_Gui.ResetDgvBindings(dgvLibrry, mblLibrry.ResetBindings);
                 }
             }

@@ -223,12 +223,19 @@ namespace BrileNex.ITax0910.Forms
 
             if (vOpenFileDialog.ShowDialog() == DialogResult.OK)
             {
-                FileInfo vFileInfoOut = new FileInfo(vOpenFileDialog.FileName);
+                try
+                {
+                    FileInfo vFileInfoOut = new FileInfo(vOpenFileDialog.FileName);
 
-                // The server copy is stored under the bare file name, while the full path is the
-                // local source.
-                this.mClientInterface.SaveFileWithServer(vFileInfoOut.Name, vFileInfoOut.FullName, oHistoryFile:false);
-                LoadFileInfo();
+                    // The server copy is stored under the bare file name, while the full path is the
+                    // local source.
+                    this.mClientInterface.SaveFileWithServer(vFileInfoOut.Name, vFileInfoOut.FullName, oHistoryFile:false);
+                    LoadFileInfo();
+                }
+                catch (Exception vEx)
+                {
+                    mClientInterface.DisplayException(vEx);
+                }
             }
         }
 

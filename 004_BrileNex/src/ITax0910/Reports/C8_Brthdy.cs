@@ -230,15 +230,13 @@ namespace BrileNex.ITax0910.Reports
 				if( mRepOptions.BL_For != eMisBDayOptn.All )
 				{
 					// ThisMonth compares only the month of DateFrom and ignores years. FromFromTo
-					// compares whole dates, year included, and is inclusive at both ends. If
+					// takes the first birthday on or after DateFrom and is inclusive at both ends. If
 					// DateFrom is after DateTo, no client passes.
 					if( ( mRepOptions.BL_For == eMisBDayOptn.ThisMonth &&
 						clnt.Dt_Brth_Inco.Month != mRepOptions.DateFrom.Month
 						) ||
 						(	mRepOptions.BL_For == eMisBDayOptn.FromFromTo &&
-							!(clnt.Dt_Brth_Inco >= mRepOptions.DateFrom
-							&& clnt.Dt_Brth_Inco <= mRepOptions.DateTo
-							)
+							!BirthdayInRange( clnt.Dt_Brth_Inco, mRepOptions.DateFrom, mRepOptions.DateTo )
 						)
 						)
 					{
@@ -266,6 +264,16 @@ namespace BrileNex.ITax0910.Reports
 			rr = AddRowToTable( iTbl, 1 );
 			rr[0].SetLineSepMode( '=' );
 
+		}
+
+		private static bool BirthdayInRange( DateTime pBirth, DateTime pFrom, DateTime pTo )
+		{
+			DateTime lNext = pBirth.AddYears( pFrom.Year - pBirth.Year );
+			if( lNext < pFrom )
+			{
+				lNext = pBirth.AddYears( pFrom.Year + 1 - pBirth.Year );
+			}
+			return lNext <= pTo;
 		}
 
 

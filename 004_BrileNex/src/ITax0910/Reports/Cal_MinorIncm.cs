@@ -127,7 +127,7 @@ namespace BrileNex.ITax0910.Reports
         /// </summary>
         public double[] Wrkg_Tot2SaveSt(Cal_MinorIncm pMnr)
         {
-            double[] t = new double[pMnr.alMnr_Amt.Count];
+            double[] t = new double[Math.Max(pMnr.alMnr_Amt.Count, mInfo.Children.Length)];
             int lp = 0;
             MiscPrmCollection incmColl;
             double tGn;

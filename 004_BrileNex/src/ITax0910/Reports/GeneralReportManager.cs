@@ -902,7 +902,7 @@ namespace BrileNex.ITax0910.Reports
 				FrmRepOptsMis<RoFbtRetFylgReg> frmRptOpts = new FrmRepOptsMis<RoFbtRetFylgReg>(BrileNex.Apps0910.Data.eModules.OsMis_FbtRetFylg, rptOptions, mClientInterface);
 				if (frmRptOpts.ShowDialog() == DialogResult.OK)
 				{
-					BrileNex.ITax0910.Data.FbtRetDtlsInfo pFbtRetDtlsInfo = mDataMgr.FbtRetrieveRetFylg(1);
+					BrileNex.ITax0910.Data.FbtRetDtlsInfo pFbtRetDtlsInfo = mDataMgr.FbtRetrieveRetFylg(pYearCN);
 					rptOptions.FbtFiledRows = pFbtRetDtlsInfo.FbtRetDtls;
 
 					rptOptions.ClyRets = (BrileNex.ITax0910.Data.Mst_Cly_Ret[])mDataMgr.RetrieveAllData(typeof(BrileNex.ITax0910.Data.Mst_Cly_Ret));
@@ -1447,8 +1447,8 @@ namespace BrileNex.ITax0910.Reports
 						catch (BrileNex.Apps0910.Data.RemoteServerException lRse)
 						{
 							// Only that message leads to a prompt. Other RemoteServerException
-							// messages end here without being shown, and other exception types
-							// reach the outer catch.
+							// messages are shown through DisplayException, and other exception
+							// types reach the outer catch.
 							if (lRse.Message.Equals("Srv.File.Exists"))
 							{
 								if
@@ -1462,6 +1462,10 @@ namespace BrileNex.ITax0910.Reports
 									// the server file as it was.
 									mClientInterface.SaveXmlFileWithServer(xmlFileName, pOptions.ReportFile, true);
 								}
+							}
+							else
+							{
+								mClientInterface.DisplayException(lRse);
 							}
 						}
 					}

@@ -1303,6 +1303,8 @@ namespace BrileNex.ITax0910.Reports
                     if (nr != null) lvRow.ImportCells(nr, 0, 0, 5);
                 }
                 iTblX.Print = false;
+                iTblX = ConstructDefinedTable(this.report, iKSz, lrc);
+                iTblX.Print = false;
                 #endregion
 
                 dDedWithin += pDedsFromDcs;

@@ -357,9 +357,9 @@ namespace BrileNex.ITax0910.Reports
 				bHasIndvlExp = (bHasIndvlExp) ? true
 									: (cgi.cIndvExp.dCollTot > 0);
 
-				mAnyProprty = (!cgi.iSPD.Equals(CgSPDCode.Shares)) ?
+				mAnyProprty = (!cgi.iSPD.Equals(CgSPDCode.Others)) ?
 										mAnyProprty : true;
-				mAnyShr = (cgi.iSPD == CgSPDCode.Shares) ? mAnyShr : true;
+				mAnyShr = (cgi.iSPD == CgSPDCode.Others) ? mAnyShr : true;
 
 				IndvdlExpense(iTblED, cgi);
 				DednOfSecn(iTblED, cgi);

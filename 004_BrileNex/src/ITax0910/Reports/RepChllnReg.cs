@@ -104,7 +104,7 @@ namespace BrileNex.ITax0910.Reports
 					// A ChallanGrp of 0, or -1 ("All Groups" of the options), means all groups.
 					if( mRepOptions.ChallanGrp > 0)
 					{
-						if( mRepOptions.ChallanGrp != cg.Grp_Id)
+						if( cg == null || mRepOptions.ChallanGrp != cg.Grp_Id)
 						{
 							continue;
 						}

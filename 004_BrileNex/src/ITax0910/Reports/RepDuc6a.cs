@@ -479,9 +479,10 @@ namespace BrileNex.ITax0910.Reports
                 rr = AddRowToTable(rValues, iTbl, 2, 2);
 
                 // When 80C/80CCC have been used, the cap becomes the combined ceiling less that
-                // usage, and the lesser of it and the salary percentage is allowed.
-                dbAmt2 = dbslab2 - pdC_Ccc;
-                dbMinAmt = Math.Min(dbPrc, dbAmt2);
+                // usage (not below zero), and the least of it, the salary percentage and the
+                // actual amount is allowed.
+                dbAmt2 = Math.Max(dbslab2 - pdC_Ccc, 0);
+                dbMinAmt = Math.Min(dbMinAmt, dbAmt2);
 
                 rValues = new string[] { "", "", "To the extent available after 80C+80CCC"
                     , "", "", FormatHelper.Num2Pic(dbMinAmt, 2) };
@@ -936,7 +937,7 @@ namespace BrileNex.ITax0910.Reports
             // The base is net income plus the 89 and 90 reliefs, less deductions other than 80G.
             // For example, base 400000 at slab1 10% gives 40000. With a qualifying sum of 30000
             // the lesser is 30000, and at slab2 50% the result is 15000.
-            double dbNetInc = dbHlfGti + mdTot89 + mdTot90 - d6AWoG;
+            double dbNetInc = dbHlfGti + SumAmt1(mRepOptions.Info.Rlf89) + SumAmt1(mRepOptions.Info.Rlf90) - d6AWoG;
             dbRes = (dbSl1 * (dbNetInc)) / 100;
             // A negative base floors the limit at zero, so no 80G1 deduction results.
             dbRes = dbRes > 0 ? dbRes : 0;
@@ -954,6 +955,12 @@ namespace BrileNex.ITax0910.Reports
             rr = AddRowToTable(rValues, iTbl, 2, 3);
 
             return dbSum;
+        }
+        private double SumAmt1(Anx_D6a_Mn[] pItems)
+        {
+            double dSum = 0;
+            foreach (Anx_D6a_Mn m in pItems) dSum += m.D_Amt1;
+            return dSum;
         }
 
 

@@ -74,7 +74,7 @@ namespace BrileNex.ITax0910.Reports{
 				string tStr = mRepOptions.Fbt_Info.FbtReturnDtls.FRet_Rcpt_No;
 				// A receipt number present gives "2", otherwise "1".
 				mDicReplacements["FRET_OrgnlRvsdCd"] = tStr.HasContent() ? "2" : "1";
-				mDicReplacements["TckFR_OR." + tStr] = "\uF0FC";
+				mDicReplacements["TckFR_OR." + mDicReplacements["FRET_OrgnlRvsdCd"]] = "\uF0FC";
 				tStr = mRepOptions.Fbt_Info.FbtReturnDtls.FRet_Sectn;
 				mDicReplacements["RetFilingSecnCd_FBT"] = tStr;
 				if (!tStr.HasContent())

@@ -130,7 +130,7 @@ namespace BrileNex.ITax0910.Reports
             mDicReplacements["NaMsg_SPF"] = bBPApply ? sBlank : sNotAplcbl;
             if (mRepOptions.ReportModule == eModules.nmReplacement)
             {
-                mDicReplacements["NaMsg_BP"] = bBPApply ? sAsPerAnx : sNotAplcbl;
+                mDicReplacements["NaMsg_SPF"] = bBPApply ? sAsPerAnx : sNotAplcbl;
             }
             //-ve will be printed in credit so, substitution format enforced here..
             double dPrint_BpSpf = TaxUtils.Pick1StoredFnlValue(dicFnlVals, "FnlOrg_BpSPF");

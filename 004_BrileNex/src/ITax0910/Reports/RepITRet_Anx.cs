@@ -175,9 +175,14 @@ namespace BrileNex.ITax0910.Reports {
 
         iText x;
         string st;
-        // This heading test uses the full TxTcs length, while rows below are added only when they
-        // pass the filter.
-        if (mRepOptions.AstPdInfo.TxTcs.Length  > 3) {
+        // Qualifying rows are counted first, with the same filter as the row loop below.
+        int t = 0 ;
+        foreach (Anx_Tax_Pd_Ast a in mRepOptions.AstPdInfo.TxTcs) {
+          if (a.Tot_TdsTcs > 0 && UtilsString.HasContent(a.Tds_Acc_No) && a.P_Fix_Cd != "081_Salary") {
+            t++;
+          }
+        }
+        if (t > 3) {
           x = report.AddText("Sch-TCS : Details of Tax Collected at Source   \n[As per Form 27D issued by the Collector(s)]");
           x.TextStyle = RTextStyle.Bold; x.HAlign = RHAlignment.Center;
           
@@ -189,7 +194,7 @@ namespace BrileNex.ITax0910.Reports {
 
         iTable mTab = iTaxRLogic.ConstructDefinedTable(this.report, 120, cWidths, cAligns);
         Hdg_Tcs(mTab);
-        int t = 0 ;
+        t = 0 ;
         foreach (Anx_Tax_Pd_Ast a in mRepOptions.AstPdInfo.TxTcs) {
 
          bool flg = (UtilsString.HasContent(a.Tds_Acc_No) || UtilsString.HasContent(a.Tds_Acc_No));
@@ -252,7 +257,13 @@ namespace BrileNex.ITax0910.Reports {
         iText x;
         string st;
 
-        if (mRepOptions.AstPdInfo.TxTdsS.Length > 3) {
+        int t = 0 ;
+        foreach (Anx_Tax_Pd_Ast a in mRepOptions.AstPdInfo.TxTdsS) {
+          if (a.Amt_Pd_Rcvd > 0 && UtilsString.HasContent(a.Tds_Acc_No)) {
+            t++;
+          }
+        }
+        if (t > 3) {
           x = report.AddText("Sch-TDS1 : Details of Tax Collected at Source from Salary  \n[As per Form 16 issued by Employer(s)]");
           x.TextStyle = RTextStyle.Bold; x.HAlign = RHAlignment.Center;
           st = " NAME : " + mRepOptions.ClyOffInfo.FullName + 
@@ -263,7 +274,7 @@ namespace BrileNex.ITax0910.Reports {
 
         iTable mTab = iTaxRLogic.ConstructDefinedTable(this.report, 120, cWidths, cAligns);
         Hdg_Sal(mTab);
-        int t = 0 ;
+        t = 0 ;
 
         foreach (Anx_Tax_Pd_Ast a in mRepOptions.AstPdInfo.TxTdsS) {
           if (a.Amt_Pd_Rcvd > 0 && UtilsString.HasContent(a.Tds_Acc_No)) {

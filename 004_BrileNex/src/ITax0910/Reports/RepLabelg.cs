@@ -86,7 +86,7 @@ namespace BrileNex.ITax0910.Reports
 
                 // Breaks after every 16 clients (8 rows) but not after the last pair. With 32
                 // clients, ctr 14 breaks and ctr 30 does not.
-                if (((ctr + 2) % 16 == 0) && (ctr + 2 != numCols))
+                if (!mRepoOptions.Envelope && ((ctr + 2) % 16 == 0) && (ctr + 2 != numCols))
                 {
                     report.AddPageBreak();
                 }

@@ -496,10 +496,10 @@ namespace BrileNex.ITax0910.Reports
                 // min(400000, 450000) = 400000. vrDiff = 500000 - 550000 = -50000, so 50000 is
                 // taxable. When the combined amount stays under the cap, nothing is taxable.
                 vrMax = mDicParamSlabs["VR_Max1"].DblValue;
-                arrdRets = Math.Min(vrMax - prvRcvd, curAmt);
+                arrdRets = Math.Min(Math.Max(vrMax - prvRcvd, 0), curAmt);
 
                 vrDiff = vrMax - (curAmt + prvRcvd);
-                curAmt = vrDiff < 0 ? Math.Abs(vrDiff) : 0;
+                curAmt = vrDiff < 0 ? curAmt - arrdRets : 0;
 
                 rValues = new string[] {
 					"", "Fully Exempted Upto", "", "", FormatHelper.Num2Pic(vrMax, 1), FormatHelper.Num2Pic(curAmt, 2) };

@@ -481,7 +481,7 @@ namespace BrileNex.ITax0910.Reports
 					double[] ecssCurr = Cal_EduCess(temp, false);
 					dCrWthAdj = temp + ecssCurr[0] + ecssCurr[1];
 
-					BrileNex.ITax0910.Library.SurChargeCal orgsc = new BrileNex.ITax0910.Library.SurChargeCal(dTotIncom, dTxBfrRbt, this.mDicParamSlabs, this.mRepOptions.ClientAllData, 1);
+					BrileNex.ITax0910.Library.SurChargeCal orgsc = new BrileNex.ITax0910.Library.SurChargeCal(dTotIncom, dMatAdj, this.mDicParamSlabs, this.mRepOptions.ClientAllData, 1);
 					double temporgl = dMatAdj + orgsc.dSurChrg;
 					double[] ecssOrgl = Cal_EduCess(temporgl, false);
 					dCrWthAdj_Orgl = temporgl + ecssOrgl[0] + ecssOrgl[1];
@@ -2048,6 +2048,11 @@ namespace BrileNex.ITax0910.Reports
 					this.mRepOptions.AstPdInfo, false);
 				rTds = new RepTds(uModules);
 				rTds.DefineLogic();
+				if (rTds.iecTcsItems.Count > 0)
+				{
+					report.Elements.AddRange(rTds.iecTcsItems);
+					this.Report.AddLineSeparator('=');
+				}
 				if (rTds.iecTdsItems.Count > 0)
 				{
 					report.Elements.AddRange(rTds.iecTdsItems);

@@ -82,7 +82,8 @@ namespace BrileNex.ITax0910.Reports
                 rValues = new string[] { p_Counter++.ToString(), lAnx_Misc_Prm.M_Desc, lAnx_Misc_Prm.P_Sections, FormatHelper.Num2Pic(lAnx_Misc_Prm.M_Amt1, 2), FormatHelper.Num2Pic(lAnx_Misc_Prm.M_Amt2, 2) };
                 rr = AddRowToTable(rValues, lTable);
                 // Adds a right indent of 2 to the particulars cell.
-                rr[1].Para.Texts[0].SetIndent(RIndent.Rt, 2);
+                if (!string.IsNullOrEmpty(lAnx_Misc_Prm.M_Desc))
+                    rr[1].Para.Texts[0].SetIndent(RIndent.Rt, 2);
 
             }
             // The total sits in the income column, so the row-number, section and rate cells are

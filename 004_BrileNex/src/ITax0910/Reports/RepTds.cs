@@ -73,7 +73,7 @@ namespace BrileNex.ITax0910.Reports
                 iecTcsItems.Add(Report.Elements[i]);
             }
             
-            int lTdsTcsItemsCount = iecTdsItems.Count;
+            int lTdsTcsItemsCount = Report.Elements.Count;
 
             ModuleAdvTax();
             for (int i = lTdsTcsItemsCount; i < Report.Elements.Count; i++)

@@ -236,8 +236,8 @@ namespace BrileNex.ITax0910.Reports
                 }//End if
 
             }// end for j
-            // Holds what is left unused in slot 2 after the set-off.
-            dBscBalAftrLt = daLossRs0[2];
+            // Holds what is left unused in slot 3 after the set-off.
+            dBscBalAftrLt = daLossRs0[3];
             /*If G.T.I dedn more then basic dedn then after
             * assignment the that remaining amt. */
             foreach (CGainItem cGn in InnerList)

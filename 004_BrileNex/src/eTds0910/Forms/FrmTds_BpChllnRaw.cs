@@ -425,15 +425,16 @@ namespace BrileNex.eTds0910.Forms
             // Amt_Othrs holds interest plus others together, so it is compared with the challan's
             // Amt_Int + Amt_Others further down.
             Tds_DataNtry lOne = new Tds_DataNtry();
-            if (lDicDdctee.ContainsKey(lEach.Chln_SrlNo_Csv))
+            string lCsvKey = lEach.Chln_SrlNo_Csv ?? "";
+            if (lDicDdctee.ContainsKey(lCsvKey))
             {
-               lOne = lDicDdctee[lEach.Chln_SrlNo_Csv];
+               lOne = lDicDdctee[lCsvKey];
             }
             lOne.Amt_Tds     += lEach.Amt_Tds;
             lOne.Amt_Surchrg += lEach.Amt_Surchrg;
             lOne.Amt_ECss    += lEach.Amt_ECss;
             lOne.Amt_Othrs  += lEach.Amt_Int + lEach.Amt_Othrs;
-            lDicDdctee[lEach.Chln_SrlNo_Csv] = lOne;
+            lDicDdctee[lCsvKey] = lOne;
 
             // Header data assigments and transfers
             
@@ -441,9 +442,12 @@ namespace BrileNex.eTds0910.Forms
             // Each entry's Chln_SrlNo_Csv must match a retrieved challan serial. The challan's Ctr
             // and section code are copied onto the entry here, so this check also sets the link
             // that is saved.
-            lDicChlln.TryGetValue(lEach.Chln_SrlNo_Csv, out lChlln);
-            lEach.Chlln_Link   = lChlln.Ctr;
-            lEach.Tds_SectnCd  = lChlln.Tds_SectnCd;
+            lDicChlln.TryGetValue(lCsvKey, out lChlln);
+            if (lChlln != null)
+            {
+               lEach.Chlln_Link   = lChlln.Ctr;
+               lEach.Tds_SectnCd  = lChlln.Tds_SectnCd;
+            }
          }
 
          // All failures are collected into one message so the user sees every mismatch at once.
@@ -453,6 +457,12 @@ namespace BrileNex.eTds0910.Forms
             Tds_Challan lChlln = null;
             lDicChlln.TryGetValue(lCsv, out lChlln);
             Tds_DataNtry lEach = lDicDdctee[lCsv];
+            if (lChlln == null)
+            {
+               sbErr.Append("Deductee Challan Serial NOT FOUND in CHALLAN Entries  # [" + lCsv + "]\n");
+               lOk = false;
+               continue;
+            }
             // Only an excess is an error. Example: two entries with tax 100 and 50 on a challan
             // with tax 140 give "[Chlln:140 / Ddctee:150]", but totals below the challan's amounts
             // pass.
@@ -895,7 +905,7 @@ namespace BrileNex.eTds0910.Forms
          else
          {
             // Show HELP for Deduccte selection
-            mFrmFileNoList.ShowDialog(pDdcteeCd.ToUpper());
+            mFrmFileNoList.ShowDialog((pDdcteeCd ?? "").ToUpper());
             if (mFrmFileNoList.SelectedParty != null)
             {
                lRet = mFrmFileNoList.SelectedParty;

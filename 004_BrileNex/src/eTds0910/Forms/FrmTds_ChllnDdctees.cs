@@ -319,7 +319,7 @@ namespace BrileNex.eTds0910.Forms {
                 if (mFormNo == 1) ret = NewEmployee(pDdcteeCd);
                 else ret = NewDdctee(pDdcteeCd);
             } else {
-                mFrmFileNoList.ShowDialog(pDdcteeCd.ToUpper());
+                mFrmFileNoList.ShowDialog((pDdcteeCd ?? "").ToUpper());
                 if (mFrmFileNoList.SelectedParty != null) ret = mFrmFileNoList.SelectedParty;
             }
             return ret;

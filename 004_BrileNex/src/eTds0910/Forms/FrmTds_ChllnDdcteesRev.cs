@@ -679,7 +679,7 @@ namespace BrileNex.eTds0910.Forms
       // SHOWS THE MASTER LIST TO SELECT THE DEDUCTEE
       else
       {
-        mFrmFileNoList.ShowDialog(pDdcteeCd.ToUpper());
+        mFrmFileNoList.ShowDialog((pDdcteeCd ?? string.Empty).ToUpper());
 
         // selected Deductee FOUND ???!!
         if (mFrmFileNoList.SelectedParty != null)

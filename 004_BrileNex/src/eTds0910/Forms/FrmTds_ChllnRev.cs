@@ -386,6 +386,7 @@ namespace BrileNex.eTds0910.Forms {
                     BindChlln(lRetrvdData.OrganiseData(true, mFormNo));// CHALLANS
 
                     if ((mFormNo == 1) && (mQrtrNo == 4)) {  // SALARY
+                        RetrieveMstDdctee();
                         BindSalary(lRetrvdData.OrganiseDataSal(true));
                     }
 
@@ -712,6 +713,15 @@ namespace BrileNex.eTds0910.Forms {
 
         
         private void dgvChlln_CllVldtd(object sender, DataGridViewCellEventArgs e) {
+            if (e.RowIndex >= 0 && e.ColumnIndex == dgvcChln_SrlNo.Index) {
+                Tds_Challan lChln = dgvTdsChallan.Rows[e.RowIndex].DataBoundItem as Tds_Challan;
+                if (lChln != null) {
+                    foreach (Tds_DataNtry lDdctee in lChln.Ddctees) {
+                        lDdctee.Chln_SrlNo_Csv = lChln.Chln_SrlNo;
+                    }
+                }
+            }
+
             if (mResetBindings) {
                 DataGridViewRow dgvr = dgvTdsChallan.Rows[e.RowIndex];
                 // The flag is cleared before the cells are written, so the writes do not repeat

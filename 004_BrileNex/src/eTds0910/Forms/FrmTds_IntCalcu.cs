@@ -159,8 +159,8 @@ namespace BrileNex.eTds0910.Forms
                   Messages.Gui_HdgSaveChanges, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 if (lDialogResult.Equals(DialogResult.Yes))
                 {
-                    // The close is cancelled only when DoSave returns false, which happens only
-                    // when saving throws.
+                    // The close is cancelled only when DoSave returns false, which happens when
+                    // validation fails or saving throws.
                     e.Cancel = !DoSave();
                 }
                 else
@@ -218,7 +218,8 @@ namespace BrileNex.eTds0910.Forms
             {
                 try
                 {
-                    if (ValidateForm(this.mLstIntNtry))
+                    lRtrn = ValidateForm(this.mLstIntNtry);
+                    if (lRtrn)
                     {
                         Tds_DataIntInfo lDataEntry = new Tds_DataIntInfo();
                         lDataEntry.CustId = this.mClientInterface.ITax.CurrentClient.Cust_Id;

@@ -210,6 +210,14 @@ namespace BrileNex.eTds0910.Forms
 						dr.ReadOnly = true;
 						dr.DefaultCellStyle.BackColor = Klr_Delete;
 						break;
+
+					case Tds_Sal_Vo.ModifyAuto:
+					case Tds_Sal_Vo.DeleteAuto:
+						e.Cancel = true;
+						tTemp.RevisionState = Tds_Sal_Vo.DeleteAuto;
+						dr.ReadOnly = true;
+						dr.DefaultCellStyle.BackColor = Klr_Delete;
+						break;
 				}
 
 				// Only the real removal of a Create row sets the flag here.

@@ -182,6 +182,7 @@ namespace BrileNex.eTds0910.Forms
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "FrmTds_Sal_6A";
+			this.FormClosing += new FormClosingEventHandler(this.FrmClsg_SalOthrs);
 			this.ShowIcon = false;
 			this.StartPosition = FormStartPosition.CenterParent;
 			((ISupportInitialize)(this.dgvSalOthrs)).EndInit();

@@ -680,6 +680,7 @@ namespace BrileNex.eTds0910.Forms
       }
       catch (Exception e) {
         UtilsGeneral.Logger.Error("--- Error Parsing Tds fuv file...\n" + e.Message, e);
+        throw;
       }
       finally {
         if (lUploadFile != null) { try { lUploadFile.Close(); } catch { } }

@@ -151,8 +151,8 @@ namespace BrileNex.eTds0910.Reports
                 List<String> sctns = new List<string>();
                 foreach (Tds_Challan cD in mChllnColl)
                 {
-                    // The month only decides which sections appear. The challans under a section
-                    // are then filtered by section alone, so they can include other months.
+                    // The month decides which sections appear. The challans under a section
+                    // are then filtered by the same month, so no other month is included.
                     if (((mRepOptions.CBL_Mnth > 0) && (cD.TaxPd_toCG_Dt.Month == mRepOptions.CBL_Mnth)) || (mRepOptions.CBL_Mnth == 0))
                         if (!sctns.Contains(cD.Tds_SectnCd))
                             sctns.Add(cD.Tds_SectnCd);
@@ -178,6 +178,8 @@ namespace BrileNex.eTds0910.Reports
 
                     foreach (Tds_Challan cdF in chlnFlc)
                     {
+                        if ((mRepOptions.CBL_Mnth > 0) && (cdF.TaxPd_toCG_Dt.Month != mRepOptions.CBL_Mnth))
+                            continue;
                         chD = cdF;
                         // A challan row fills columns 0 to 5 and leaves the deduction columns
                         // empty.

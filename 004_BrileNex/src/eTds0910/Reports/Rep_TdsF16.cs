@@ -416,7 +416,10 @@ namespace BrileNex.eTds0910.Reports
         private void PrintRow(iTable iTbl, Tds_DataNtry pRowDe, int pSrl)
         {
             Tds_Challan pChln = new Tds_Challan();
-            this.mDicDataChlln.TryGetValue(pRowDe.Chlln_Link, out pChln);
+            if (!this.mDicDataChlln.TryGetValue(pRowDe.Chlln_Link, out pChln))
+            {
+                pChln = new Tds_Challan();
+            }
             string chlnTvNo = (pChln.Chln_SrlNo.HasContent() ? pChln.Chln_SrlNo : pChln.Chln_TvNo);
             rValues = new string[] 
 			{

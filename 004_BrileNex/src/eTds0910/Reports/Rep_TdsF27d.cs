@@ -84,7 +84,7 @@ namespace BrileNex.eTds0910.Reports
             Create_Repl(vDcteeM); double sums = 0;
             // The slot replacements are made before the template is written. Create_AnexRepl_Mn
             // reads pDdctees[0], so it needs at least one entry.
-            if (vDDctee.Count <= 12)
+            if (vDDctee.Count > 0 && vDDctee.Count <= 12)
             {
                 //1. - Month add all amounts in a single template here itself and finish
                 sums = Create_AnexRepl_Mn(vDDctee.ToArray(), vDtFrom, vDtTo);

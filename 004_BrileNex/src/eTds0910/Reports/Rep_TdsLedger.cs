@@ -244,7 +244,7 @@ namespace BrileNex.eTds0910.Reports
                         lPrvTotal += lOpngBalChckPrdNtry.Cr_Pay_Amt;
                         lPres = true;
                     }
-                    else if (lOpngBalChckPrdNtry.Cr_Pay_Date <= lMnth)
+                    else if (lOpngBalChckPrdNtry.Cr_Pay_Date < lMnth)
                     {
                         // Type 2 amounts are taken as absolute values and type 1 as they are;
                         // other types add nothing.

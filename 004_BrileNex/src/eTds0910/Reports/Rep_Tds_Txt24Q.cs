@@ -765,6 +765,7 @@ namespace BrileNex.eTds0910.Reports
             catch (Exception ex)
             {
                 cmn.UtilsGeneral.Logger.Error("TdsTxtRep24Q :", ex);
+                mDicErrMssg[(mErrCtr++).ToString()] = "Text File : Records could not be written completely - " + ex.Message;
             }
             finally
             {

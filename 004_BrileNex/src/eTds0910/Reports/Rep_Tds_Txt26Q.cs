@@ -676,6 +676,7 @@ namespace BrileNex.eTds0910.Reports {
 					report.AddText(line, (RTextStyle)0, (RTextSize)2, (RHAlignment)0, line.Length);
 			} catch (Exception excp) {
 				UtilsGeneral.Logger.Error("TdsTxtRep", excp);
+				throw;
 			} finally {
 				memStrmRs = null;
 			}

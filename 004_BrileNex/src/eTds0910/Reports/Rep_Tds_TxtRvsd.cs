@@ -1383,7 +1383,7 @@ namespace BrileNex.eTds0910.Reports
                         double gCurr_mSumGTI = 0;
                         foreach (Tds_Sal_Mn gSmn in mRepOptions.RevInfo.RevisedReturn_Sal)
                         {
-                            if (gSmn.RevisionState == 9)
+                            if (gSmn == gSalry && gSmn.RevisionState == 9)
                             {
                                 gCurr_mSumGTI = gCurr_mSumGTI + (gSmn.GTI_Amt);
                             }

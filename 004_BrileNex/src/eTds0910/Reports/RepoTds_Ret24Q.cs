@@ -308,7 +308,7 @@ namespace BrileNex.eTds0910.Reports
             Tds_MstSectn lSectn = new Tds_MstSectn().GetBySectnCd(pChlln.Tds_SectnCd);
             lCols = new string[] { "Section under which payment made", lSectn.Tds_GovtSectn };
             rr = AddRowToTable(lCols, iTbl);
-            lCols = new string[] { "Total TDS to be allocated among deductees as in the vertical total of col. 323", FormatHelper.Num2Pic(pChlln.Tot_TaxDepostd, 2) };
+            lCols = new string[] { "Total TDS to be allocated among deductees as in the vertical total of col. 323", FormatHelper.Num2Pic(pChlln.Tot_TaxDepostd - pChlln.Amt_Int - pChlln.Amt_Others, 2) };
             rr = AddRowToTable(lCols, iTbl);
             lCols = new string[] { "Interest", FormatHelper.Num2Pic(pChlln.Amt_Int, 2) };
             rr = AddRowToTable(lCols, iTbl);

@@ -244,8 +244,8 @@ namespace BrileNex.eTds0910.Reports
             lsa = new String[] { "Collection code under which payment made", lSectn.Tds_GovtSectn };
             rr = AddRowToTable(lsa, lTable);
             
-            // The same Tot_TaxDepostd appears here and as the total below.
-            lsa = new String[] { "Total TCS to be allocated among parties as in the vertical total of col. 676", FormatHelper.Num2Pic(pChlln.Tot_TaxDepostd,2) };
+            // Tot_TaxDepostd less interest and others appears here; the full Tot_TaxDepostd is the total below.
+            lsa = new String[] { "Total TCS to be allocated among parties as in the vertical total of col. 676", FormatHelper.Num2Pic(pChlln.Tot_TaxDepostd - pChlln.Amt_Int - pChlln.Amt_Others,2) };
             rr = AddRowToTable(lsa, lTable);
 
 

@@ -315,7 +315,7 @@ internal class RepoTds_Ret26Q : iTaxRLogic {
         rr = this.AddRowToTable(lRepl, iTbl);
 
         lRepl = new string[] { "Total TDS to be allocated among deductees as in the vertical total of col. 425",
-            pChlln.Tot_TaxDepostd.Num2Pic(2)};
+            (pChlln.Tot_TaxDepostd - pChlln.Amt_Int - pChlln.Amt_Others).Num2Pic(2)};
         rr = this.AddRowToTable(lRepl, iTbl);
         lRepl = new string[] { "Interest", pChlln.Amt_Int.Num2Pic(2)};
         rr = this.AddRowToTable(lRepl, iTbl);

@@ -66,9 +66,13 @@ namespace BrileNex.eTds0910.Reports
                         catch (RemoteServerException exception)
                         {
                             // Only the message "Srv.File.Exists" leads to the overwrite prompt,
-                            // and the text must match exactly. Choosing No skips the save, and any
-                            // other RemoteServerException also ends here. In both cases the
-                            // preview below still runs.
+                            // and the text must match exactly. Choosing No skips the save, and the
+                            // preview below still runs. Any other RemoteServerException is passed
+                            // on to the caller.
+                            if (!exception.Message.Equals("Srv.File.Exists"))
+                            {
+                                throw;
+                            }
                             if (exception.Message.Equals("Srv.File.Exists") && (DialogResult.Yes == MessageBox.Show("'" + pLFileNam + "'  FILE already Exists in the SERVER COMPUTER  !!!\n\nOverwrite ?", " Overwrite FILE on SERVER  ??", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)))
                             {
                                 // The second call passes true to replace the file the user agreed

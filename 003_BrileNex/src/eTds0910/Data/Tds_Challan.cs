@@ -163,11 +163,10 @@ namespace BrileNex.eTds0910.Data
 		/// <summary>
 		/// Corresponds to database column Amt_ECssSH which is mapped to a Double .
 		/// </summary>
-		[Data(15, Decimals = 2, NullValue = 0),Column(NotNull = false),TextBox(DataUpdate=System.Windows.Forms.DataSourceUpdateMode.Never, HelpFile = "csHelp0910.chm")]
+		[Data(15, Decimals = 2, NullValue = 0),Column(NotNull = false),TextBox(DataUpdate=System.Windows.Forms.DataSourceUpdateMode.Never, HelpFile = "csHelp0910.chm"), CsvValue(7)]
     public double Amt_ECssSH
     {
-			// Has no CsvValue, so a CSV import leaves it at its current value, 0 on a new record.
-			// No property of this class takes CSV position 7.
+			// Read from CSV position 7 on import.
 			get {return mAmt_ECssSH;}
 			set {mAmt_ECssSH = value;}
 		}
@@ -365,7 +364,7 @@ namespace BrileNex.eTds0910.Data
 			// Sum of all seven amount fields, worked out on each read. It carries no Data or
 			// Column attribute, so it is never stored. Example: tax 1000, surcharge 100, ECss 20,
 			// ECssSH 10, interest 50, penalty 0 and others 0 give 1180. Amt_ECssSH counts here
-			// even though it has no CSV position.
+			// like the other amounts.
 			get {return Amt_Tax+Amt_Surchrg+Amt_ECss+Amt_ECssSH+Amt_Int+Amt_Penalty+Amt_Others;}
 		}
 

@@ -65,6 +65,7 @@ namespace BrileNex.eTds0910.Data
 
         public Tds_MstBank(long pBank_Id, string pBnk_BSR_Cd, string pBnk_Name)
         {
+            mBank_Id = pBank_Id;
             mBnk_BSR_Cd = pBnk_BSR_Cd;
             mBnk_Name = pBnk_Name;
         }

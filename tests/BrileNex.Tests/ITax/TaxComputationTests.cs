@@ -119,6 +119,18 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
+      public void AdvanceTaxSetsTheLeftoverExemptionOffTheLongTermGain()
+      {
+         AdvTxCalInfo lInfo = new AdvTxCalInfo();
+         lInfo.AtcMn = new Anx_AdvTx_Cal[] {
+            new Anx_AdvTx_Cal { P_Fix_Cd = "ATC_SAL", C_Q1Amt = 100000, C_Q2Amt = 100000, C_Q3Amt = 100000, C_Q4Amt = 100000 },
+            new Anx_AdvTx_Cal { P_Fix_Cd = "ATC_LT20", C_Q1Amt = 100000, C_Q2Amt = 100000, C_Q3Amt = 100000, C_Q4Amt = 100000 } };
+         TaxAdvCal lAtc = new TaxAdvCal(ParamSlabMaster.Instance.GetSlabTable("SI_"), Cly("I"), lInfo);
+         // 60,000 of the 1.6 lakh exemption is left by the salary: 20 % of 40,000 = 8,000, + 3 % cess
+         Assert.Equal(8240, lAtc.mdQTxScEc[3], 6);
+      }
+
+      [Fact]
       public void CompanyPaysMatWhenTenPerCentOfBookProfitIsHigher()
       {
          MyTaxes lTax = Tax(Cly("T"), 0, "FnlRslt_Bp", 100000, "FnlOrg_BpBukProf", 1000000);

@@ -53,6 +53,9 @@ namespace BrileNex.Tests.Utilities
          using (MdiClient lClient = new MdiClient())
          {
             Mst_Cly_Off lCly = lClient.NewClient("S", "SINGH");
+            SalaryInfo lNxt = new SalaryInfo { SalariesMn = new[] { new Anx_Sal_Mn { Co_Name = "ACME", Sal_Amt = 400000 } } };
+            lNxt.SetNumbering(lCly.Cust_Id, 2);
+            lClient.Mgr.ITax.SalarySave(lNxt);
             string lFile = TempFile(), lNew = "R" + DateTime.Now.Ticks % 100000;
             lClient.Menu<FrmFileBackup>("Click_MniSingleFileBackup").Backup(lCly.Cust_Id, lFile);
             int lShown = lClient.Messages.Count;
@@ -69,6 +72,8 @@ namespace BrileNex.Tests.Utilities
             Mst_Cly_Off lRestored = lClient.Mgr.ITax.ClientRetrieve(lNew);
             Assert.Equal("SINGH", lRestored.Cust_Nm);
             Assert.NotEqual(lCly.Cust_Id, lRestored.Cust_Id);
+            lClient.Mgr.ITax.CurrentClient = lRestored;
+            Assert.Equal(400000, Assert.Single(lClient.Mgr.ITax.SalaryRetrieve(new SalaryInfo { Year_CN = 2 }).SalariesMn).Sal_Amt);
             Assert.Equal("SINGH", lClient.Mgr.ITax.ClientRetrieve(lCly.Cust_Id).Cust_Nm);
             File.Delete(lFile);
             lClient.Logout();

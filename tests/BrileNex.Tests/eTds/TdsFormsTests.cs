@@ -330,6 +330,27 @@ namespace BrileNex.Tests.eTds
       }
 
       [Fact]
+      public void ChallanImportedFromACsvFileKeepsItsHigherEducationCess()
+      {
+         Seed(false);
+         string lFile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".csv");
+         // section, BSR code, serial, date, tax, surcharge, cess, S&H cess, interest, penalty, others
+         File.WriteAllText(lFile, "194C,0510001,00042,07/05/2009,1000,0,20,10,0,0,0\r\n");
+         FrmTds_ChllnRaw f = TdsClient.Open(new FrmTds_ChllnRaw(c.Services, TdsFormNo.F26Q, 1, TdsChllnMode.Raw26Q, TdsDeMode.Raw26Q));
+         TdsClient.AnsweringBoxes<Form>(() => TdsClient.Click(f, "btnImportCsv"), d =>
+         {
+            if (d.GetType().Name != "DialogForm") return;
+            FileDialog lFd = (FileDialog)BrileNex.Tests.ITax.ITaxClient.Field(d, "owner");
+            ((ComboBox)BrileNex.Tests.ITax.ITaxClient.Field(lFd, "fileNameComboBox")).Text = lFile;
+            BrileNex.Tests.ITax.ITaxClient.Call(lFd, "OnClickOpenSaveButton", lFd, EventArgs.Empty);
+         });
+         File.Delete(lFile);
+         Tds_Challan lRow = (Tds_Challan)((DataGridView)TdsClient.Find(f, "dgvTdsChallan")).Rows[0].DataBoundItem;
+         Assert.Equal(10, lRow.Amt_ECssSH);
+         Assert.Equal(1030, lRow.Tot_TaxDepostd);
+      }
+
+      [Fact]
       public void DeducteesOfTheQuarterTypedForItsChallanAreSaved()
       {
          Seed(false);

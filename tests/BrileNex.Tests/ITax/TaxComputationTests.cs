@@ -108,6 +108,18 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
+      public void Sec234CSetsTheShortTermLossOffTheLongTermGain()
+      {
+         Mst_Cly_Off lCly = Cly("I");
+         AstPdInfo lAst = new AstPdInfo { TxSec234_AB = new Anx_Tax_Pd_Ast() };
+         Dictionary<string, Anx_Fnl_Vals> lVals = Vals("FnlOrg_Sal", 500000, "CGLT_Q15J", 200000, "CGST_Q15J", -100000);
+         // by 15 Sep: 55,000 + 10 % of the 1,00,000 of long-term gain left after the short-term loss, + 3 % cess
+         // = 66,950; 30 % of it is 20,085, rounded to 20,100
+         Sec234C l234C = new Sec234C(sSI, lVals, 66950, 0, 0, 0, 0, false, "I", "", lCly, Tax(lCly, 0, "FnlRslt_Sal", 500000), lAst, 0);
+         Assert.Equal(603, l234C.d234cAmt[0]);
+      }
+
+      [Fact]
       public void AdvanceTaxOfNextYearFallsDueInInstalments()
       {
          AdvTxCalInfo lInfo = new AdvTxCalInfo();

@@ -751,7 +751,6 @@ namespace BrileNex.ITax0910.Data
         public Anx_Misc_Prm[] SpclIncmMn { get; set; } = new Anx_Misc_Prm[0];
         public bool HasData { get { return SpclIncmMn.Length > 0; } }
         protected override string ModuleName { get { return eModules.m10E1ED2U.ToString(); } }
-        protected override string NotesModule { get { return eModules.m10E1ED1EU10E1E.ToString(); } }
 
         public void SetCustIdModuleCtr(long pCustId) { Number(pCustId, SpclIncmMn); }
     }

@@ -371,6 +371,13 @@ namespace BrileNex.Tests.Utilities
             string lSheet = Assert.Single(lClient.Reports);
             Assert.Contains("TIME SHEET REGISTER", lSheet);
             Assert.Matches(lCly.Cust_Cd + " THAKUR.*Salary.*" + new DateTime(lKey).ToString("dd/MM/yyyy") + @".*\b0:01\b", lSheet.Replace("\n", " "));
+
+            // a range the File # has no session in: Delete deletes none of its sessions
+            ((DateTimePicker)Field(lFrm, "dtpSsnFrom")).Value = new DateTime(2009, 4, 1);
+            ((DateTimePicker)Field(lFrm, "dtpSsnTo")).Value = new DateTime(2009, 4, 2);
+            Handler(lFrm, "btnFilter_Click");
+            Handler(lFrm, "btnDelSession_Click");
+            Assert.Contains(lClient.Mgr.AccessMgmt.SessionRetrieve(new SessionInfo()).Sessions, s => s.Cust_Id == lCly.Cust_Id);
             lClient.Logout();
          }
       }

@@ -96,12 +96,16 @@ namespace BrileNex.Tests.ITax
          Anx_Cg_Mn lSale = new Anx_Cg_Mn { Cg_Module = iCGMode.ShortTerm, Cg_Name = "Shares of X", Sale_Value = 90000, Cost_Value = 60000 };
          lSale.IndividualExpenses = new[] { new Anx_Cg_Othr { P_Fix_Cd = "04STEx", Cg_Amt = 500, Cg_Module = iCGMode.ShortTerm } };
          lInfo.MainItems = new[] { lSale };
+         lInfo.DmdGainST = new[] { new Anx_Cg_Othr { P_Fix_Cd = "04STDg_54", Cg_Amt = 700, Cg_Module = iCGMode.ShortTerm } };
          lInfo.SetNumbering(mCustId);
+         mITax.CgSave(lInfo);
+         // saved again, it replaces the first
          mITax.CgSave(lInfo);
 
          CgInfo lRead = mITax.CgRetrieve(Req(new CgInfo(1)));
          Assert.Equal(90000, Assert.Single(lRead.MainItems).Sale_Value);
          Assert.Equal(500, Assert.Single(lRead.MainItems[0].IndividualExpenses).Cg_Amt);
+         Assert.Equal(700, Assert.Single(lRead.DmdGainST).Cg_Amt);
          Assert.True(lRead.HasData(eModules.Capitalstcg));
          Assert.False(lRead.HasData(eModules.Capitallstcg));
       }

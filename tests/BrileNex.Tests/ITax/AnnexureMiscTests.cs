@@ -63,6 +63,8 @@ namespace BrileNex.Tests.ITax
          Assert.Equal(new[] { "LOTTERY WINNINGS", "PUZZLE PRIZE" }, lRead.SpclIncmMn.Select(m => m.M_Desc));
          Assert.Equal("115BB", lRead.SpclIncmMn[0].P_Sections);
          Assert.Equal("Prize won in March", lRead.AnxNotes.Anx_Note);
+         // the note is the special income's own, not the exempt income's
+         Assert.Equal("", mCl.Gui.XmptIncmRetrieve(new XmptIncmInfo()).AnxNotes.Anx_Note);
          Assert.Equal(70000, mCl.FnlVals()["FnlOrg_SpclRtIncm"]);
          ITaxClient.Handler(lFrm, "ClickBtnReport");
          string lText = mCl.Reports.Single();

@@ -43,6 +43,7 @@ namespace BrileNex.Fa0910.Reports
         public RoCostCntrSmry(iClientInterface pClientInterface, Mst_Cly_Off pClientInfo, bool pDisplayReport, FaClyAccInfo pCurr, FaClyAccInfo pNext)
             : base(pClientInfo, eModules.Costing_central_summary, pDisplayReport)
             {
+            mClientInterface = pClientInterface;
             mCurrAccInfo = pCurr;
             mNextAccInfo = pNext;
             }

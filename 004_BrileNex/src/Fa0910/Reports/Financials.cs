@@ -50,6 +50,7 @@ namespace BrileNex.Fa0910.Reports {
         /// </summary>
         public RoStFormingAcc(iClientInterface pClientInterface, Mst_Cly_Off pClientInfo, ITax0910.Data.UserParamInfo upInfo, bool pDisplayReport, FaClyAccInfo pCurrAccInfo, FaClyAccInfo pNextAccInfo)
             : base(pClientInfo, eModules.ModuleFinance, pDisplayReport) {
+            mClientInterface = pClientInterface;
             mCurrAccInfo = pCurrAccInfo;
             mNextAccInfo = pNextAccInfo;
             UserParams.AddRange(upInfo.UserPrm);
@@ -547,6 +548,7 @@ namespace BrileNex.Fa0910.Reports {
         #endregion
         public RoVchrReg(iClientInterface pClientInterface, Mst_Cly_Off pClientInfo, bool pDisplayReport, FaClyAccInfo pCurr, FaClyAccInfo pNext)
             : base(pClientInfo, eModules.FaVchrReg, pDisplayReport) {
+            mClientInterface = pClientInterface;
         }
 
         #region public propeties

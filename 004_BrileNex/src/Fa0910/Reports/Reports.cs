@@ -305,6 +305,7 @@ namespace BrileNex.Fa0910.Reports
             FaClyAccInfo pNext)
             : base(pClientInfo, eModules.RepOpt_Fa_AS, pDisplayReport)
         {
+            mClientInterface = pClientInterface;
             mCurrAccInfo = pCurr;
             mNextAccInfo = pNext;
         }
@@ -443,6 +444,7 @@ namespace BrileNex.Fa0910.Reports
             FaClyAccInfo pNextAccInfo)
             : base(pClientInfo, eModules.RepOpt_Fa_DR, pDisplayReport)
         {
+            mClientInterface = pClientInterface;
             mCurrAccInfo = pCurrAccInfo;
             mNextAccInfo = pNextAccInfo;
             
@@ -1100,6 +1102,7 @@ namespace BrileNex.Fa0910.Reports
         public RoCusRepPrepManual(iClientInterface pClientInterface, Mst_Cly_Off pClientInfo)
             : base(pClientInfo, eModules.RepOpt_Fa_CUS, false)
         {      
+            mClientInterface = pClientInterface;
         }
         #endregion Constructor
 
@@ -1128,6 +1131,7 @@ namespace BrileNex.Fa0910.Reports
         public RoCusRepPrep(iClientInterface pClientInterface, Mst_Cly_Off pClientInfo, Boolean pDisplayReport, Fa_Cus_Rep_Prop pCusRepProp,
             FaClyAccInfo pCurr, FaClyAccInfo pNext) : base (pClientInfo, eModules.RepOpt_Fa_CUS, pDisplayReport)
         {
+            mClientInterface = pClientInterface;
             mCurrAccInfo = pCurr;
             mNextAccInfo = pNext;
             mFaCusRepProp = pCusRepProp;

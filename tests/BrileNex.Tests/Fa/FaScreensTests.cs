@@ -107,6 +107,19 @@ namespace BrileNex.Tests.Fa
       }
 
       [Fact]
+      public void AVoucherIsTakenWithTheRepeatedAccountsCheckTicked()
+      {
+         Dictionary<string, Fa_Cly_Acc> lAccs = mCl.Accounts();
+         FrmFaClyTrans lTrans = mCl.Open(new FrmFaClyTrans(mCl.Ci));
+         Ctl<CheckBox>(lTrans, "cbxRepeatAccs").Checked = true;
+         Voucher(lTrans, "10/06/2008", lAccs["Bank Account"], lAccs["Professional Fees"], 30000);
+
+         Assert.Empty(mCl.Errors);
+         Assert.DoesNotContain(mCl.Messages, m => m.Contains("Repeated"));
+         Assert.Single(mCl.Fa.FaTranRetrieve(new TranInfo(1) { CustId = 11 }).TranMns);
+      }
+
+      [Fact]
       public void TheTrialBalanceTallies()
       {
          mCl.EnterTheYearsVouchers();

@@ -120,6 +120,22 @@ namespace BrileNex.Tests.Fa
       }
 
       [Fact]
+      public void ADepreciationRateTypedBeforeTurningToTheNextYearIsSavedForTheYearShown()
+      {
+         Dictionary<string, Fa_Cly_Acc> lAccs = mCl.Accounts();
+         DprctnInfo lDpr = new DprctnInfo(1) { CustId = 11, DprMns = new[] { new Fa_Cly_DprMn { Acc_Code = lAccs["Furniture & Fixtures"].Acc_Code, Dpr_Rate = 10 } } };
+         mCl.Fa.FaDprnSave(lDpr);
+         FrmFaClyDprn lDprn = mCl.Open(new FrmFaClyDprn(mCl.Ci));
+         TypeCell(Ctl<DataGridView>(lDprn, "dgvDprctn"), 1, 0, "15");
+         Ctl<CheckBox>(lDprn, "cbxNextYear").Checked = true; // the save prompt answered Yes
+         Pump();
+
+         Assert.Empty(mCl.Errors);
+         Assert.Equal(15, Assert.Single(mCl.Fa.FaDprnRetrieve(new DprctnInfo(1) { CustId = 11 }).DprMns).Dpr_Rate);
+         Assert.Empty(mCl.Fa.FaDprnRetrieve(new DprctnInfo(2) { CustId = 11 }).DprMns);
+      }
+
+      [Fact]
       public void TheTrialBalanceTallies()
       {
          mCl.EnterTheYearsVouchers();

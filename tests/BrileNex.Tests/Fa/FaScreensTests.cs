@@ -176,6 +176,27 @@ namespace BrileNex.Tests.Fa
       }
 
       [Fact]
+      public void AFirmsSummarisedBalanceSheetBalancesWhenTwoPartnersShareALoss()
+      {
+         Dictionary<string, Fa_Cly_Acc> lAccs = mCl.Accounts();
+         lAccs["Capital Account"].Profit_Ratio = 50;
+         Fa_Cly_Acc lOther = new Fa_Cly_Acc { Fa_Grp_Id = lAccs["Capital Account"].Fa_Grp_Id, Acc_Name = "Second Partner", Acc_Type = 1, Profit_Ratio = 50 };
+         mCl.Fa.FaClyAccSave(new FaClyAccInfo(1) { CustId = 11, MstClyAccMn = lAccs.Values.Concat(new[] { lOther }).ToArray() });
+         FrmFaClyTrans lTrans = mCl.Open(new FrmFaClyTrans(mCl.Ci));
+         Voucher(lTrans, "01/05/2008", lAccs["Cash-in-Hand"], lAccs["Capital Account"], 50000);
+         Voucher(lTrans, "15/07/2008", lAccs["Rent"], lAccs["Cash-in-Hand"], 12000);
+         lTrans.Close();
+         mCl.Client.Status = "P"; // a firm
+         mCl.OnOptions += f => ((ComboBox)f.Controls["cmbBS_PryntStyle"]).SelectedValue = 2; // Summarised
+         mCl.FaReports.BalSheet();
+
+         string lRep = Assert.Single(mCl.Reports);
+         // each partner's share of the loss of 12,000 is 6,000
+         Assert.Matches(@"CAPITAL A/c +12,000\.00", lRep);
+         Assert.DoesNotContain("D i f f e r e n c e", lRep);
+      }
+
+      [Fact]
       public void TheCostCentreSummaryGivesAFirmsPartnersTheirShareOfProfit()
       {
          mCl.EnterTheYearsVouchers();

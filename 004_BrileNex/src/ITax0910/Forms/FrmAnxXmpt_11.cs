@@ -336,6 +336,7 @@ namespace BrileNex.ITax0910.Forms
         {
             npcXI_11.ClearParamAmounts(mParams);
             npcXI_DmdI.ClearParamAmounts(MasterParams.Instance["074", 6]);
+            ControlsChangedHandler(sender, e);
         }
 
 		#endregion

@@ -393,6 +393,7 @@ namespace BrileNex.ITax0910.Forms
             {
                 npcIfos.ClearParamAmounts(mPrmIncm);
                 npcIfosDed.ClearParamAmounts(mPrmDed);
+                ControlsChanged = true;
             }
         }
 

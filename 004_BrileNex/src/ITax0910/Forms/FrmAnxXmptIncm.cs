@@ -204,6 +204,7 @@ internal class FrmAnxXmptIncm : Form {
 
 	private void ClickBtnClear(object sender, EventArgs e) {
 		npcXmptIncm.ClearParamAmounts(mParams);
+		ControlsChangedHandler(sender, e);
 		return;
 	}	//	method: ClickBtnClear
 

@@ -629,6 +629,7 @@ namespace BrileNex.ITax0910.Forms
                 mblCgCmnExps.Clear();
                 mblStDmdGn.Clear();
                 mblLtDmdGn.Clear();
+                ControlsChanged = true;
             }
         }
         /// <summary>

@@ -356,7 +356,7 @@ namespace BrileNex.ITax0910.Forms
 				  System.IO.FileStream importedFile = null;
 				  try
 				  {
-					  importedFile = new System.IO.FileStream(this.ofdCsvImport.FileName, System.IO.FileMode.Open);
+					  importedFile = new System.IO.FileStream(this.ofdCsvImport.FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
 					  tattva2.csv.CsvSerializer<BrileNex.ITax0910.Data.Anx_Cg_Mn> csvDeser = new tattva2.csv.CsvSerializer<BrileNex.ITax0910.Data.Anx_Cg_Mn>();
 					  BrileNex.ITax0910.Data.Anx_Cg_Mn[] importedRows = csvDeser.DeSerialize(importedFile);
 

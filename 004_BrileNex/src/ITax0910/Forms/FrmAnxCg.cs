@@ -1140,7 +1140,7 @@ namespace BrileNex.ITax0910.Forms
                 try
                 {
                     // - - - Load and serialize
-                    fFileStrm = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+                    fFileStrm = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     CsvSerializer<Anx_Cg_Mn> fCsvSrlzr = new CsvSerializer<Anx_Cg_Mn>(fCsvConfig);
                     fCsvSrlzr.BadRecord += new CsvSerializer<Anx_Cg_Mn>.BadRecordHandler(csvSrlzr_BadRecord);
                     Anx_Cg_Mn[] fImportedRows = fCsvSrlzr.DeSerialize(fFileStrm);

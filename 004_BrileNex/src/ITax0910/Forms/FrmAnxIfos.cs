@@ -498,7 +498,7 @@ namespace BrileNex.ITax0910.Forms
 					FileStream fs = null;
 					try
 					{
-						fs = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+						fs = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
 						CsvSerializer<Anx_Ifos_Mn> csvm = new CsvSerializer<Anx_Ifos_Mn>();
 

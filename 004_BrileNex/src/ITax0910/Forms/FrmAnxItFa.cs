@@ -789,10 +789,9 @@ namespace BrileNex.ITax0910.Forms
 
         try
           {
-          // FileMode.Open requires the file to exist. This constructor also asks for read/write
-          // access, so a missing or read-only file throws, and the catch below reports it through
-          // DisplayException.
-          fStr = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+          // FileMode.Open requires the file to exist, so a missing file throws, and the catch below
+          // reports it through DisplayException.
+          fStr = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
           CsvSerializer<Data.Anx_ItFa> csv = new CsvSerializer<Data.Anx_ItFa>();
           Data.Anx_ItFa[] voyuerRows = csv.DeSerialize(fStr);
@@ -955,7 +954,7 @@ namespace BrileNex.ITax0910.Forms
 
         try
           {
-          fStr = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+          fStr = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
           CsvSerializer<Data.Anx_ItFa> csv = new CsvSerializer<Data.Anx_ItFa>();
           Data.Anx_ItFa[] voyuerRows = csv.DeSerialize(fStr);
@@ -1045,7 +1044,7 @@ namespace BrileNex.ITax0910.Forms
 
         try
           {
-          fStr = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+          fStr = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
           CsvSerializer<Data.Anx_ItFa> csv = new CsvSerializer<Data.Anx_ItFa>();
           Data.Anx_ItFa[] voyuerRows = csv.DeSerialize(fStr);
@@ -1108,7 +1107,7 @@ namespace BrileNex.ITax0910.Forms
 
         try
           {
-          fStr = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+          fStr = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
           CsvSerializer<Data.Anx_ItFa_Qd> csv = new CsvSerializer<Data.Anx_ItFa_Qd>();
           Data.Anx_ItFa_Qd[] voyuerRows = csv.DeSerialize(fStr, "CSV-TRDG");
@@ -1156,7 +1155,7 @@ namespace BrileNex.ITax0910.Forms
 
         try
           {
-          fStr = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+          fStr = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
           CsvSerializer<Data.Anx_ItFa_Qd> csv = new CsvSerializer<Data.Anx_ItFa_Qd>();
           Data.Anx_ItFa_Qd[] voyuerRows = csv.DeSerialize(fStr, "CSV-RM");
@@ -1202,7 +1201,7 @@ namespace BrileNex.ITax0910.Forms
 
         try
           {
-          fStr = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+          fStr = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
           CsvSerializer<Data.Anx_ItFa_Qd> csv = new CsvSerializer<Data.Anx_ItFa_Qd>();
           Data.Anx_ItFa_Qd[] voyuerRows = csv.DeSerialize(fStr, "CSV-FG");

@@ -947,7 +947,7 @@ namespace BrileNex.ITax0910.Forms
                 interpreter.Trimming = Trimming.Both;
                 try
                 {
-                    stream = new FileStream(this.ofdCsvImport.FileName, FileMode.Open);
+                    stream = new FileStream(this.ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     CsvSerializer<Anx_Tax_Pd_Ast> csvData = new CsvSerializer<Anx_Tax_Pd_Ast>(interpreter);
                     Anx_Tax_Pd_Ast[] tcs = csvData.DeSerialize(stream,"CSV-Tcs");
                     // The count shown is taken before RefineData, so it can be larger than the
@@ -987,7 +987,7 @@ namespace BrileNex.ITax0910.Forms
                 interpreter.Trimming = Trimming.Both;
                 try
                 {
-                    stream = new FileStream(this.ofdCsvImport.FileName, FileMode.Open);
+                    stream = new FileStream(this.ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     CsvSerializer<Anx_Tax_Pd_Ast> csvData = new CsvSerializer<Anx_Tax_Pd_Ast>(interpreter);
                     Anx_Tax_Pd_Ast[] tds = csvData.DeSerialize(stream, "CSV-Tds");
                     MessageBox.Show("FOUND Entries : " + tds.Length, "Imported Entries . . .",
@@ -1018,7 +1018,7 @@ namespace BrileNex.ITax0910.Forms
             {
                 try
                 {
-                    stream = new FileStream(this.ofdCsvImport.FileName, FileMode.Open);
+                    stream = new FileStream(this.ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     // This import uses the serializer's default configuration, unlike the TDS and
                     // TCS imports, which set a header row and trimming.
                     CsvSerializer<Anx_Tax_Pd_Ast> csvData = new CsvSerializer<Anx_Tax_Pd_Ast>();

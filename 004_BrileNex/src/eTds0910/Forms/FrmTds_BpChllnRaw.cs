@@ -1057,7 +1057,7 @@ namespace BrileNex.eTds0910.Forms
             System.IO.FileStream lFileIn = null;
             try
             {
-               lFileIn = new System.IO.FileStream(ofdCsvImport.FileName, System.IO.FileMode.Open);
+               lFileIn = new System.IO.FileStream(ofdCsvImport.FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
                tattva2.csv.CsvSerializer<Tds_DataNtry> lDeser =
                new tattva2.csv.CsvSerializer<Tds_DataNtry>(lConfig);
                Tds_DataNtry[] lImported = lDeser.DeSerialize(lFileIn, "CSV-Raw");

@@ -524,7 +524,7 @@ namespace BrileNex.eTds0910.Forms {
                 System.IO.FileStream stream = null;
                 try {
                     //
-                    stream = new System.IO.FileStream(ofdCsvImport.FileName, System.IO.FileMode.Open);
+                    stream = new System.IO.FileStream(ofdCsvImport.FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
                     CsvSerializer<Tds_DataNtry> csvSz = new CsvSerializer<Tds_DataNtry>(cfg);
                     Tds_DataNtry[] data=null;
                     // Form 1 reads with the "CSV-SRaw" layout, other forms with "CSV-Raw".

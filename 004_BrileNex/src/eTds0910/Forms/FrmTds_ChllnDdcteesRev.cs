@@ -983,7 +983,7 @@ namespace BrileNex.eTds0910.Forms
         FileStream mFilStrm = null;
         try
         {
-          mFilStrm = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+          mFilStrm = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
           CsvSerializer<Tds_DataNtry> mCsvSr =
             new CsvSerializer<Tds_DataNtry>(mCsvConfg);
           Tds_DataNtry[] mCsvDetls = null;

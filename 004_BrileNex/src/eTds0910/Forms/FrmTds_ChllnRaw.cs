@@ -818,7 +818,7 @@ namespace BrileNex.eTds0910.Forms
                 FileStream strm = null;
                 try
                 {
-                    strm = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+                    strm = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     csv.CsvSerializer<Tds_Challan> oCsvS = new csv.CsvSerializer<Tds_Challan>();
                     Tds_Challan[] ardatoCsv = oCsvS.DeSerialize(strm);
                     int totRows = ardatoCsv.Length;
@@ -1206,7 +1206,7 @@ namespace BrileNex.eTds0910.Forms
                 FileStream strm = null;
                 try
                 {
-                    strm = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+                    strm = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     csv.CsvSerializer<Tds_Sal_Mn> oCsvS = new csv.CsvSerializer<Tds_Sal_Mn>();
                     Tds_Sal_Mn[] ardatoCsv = oCsvS.DeSerialize(strm);
                     int totRows = ardatoCsv.Length;
@@ -1397,7 +1397,7 @@ namespace BrileNex.eTds0910.Forms
                 FileStream strm = null;
                 try
                 {
-                    strm = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+                    strm = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     csv.CsvSerializer<Tds_DataNtry> oCsvS = new csv.CsvSerializer<Tds_DataNtry>(oConfig);
                     Tds_DataNtry[] ardatoCsv = null;
                     if (mFormNo == TdsFormNo.F24Q)

@@ -1079,7 +1079,7 @@ namespace BrileNex.eTds0910.Forms {
 
                 FileStream lStrm = null;
                 try {
-                    lStrm = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+                    lStrm = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     CsvSerializer<Tds_Challan> lDsr = new CsvSerializer<Tds_Challan>();
 
                     Tds_Challan[] lRowsCsv = (Tds_Challan[])lDsr.DeSerialize(lStrm);

@@ -414,7 +414,7 @@ namespace BrileNex.eTds0910.Forms
                 {
                     // FileMode.Open needs the file to exist. Any failure, including in
                     // deserialising, ends in DisplayException.
-                    lFs = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+                    lFs = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                     CsvSerializer<Tds_Data_Int> lCsvImporter = new CsvSerializer<Tds_Data_Int>();
                     Tds_Data_Int[] lImported = lCsvImporter.DeSerialize(lFs);

@@ -61,6 +61,22 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
+      public void ValueTypedAfterTheOtherRateGivesItsServiceTax()
+      {
+         mCl.NewClient("ST5", "F");
+         mCl.Gui.STaxMstSave(new STaxMstInfo { STxMstMn = new[] { new SrvcTax_Mst { Cust_Id = mCl.Gui.CurrentClient.Cust_Id, Assee_Name = "ACME CONSULTANTS", RegNo_Premise = "AAACA1234FST001" } } });
+         FrmSrvcTxRet lRet = ITaxClient.Open(new FrmSrvcTxRet(mCl.Ci));
+         ((ComboBox)FormsUtils.FindControl("cmbCategory", lRet)).SelectedValue = "160";
+         // "Other %" and then the value taxed at it, as the columns run: 10% of 20,000
+         DataGridView l3F1 = (DataGridView)FormsUtils.FindControl("dgv_3F1", lRet);
+         ScreenClient.TypeCell(l3F1, l3F1.Columns["dgvc3F1_R_Amt13"].Index, 0, "10");
+         ScreenClient.TypeCell(l3F1, l3F1.Columns["dgvc3F1_R_Amt15"].Index, 0, "20000");
+         Assert.Equal(new object[] { "2,000", "40", "20" },
+            new[] { "dgvc3F1_R_Amt16", "dgvc3F1_R_Amt17", "dgvc3F1_R_Amt18" }.Select(c => l3F1.Rows[0].Cells[c].FormattedValue).ToArray());
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
       public void ReturnOptionsOfferOnlyThePremisesWithAReturn()
       {
          mCl.NewClient("ST3", "F");

@@ -77,6 +77,20 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
+      public void APremiseTypedAndClosedIsSavedOnTheSavePrompt()
+      {
+         mCl.NewClient("ST6", "F");
+         FrmSrvcTxMst lMst = ITaxClient.Open(new FrmSrvcTxMst(mCl.Ci));
+         ((TextBox)FormsUtils.FindControl("tbAssee_Name", lMst)).Text = "ACME CONSULTANTS";
+         ((TextBox)FormsUtils.FindControl("tbRegNo_Premise", lMst)).Text = "AAACA1234FST001";
+         // closed without Save: the prompt is answered Yes
+         lMst.Close();
+         ITaxClient.Pump();
+         Assert.Equal("ACME CONSULTANTS", mCl.Gui.STaxMstRetrieve(new STaxMstInfo()).STxMstMn.Single().Assee_Name);
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
       public void ReturnOptionsOfferOnlyThePremisesWithAReturn()
       {
          mCl.NewClient("ST3", "F");

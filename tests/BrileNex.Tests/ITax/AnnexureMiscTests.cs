@@ -44,6 +44,19 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
+      public void AMinorTypedAndClosedIsSavedOnTheSavePrompt()
+      {
+         mCl.NewClient("M3", "I");
+         FrmAnxMinor lFrm = ITaxClient.Open(new FrmAnxMinor(mCl.Ci));
+         ((TextBox)FormsUtils.FindControl("tbM_Desc", lFrm)).Text = "KUMAR M4";
+         // closed without Save: the prompt is answered Yes
+         lFrm.Close();
+         ITaxClient.Pump();
+         Assert.Equal("KUMAR M4", mCl.Gui.MinorRetrieve().Children.Single().Name);
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
       public void SpecialRateIncomeTypedRowByRowIsSavedWithItsNoteAndItsAnnexureTotalsIt()
       {
          mCl.NewClient("R1", "I");

@@ -85,6 +85,20 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
+      public void VoluntaryRetirementPastTheCapInEarlierYearsIsTaxedOnlyOnWhatCameThisYear()
+      {
+         Mst_Cly_Off lCly = mCl.NewClient("S4", "I");
+         // 2,00,000 now after 6,00,000 in earlier years, past the 5,00,000 of sec. 10(10C): nothing is exempt
+         Anx_Sal_Othr lVr = new Anx_Sal_Othr { P_Fix_Cd = "01_Mn_VolRtrmnt", Amt1 = 200000, Amt2 = 600000 };
+         SalaryInfo lSal = new SalaryInfo { SalariesMn = new[] { new Anx_Sal_Mn { Co_Name = "ACME", Sal_Amt = 300000, OthersAllc = new[] { lVr } } } };
+         lSal.SetNumbering(lCly.Cust_Id, 1);
+         mCl.Gui.SalarySave(lSal);
+         mCl.Rep.Salary(false);
+         Assert.Equal(500000, mCl.FnlVals()["FnlOrg_Sal"]);
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
       public void SalaryTdsTakenIntoTheTdsModuleIsCreditedInTheStatementOfIncome()
       {
          mCl.NewClient("S2", "I");

@@ -122,6 +122,24 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
+      public void PensionSchemeContributionUs80CCDIsAllowedNoMoreThanWasPaid()
+      {
+         Mst_Cly_Off lCly = mCl.NewClient("D3", "I");
+         SalaryInfo lSal = new SalaryInfo { SalariesMn = new[] { new Anx_Sal_Mn { Co_Name = "ACME", Sal_Amt = 300000 } } };
+         lSal.SetNumbering(lCly.Cust_Id, 1);
+         mCl.Gui.SalarySave(lSal);
+         mCl.Rep.Salary(false);
+         // 10,000 paid: below 10 % of salary (30,000) and below what 45,000 under 80C leaves of 1,00,000
+         D6aInfo lD6a = new D6aInfo { D80cMn = new[] { new Anx_D6a_Mn { P_Fix_Cd = "061_80cPPF", D_Amt1 = 45000 } },
+            D6aMn = new[] { new Anx_D6a_Mn { P_Fix_Cd = "062_80CCD", D_Amt1 = 10000 } } };
+         lD6a.SetCustId_Ctr(lCly.Cust_Id, 1);
+         mCl.Gui.D6aSave(lD6a);
+         mCl.Rep.Duc6a(false);
+         Assert.Equal(10000, mCl.FnlVals()["062_80CCD"]);
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
       public void ReliefsUs89And90AreSavedAndComeBackInTheirGrids()
       {
          mCl.NewClient("D2", "I");

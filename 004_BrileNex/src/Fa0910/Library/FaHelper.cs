@@ -40,14 +40,17 @@ namespace BrileNex.Fa0910.Library
         #endregion
 
         /// <summary>
-        /// Builds from data already retrieved; the period is always the fixed range set here,
-        /// whatever pYearCN is.
+        /// Builds from data already retrieved; only year 2 moves the period, any other year keeps
+        /// the field defaults.
         /// </summary>
         public FaHelper(int pYearCN, FaMiscInfo pMiscInfo, TranInfo pTranInfo)
         {
             mYearCN = pYearCN;
-            mFromDate = new DateTime(2009, 4, 1);
-            mToDate = new DateTime(ConstantsYears.EYr, 4, 1);
+            if (mYearCN == 2)
+            {
+                mFromDate = new DateTime(2009, 4, 1);
+                mToDate = new DateTime(ConstantsYears.EYr, 4, 1);
+            }
             SetRetrievedData(pMiscInfo, pTranInfo);
             ClassifyIntoCollections();
             CountProfit();

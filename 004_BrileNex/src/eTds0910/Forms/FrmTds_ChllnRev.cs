@@ -1569,7 +1569,7 @@ namespace BrileNex.eTds0910.Forms {
 
             if (lShowNewDr) { lDdctee = NewDdctee(pDdcteeCd); }
             else {
-                mFrmFileNoList.ShowDialog(pDdcteeCd.ToUpper());
+                mFrmFileNoList.ShowDialog((pDdcteeCd ?? "").ToUpper());
                 if (mFrmFileNoList.SelectedParty != null) { lDdctee = mFrmFileNoList.SelectedParty; }
             }
 

@@ -1131,7 +1131,7 @@ namespace BrileNex.eTds0910.Forms
             {
                 // The list is searched with the code in upper case, matching the upper-case typing
                 // forced in dgvDdctees_EditingControlShowing.
-                mFrmFileNoList.ShowDialog(pDdcteeCd.ToUpper());
+                mFrmFileNoList.ShowDialog((pDdcteeCd ?? "").ToUpper());
                 if (mFrmFileNoList.SelectedParty != null)
                 {
                     selctdPrty = mFrmFileNoList.SelectedParty;

@@ -559,6 +559,7 @@ namespace BrileNex.eTds0910.Forms
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "FrmTds_Sal_6A_Rev";
+			this.FormClosing += new FormClosingEventHandler(this.FrmClsg_SalOthrs);
 			this.ShowIcon = false;
 			this.StartPosition = FormStartPosition.CenterParent;
 			this.Shown += new EventHandler(this.FrmTds_Rev_Shown);

@@ -190,6 +190,19 @@ namespace BrileNex.Tests.eTds
       }
 
       [Fact]
+      public void LedgerCountsACreditOfTheFirstDayOfTheYearOnce()
+      {
+         Tds_DataNtry lNtry = new Tds_DataNtry { Cust_Id = c.CustId, Ctr = 1, DE_Module = TdsDeMode.Data26Q, Ddee_Id = Seed().Ddee_Id, Tds_SectnCd = "194C", Ntry_Type = TdsNtryType.Credit, Cr_Pay_Date = new DateTime(2009, 4, 1), Cr_Pay_Amt = 50000 };
+         c.Services.Tds.TdsDataNtrySave(new Tds_DataNtryInfo { CustId = c.CustId, DE_Module = TdsDeMode.Data26Q, TdsNtrys = new[] { lNtry } });
+         List<string> lShown = TdsClient.AnsweringBoxes(() => c.Services.TdsRepManager.Tds_Ledger());
+         Assert.Empty(c.Errors);
+         // no opening balance: the credit is listed, and the totals are its 50,000 alone
+         Assert.Contains("\tOpening Balance\t\t-\t-", Assert.Single(lShown));
+         Assert.Contains("01/04/2009\t\tCr\t-\t50,000", lShown[0]);
+         Assert.EndsWith("\t\t\t50,000\t50,000", lShown[0].TrimEnd());
+      }
+
+      [Fact]
       public void TdsSummaryTotalsTheTaxComputedOnEachDeductee()
       {
          SaveComputedPayment(Seed(), 0);

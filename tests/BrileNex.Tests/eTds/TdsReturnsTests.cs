@@ -203,6 +203,23 @@ namespace BrileNex.Tests.eTds
       }
 
       [Fact]
+      public void ChallanDeducteeRegisterOfAMonthListsOnlyTheChallansOfThatMonth()
+      {
+         Tds_MstDdctee lDd = Seed();
+         c.SaveQuarter1(TdsFormNo.F26Q, "194C", lDd);
+         SaveComputedPayment(lDd, 2, new DateTime(2009, 6, 7));
+         List<string> lShown = TdsClient.AnsweringBoxes<FrmRepOptsGrid>(() => c.Services.TdsRepManager.TdsChllnDdcteeReg(), d =>
+         {
+            ((RoTds_ChllnBpDetls)((PropertyGrid)d.Controls.OfType<PropertyGrid>().First()).SelectedObject).CBL_Mnth = 5;
+            d.Proceed();
+         });
+         Assert.Empty(c.Errors);
+         // the May challan only, not the June one of the same section
+         Assert.Contains("1\t00042\t0510001\t1,000\t\t07/05/2009", Assert.Single(lShown));
+         Assert.DoesNotContain("00043", lShown[0]);
+      }
+
+      [Fact]
       public void TdsSummaryTotalsTheTaxComputedOnEachDeductee()
       {
          SaveComputedPayment(Seed(), 0);

@@ -566,6 +566,22 @@ namespace BrileNex.Tests.eTds
       }
 
       [Fact]
+      public void ChapterVIAAmountBeingTypedWhenItsScreenIsClosedIsKept()
+      {
+         System.ComponentModel.BindingList<Tds_Sal_Othr> lOthrs = new System.ComponentModel.BindingList<Tds_Sal_Othr>(new List<Tds_Sal_Othr>());
+         FrmTds_Sal_6A f = TdsClient.Open(new FrmTds_Sal_6A(new Tds_Sal_Mn { De_Name = "Emp One" }, lOthrs, delegate { }));
+         DataGridView g = (DataGridView)TdsClient.Find(f, "dgvSalOthrs");
+         TdsClient.TypeRows(g, new[] { "dgvcSO_O_Desc", "dgvcSO_Ded_Sectn" }, new[] { "PPF", PpfItem(g) });
+         // the amount typed, and the screen closed with the cell still in edit
+         g.CurrentCell = g[g.Columns["dgvcSO_O_Amt"].Index, 0];
+         g.BeginEdit(true);
+         g.EditingControl.Text = "50000";
+         g.NotifyCurrentCellDirty(true);
+         f.Close();
+         Assert.Equal(50000, Assert.Single(lOthrs).O_Amt);
+      }
+
+      [Fact]
       public void EmployeeTypedInTheRevised24QIsSavedWithItsChapterVIA()
       {
          c = new TdsClient(true);

@@ -120,7 +120,7 @@ namespace BrileNex.Tests.Utilities
       }
    }
 
-   /// <summary>Issue 12: login, File #, menus by licence, and the admin jobs, through the client window.</summary>
+   /// <summary>Login, File #, menus by licence, and the admin jobs, through the client window.</summary>
    [Collection("Server")]
    public class ClientAdminTests
    {

@@ -14,7 +14,7 @@ using static BrileNex.Tests.ITax.ITaxClient;
 
 namespace BrileNex.Tests.Utilities
 {
-   /// <summary>Issue 16: backups, restores, copying a File #, mailing and the office registers, from the client window.</summary>
+   /// <summary>Backups, restores, copying a File #, mailing and the office registers, from the client window.</summary>
    [Collection("Server")]
    public class UtilityJobsTests
    {

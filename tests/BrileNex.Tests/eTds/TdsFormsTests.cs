@@ -182,7 +182,7 @@ namespace BrileNex.Tests.eTds
       public static List<string> AnsweringBoxes(Action pJob) { return AnsweringBoxes<Form>(pJob, null); }
    }
 
-   /// <summary>The eTds screens of issue 15, each opened as its menu opens it, on the server's database.</summary>
+   /// <summary>The eTds screens, each opened as its menu opens it, on the server's database.</summary>
    [Collection("Server")]
    public class TdsFormsTests
    {

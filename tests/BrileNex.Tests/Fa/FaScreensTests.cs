@@ -107,6 +107,35 @@ namespace BrileNex.Tests.Fa
       }
 
       [Fact]
+      public void AVoucherIsTakenWithTheRepeatedAccountsCheckTicked()
+      {
+         Dictionary<string, Fa_Cly_Acc> lAccs = mCl.Accounts();
+         FrmFaClyTrans lTrans = mCl.Open(new FrmFaClyTrans(mCl.Ci));
+         Ctl<CheckBox>(lTrans, "cbxRepeatAccs").Checked = true;
+         Voucher(lTrans, "10/06/2008", lAccs["Bank Account"], lAccs["Professional Fees"], 30000);
+
+         Assert.Empty(mCl.Errors);
+         Assert.DoesNotContain(mCl.Messages, m => m.Contains("Repeated"));
+         Assert.Single(mCl.Fa.FaTranRetrieve(new TranInfo(1) { CustId = 11 }).TranMns);
+      }
+
+      [Fact]
+      public void ADepreciationRateTypedBeforeTurningToTheNextYearIsSavedForTheYearShown()
+      {
+         Dictionary<string, Fa_Cly_Acc> lAccs = mCl.Accounts();
+         DprctnInfo lDpr = new DprctnInfo(1) { CustId = 11, DprMns = new[] { new Fa_Cly_DprMn { Acc_Code = lAccs["Furniture & Fixtures"].Acc_Code, Dpr_Rate = 10 } } };
+         mCl.Fa.FaDprnSave(lDpr);
+         FrmFaClyDprn lDprn = mCl.Open(new FrmFaClyDprn(mCl.Ci));
+         TypeCell(Ctl<DataGridView>(lDprn, "dgvDprctn"), 1, 0, "15");
+         Ctl<CheckBox>(lDprn, "cbxNextYear").Checked = true; // the save prompt answered Yes
+         Pump();
+
+         Assert.Empty(mCl.Errors);
+         Assert.Equal(15, Assert.Single(mCl.Fa.FaDprnRetrieve(new DprctnInfo(1) { CustId = 11 }).DprMns).Dpr_Rate);
+         Assert.Empty(mCl.Fa.FaDprnRetrieve(new DprctnInfo(2) { CustId = 11 }).DprMns);
+      }
+
+      [Fact]
       public void TheTrialBalanceTallies()
       {
          mCl.EnterTheYearsVouchers();
@@ -144,6 +173,27 @@ namespace BrileNex.Tests.Fa
          Assert.Matches(@"Capital Account +68,000\.00 +Cash-in-Hand +38,000\.00", lRep);
          Assert.Matches(@"Bank Account +30,000\.00", lRep);
          Assert.Matches(@"-+\s+68,000\.00 +68,000\.00", lRep);
+      }
+
+      [Fact]
+      public void AFirmsSummarisedBalanceSheetBalancesWhenTwoPartnersShareALoss()
+      {
+         Dictionary<string, Fa_Cly_Acc> lAccs = mCl.Accounts();
+         lAccs["Capital Account"].Profit_Ratio = 50;
+         Fa_Cly_Acc lOther = new Fa_Cly_Acc { Fa_Grp_Id = lAccs["Capital Account"].Fa_Grp_Id, Acc_Name = "Second Partner", Acc_Type = 1, Profit_Ratio = 50 };
+         mCl.Fa.FaClyAccSave(new FaClyAccInfo(1) { CustId = 11, MstClyAccMn = lAccs.Values.Concat(new[] { lOther }).ToArray() });
+         FrmFaClyTrans lTrans = mCl.Open(new FrmFaClyTrans(mCl.Ci));
+         Voucher(lTrans, "01/05/2008", lAccs["Cash-in-Hand"], lAccs["Capital Account"], 50000);
+         Voucher(lTrans, "15/07/2008", lAccs["Rent"], lAccs["Cash-in-Hand"], 12000);
+         lTrans.Close();
+         mCl.Client.Status = "P"; // a firm
+         mCl.OnOptions += f => ((ComboBox)f.Controls["cmbBS_PryntStyle"]).SelectedValue = 2; // Summarised
+         mCl.FaReports.BalSheet();
+
+         string lRep = Assert.Single(mCl.Reports);
+         // each partner's share of the loss of 12,000 is 6,000
+         Assert.Matches(@"CAPITAL A/c +12,000\.00", lRep);
+         Assert.DoesNotContain("D i f f e r e n c e", lRep);
       }
 
       [Fact]

@@ -44,6 +44,19 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
+      public void AMinorTypedAndClosedIsSavedOnTheSavePrompt()
+      {
+         mCl.NewClient("M3", "I");
+         FrmAnxMinor lFrm = ITaxClient.Open(new FrmAnxMinor(mCl.Ci));
+         ((TextBox)FormsUtils.FindControl("tbM_Desc", lFrm)).Text = "KUMAR M4";
+         // closed without Save: the prompt is answered Yes
+         lFrm.Close();
+         ITaxClient.Pump();
+         Assert.Equal("KUMAR M4", mCl.Gui.MinorRetrieve().Children.Single().Name);
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
       public void SpecialRateIncomeTypedRowByRowIsSavedWithItsNoteAndItsAnnexureTotalsIt()
       {
          mCl.NewClient("R1", "I");
@@ -63,6 +76,8 @@ namespace BrileNex.Tests.ITax
          Assert.Equal(new[] { "LOTTERY WINNINGS", "PUZZLE PRIZE" }, lRead.SpclIncmMn.Select(m => m.M_Desc));
          Assert.Equal("115BB", lRead.SpclIncmMn[0].P_Sections);
          Assert.Equal("Prize won in March", lRead.AnxNotes.Anx_Note);
+         // the note is the special income's own, not the exempt income's
+         Assert.Equal("", mCl.Gui.XmptIncmRetrieve(new XmptIncmInfo()).AnxNotes.Anx_Note);
          Assert.Equal(70000, mCl.FnlVals()["FnlOrg_SpclRtIncm"]);
          ITaxClient.Handler(lFrm, "ClickBtnReport");
          string lText = mCl.Reports.Single();

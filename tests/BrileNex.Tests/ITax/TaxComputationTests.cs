@@ -108,6 +108,18 @@ namespace BrileNex.Tests.ITax
       }
 
       [Fact]
+      public void Sec234CSetsTheShortTermLossOffTheLongTermGain()
+      {
+         Mst_Cly_Off lCly = Cly("I");
+         AstPdInfo lAst = new AstPdInfo { TxSec234_AB = new Anx_Tax_Pd_Ast() };
+         Dictionary<string, Anx_Fnl_Vals> lVals = Vals("FnlOrg_Sal", 500000, "CGLT_Q15J", 200000, "CGST_Q15J", -100000);
+         // by 15 Sep: 55,000 + 10 % of the 1,00,000 of long-term gain left after the short-term loss, + 3 % cess
+         // = 66,950; 30 % of it is 20,085, rounded to 20,100
+         Sec234C l234C = new Sec234C(sSI, lVals, 66950, 0, 0, 0, 0, false, "I", "", lCly, Tax(lCly, 0, "FnlRslt_Sal", 500000), lAst, 0);
+         Assert.Equal(603, l234C.d234cAmt[0]);
+      }
+
+      [Fact]
       public void AdvanceTaxOfNextYearFallsDueInInstalments()
       {
          AdvTxCalInfo lInfo = new AdvTxCalInfo();
@@ -116,6 +128,18 @@ namespace BrileNex.Tests.ITax
          // AY 2010-11: 10 % of 1.6-3 lakh + 20 % of 3-5 lakh = 54,000, + 3 % cess, no surcharge
          Assert.Equal(55620, lAtc.mdQTxScEc[3], 6);
          Assert.Equal(new double[] { 0, 16686, 33372, 55620 }, lAtc.mdQAdvTx2Pay);
+      }
+
+      [Fact]
+      public void AdvanceTaxSetsTheLeftoverExemptionOffTheLongTermGain()
+      {
+         AdvTxCalInfo lInfo = new AdvTxCalInfo();
+         lInfo.AtcMn = new Anx_AdvTx_Cal[] {
+            new Anx_AdvTx_Cal { P_Fix_Cd = "ATC_SAL", C_Q1Amt = 100000, C_Q2Amt = 100000, C_Q3Amt = 100000, C_Q4Amt = 100000 },
+            new Anx_AdvTx_Cal { P_Fix_Cd = "ATC_LT20", C_Q1Amt = 100000, C_Q2Amt = 100000, C_Q3Amt = 100000, C_Q4Amt = 100000 } };
+         TaxAdvCal lAtc = new TaxAdvCal(ParamSlabMaster.Instance.GetSlabTable("SI_"), Cly("I"), lInfo);
+         // 60,000 of the 1.6 lakh exemption is left by the salary: 20 % of 40,000 = 8,000, + 3 % cess
+         Assert.Equal(8240, lAtc.mdQTxScEc[3], 6);
       }
 
       [Fact]

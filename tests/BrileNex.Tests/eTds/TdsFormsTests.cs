@@ -182,7 +182,7 @@ namespace BrileNex.Tests.eTds
       public static List<string> AnsweringBoxes(Action pJob) { return AnsweringBoxes<Form>(pJob, null); }
    }
 
-   /// <summary>The eTds screens of issue 15, each opened as its menu opens it, on the server's database.</summary>
+   /// <summary>The eTds screens, each opened as its menu opens it, on the server's database.</summary>
    [Collection("Server")]
    public class TdsFormsTests
    {
@@ -327,6 +327,27 @@ namespace BrileNex.Tests.eTds
          bool lClosed = false;
          TdsClient.AnsweringBoxes<FrmTds_ChllnDdctees>(() => TdsClient.ClickCell(g, "dgvcBtnDdctees", 0), d => { d.Close(); lClosed = !d.Visible; });
          Assert.True(lClosed);
+      }
+
+      [Fact]
+      public void ChallanImportedFromACsvFileKeepsItsHigherEducationCess()
+      {
+         Seed(false);
+         string lFile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".csv");
+         // section, BSR code, serial, date, tax, surcharge, cess, S&H cess, interest, penalty, others
+         File.WriteAllText(lFile, "194C,0510001,00042,07/05/2009,1000,0,20,10,0,0,0\r\n");
+         FrmTds_ChllnRaw f = TdsClient.Open(new FrmTds_ChllnRaw(c.Services, TdsFormNo.F26Q, 1, TdsChllnMode.Raw26Q, TdsDeMode.Raw26Q));
+         TdsClient.AnsweringBoxes<Form>(() => TdsClient.Click(f, "btnImportCsv"), d =>
+         {
+            if (d.GetType().Name != "DialogForm") return;
+            FileDialog lFd = (FileDialog)BrileNex.Tests.ITax.ITaxClient.Field(d, "owner");
+            ((ComboBox)BrileNex.Tests.ITax.ITaxClient.Field(lFd, "fileNameComboBox")).Text = lFile;
+            BrileNex.Tests.ITax.ITaxClient.Call(lFd, "OnClickOpenSaveButton", lFd, EventArgs.Empty);
+         });
+         File.Delete(lFile);
+         Tds_Challan lRow = (Tds_Challan)((DataGridView)TdsClient.Find(f, "dgvTdsChallan")).Rows[0].DataBoundItem;
+         Assert.Equal(10, lRow.Amt_ECssSH);
+         Assert.Equal(1030, lRow.Tot_TaxDepostd);
       }
 
       [Fact]
@@ -542,6 +563,22 @@ namespace BrileNex.Tests.eTds
          Tds_Fvu_SD lSd = Assert.Single(Assert.Single(c.Services.Tds.Tds_FvuRetrieve(new Tds_FvuInfo { FormNo = TdsFormNo.F24Q, QuarterNo = 4 }).Fvu_FH).Fvu_BH[0].Fvu_SD);
          Assert.Equal("ABCDE1111F", lSd.Emplyee_PAN);
          Assert.Contains(lSd.Fvu_D6A, d => d.D6ASec_Id == "80CCE" && double.Parse(d.DednD6A_Amt) == 50000);
+      }
+
+      [Fact]
+      public void ChapterVIAAmountBeingTypedWhenItsScreenIsClosedIsKept()
+      {
+         System.ComponentModel.BindingList<Tds_Sal_Othr> lOthrs = new System.ComponentModel.BindingList<Tds_Sal_Othr>(new List<Tds_Sal_Othr>());
+         FrmTds_Sal_6A f = TdsClient.Open(new FrmTds_Sal_6A(new Tds_Sal_Mn { De_Name = "Emp One" }, lOthrs, delegate { }));
+         DataGridView g = (DataGridView)TdsClient.Find(f, "dgvSalOthrs");
+         TdsClient.TypeRows(g, new[] { "dgvcSO_O_Desc", "dgvcSO_Ded_Sectn" }, new[] { "PPF", PpfItem(g) });
+         // the amount typed, and the screen closed with the cell still in edit
+         g.CurrentCell = g[g.Columns["dgvcSO_O_Amt"].Index, 0];
+         g.BeginEdit(true);
+         g.EditingControl.Text = "50000";
+         g.NotifyCurrentCellDirty(true);
+         f.Close();
+         Assert.Equal(50000, Assert.Single(lOthrs).O_Amt);
       }
 
       [Fact]

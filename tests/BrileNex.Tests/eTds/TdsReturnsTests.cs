@@ -123,8 +123,9 @@ namespace BrileNex.Tests.eTds
             d.Proceed();
          });
          Assert.Empty(c.Errors);
-         // 12% a year on the 30000 credited for the 30 days up to its payment, rounded to the rupee
-         Assert.Contains("12/06/2009\t\tCr\t30,000\t30,000\t30\t296.00", Assert.Single(lShown));
+         // 12% a year on the 30000 credited for the 29 days until its payment, whose day runs on
+         // the balance after it, rounded to the rupee
+         Assert.Contains("12/06/2009\t\tCr\t30,000\t30,000\t29\t286.00", Assert.Single(lShown));
       }
 
       [Fact]
@@ -186,6 +187,36 @@ namespace BrileNex.Tests.eTds
          Assert.Empty(c.Errors);
          Assert.Contains("1\t00042\t0510001\t1,000\t\t07/05/2009", Assert.Single(lShown));
          Assert.Contains("20/04/2009\tPayee One\t50,000\t1,000", lShown[0]);
+      }
+
+      [Fact]
+      public void LedgerCountsACreditOfTheFirstDayOfTheYearOnce()
+      {
+         Tds_DataNtry lNtry = new Tds_DataNtry { Cust_Id = c.CustId, Ctr = 1, DE_Module = TdsDeMode.Data26Q, Ddee_Id = Seed().Ddee_Id, Tds_SectnCd = "194C", Ntry_Type = TdsNtryType.Credit, Cr_Pay_Date = new DateTime(2009, 4, 1), Cr_Pay_Amt = 50000 };
+         c.Services.Tds.TdsDataNtrySave(new Tds_DataNtryInfo { CustId = c.CustId, DE_Module = TdsDeMode.Data26Q, TdsNtrys = new[] { lNtry } });
+         List<string> lShown = TdsClient.AnsweringBoxes(() => c.Services.TdsRepManager.Tds_Ledger());
+         Assert.Empty(c.Errors);
+         // no opening balance: the credit is listed, and the totals are its 50,000 alone
+         Assert.Contains("\tOpening Balance\t\t-\t-", Assert.Single(lShown));
+         Assert.Contains("01/04/2009\t\tCr\t-\t50,000", lShown[0]);
+         Assert.EndsWith("\t\t\t50,000\t50,000", lShown[0].TrimEnd());
+      }
+
+      [Fact]
+      public void ChallanDeducteeRegisterOfAMonthListsOnlyTheChallansOfThatMonth()
+      {
+         Tds_MstDdctee lDd = Seed();
+         c.SaveQuarter1(TdsFormNo.F26Q, "194C", lDd);
+         SaveComputedPayment(lDd, 2, new DateTime(2009, 6, 7));
+         List<string> lShown = TdsClient.AnsweringBoxes<FrmRepOptsGrid>(() => c.Services.TdsRepManager.TdsChllnDdcteeReg(), d =>
+         {
+            ((RoTds_ChllnBpDetls)((PropertyGrid)d.Controls.OfType<PropertyGrid>().First()).SelectedObject).CBL_Mnth = 5;
+            d.Proceed();
+         });
+         Assert.Empty(c.Errors);
+         // the May challan only, not the June one of the same section
+         Assert.Contains("1\t00042\t0510001\t1,000\t\t07/05/2009", Assert.Single(lShown));
+         Assert.DoesNotContain("00043", lShown[0]);
       }
 
       [Fact]

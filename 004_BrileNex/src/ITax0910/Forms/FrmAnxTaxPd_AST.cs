@@ -360,8 +360,8 @@ namespace BrileNex.ITax0910.Forms
                 // left without a date.
                 if (!txt.Equals("dd/mm/yyyy") && txt.Length > 0)
                 {
-                    DateTime dt = DateTime.Parse(txt);
-                    if (dt < dtLimit)
+                    DateTime dt = UtilsDate.StringToDate(txt);
+                    if (dt != UtilsDate.DateBad && dt < dtLimit)
                     {
                         string mssg = errMssg + (UtilsDate.CurrFinEnd.AddDays(1)).ToString("dd/MM/yyyy") + "  . . .";
                         MessageBox.Show(mssg, Messages.Gen_HdgInvalidDate, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -853,6 +853,7 @@ namespace BrileNex.ITax0910.Forms
                 this.tbChln_Dt_Str.Text = "dd/mm/yyyy";
                 this.tbChq_Dt_Str.Text = "dd/mm/yyyy";
                 this.tabControl.SelectedIndex = 0;
+                ControlsChanged = true;
             }
         }
 
@@ -946,7 +947,7 @@ namespace BrileNex.ITax0910.Forms
                 interpreter.Trimming = Trimming.Both;
                 try
                 {
-                    stream = new FileStream(this.ofdCsvImport.FileName, FileMode.Open);
+                    stream = new FileStream(this.ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     CsvSerializer<Anx_Tax_Pd_Ast> csvData = new CsvSerializer<Anx_Tax_Pd_Ast>(interpreter);
                     Anx_Tax_Pd_Ast[] tcs = csvData.DeSerialize(stream,"CSV-Tcs");
                     // The count shown is taken before RefineData, so it can be larger than the
@@ -986,7 +987,7 @@ namespace BrileNex.ITax0910.Forms
                 interpreter.Trimming = Trimming.Both;
                 try
                 {
-                    stream = new FileStream(this.ofdCsvImport.FileName, FileMode.Open);
+                    stream = new FileStream(this.ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     CsvSerializer<Anx_Tax_Pd_Ast> csvData = new CsvSerializer<Anx_Tax_Pd_Ast>(interpreter);
                     Anx_Tax_Pd_Ast[] tds = csvData.DeSerialize(stream, "CSV-Tds");
                     MessageBox.Show("FOUND Entries : " + tds.Length, "Imported Entries . . .",
@@ -1017,7 +1018,7 @@ namespace BrileNex.ITax0910.Forms
             {
                 try
                 {
-                    stream = new FileStream(this.ofdCsvImport.FileName, FileMode.Open);
+                    stream = new FileStream(this.ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     // This import uses the serializer's default configuration, unlike the TDS and
                     // TCS imports, which set a header row and trimming.
                     CsvSerializer<Anx_Tax_Pd_Ast> csvData = new CsvSerializer<Anx_Tax_Pd_Ast>();

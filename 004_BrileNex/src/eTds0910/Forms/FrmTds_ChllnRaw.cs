@@ -818,7 +818,7 @@ namespace BrileNex.eTds0910.Forms
                 FileStream strm = null;
                 try
                 {
-                    strm = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+                    strm = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     csv.CsvSerializer<Tds_Challan> oCsvS = new csv.CsvSerializer<Tds_Challan>();
                     Tds_Challan[] ardatoCsv = oCsvS.DeSerialize(strm);
                     int totRows = ardatoCsv.Length;
@@ -1131,7 +1131,7 @@ namespace BrileNex.eTds0910.Forms
             {
                 // The list is searched with the code in upper case, matching the upper-case typing
                 // forced in dgvDdctees_EditingControlShowing.
-                mFrmFileNoList.ShowDialog(pDdcteeCd.ToUpper());
+                mFrmFileNoList.ShowDialog((pDdcteeCd ?? "").ToUpper());
                 if (mFrmFileNoList.SelectedParty != null)
                 {
                     selctdPrty = mFrmFileNoList.SelectedParty;
@@ -1206,7 +1206,7 @@ namespace BrileNex.eTds0910.Forms
                 FileStream strm = null;
                 try
                 {
-                    strm = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+                    strm = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     csv.CsvSerializer<Tds_Sal_Mn> oCsvS = new csv.CsvSerializer<Tds_Sal_Mn>();
                     Tds_Sal_Mn[] ardatoCsv = oCsvS.DeSerialize(strm);
                     int totRows = ardatoCsv.Length;
@@ -1397,7 +1397,7 @@ namespace BrileNex.eTds0910.Forms
                 FileStream strm = null;
                 try
                 {
-                    strm = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+                    strm = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     csv.CsvSerializer<Tds_DataNtry> oCsvS = new csv.CsvSerializer<Tds_DataNtry>(oConfig);
                     Tds_DataNtry[] ardatoCsv = null;
                     if (mFormNo == TdsFormNo.F24Q)

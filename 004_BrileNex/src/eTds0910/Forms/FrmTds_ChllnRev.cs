@@ -386,6 +386,7 @@ namespace BrileNex.eTds0910.Forms {
                     BindChlln(lRetrvdData.OrganiseData(true, mFormNo));// CHALLANS
 
                     if ((mFormNo == 1) && (mQrtrNo == 4)) {  // SALARY
+                        RetrieveMstDdctee();
                         BindSalary(lRetrvdData.OrganiseDataSal(true));
                     }
 
@@ -712,6 +713,15 @@ namespace BrileNex.eTds0910.Forms {
 
         
         private void dgvChlln_CllVldtd(object sender, DataGridViewCellEventArgs e) {
+            if (e.RowIndex >= 0 && e.ColumnIndex == dgvcChln_SrlNo.Index) {
+                Tds_Challan lChln = dgvTdsChallan.Rows[e.RowIndex].DataBoundItem as Tds_Challan;
+                if (lChln != null) {
+                    foreach (Tds_DataNtry lDdctee in lChln.Ddctees) {
+                        lDdctee.Chln_SrlNo_Csv = lChln.Chln_SrlNo;
+                    }
+                }
+            }
+
             if (mResetBindings) {
                 DataGridViewRow dgvr = dgvTdsChallan.Rows[e.RowIndex];
                 // The flag is cleared before the cells are written, so the writes do not repeat
@@ -1069,7 +1079,7 @@ namespace BrileNex.eTds0910.Forms {
 
                 FileStream lStrm = null;
                 try {
-                    lStrm = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+                    lStrm = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     CsvSerializer<Tds_Challan> lDsr = new CsvSerializer<Tds_Challan>();
 
                     Tds_Challan[] lRowsCsv = (Tds_Challan[])lDsr.DeSerialize(lStrm);
@@ -1559,7 +1569,7 @@ namespace BrileNex.eTds0910.Forms {
 
             if (lShowNewDr) { lDdctee = NewDdctee(pDdcteeCd); }
             else {
-                mFrmFileNoList.ShowDialog(pDdcteeCd.ToUpper());
+                mFrmFileNoList.ShowDialog((pDdcteeCd ?? "").ToUpper());
                 if (mFrmFileNoList.SelectedParty != null) { lDdctee = mFrmFileNoList.SelectedParty; }
             }
 

@@ -210,6 +210,14 @@ namespace BrileNex.eTds0910.Forms
 						dr.ReadOnly = true;
 						dr.DefaultCellStyle.BackColor = Klr_Delete;
 						break;
+
+					case Tds_Sal_Vo.ModifyAuto:
+					case Tds_Sal_Vo.DeleteAuto:
+						e.Cancel = true;
+						tTemp.RevisionState = Tds_Sal_Vo.DeleteAuto;
+						dr.ReadOnly = true;
+						dr.DefaultCellStyle.BackColor = Klr_Delete;
+						break;
 				}
 
 				// Only the real removal of a Create row sets the flag here.
@@ -551,6 +559,7 @@ namespace BrileNex.eTds0910.Forms
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "FrmTds_Sal_6A_Rev";
+			this.FormClosing += new FormClosingEventHandler(this.FrmClsg_SalOthrs);
 			this.ShowIcon = false;
 			this.StartPosition = FormStartPosition.CenterParent;
 			this.Shown += new EventHandler(this.FrmTds_Rev_Shown);

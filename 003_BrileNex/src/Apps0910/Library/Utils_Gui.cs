@@ -184,14 +184,14 @@ namespace BrileNex.Apps0910.Library
 		/// </summary>
 		public static void RaiseDgvDeleteEventsOnMono()
 		{
-			if (OnMono && !sDeleteKeyMended)
+			if (OnMono && !sDeleteKeyFilterAdded)
 			{
-				sDeleteKeyMended = true;
+				sDeleteKeyFilterAdded = true;
 				Application.AddMessageFilter(new DgvDeleteKey());
 			}
 		}
 
-		private static bool sDeleteKeyMended = false;
+		private static bool sDeleteKeyFilterAdded = false;
 
 		private class DgvDeleteKey : IMessageFilter
 		{

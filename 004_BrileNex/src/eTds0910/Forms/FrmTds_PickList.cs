@@ -81,13 +81,13 @@ namespace BrileNex.eTds0910.Forms
 
         private void ApplyFilter()
         {
-            string lOn = tbFilter.Text.Trim();
+            string lFilter = tbFilter.Text.Trim();
             listView.BeginUpdate();
             listView.Items.Clear();
             foreach (ListViewItem lLvi in mAllLviItems)
             {
-                if (lOn.Length == 0 || lLvi.Text.StartsWith(lOn, StringComparison.OrdinalIgnoreCase)
-                    || lLvi.SubItems[1].Text.StartsWith(lOn, StringComparison.OrdinalIgnoreCase))
+                if (lFilter.Length == 0 || lLvi.Text.StartsWith(lFilter, StringComparison.OrdinalIgnoreCase)
+                    || lLvi.SubItems[1].Text.StartsWith(lFilter, StringComparison.OrdinalIgnoreCase))
                 {
                     listView.Items.Add(lLvi);
                 }

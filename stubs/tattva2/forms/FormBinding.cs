@@ -81,8 +81,7 @@ namespace tattva2.forms
 			mBound = pObj;
 			mLinks.AddRange(FindLinks());
 			foreach (Link lLink in mLinks) {
-				Link lThis = lLink;
-				lLink.Edited = delegate(object s, EventArgs e) { ControlEdited(lThis); };
+				lLink.Edited = delegate(object s, EventArgs e) { ControlEdited(lLink); };
 				if (lLink.Ctl is CheckBox) {
 					((CheckBox)lLink.Ctl).CheckedChanged += lLink.Edited;
 				} else {
@@ -90,7 +89,7 @@ namespace tattva2.forms
 					if (lLink.Ctl is ComboBox) ((ComboBox)lLink.Ctl).SelectedIndexChanged += lLink.Edited;
 				}
 				if (lLink.Attr.DataUpdate == DataSourceUpdateMode.OnValidation) {
-					lLink.Validated = delegate(object s, EventArgs e) { if (mBound != null) Pull(lThis, mBound); };
+					lLink.Validated = delegate(object s, EventArgs e) { if (mBound != null) Pull(lLink, mBound); };
 					lLink.Ctl.Validated += lLink.Validated;
 				}
 			}

@@ -48,6 +48,25 @@ namespace BrileNex.Tests.Utilities
       }
 
       [Fact]
+      public void RestoringDataFromABackupWithoutTheDatabaseFails()
+      {
+         using (MdiClient lClient = new MdiClient())
+         {
+            Mst_Cly_Off lCly = lClient.NewClient("K", "KAPOOR");
+            string lFile = TempFile();
+            // a backup of the output files alone, restored as data
+            File.WriteAllBytes(lFile, lClient.Mgr.Connection.RemoteObject.Backup(new BackupOptions { Data = false }));
+
+            FrmRestore lFrm = lClient.Menu<FrmRestore>("ClickMniAdmnRestore");
+            Assert.ThrowsAny<Exception>(() => lFrm.Restore(lFile, true, false));
+
+            Assert.Equal("KAPOOR", lClient.Mgr.ITax.ClientRetrieve(lCly.Cust_Id).Cust_Nm);
+            File.Delete(lFile);
+            lClient.Logout();
+         }
+      }
+
+      [Fact]
       public void OneFileNumberBackedUpIsRestoredAsANewFileNumber()
       {
          using (MdiClient lClient = new MdiClient())

@@ -118,10 +118,11 @@ namespace BrileNex.Apps0910.Services
             }
             catch (Exception ex)
             {
-                // Extraction errors are logged and not rethrown. TmpFileSaved stays false, so the
+                // Extraction errors are logged and rethrown. TmpFileSaved stays false, so the
                 // live database is left as it was.
                 sLogger.Error("Error Message: " + ProcessMessage);
                 sLogger.Error("Error Restoring DB file: " + TmpFilePath, ex);
+                throw;
             }
             finally
             {
@@ -165,7 +166,7 @@ namespace BrileNex.Apps0910.Services
                                     File.Move(DelFilePath, DBFilePath);
                                 }
 
-                                // Swap failures, unlike extraction failures, reach the caller.
+                                // Swap failures, like extraction failures, reach the caller.
                                 throw;
                             }
                         }

@@ -1644,8 +1644,10 @@ namespace BrileNex.eTds0910.Reports
             }
             catch (Exception expn)
             {
-                // Failures are only logged; lines already added to the report stay.
+                // Failures are logged and passed on, so no partial correction statement is taken
+                // as written.
                 UtilsGeneral.Logger.Error("TdsTxtRep_Rvsd", expn);
+                throw;
             }
             finally
             {

@@ -70,6 +70,39 @@ namespace BrileNex.Tests.eTds
          Assert.Contains("ABCDE1230F\tPayee One\t20/04/2009\t50,000\tN\t1,000", lForm);
       }
 
+      /// <summary>The return of the second quarter of a form whose statement for that quarter was filed earlier
+      /// (its receipt number kept in the deductor's master), the first quarter's left unfiled.</summary>
+      [Theory]
+      [InlineData(TdsFormNo.F24Q)]
+      [InlineData(TdsFormNo.F26Q)]
+      [InlineData(TdsFormNo.F27EQ)]
+      public void ReturnOfALaterQuarterShowsThatQuartersEarlierStatement(int pFormNo)
+      {
+         Tds_MstDdctee lDd = Seed();
+         if (pFormNo == TdsFormNo.F24Q) lDd = c.Services.Tds.TdsMstDdcteeSave(new Tds_MstDdctee { Cust_Id = c.CustId, Ddee_Of = TdsDdctee_Of.Sal, Ddee_Cd = "E1", De_Name = "Emp One", De_PAN = "ABCDE1111F" });
+         Tds_MstDdctr lDdctr = c.Services.Tds.TdsMstDdctrRetrieve(new Tds_MstDdctrInfo()).MstDedctr;
+         lDdctr.Q2_RcptNo24_Org = lDdctr.Q2_RcptNo26_Org = lDdctr.Q2_RcptNo27e_Org = "123456789012345";
+         c.Services.Tds.TdsMstDdctrSave(new Tds_MstDdctrInfo { CustId = c.CustId, MstDedctr = lDdctr });
+         string lSectn = pFormNo == TdsFormNo.F24Q ? DdctrType.GetSectn24Q(lDdctr.Ddctr_Type) : pFormNo == TdsFormNo.F26Q ? "194C" : "6CE";
+         int lChlnMode = TdsUtils.GetRawChllnModeByFormNo(pFormNo), lDeMode = TdsUtils.GetDeModeByFormNo(pFormNo);
+         Tds_Challan lChln = new Tds_Challan { Tds_SectnCd = lSectn, Amt_Tax = 1000, Bnk_BSR_Cd = "0510001", Chln_SrlNo = "00042", Chln_Dt = new DateTime(2009, 8, 7), TaxPd_toCG_Dt = new DateTime(2009, 8, 7) };
+         lChln.Ddctees = new[] { new Tds_DataNtry { Ddee_Id = lDd.Ddee_Id, Tds_SectnCd = lSectn, Cr_Pay_Date = new DateTime(2009, 7, 20), Ddctn_Date = new DateTime(2009, 7, 20), Cr_Pay_Amt = 50000, Pc_Tds = 2, Pc_TotTds = 2, Amt_Tds = 1000, Chln_SrlNo_Csv = "00042" } };
+         Tds_ChllnDeInfo lSave = new Tds_ChllnDeInfo { FormNo = pFormNo, Chln_Qrtr = 2, Chln_Module = lChlnMode, De_Module = lDeMode, TdsChlns_Qrtr = new[] { lChln } };
+         lSave.SetCustId_Ctr(c.CustId, lChlnMode, 2, 1, 1, lDeMode);
+         c.Services.Tds.TdsChllnsDeSave(lSave);
+         List<string> lShown = TdsClient.AnsweringBoxes(() =>
+         {
+            if (pFormNo == TdsFormNo.F24Q) c.Services.TdsRepManager.Tds_Ret24Q((int)eTdsReport.ETDS_24Q, 2);
+            else if (pFormNo == TdsFormNo.F26Q) c.Services.TdsRepManager.Tds_Ret26Q((int)eTdsReport.ETDS_26Q, 2);
+            else c.Services.TdsRepManager.Tds_Ret27EQ((int)eTdsReport.ETDS_27EQ, 2);
+         });
+         Assert.Empty(c.Errors);
+         string lForm = Assert.Single(lShown);
+         // the form's "filed earlier for this quarter" and its receipt number, from the second quarter's field
+         Assert.Contains("Qrtr_Filed: Yes", lForm);
+         Assert.Contains("Qrtr_RcptNo: 123456789012345", lForm);
+      }
+
       [Fact]
       public void Form27AOfAFiledQuarterIsPrinted()
       {

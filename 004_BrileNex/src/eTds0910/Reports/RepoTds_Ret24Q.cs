@@ -157,9 +157,10 @@ namespace BrileNex.eTds0910.Reports
 
             // Quarter 4 takes the year from ConstantsYears.EYr. Quarters 1 to 3 always print 2009.
             mDicData2Replace["Qrtr_Year"] = mRepOptions.TxtFvuInfo.QuarterNo == 4 ? ConstantsYears.EYr.ToString() : 2009.ToString();
-            // Read from the Q1 receipt field whatever the quarter. "Qrtr_Filed" is "Yes" only when
-            // this has content.
-            string lQtr_RcptNo24 = mRepOptions.TxtFvuInfo.MstDedctr.Q1_RcptNo24_Org;
+            // Read from the current quarter's receipt field. "Qrtr_Filed" is "Yes" only when this
+            // has content.
+            Tds_MstDdctr lDdctr = mRepOptions.TxtFvuInfo.MstDedctr;
+            string lQtr_RcptNo24 = new string[] { lDdctr.Q1_RcptNo24_Org, lDdctr.Q2_RcptNo24_Org, lDdctr.Q3_RcptNo24_Org, lDdctr.Q4_RcptNo24_Org }[mRepOptions.TxtFvuInfo.QuarterNo - 1];
             mDicData2Replace["Qrtr_Filed"] = (UtilsString.HasContent(lQtr_RcptNo24))?"Yes":"No";
             mDicData2Replace["Qrtr_RcptNo"] = lQtr_RcptNo24;
         }

@@ -366,11 +366,12 @@ namespace BrileNex.eTds0910.Reports
             // Quarter 4 takes ConstantsYears.EYr, and every other quarter gets the fixed text.
             mDicData2Replace["Qrtr_Year"] = (mRepOptions.TxtFvuInfo.QuarterNo == 4) ? ConstantsYears.EYr.ToString() : "2009";
 
-            String lQ1_Org = mRepOptions.TxtFvuInfo.MstDedctr.Q1_RcptNo27e_Org;
-            // "Yes" only when the Q1 original receipt number has content, and that number is also
-            // written as is.
-            mDicData2Replace["Qrtr_Filed"] = (UtilsString.HasContent(lQ1_Org)) ? "Yes" : "No";
-            mDicData2Replace["Qrtr_RcptNo"] = lQ1_Org;
+            Tds_MstDdctr lDdctr = mRepOptions.TxtFvuInfo.MstDedctr;
+            String lQtr_Org = new String[] { lDdctr.Q1_RcptNo27e_Org, lDdctr.Q2_RcptNo27e_Org, lDdctr.Q3_RcptNo27e_Org, lDdctr.Q4_RcptNo27e_Org }[mRepOptions.TxtFvuInfo.QuarterNo - 1];
+            // "Yes" only when the current quarter's original receipt number has content, and that
+            // number is also written as is.
+            mDicData2Replace["Qrtr_Filed"] = (UtilsString.HasContent(lQtr_Org)) ? "Yes" : "No";
+            mDicData2Replace["Qrtr_RcptNo"] = lQtr_Org;
         }
 
         /// <summary>

@@ -448,11 +448,12 @@ internal class RepoTds_Ret26Q : iTaxRLogic {
         // year.
         mDicData2Replace["Qrtr_Year"] = mRepOptions.TxtFvuInfo.QuarterNo==4 ? ConstantsYears.EYr.ToString() : 
             2009.ToString();
-        string                  lQ1 = mRepOptions.TxtFvuInfo.MstDedctr.Q1_RcptNo26_Org;
-        // The value is "Yes" only when a first-quarter receipt number is present. Qrtr_RcptNo
-        // receives the raw value even when it is empty.
-        mDicData2Replace["Qrtr_Filed"] = lQ1.HasContent() ? "Yes" : "No";
-        mDicData2Replace["Qrtr_RcptNo"] = lQ1;
+        Tds_MstDdctr            lDdctr = mRepOptions.TxtFvuInfo.MstDedctr;
+        string                  lQtr = new string[] { lDdctr.Q1_RcptNo26_Org, lDdctr.Q2_RcptNo26_Org, lDdctr.Q3_RcptNo26_Org, lDdctr.Q4_RcptNo26_Org }[mRepOptions.TxtFvuInfo.QuarterNo - 1];
+        // The value is "Yes" only when the current quarter's receipt number is present.
+        // Qrtr_RcptNo receives the raw value even when it is empty.
+        mDicData2Replace["Qrtr_Filed"] = lQtr.HasContent() ? "Yes" : "No";
+        mDicData2Replace["Qrtr_RcptNo"] = lQtr;
     }
 
     private void ImportFile(bool pPageBreak, string pFileName) {

@@ -560,6 +560,7 @@ namespace BrileNex.Tests.eTds
          TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnSave"));
          File24QQuarter4();
          Assert.Empty(c.Errors);
+         Assert.Contains(c.Server.TdsFilesSavedWithServer(TdsFormNo.F24Q), s => s.Name == "AB12.24Q.Q4.1.zip");
          Tds_Fvu_SD lSd = Assert.Single(Assert.Single(c.Services.Tds.Tds_FvuRetrieve(new Tds_FvuInfo { FormNo = TdsFormNo.F24Q, QuarterNo = 4 }).Fvu_FH).Fvu_BH[0].Fvu_SD);
          Assert.Equal("ABCDE1111F", lSd.Emplyee_PAN);
          Assert.Contains(lSd.Fvu_D6A, d => d.D6ASec_Id == "80CCE" && double.Parse(d.DednD6A_Amt) == 50000);

@@ -2088,7 +2088,9 @@ namespace BrileNex.Apps0910.EnterpriseService
 				case 6:     //27Q
 					lTdsFilesPath = ConstantsPath.PathTds27Q;
 					break;
-				case 7:     //24Q
+				case 1:     //24Q
+					lTdsFilesPath = ConstantsPath.PathTds24Q;
+					break;
 				default:     //26Q
 					lTdsFilesPath = ConstantsPath.PathTds26Q;
 					break;

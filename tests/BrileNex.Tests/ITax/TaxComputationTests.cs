@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using BrileNex.ITax0910.Data;
 using BrileNex.ITax0910.Library;
+using BrileNex.ITax0910.Reports;
 using Xunit;
 
 namespace BrileNex.Tests.ITax
@@ -36,6 +37,21 @@ namespace BrileNex.Tests.ITax
       static MyTaxes Tax(Mst_Cly_Off pCly, double pLottery, params object[] pKeyAmts)
       {
          return new MyTaxes(sSI, Vals(pKeyAmts), 0, pLottery, pCly.Status, "1", "", pCly, 0);
+      }
+
+      /// <summary>Businesses 1, 2 ... from their rows, one array of code/amount pairs a business.</summary>
+      static BpInfo Businesses(params object[][] pRows)
+      {
+         BpInfo lBp = new BpInfo { BpsMn = new Anx_BP_Mn[pRows.Length] };
+         List<Anx_BP_Othr> lOthrs = new List<Anx_BP_Othr>();
+         for (int i = 0; i < pRows.Length; i++)
+         {
+            lBp.BpsMn[i] = new Anx_BP_Mn { Co_Ctr = i + 1 };
+            for (int j = 0; j < pRows[i].Length; j += 2)
+               lOthrs.Add(new Anx_BP_Othr { Co_Ctr = i + 1, P_Fix_Cd = (string)pRows[i][j], O_Amt1 = Convert.ToDouble(pRows[i][j + 1]) });
+         }
+         lBp.AddBpOthers(lOthrs.ToArray());
+         return lBp;
       }
 
       [Theory]
@@ -150,6 +166,18 @@ namespace BrileNex.Tests.ITax
          Assert.Equal(30000, lTax.dTax_BalIncm);
          Assert.Equal(100000, lTax.dBukProfTax);
          Assert.True(lTax.bMatApplcbl);
+      }
+
+      /// <summary>
+      /// The business income the 40(b) working of a firm's partners' salary starts from: a net
+      /// profit of 5 lakh and one more row, added or taken off as in the business computation.
+      /// </summary>
+      [Theory]
+      [InlineData("0317_33AB", 600000)]   // deemed income is added
+      public void BusinessIncomeForPartnersSalaryTakesEachRowAsTheComputationDoes(string pCd, double pIncome)
+      {
+         Bp_Calculations lCalc = new Bp_Calculations(Businesses(new object[] { "0301_NetCnsldtd", 500000, pCd, 100000 }), 0, 0, 0);
+         Assert.Equal(pIncome, lCalc.dBpCalcltdTot);
       }
    }
 }

@@ -312,8 +312,8 @@ namespace BrileNex.ITax0910.Reports
                 });
                 }
                 // No length check is needed here because an empty array sums to 0.
-                dBpCalcltd = Modu_AddLess(pRows, "L", ed);
-                ed -= dBpCalcltd;
+                dBpCalcltd = Modu_AddLess(pRows, "A", ed);
+                ed += dBpCalcltd;
                 pRows = GetRows4PFxCd(pBp.AllblDisa, "0319_28_44DA");
                 if (pRows.Length > 0)
                 {

@@ -174,6 +174,7 @@ namespace BrileNex.Tests.ITax
       /// </summary>
       [Theory]
       [InlineData("0317_33AB", 600000)]   // deemed income is added
+      [InlineData("0321_43bBonus", 400000)]   // disallowed u/s 43B earlier, allowable this year: taken off
       public void BusinessIncomeForPartnersSalaryTakesEachRowAsTheComputationDoes(string pCd, double pIncome)
       {
          Bp_Calculations lCalc = new Bp_Calculations(Businesses(new object[] { "0301_NetCnsldtd", 500000, pCd, 100000 }), 0, 0, 0);

@@ -353,8 +353,8 @@ namespace BrileNex.ITax0910.Reports
                     "0321_43bLvEncsh"
                 });
                 }
-                dBpCalcltd = Modu_AddLess(pRows, "A", ed);
-                ed += dBpCalcltd;
+                dBpCalcltd = Modu_AddLess(pRows, "L", ed);
+                ed -= dBpCalcltd;
                 // Only the first 0319_Ded_35AC row is used, and it deducts O_Amt1 minus O_Amt2.
                 // For example, 500 and 200 deduct 300.
                 pRow = GiveRowOthr(pBp.AllblDisa, "0319_Ded_35AC", false);

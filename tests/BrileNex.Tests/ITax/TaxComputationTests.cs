@@ -180,5 +180,14 @@ namespace BrileNex.Tests.ITax
          Bp_Calculations lCalc = new Bp_Calculations(Businesses(new object[] { "0301_NetCnsldtd", 500000, pCd, 100000 }), 0, 0, 0);
          Assert.Equal(pIncome, lCalc.dBpCalcltdTot);
       }
+
+      [Fact]
+      public void BusinessIncomeForPartnersSalaryOfTwoBusinessesTakesTheTaxDepreciationAndAdjustmentsOnce()
+      {
+         BpInfo lBp = Businesses(new object[] { "0301_NetCnsldtd", 300000, "0301_Dprctn", 50000 }, new object[] { "0301_NetCnsldtd", 200000 });
+         // depreciation of the annexure 40,000, amounts added back 10,000 and allowed 30,000
+         Bp_Calculations lCalc = new Bp_Calculations(lBp, 40000, 10000, 30000);
+         Assert.Equal(490000, lCalc.dBpCalcltdTot);
+      }
    }
 }

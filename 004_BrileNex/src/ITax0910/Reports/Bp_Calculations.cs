@@ -188,9 +188,9 @@ namespace BrileNex.ITax0910.Reports
                 Anx_BP_Othr pRow = GiveRowOthr(pBp.PlIncluded, "0301_Dprctn", false);
                 dBpCalcltd = pRow != null ? pRow.O_Amt1 : 0;
                 ed += dBpCalcltd;
-                // mDprOfAnx, mDcsAddTot and mDcsDedTot sit inside the loop, so they are applied
-                // once for every business.
-                ed -= mDprOfAnx;
+                // mDprOfAnx, mDcsAddTot and mDcsDedTot are single totals, so they are applied
+                // with the first business only.
+                if (u == 0) ed -= mDprOfAnx;
                 pRows = GetRows4PFxCd(pBp.AllblDisa, "0319_Dpr32_1i");
                 if (pRows.Length > 0)
                 {
@@ -320,8 +320,11 @@ namespace BrileNex.ITax0910.Reports
                     dBpCalcltd = Modu_AddLess(pRows, "A", ed);
                     ed += dBpCalcltd;
                 }
-                ed += mDcsAddTot;
-                ed -= mDcsDedTot;
+                if (u == 0)
+                {
+                    ed += mDcsAddTot;
+                    ed -= mDcsDedTot;
+                }
                 pRows = GetRows4PFxCd(pBp.AllblDisa, "0319_NonPL_Ie");
                 if (pRows.Length > 0)
                 {

@@ -1,7 +1,9 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BrileNex.Apps0910.Data;
+using BrileNex.Apps0910.Library;
 using BrileNex.ITax0910.Data;
 using BrileNex.ITax0910.Forms;
 using BrileNex.ITax0910.Reports;
@@ -12,7 +14,8 @@ namespace BrileNex.Tests.ITax
 {
    /// <summary>
    /// Reports ▸ Client's Informations (its three tabs: the client register, the total income summary
-   /// and the seven pre-defined reports) and FBT ▸ Fbt Challans, as a user runs them from the menus.
+   /// and the seven pre-defined reports), FBT ▸ Fbt Challans and the letters of Utilities ▸ Mailing -
+   /// Labelling - eMail, as a user runs them from the menus.
    /// </summary>
    public class ClientInfoReportsTests : IDisposable
    {
@@ -160,6 +163,21 @@ namespace BrileNex.Tests.ITax
          lDgv.CurrentCell = lDgv.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
          ITaxClient.Handler(lFrm, "ClickBtnPrint");
          Assert.Contains("18,540", mCl.Reports.Single());
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
+      public void MailingLettersAreAddressedToTheTickedClientsAndFiledAsMailing()
+      {
+         Mst_Cly_Off lCly = Client("M1", "I", c => { });
+         string[] lBefore = Directory.GetFiles(ConstantsPath.PathTemp, "MIS_Mailing_*");
+         // the client ticked, a subject and a body typed, no attachment, Generate Letters clicked
+         mCl.Rep.Mailing(new ClientColl(new[] { lCly }), "RETURN FILED", "Your return has been filed.", new FileInfo[0]);
+         string lLetter = mCl.Reports.Single();
+         Assert.Contains("KUMAR M1", lLetter);
+         Assert.Contains("RETURN FILED", lLetter);
+         // the letters' file is named after the mailing, as the report window's title shows it
+         Assert.Single(Directory.GetFiles(ConstantsPath.PathTemp, "MIS_Mailing_*").Except(lBefore));
          Assert.Empty(mCl.Errors);
       }
 

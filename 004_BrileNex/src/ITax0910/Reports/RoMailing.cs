@@ -44,7 +44,7 @@ namespace BrileNex.ITax0910.Reports
         /// <param name="pBody">  Body of the Letters  </param>
         /// <param name="pServerFiles">  Extra Attachments related to the Letters  </param>
         public RoMailing(iClientInterface pClient, Boolean pDisplayReport, ClientColl pClients, string pSubject, string pBody, FileInfo[] pServerFiles)
-            : base(pClient.ITax.CurrentClient, eModules.MigrationDates, pDisplayReport)
+            : base(pClient.ITax.CurrentClient, eModules.MIS_Mailing, pDisplayReport)
         {
             // This interface also supplies the licence for the letterhead and fetches attachments
             // from the server.

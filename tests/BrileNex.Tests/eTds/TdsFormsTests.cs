@@ -604,6 +604,25 @@ namespace BrileNex.Tests.eTds
       }
 
       [Fact]
+      public void EmployeeTypedInTheRevised24QIsKeptWhenTheChallanTabIsChosenAgain()
+      {
+         c = new TdsClient(true);
+         Seed(false);
+         Save24QQuarter4(new Tds_Sal_Mn { Sal_Amt = 400000, Amt_TaxOnTI = 20000, Amt_TxPdEmplyr = 20000 }, true);
+         FrmTds_ChllnRev f = TdsClient.Open(new FrmTds_ChllnRev(c.Services, TdsFormNo.F24Q, 4));
+         TabControl lTabs = (TabControl)TdsClient.Find(f, "tabControl");
+         lTabs.SelectedIndex = 1;
+         DataGridView g = (DataGridView)TdsClient.Find(f, "dgvSal");
+         TdsClient.AnsweringBoxes(() => TdsClient.TypeRows(g, new[] { "dgvcSDdee_Cd", "dgvcSSal_Amt", "dgvcSAmt_TaxOnTI" }, new[] { "E2", "300000", "10000" }));
+         // the challan tab, then the salary tab again, before saving
+         TdsClient.AnsweringBoxes(() => { lTabs.SelectedIndex = 0; lTabs.SelectedIndex = 1; });
+         TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnSave"));
+         Assert.Empty(c.Errors);
+         Tds_Sal_Mn lNew = Assert.Single(c.Services.Tds.TdsRevChllnRetrieve(new Tds_ChllnRevInfo { FormNo = TdsFormNo.F24Q, Chln_Qrtr = 4 }).RevisedReturn_Sal, s => s.Ddee_Cd == "E2");
+         Assert.Equal(300000, lNew.Sal_Amt);
+      }
+
+      [Fact]
       public void RawScreensOfThe24QAnd27QMenusOfTheClientWindowWorkOnTheirReturns()
       {
          using (BrileNex.Tests.Utilities.MdiClient lClient = new BrileNex.Tests.Utilities.MdiClient())

@@ -319,8 +319,8 @@ namespace BrileNex.eTds0910.Forms {
             // Decides which return is revised, then loads and binds it. If no return has been
             // filed (MaxFvuRtCtr below 1), the form closes. With no raw data, the last raw return
             // counter is used. With raw data present, ReturnCtr 0 and NewReturn false are sent.
-            // Runs on Shown, after each save and whenever the challan tab is selected, and
-            // replaces whatever the grids held.
+            // Runs on Shown, after each save and whenever the challan tab is selected with nothing
+            // unsaved, and replaces whatever the grids held.
             try {
                 Tds_ChllnRevInfo lRevisionCnds = new Tds_ChllnRevInfo();
                 Tds_DataStatusInfo lChkInput = new Tds_DataStatusInfo();
@@ -1630,8 +1630,8 @@ namespace BrileNex.eTds0910.Forms {
         #endregion Data Entry
         private void sicTabControl(object sender, EventArgs e) {
             // Save, Print and Import appear only on the challan tab, and the salary tab shows Save
-            // only. Selecting the challan tab reloads from the store, replacing unsaved grid
-            // edits.
+            // only. Selecting the challan tab reloads from the store only when nothing is left
+            // unsaved, so unsaved grid edits are kept.
             btnPrint.Visible = false;
             btnImportCsv.Visible = false;
             btnSave.Visible = false;
@@ -1639,7 +1639,7 @@ namespace BrileNex.eTds0910.Forms {
                 btnSave.Visible = true;
                 btnPrint.Visible = true;
                 btnImportCsv.Visible = true;
-                RetrieveData();
+                if (!ControlsChanged) { RetrieveData(); }
             }
             else if (tabControl.SelectedTab == tpSalary) {
                 btnSave.Visible = true;

@@ -623,6 +623,20 @@ namespace BrileNex.Tests.eTds
       }
 
       [Fact]
+      public void SalaryChallanOfAGovernmentDeductorKeepsSection92AInTheRevision()
+      {
+         c = new TdsClient(true);
+         c.Services.Tds.TdsMstDdctrSave(new Tds_MstDdctrInfo { CustId = c.CustId, MstDedctr = new Tds_MstDdctr { RspnsblDdctr_Nm = "A Rao", RDdctr_Addrs1 = "1 Main Road", RDdctr_Email1 = "r@b.in", Ddctr_Type = DdctrType.CGovt } });
+         Save24QQuarter4(null, true);
+         FrmTds_ChllnRev f = TdsClient.Open(new FrmTds_ChllnRev(c.Services, TdsFormNo.F24Q, 4));
+         DataGridView g = (DataGridView)TdsClient.Find(f, "dgvTdsChallan");
+         // the challan's Deductees button, which gives a salary challan its section by the deductor's type
+         TdsClient.AnsweringBoxes<FrmTds_ChllnDdcteesRev>(() => TdsClient.ClickCell(g, "dgvcBtnDdctees", 0), d => { });
+         Assert.Equal("92A", ((Tds_Challan)g.Rows[0].DataBoundItem).Tds_SectnCd);
+         Assert.Empty(c.Errors);
+      }
+
+      [Fact]
       public void RawScreensOfThe24QAnd27QMenusOfTheClientWindowWorkOnTheirReturns()
       {
          using (BrileNex.Tests.Utilities.MdiClient lClient = new BrileNex.Tests.Utilities.MdiClient())

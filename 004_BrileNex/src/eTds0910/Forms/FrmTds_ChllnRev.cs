@@ -380,6 +380,7 @@ namespace BrileNex.eTds0910.Forms {
                     mLastSalOthrCtr = lRetrvdData.LastSalOthrCtr + 1;
                     mRtrvdBnks = lRetrvdData.Mst_TdsBanks;
                     StoreBankCds(mRtrvdBnks);
+                    if (lRetrvdData.MstDedctr != null) { mMstDedctr = lRetrvdData.MstDedctr; }
 
                     #region Bind Data on Form
 

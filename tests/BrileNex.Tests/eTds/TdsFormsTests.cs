@@ -371,6 +371,32 @@ namespace BrileNex.Tests.eTds
       }
 
       [Fact]
+      public void DeducteeAddedQuicklyInTheQuartersDeducteeGridIsADeducteeOfTheReturn()
+      {
+         Seed(false);
+         c.Services.Tds.TdsMstDdcteeSave(new Tds_MstDdctee { Cust_Id = c.CustId, Ddee_Of = TdsDdctee_Of.Sal, Ddee_Cd = "E1", De_Name = "Emp One", De_PAN = "ABCDE5678F" });
+         FrmTds_ChllnRaw f = TdsClient.Open(new FrmTds_ChllnRaw(c.Services, TdsFormNo.F26Q, 1, TdsChllnMode.Raw26Q, TdsDeMode.Raw26Q));
+         ((TabControl)TdsClient.Find(f, "tabControl")).SelectedIndex = 1;
+         DataGridView g = (DataGridView)TdsClient.Find(f, "dgvDdctees");
+         // a code not in the master: Yes to its addition, and the quick form filled and saved
+         TdsClient.AnsweringBoxes<Form>(() => TdsClient.TypeRows(g, new[] { "dgvcD_Ddee_Cd" }, new[] { "P3" }), d =>
+         {
+            if (d is FrmTds_MstDdctee) { TdsClient.Set(d, "tbDe_Name", "Payee 3"); TdsClient.Set(d, "tbDe_PAN", "ABCDE1239F"); TdsClient.Click(d, "btnSave"); }
+            else d.DialogResult = DialogResult.Yes;
+         });
+         Assert.Equal("P3 Payee 3", ((Tds_DataNtry)g.Rows[0].DataBoundItem).Ddee_Cd + " " + ((Tds_DataNtry)g.Rows[0].DataBoundItem).De_Name);
+         // a later code not in the master: No, and the master help lists the deductees
+         List<string> lListed = new List<string>();
+         TdsClient.AnsweringBoxes<Form>(() => TdsClient.TypeRows(g, new[] { "dgvcD_Ddee_Cd" }, new[] { "Q" }), d =>
+         {
+            if (d is FrmTds_DdcteeList) lListed.AddRange(((ListView)TdsClient.Find(d, "listView")).Items.Cast<ListViewItem>().Select(i => i.Text));
+            else d.DialogResult = DialogResult.No;
+         });
+         Assert.Equal(new[] { "P1", "P2", "P3" }, lListed.ToArray());
+         Assert.Empty(c.Errors);
+      }
+
+      [Fact]
       public void ComputationTaxesTheEntriesUptoTheMonth()
       {
          Seed(true);

@@ -1141,14 +1141,14 @@ namespace BrileNex.eTds0910.Forms
         }
 
         /// <summary>
-        /// Opens the quick employee form for the typed code. After a save it reloads the master,
-        /// looks the code up again and rebuilds the list form so it shows the new entry. If the
-        /// form was not saved, an empty entry is returned.
+        /// Opens the quick form for the typed code (employees for 24Q, deductees otherwise). After a
+        /// save it reloads the master, looks the code up again and rebuilds the list form so it
+        /// shows the new entry. If the form was not saved, an empty entry is returned.
         /// </summary>
         private Tds_MstDdctee NewDdctee(string pDdcteeCd)
         {
             Tds_MstDdctee ddctQuickSlctd = new Tds_MstDdctee();
-            FrmTds_MstEmplyee frmNew = new FrmTds_MstEmplyee(mClientInterface, false, pDdcteeCd, TdsDdctee_Of.Sal);
+            FrmTds_MstEmplyee frmNew = new FrmTds_MstEmplyee(mClientInterface, false, pDdcteeCd, mFormNo == TdsFormNo.F24Q ? TdsDdctee_Of.Sal : TdsDdctee_Of.Tds);
             frmNew.ShowDialog();
             if (frmNew.SavedAndClosed)
             {
@@ -1162,7 +1162,7 @@ namespace BrileNex.eTds0910.Forms
                     }
                 }
                 // reload form fro further
-                mFrmFileNoList = new FrmTds_DdcteeList(mClientInterface, TdsDdctee_Of.Sal, false);
+                mFrmFileNoList = new FrmTds_DdcteeList(mClientInterface, mFormNo == TdsFormNo.F24Q ? TdsDdctee_Of.Sal : TdsDdctee_Of.Tds, false);
             }
             return ddctQuickSlctd;
         }

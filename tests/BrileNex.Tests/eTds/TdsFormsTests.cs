@@ -609,6 +609,17 @@ namespace BrileNex.Tests.eTds
       }
 
       [Fact]
+      public void ChapterVIARowMarkedDeletedInTheRevisionIsLeftOutOfItsTotals()
+      {
+         List<Tds_Sal_Othr> lOthrs = new List<Tds_Sal_Othr> {
+            new Tds_Sal_Othr { P_Fix_Cd = "e:061_80cPPF", O_Desc = "PPF", O_Amt = 50000, RevisionState = Tds_Sal_Vo.ModifyManl },
+            new Tds_Sal_Othr { P_Fix_Cd = "e:061_80cPPF", O_Desc = "LIC", O_Amt = 20000, RevisionState = Tds_Sal_Vo.DeleteManl } };
+         FrmTds_Sal_6A_Rev f = TdsClient.Open(new FrmTds_Sal_6A_Rev(c.Services, new Tds_Sal_Mn { De_Name = "Emp One", RevisionState = Tds_Sal_Vo.ModifyManl }, lOthrs));
+         Assert.Equal("50000", TdsClient.Find(f, "tbTotal80C").Text);
+         f.Close();
+      }
+
+      [Fact]
       public void EmployeeTypedInTheRevised24QIsSavedWithItsChapterVIA()
       {
          c = new TdsClient(true);

@@ -268,14 +268,16 @@ namespace BrileNex.eTds0910.Forms
 		// ============================================================
 		private void ResetTbTotals()
 		{
-			// Every row in the list is summed, including rows marked deleted, since those stay in
-			// the list. Example: an "e:061…" row of 50000 and an "e:062_80CCD" row of 10000 give
-			// 80C = 60000, and any other code of 20000 gives Others = 20000.
+			// Every row in the list is summed except rows marked deleted (auto or by hand), which
+			// stay in the list. Example: an "e:061…" row of 50000 and an "e:062_80CCD" row of 10000
+			// give 80C = 60000, and any other code of 20000 gives Others = 20000.
 			Double _SalOthrs80C = 0.0;
 			Double _SalOthrsOth = 0.0;
 
 			foreach (Tds_Sal_Othr tOthr in mblWrkgNtrys)
 			{
+				if ((tOthr.RevisionState == Tds_Sal_Vo.DeleteAuto) || (tOthr.RevisionState == Tds_Sal_Vo.DeleteManl))
+					continue;
 				// Codes starting "e:061", plus exactly "e:062_80CCC" and "e:062_80CCD", count as
 				// 80C. Every other code, including other "e:062" codes, counts as Others.
 				if ((tOthr.P_Fix_Cd.StartsWith("e:061")) || (tOthr.P_Fix_Cd == "e:062_80CCC") || (tOthr.P_Fix_Cd == "e:062_80CCD"))

@@ -101,6 +101,29 @@ namespace BrileNex.Tests.Fa
       }
 
       [Fact]
+      public void TheDepreciationRegisterTotalsTheDepreciationAndTheNetBlockOfTheRatesTyped()
+      {
+         Dictionary<string, Fa_Cly_Acc> lAccs = mCl.Accounts();
+         // the account's row of the chart, then its amounts typed: rate 10 %, opening 1,00,000, additions 20,000,
+         // provided up to 31/03 30,000, written back 5,000
+         mCl.Fa.FaDprnSave(new DprctnInfo(1) { CustId = 11, DprMns = new[] { new Fa_Cly_DprMn { Acc_Code = lAccs["Furniture & Fixtures"].Acc_Code } } });
+         FrmFaClyDprn lDprn = mCl.Open(new FrmFaClyDprn(mCl.Ci));
+         DataGridView lDgv = Ctl<DataGridView>(lDprn, "dgvDprctn");
+         TypeCell(lDgv, 1, 0, "10");
+         TypeCell(lDgv, 2, 0, "100000");
+         TypeCell(lDgv, 3, 0, "20000");
+         TypeCell(lDgv, 6, 0, "30000");
+         TypeCell(lDgv, 7, 0, "5000");
+         Handler(lDprn, "ClickBtnSave");
+         Handler(lDprn, "ClickBtnReport");
+         lDprn.Close();
+
+         Assert.Empty(mCl.Errors);
+         // gross 1,20,000; this year's 12,000; written back 5,000; in all 37,000; net block 83,000
+         Assert.Matches(@"Furniture & Fixtures +1,00,000 +20,000 +1,20,000 +30,000 +12,000 +5,000 +37,000 +83,000", Assert.Single(mCl.Reports));
+      }
+
+      [Fact]
       public void MasterGroupsTypedOnTheirScreenAreGivenToANewClient()
       {
          FrmFaMstGrp lMst = mCl.Open(new FrmFaMstGrp(mCl.Ci));

@@ -125,9 +125,9 @@ namespace BrileNex.Fa0910.Reports
 								d.Num2Pic ( 2, eZeroStyle.Blank ),
 								dpr_Mn.Dpr_UpTo31_3.Num2Pic ( 2, eZeroStyle.Blank ),
 								dprRate.Num2Pic ( 2, eZeroStyle.Blank ),
-								( 0.00 ).Num2Pic ( 2, eZeroStyle.Blank ),
-								( 0.00 ).Num2Pic ( 2, eZeroStyle.Blank ),
-								( 0.00 ).Num2Pic ( 2, eZeroStyle.Blank ),
+								dpr_Mn.Dpr_WrtnBakInYr.Num2Pic ( 2, eZeroStyle.Blank ),
+								( dpr_Mn.Dpr_UpTo31_3 + dprRate - dpr_Mn.Dpr_WrtnBakInYr ).Num2Pic ( 2, eZeroStyle.Blank ),
+								( d - ( dpr_Mn.Dpr_UpTo31_3 + dprRate - dpr_Mn.Dpr_WrtnBakInYr ) ).Num2Pic ( 2, eZeroStyle.Blank ),
 								dpr_Mn.Net_PrvsYr.Num2Pic ( 2, eZeroStyle.Blank )
 							};
 

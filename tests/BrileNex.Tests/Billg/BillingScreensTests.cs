@@ -81,6 +81,22 @@ namespace BrileNex.Tests.Billg
       }
 
       [Fact]
+      public void AReceiptWhoseSaveOnClosingIsRefusedStaysOpenWithItsEntries()
+      {
+         mCl.Bylg.MstBylCoSave(new MstBylCoInfo { MstCo = new[] { new Mst_Byl_Co { Co_Name = "My Firm", Cash_Merc = 1 } } });
+         FrmReceipt lRcpt = mCl.Open(new FrmReceipt(mCl.Ci));
+         Ctl<TextBox>(lRcpt, "tbRcpt_Amt").Text = "5000";
+         // closed with the File # not picked: the save is asked for (Yes) and refused
+         lRcpt.Close();
+         Pump();
+
+         Assert.Contains(mCl.Messages, m => m.Contains("File # Not Selected"));
+         Assert.False(lRcpt.IsDisposed);
+         Assert.Equal("5000", Ctl<TextBox>(lRcpt, "tbRcpt_Amt").Text);
+         Assert.Empty(mCl.Bylg.RcptRetrieve(new RcptInfo()).RcptMn);
+      }
+
+      [Fact]
       public void TwoBillsAreRaisedInSeriesWithServiceTaxOnTheTaxedItemOnly()
       {
          mCl.RaiseTwoBills();

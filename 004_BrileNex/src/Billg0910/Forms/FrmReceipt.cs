@@ -515,8 +515,8 @@ namespace BrileNex.Billg0910.Forms
         /// </summary>
         private bool DoSave()
         {
-            bool lValid = true;
-            if (this.IsDataEntryValid())
+            bool lValid = this.IsDataEntryValid();
+            if (lValid)
             {
                 try
                 {

@@ -97,6 +97,25 @@ namespace BrileNex.Tests.Billg
       }
 
       [Fact]
+      public void AReceiptDateIsTakenWithTheYearLeftEmpty()
+      {
+         mCl.Bylg.MstBylCoSave(new MstBylCoInfo { MstCo = new[] { new Mst_Byl_Co { Co_Name = "My Firm", Cash_Merc = 1 } } });
+         FrmReceipt lRcpt = mCl.Open(new FrmReceipt(mCl.Ci));
+         TextBox lYear = Ctl<TextBox>(lRcpt, "tbRFin_Yr"), lDate = Ctl<TextBox>(lRcpt, "tbRcpt_Dt_Str");
+         // the year emptied and left, then the date typed and left for the amount
+         lYear.Focus();
+         lYear.Text = "";
+         lDate.Focus();
+         lDate.Text = "01/07/2009";
+         Ctl<TextBox>(lRcpt, "tbRcpt_Amt").Focus();
+         Pump();
+
+         Assert.Empty(mCl.Errors);
+         Assert.Equal("01/07/2009", lDate.Text);
+         Assert.True(Ctl<TextBox>(lRcpt, "tbRcpt_Amt").Focused);
+      }
+
+      [Fact]
       public void TwoBillsAreRaisedInSeriesWithServiceTaxOnTheTaxedItemOnly()
       {
          mCl.RaiseTwoBills();

@@ -273,19 +273,19 @@ namespace BrileNex.Billg0910.Forms
         }
         private void VldtngDate(object sender, CancelEventArgs e)
         {
-            int lYear = int.Parse(tbRFin_Yr.Text);
-            // The financial year runs from 1 April to 31 March of the next year. For example, 2015
-            // allows 01/04/2015 to 31/03/2016 inclusive.
-            System.DateTime lStDt = new System.DateTime(lYear, 4, 1);
-            System.DateTime lEnDt = new System.DateTime((lYear + 1), 3, 31);
             BrileNex.Apps0910.Library.UtilsDate.ValidatingDate(sender, e);
             if (!e.Cancel)
             {
                 string lRes = ((TextBox)sender).Text;
-                // The "dd/mm/yyyy" placeholder means no date was entered, so the range check is
-                // skipped here. IsDataEntryValid rejects it at save time.
-                if (!lRes.Equals("dd/mm/yyyy"))
+                // The "dd/mm/yyyy" placeholder means no date was entered, and an empty year gives no
+                // range, so the range check is skipped here. IsDataEntryValid rejects both at save time.
+                if (!lRes.Equals("dd/mm/yyyy") && UtilsString.HasContent(tbRFin_Yr.Text))
                 {
+                    int lYear = int.Parse(tbRFin_Yr.Text);
+                    // The financial year runs from 1 April to 31 March of the next year. For example, 2015
+                    // allows 01/04/2015 to 31/03/2016 inclusive.
+                    System.DateTime lStDt = new System.DateTime(lYear, 4, 1);
+                    System.DateTime lEnDt = new System.DateTime((lYear + 1), 3, 31);
                     System.DateTime lCurDt = System.DateTime.Parse(lRes);
                     if (lCurDt < lStDt || lCurDt > lEnDt)
                     {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BrileNex.ITax0910.Data;
@@ -57,6 +58,33 @@ namespace BrileNex.Tests.ITax
          mCl.Rep.Cg(true, 2);
          Assert.Contains("SHORT TERM CAPITAL GAINS(ASS-YEAR 2010-2011)", mCl.Reports.Single());
          Assert.Contains("30,000", mCl.Reports.Single());
+         Assert.Empty(mCl.Errors);
+      }
+
+      [Fact]
+      public void SharesImportedWithOnlyTheirCostYearAreClassedByThatYear()
+      {
+         mCl.NewClient("C1", "I");
+         string lFile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".csv");
+         // bought in the year from 1 April 2008 and sold on 15/06/2008: held under a year
+         File.WriteAllText(lFile, "Name,SPD,Sale Value,Sale Date,Cost Value,Cost Date,Cost Year,Qty\r\n"
+            + "WIPRO SHARES,S,50000,15/06/2008,30000,,2008,10\r\n");
+         FrmAnxCg lFrm = ITaxClient.Open(new FrmAnxCg(mCl.Ci, 1));
+         // the file's name typed in the open-file dialog and Open pressed, then Save
+         mCl.OnDialog = f =>
+         {
+            List<Control> lAll = f.Controls.Cast<Control>().ToList();
+            for (int i = 0; i < lAll.Count; i++) lAll.AddRange(lAll[i].Controls.Cast<Control>());
+            lAll.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = lFile;
+            lAll.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+         };
+         ITaxClient.Press(lFrm, "btnImportCsv");
+         ITaxClient.Press(lFrm, "btnSave");
+         lFrm.Close();
+         File.Delete(lFile);
+
+         Anx_Cg_Mn lRead = mCl.Gui.CgRetrieve(1).MainItems.Single();
+         Assert.Equal(new object[] { "WIPRO SHARES", iCGMode.ShortTerm }, new object[] { lRead.Cg_Name, lRead.Cg_Module });
          Assert.Empty(mCl.Errors);
       }
 

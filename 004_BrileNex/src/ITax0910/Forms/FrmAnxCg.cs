@@ -1287,7 +1287,7 @@ namespace BrileNex.ITax0910.Forms
             {
                 // For example, shares sold on 15/06/2009 have a threshold of 15/06/2008. A cost
                 // date of 01/05/2008 gives 3; a cost date of 01/07/2008 gives 1.
-                fModule = pMnRow.Cost_Date < fAcqDateNY ? 3 : 1;
+                fModule = fAcqd < fAcqDateNY ? 3 : 1;
             }
 
             return fModule;

@@ -53,10 +53,11 @@ namespace BrileNex.ITax0910.Forms {
     }
     private void RetrievParams() {
       mParams = ((ParamColl)MasterParams.Instance)["REF", 5];
-      cmbImages.DataSource = mParams;
       cmbImages.DisplayMember = "P_Items";
-      // This value is the resource name passed to LoadImage.
+      // This value is the resource name passed to LoadImage; it is set before the list is bound,
+      // as binding selects the first topic and loads its image.
       cmbImages.ValueMember = "P_Option_Desc";
+      cmbImages.DataSource = mParams;
       // Needs at least one parameter; index 0 on an empty list throws.
       cmbImages.SelectedIndex = 0;
     }

@@ -81,6 +81,41 @@ namespace BrileNex.Tests.Billg
       }
 
       [Fact]
+      public void AReceiptWhoseSaveOnClosingIsRefusedStaysOpenWithItsEntries()
+      {
+         mCl.Bylg.MstBylCoSave(new MstBylCoInfo { MstCo = new[] { new Mst_Byl_Co { Co_Name = "My Firm", Cash_Merc = 1 } } });
+         FrmReceipt lRcpt = mCl.Open(new FrmReceipt(mCl.Ci));
+         Ctl<TextBox>(lRcpt, "tbRcpt_Amt").Text = "5000";
+         // closed with the File # not picked: the save is asked for (Yes) and refused
+         lRcpt.Close();
+         Pump();
+
+         Assert.Contains(mCl.Messages, m => m.Contains("File # Not Selected"));
+         Assert.False(lRcpt.IsDisposed);
+         Assert.Equal("5000", Ctl<TextBox>(lRcpt, "tbRcpt_Amt").Text);
+         Assert.Empty(mCl.Bylg.RcptRetrieve(new RcptInfo()).RcptMn);
+      }
+
+      [Fact]
+      public void AReceiptDateIsTakenWithTheYearLeftEmpty()
+      {
+         mCl.Bylg.MstBylCoSave(new MstBylCoInfo { MstCo = new[] { new Mst_Byl_Co { Co_Name = "My Firm", Cash_Merc = 1 } } });
+         FrmReceipt lRcpt = mCl.Open(new FrmReceipt(mCl.Ci));
+         TextBox lYear = Ctl<TextBox>(lRcpt, "tbRFin_Yr"), lDate = Ctl<TextBox>(lRcpt, "tbRcpt_Dt_Str");
+         // the year emptied and left, then the date typed and left for the amount
+         lYear.Focus();
+         lYear.Text = "";
+         lDate.Focus();
+         lDate.Text = "01/07/2009";
+         Ctl<TextBox>(lRcpt, "tbRcpt_Amt").Focus();
+         Pump();
+
+         Assert.Empty(mCl.Errors);
+         Assert.Equal("01/07/2009", lDate.Text);
+         Assert.True(Ctl<TextBox>(lRcpt, "tbRcpt_Amt").Focused);
+      }
+
+      [Fact]
       public void TwoBillsAreRaisedInSeriesWithServiceTaxOnTheTaxedItemOnly()
       {
          mCl.RaiseTwoBills();

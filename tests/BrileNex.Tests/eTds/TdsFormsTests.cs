@@ -371,6 +371,32 @@ namespace BrileNex.Tests.eTds
       }
 
       [Fact]
+      public void DeducteeAddedQuicklyInTheQuartersDeducteeGridIsADeducteeOfTheReturn()
+      {
+         Seed(false);
+         c.Services.Tds.TdsMstDdcteeSave(new Tds_MstDdctee { Cust_Id = c.CustId, Ddee_Of = TdsDdctee_Of.Sal, Ddee_Cd = "E1", De_Name = "Emp One", De_PAN = "ABCDE5678F" });
+         FrmTds_ChllnRaw f = TdsClient.Open(new FrmTds_ChllnRaw(c.Services, TdsFormNo.F26Q, 1, TdsChllnMode.Raw26Q, TdsDeMode.Raw26Q));
+         ((TabControl)TdsClient.Find(f, "tabControl")).SelectedIndex = 1;
+         DataGridView g = (DataGridView)TdsClient.Find(f, "dgvDdctees");
+         // a code not in the master: Yes to its addition, and the quick form filled and saved
+         TdsClient.AnsweringBoxes<Form>(() => TdsClient.TypeRows(g, new[] { "dgvcD_Ddee_Cd" }, new[] { "P3" }), d =>
+         {
+            if (d is FrmTds_MstDdctee) { TdsClient.Set(d, "tbDe_Name", "Payee 3"); TdsClient.Set(d, "tbDe_PAN", "ABCDE1239F"); TdsClient.Click(d, "btnSave"); }
+            else d.DialogResult = DialogResult.Yes;
+         });
+         Assert.Equal("P3 Payee 3", ((Tds_DataNtry)g.Rows[0].DataBoundItem).Ddee_Cd + " " + ((Tds_DataNtry)g.Rows[0].DataBoundItem).De_Name);
+         // a later code not in the master: No, and the master help lists the deductees
+         List<string> lListed = new List<string>();
+         TdsClient.AnsweringBoxes<Form>(() => TdsClient.TypeRows(g, new[] { "dgvcD_Ddee_Cd" }, new[] { "Q" }), d =>
+         {
+            if (d is FrmTds_DdcteeList) lListed.AddRange(((ListView)TdsClient.Find(d, "listView")).Items.Cast<ListViewItem>().Select(i => i.Text));
+            else d.DialogResult = DialogResult.No;
+         });
+         Assert.Equal(new[] { "P1", "P2", "P3" }, lListed.ToArray());
+         Assert.Empty(c.Errors);
+      }
+
+      [Fact]
       public void ComputationTaxesTheEntriesUptoTheMonth()
       {
          Seed(true);
@@ -560,6 +586,7 @@ namespace BrileNex.Tests.eTds
          TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnSave"));
          File24QQuarter4();
          Assert.Empty(c.Errors);
+         Assert.Contains(c.Server.TdsFilesSavedWithServer(TdsFormNo.F24Q), s => s.Name == "AB12.24Q.Q4.1.zip");
          Tds_Fvu_SD lSd = Assert.Single(Assert.Single(c.Services.Tds.Tds_FvuRetrieve(new Tds_FvuInfo { FormNo = TdsFormNo.F24Q, QuarterNo = 4 }).Fvu_FH).Fvu_BH[0].Fvu_SD);
          Assert.Equal("ABCDE1111F", lSd.Emplyee_PAN);
          Assert.Contains(lSd.Fvu_D6A, d => d.D6ASec_Id == "80CCE" && double.Parse(d.DednD6A_Amt) == 50000);
@@ -582,6 +609,17 @@ namespace BrileNex.Tests.eTds
       }
 
       [Fact]
+      public void ChapterVIARowMarkedDeletedInTheRevisionIsLeftOutOfItsTotals()
+      {
+         List<Tds_Sal_Othr> lOthrs = new List<Tds_Sal_Othr> {
+            new Tds_Sal_Othr { P_Fix_Cd = "e:061_80cPPF", O_Desc = "PPF", O_Amt = 50000, RevisionState = Tds_Sal_Vo.ModifyManl },
+            new Tds_Sal_Othr { P_Fix_Cd = "e:061_80cPPF", O_Desc = "LIC", O_Amt = 20000, RevisionState = Tds_Sal_Vo.DeleteManl } };
+         FrmTds_Sal_6A_Rev f = TdsClient.Open(new FrmTds_Sal_6A_Rev(c.Services, new Tds_Sal_Mn { De_Name = "Emp One", RevisionState = Tds_Sal_Vo.ModifyManl }, lOthrs));
+         Assert.Equal("50000", TdsClient.Find(f, "tbTotal80C").Text);
+         f.Close();
+      }
+
+      [Fact]
       public void EmployeeTypedInTheRevised24QIsSavedWithItsChapterVIA()
       {
          c = new TdsClient(true);
@@ -600,6 +638,39 @@ namespace BrileNex.Tests.eTds
          Assert.Empty(c.Errors);
          Tds_Sal_Mn lNew = Assert.Single(c.Services.Tds.TdsRevChllnRetrieve(new Tds_ChllnRevInfo { FormNo = TdsFormNo.F24Q, Chln_Qrtr = 4 }).RevisedReturn_Sal, s => s.Ddee_Cd == "E2");
          Assert.Equal("300000 e:061_80cPPF 50000", lNew.Sal_Amt + " " + string.Join(" ", lNew.Individual_6A.Select(o => o.P_Fix_Cd + " " + o.O_Amt)));
+      }
+
+      [Fact]
+      public void EmployeeTypedInTheRevised24QIsKeptWhenTheChallanTabIsChosenAgain()
+      {
+         c = new TdsClient(true);
+         Seed(false);
+         Save24QQuarter4(new Tds_Sal_Mn { Sal_Amt = 400000, Amt_TaxOnTI = 20000, Amt_TxPdEmplyr = 20000 }, true);
+         FrmTds_ChllnRev f = TdsClient.Open(new FrmTds_ChllnRev(c.Services, TdsFormNo.F24Q, 4));
+         TabControl lTabs = (TabControl)TdsClient.Find(f, "tabControl");
+         lTabs.SelectedIndex = 1;
+         DataGridView g = (DataGridView)TdsClient.Find(f, "dgvSal");
+         TdsClient.AnsweringBoxes(() => TdsClient.TypeRows(g, new[] { "dgvcSDdee_Cd", "dgvcSSal_Amt", "dgvcSAmt_TaxOnTI" }, new[] { "E2", "300000", "10000" }));
+         // the challan tab, then the salary tab again, before saving
+         TdsClient.AnsweringBoxes(() => { lTabs.SelectedIndex = 0; lTabs.SelectedIndex = 1; });
+         TdsClient.AnsweringBoxes(() => TdsClient.Click(f, "btnSave"));
+         Assert.Empty(c.Errors);
+         Tds_Sal_Mn lNew = Assert.Single(c.Services.Tds.TdsRevChllnRetrieve(new Tds_ChllnRevInfo { FormNo = TdsFormNo.F24Q, Chln_Qrtr = 4 }).RevisedReturn_Sal, s => s.Ddee_Cd == "E2");
+         Assert.Equal(300000, lNew.Sal_Amt);
+      }
+
+      [Fact]
+      public void SalaryChallanOfAGovernmentDeductorKeepsSection92AInTheRevision()
+      {
+         c = new TdsClient(true);
+         c.Services.Tds.TdsMstDdctrSave(new Tds_MstDdctrInfo { CustId = c.CustId, MstDedctr = new Tds_MstDdctr { RspnsblDdctr_Nm = "A Rao", RDdctr_Addrs1 = "1 Main Road", RDdctr_Email1 = "r@b.in", Ddctr_Type = DdctrType.CGovt } });
+         Save24QQuarter4(null, true);
+         FrmTds_ChllnRev f = TdsClient.Open(new FrmTds_ChllnRev(c.Services, TdsFormNo.F24Q, 4));
+         DataGridView g = (DataGridView)TdsClient.Find(f, "dgvTdsChallan");
+         // the challan's Deductees button, which gives a salary challan its section by the deductor's type
+         TdsClient.AnsweringBoxes<FrmTds_ChllnDdcteesRev>(() => TdsClient.ClickCell(g, "dgvcBtnDdctees", 0), d => { });
+         Assert.Equal("92A", ((Tds_Challan)g.Rows[0].DataBoundItem).Tds_SectnCd);
+         Assert.Empty(c.Errors);
       }
 
       [Fact]

@@ -188,9 +188,9 @@ namespace BrileNex.ITax0910.Reports
                 Anx_BP_Othr pRow = GiveRowOthr(pBp.PlIncluded, "0301_Dprctn", false);
                 dBpCalcltd = pRow != null ? pRow.O_Amt1 : 0;
                 ed += dBpCalcltd;
-                // mDprOfAnx, mDcsAddTot and mDcsDedTot sit inside the loop, so they are applied
-                // once for every business.
-                ed -= mDprOfAnx;
+                // mDprOfAnx, mDcsAddTot and mDcsDedTot are single totals, so they are applied
+                // with the first business only.
+                if (u == 0) ed -= mDprOfAnx;
                 pRows = GetRows4PFxCd(pBp.AllblDisa, "0319_Dpr32_1i");
                 if (pRows.Length > 0)
                 {
@@ -312,16 +312,19 @@ namespace BrileNex.ITax0910.Reports
                 });
                 }
                 // No length check is needed here because an empty array sums to 0.
-                dBpCalcltd = Modu_AddLess(pRows, "L", ed);
-                ed -= dBpCalcltd;
+                dBpCalcltd = Modu_AddLess(pRows, "A", ed);
+                ed += dBpCalcltd;
                 pRows = GetRows4PFxCd(pBp.AllblDisa, "0319_28_44DA");
                 if (pRows.Length > 0)
                 {
                     dBpCalcltd = Modu_AddLess(pRows, "A", ed);
                     ed += dBpCalcltd;
                 }
-                ed += mDcsAddTot;
-                ed -= mDcsDedTot;
+                if (u == 0)
+                {
+                    ed += mDcsAddTot;
+                    ed -= mDcsDedTot;
+                }
                 pRows = GetRows4PFxCd(pBp.AllblDisa, "0319_NonPL_Ie");
                 if (pRows.Length > 0)
                 {
@@ -353,8 +356,8 @@ namespace BrileNex.ITax0910.Reports
                     "0321_43bLvEncsh"
                 });
                 }
-                dBpCalcltd = Modu_AddLess(pRows, "A", ed);
-                ed += dBpCalcltd;
+                dBpCalcltd = Modu_AddLess(pRows, "L", ed);
+                ed -= dBpCalcltd;
                 // Only the first 0319_Ded_35AC row is used, and it deducts O_Amt1 minus O_Amt2.
                 // For example, 500 and 200 deduct 300.
                 pRow = GiveRowOthr(pBp.AllblDisa, "0319_Ded_35AC", false);

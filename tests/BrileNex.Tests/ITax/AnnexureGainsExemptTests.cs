@@ -71,13 +71,7 @@ namespace BrileNex.Tests.ITax
             + "WIPRO SHARES,S,50000,15/06/2008,30000,,2008,10\r\n");
          FrmAnxCg lFrm = ITaxClient.Open(new FrmAnxCg(mCl.Ci, 1));
          // the file's name typed in the open-file dialog and Open pressed, then Save
-         mCl.OnDialog = f =>
-         {
-            List<Control> lAll = f.Controls.Cast<Control>().ToList();
-            for (int i = 0; i < lAll.Count; i++) lAll.AddRange(lAll[i].Controls.Cast<Control>());
-            lAll.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = lFile;
-            lAll.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
-         };
+         mCl.OnDialog = f => ITaxClient.OpenFile(f, lFile);
          ITaxClient.Press(lFrm, "btnImportCsv");
          ITaxClient.Press(lFrm, "btnSave");
          lFrm.Close();

@@ -53,13 +53,7 @@ namespace BrileNex.Tests.ITax
          NewPrmCtrl lNpc = (NewPrmCtrl)ITaxClient.Field(lFrm, "npcIfos");
          ITaxClient.Item(lNpc, "051FDInt");
          // the file's name typed in the open-file dialog and Open pressed, then Save straight after
-         mCl.OnDialog = f =>
-         {
-            List<Control> lAll = f.Controls.Cast<Control>().ToList();
-            for (int i = 0; i < lAll.Count; i++) lAll.AddRange(lAll[i].Controls.Cast<Control>());
-            lAll.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = lFile;
-            lAll.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
-         };
+         mCl.OnDialog = f => ITaxClient.OpenFile(f, lFile);
          ITaxClient.Press(lFrm, "btnImportCsvTds");
          Assert.Equal(2, lNpc.CurrData().Count);
          ITaxClient.Press(lFrm, "btnSave");

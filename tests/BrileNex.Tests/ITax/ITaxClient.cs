@@ -150,6 +150,15 @@ namespace BrileNex.Tests.ITax
          return pForm;
       }
 
+      /// <summary>The file's name typed in Mono's open-file dialog, and Open pressed.</summary>
+      public static void OpenFile(Form pDialog, string pFile)
+      {
+         List<Control> lAll = pDialog.Controls.Cast<Control>().ToList();
+         for (int i = 0; i < lAll.Count; i++) lAll.AddRange(lAll[i].Controls.Cast<Control>());
+         lAll.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = pFile;
+         lAll.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+      }
+
       public static void Pump() { ScreenClient.Pump(); }
 
       public static object Field(object pObj, string pName) { return ScreenClient.Field(pObj, pName); }
